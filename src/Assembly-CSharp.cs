@@ -1,0 +1,357 @@
+using System.Collections;
+using UnityEngine;
+
+public class BaseCaijiWupi : BaseWupi
+{
+	public GameObject caijiBtn;
+
+	public GameObject lookBtn;
+
+	public Transform bigYezi;
+
+	public bool needTurnAround;
+
+	protected bool isCanCaiji;
+
+	protected bool startCaiji;
+
+	private float caijiTime;
+
+	private float yeziBetween;
+
+	private bool yeziChange;
+
+	public Wuping wupingName;
+
+	public int caijiNum;
+
+	public bool needStoneKnife;
+
+	public bool needStoneAx;
+
+	public bool needWadiqi;
+
+	public bool needHighTool;
+
+	public bool isBeforeAfter;
+
+	public bool isHideBefore;
+
+	public GameObject hideBottomObj;
+
+	public SpriteRenderer beforeAfterSpriteRender;
+
+	public Sprite beforeSprite;
+
+	public Sprite afterSprite;
+
+	private bool produceDiamond;
+
+	/// <summary>
+	/// Awake runs before any Start in the scene, so setup here is in place before other objects
+	/// read this one.
+	/// </summary>
+	private void Awake()
+	{
+	}
+
+	public override void LookDetail()
+	{
+	}
+
+	private void Init(bool canCaiji)
+	{
+	}
+
+	/// <summary>
+	/// FixedUpdate runs on the physics timestep rather than once per rendered frame, so timers kept
+	/// here advance at a fixed rate.
+	/// </summary>
+	private void FixedUpdate()
+	{
+	}
+
+	protected void BaseUpdate()
+	{
+	}
+
+	public override void StartCaiji()
+	{
+	}
+
+	private void EndCaiji()
+	{
+	}
+
+	/// <summary>
+	/// Unity finds trigger callbacks by name, so renaming this stops the engine from calling it; it
+	/// runs only if a collider on this object or the other one is marked as a trigger.
+	/// </summary>
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+	}
+}
+
+public class BaseFloorWupi : BaseWupi
+{
+	protected Collider[] colliders;
+
+	public GameObject lookBtn;
+
+	public GameObject fenjieBtn;
+
+	public GameObject pickBtn;
+
+	public BoxInput boxInput;
+
+	public SpriteRenderer[] allSprites;
+
+	public SpriteRenderer pickSprite;
+
+	public Wuping wupingName;
+
+	private bool disappear;
+
+	private float disappearTime;
+
+	private SpriteRenderer[] renders;
+
+	public Collider floorTreeCollider;
+
+	private void Awake()
+	{
+	}
+
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+	}
+
+	public override void LookDetail()
+	{
+	}
+
+	public override void StartPick()
+	{
+	}
+
+	public override void ReadyToPut()
+	{
+	}
+
+	public override void SureToPut()
+	{
+	}
+
+	public override void NotToPut()
+	{
+	}
+
+	public override bool CheckIfCanPut()
+	{
+		return default(bool);
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+
+	public void FenjieToMucai()
+	{
+	}
+
+	/// <summary>
+	/// The ref parameter lets the caller receive this method's changes to the string.
+	/// </summary>
+	public void RemoveForAnimalAttack(ref string loseSomeThing)
+	{
+	}
+
+	/// <summary>
+	/// Being an IEnumerator, this is meant to run through StartCoroutine so its steps can span
+	/// several frames.
+	/// </summary>
+	private IEnumerator FenjieEnd()
+	{
+		return null;
+	}
+
+	public override PlaceSave GetPlaceSave()
+	{
+		return null;
+	}
+
+	public override void RebuildSaveData(PlaceSave data)
+	{
+	}
+}
+
+public class BaseHomeWupi : BaseWupi
+{
+	public BaseAI baseAI;
+
+	public Transform home;
+
+	public Animals animal;
+
+	public BaseHome baseHome;
+
+	private void Start()
+	{
+	}
+
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+	}
+
+	public override void BeHidden()
+	{
+	}
+
+	public void SetAnimalAttack()
+	{
+	}
+
+	public void SetAnimalAttackReady()
+	{
+	}
+
+	public void SetAnimalAttackStart(float time, string hTag)
+	{
+	}
+}
+
+public class BaseMoveWupi : BaseWupi
+{
+	public TweenRotation tweenRotation;
+
+	private bool shakeStart;
+
+	private float shakeTime;
+
+	private void Update()
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+}
+
+public class BaseRandomWupi : BaseWupi
+{
+	public int mainShowInt;
+
+	public GameObject mainObj;
+
+	public GameObject otherObj;
+
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+	}
+
+	public override void BeHidden()
+	{
+	}
+}
+
+public class BaseStayHurtWupi : BaseWupi
+{
+	public GameObject beforeObj;
+
+	public GameObject afterObj;
+
+	public float hurtNum;
+
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+	}
+
+	public override void BeHidden()
+	{
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	/// <summary>
+	/// Virtual so subclasses can change how the object is destroyed; the flags are passed through
+	/// to overrides.
+	/// </summary>
+	public virtual void SetDestory(bool isBig, bool collTrigger)
+	{
+	}
+
+	public virtual void SetStoneBroken()
+	{
+	}
+}
+
+/// <summary>
+/// Adds no members, so it behaves exactly like BaseWupi and differs only as its own type.
+/// </summary>
+public class BaseStayLongWupi : BaseWupi
+{
+}
+
+public class BaseStayWupi : BaseWupi
+{
+	public AudioSource wupiAudio;
+
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+	}
+}
+
+public class BaseThrowWupi : BaseWupi
+{
+	public SpriteRenderer[] bodySprites;
+
+	public SpriteRenderer shadowSprite;
+
+	public Transform targetPos;
+
+	public bool inFloor;
+
+	public ThrowThing throwThing;
+
+	public override void LookDetail()
+	{
+	}
+
+	public void EndThrow(bool inWater)
+	{
+	}
+
+	public void SetThrowTarget(GameObject obj)
+	{
+	}
+
+	public void PickUp()
+	{
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+}

@@ -1,0 +1,376 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class BaseAI : MonoBehaviour
+{
+    protected string homeTag;
+
+    protected float wpType;
+
+    public bool followPeople;
+
+    public List<int> lastSeaEnterHashCode;
+
+    public bool isDie;
+
+    public bool ifDanger;
+
+    protected float dangerTimeMax;
+
+    public bool inDangerTrap;
+
+    public Wuping dieDangerAnimal;
+
+    public int inDangerTrapDamageMax;
+
+    public int inDangerTrapDamageMaxLimit;
+
+    public Dictionary<int, Transform> warmingTrap;
+
+    public GameObject buttons;
+
+    public string animName;
+
+    protected float preMoveX;
+
+    protected float preMoveY;
+
+    protected int dangerBrokenRunValue;
+
+    protected bool hateZhuciFire;
+
+    public bool isAnimalAttack;
+
+    protected bool inWater;
+
+    public virtual void KillTheDangerAnimal()
+	{
+	}
+
+
+    public virtual bool GetFaceRight()
+	{
+		return false;
+	}
+
+
+    public virtual void BrokenTheTrap()
+	{
+	}
+
+
+    public virtual void SetDangerTimeMax(float time, string hTag)
+	{
+	}
+
+
+    public virtual void BeDanger()
+	{
+	}
+
+
+    public virtual void BeDie(int dieType)
+	{
+	}
+
+
+    public virtual void BeCatch()
+	{
+	}
+
+
+    public virtual void SetGone()
+	{
+		this.isDie = true;
+	}
+
+
+    public virtual void SetHomeTag(string tag, float type)
+	{
+		this.homeTag = tag;
+		this.wpType = type;
+	}
+
+
+    public virtual void BeActive(Vector3 homePos)
+	{
+	}
+
+
+    public virtual void BeHidden()
+	{
+	}
+
+
+    public virtual void SetWolfDamage(int num, Vector3 hitPoint)
+	{
+	}
+
+
+    public virtual void BeActiveFlyPoint(Vector3[] points)
+	{
+	}
+
+
+    public virtual void EnterWater()
+	{
+	}
+
+
+    public virtual void OutWater()
+	{
+	}
+
+
+    /// <summary>
+    /// Drop handling after a catch or kill. dieType 1 spawns the drop marker and grants a firearm
+    /// item keyed by the animal kind; dieType 0 only marks the animal as gone. Any other value does
+    /// neither.
+    /// </summary>
+    protected void CheckCatchDieType(int dieType, Wuping wp)
+	{
+		if (dieType == 1)
+		{
+			Vector3 position = base.transform.position;
+			// Y is rounded to two decimals before saving, so the stored position matches the one
+			// the map keeps. For example, 47.236 gives 4723.6, which rounds to 4724 and becomes
+			// 47.24.
+			float num = position.y * 100f;
+			num = Mathf.Round(num);
+			num /= 100f;
+			string empty = string.Empty;
+			// The save key is built by string concatenation, so it reads "1400029", not the sum
+			// 14029. The marker is saved at z = -6.
+			SaveData<Vector3>.SetVector3POS(empty + 14000 + 29, new Vector3(position.x, num, -6f));
+			UltraManager.Instance.CreateUltPrefab(71, position, empty + 14000 + 29);
+			GameManager.Instance.NatureObjCtrl.DropInnerWuping(4, 1, position, 0.5f, 0.1f, 3f, 5f, -1);
+			// Only these seven kinds grant an item. Any other Wuping, including the bird kind
+			// passed by BirdAI, gets the drop and the marker but no firearm.
+			if (wp == Wuping.BearNormal)
+			{
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1301);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
+			}
+			else if (wp == Wuping.BearAngry)
+			{
+				Firearms firearmsInst2 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1302);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst2);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst2, null), "");
+			}
+			else if (wp == Wuping.WolfNormal)
+			{
+				Firearms firearmsInst3 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1305);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst3);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst3, null), "");
+			}
+			else if (wp == Wuping.WolfBoss)
+			{
+				Firearms firearmsInst4 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1306);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst4);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst4, null), "");
+			}
+			else if (wp == Wuping.MonkeyNormal)
+			{
+				Firearms firearmsInst5 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1303);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst5);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst5, null), "");
+			}
+			else if (wp == Wuping.MonkeyAngry)
+			{
+				Firearms firearmsInst6 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1304);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst6);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst6, null), "");
+			}
+			else if (wp == Wuping.Squirrel)
+			{
+				Firearms firearmsInst7 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1308);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst7);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst7, null), "");
+			}
+		}
+		if (dieType == 0)
+		{
+			this.SetGone();
+		}
+	}
+
+
+    /// <summary>
+    /// Leaves a droppings pickup under the animal. The save key and z depth depend on facing: 90°
+    /// (right) uses key "1400028" at z -10, any other angle uses "1400029" at z -9.
+    /// </summary>
+    protected void ProduceAnimalShit()
+	{
+		Vector3 position = base.transform.position;
+		float num = position.y * 100f;
+		num = Mathf.Round(num);
+		num /= 100f;
+		string text = string.Empty;
+		Vector3 pos;
+		// This is an exact float compare against the angle SetFaceRight writes. An angle reached
+		// any other way counts as facing left.
+		if (base.transform.localEulerAngles.y == 90f)
+		{
+			text = text + 14000 + 28;
+			pos = new Vector3(position.x, num, -10f);
+		}
+		else
+		{
+			text = text + 14000 + 29;
+			pos = new Vector3(position.x, num, -9f);
+		}
+		SaveData<Vector3>.SetVector3POS(text, pos);
+		// The prefab chosen depends on which side of x = 278.74 the animal stands on.
+		if (position.x < 278.74f)
+		{
+			UltraManager.Instance.CreateUltPrefab(85, position, text, false);
+		}
+		else
+		{
+			UltraManager.Instance.CreateUltPrefab(71, position, text, false);
+		}
+		GameManager.Instance.NatureObjCtrl.DropInnerWuping(109, 1, position, 0f, 0f, 0f, 0f, -1);
+	}
+
+
+    /// <summary>
+    /// Works out how many trap escapes the animal gets. The base dangerValue is added only once the
+    /// saved trap-run time for this homeTag reaches dangerTimeMax; perk bonuses are always added.
+    /// </summary>
+    protected void DangerAnimalChoseTheWay()
+	{
+		// The float is read from the same key that SetDangerAnimalTrapRunValue writes as an int.
+		float @float = SaveData<float>.GetFloat("DangerAnimalEnterTheTrapRun" + this.homeTag);
+		this.dangerBrokenRunValue = 0;
+		if (@float >= this.dangerTimeMax)
+		{
+			this.dangerBrokenRunValue += base.GetComponent<PosObjType>().dangerValue;
+		}
+		this.dangerBrokenRunValue += this.GetExtraDangerDieCount();
+		this.SetDangerAnimalTrapRunValue(this.dangerBrokenRunValue);
+	}
+
+
+    public virtual float GetDangerAnimalHead()
+	{
+		return 0f;
+	}
+
+
+    public void RemoveAnimalMap()
+	{
+		base.StartCoroutine(this.RemoveAnimalFromMap());
+	}
+
+
+    public virtual void StopMove()
+	{
+	}
+
+
+    public virtual bool ToolDisappear()
+	{
+		return false;
+	}
+
+
+    /// <summary>
+    /// Extra escape count: +1 if a second death is recorded for this homeTag, plus a FastHands perk
+    /// bonus. Levels 1–2 help only WolfBoss, levels 3–4 add squirrel and normal wolf, and levels
+    /// 5–6 cover all seven kinds. Odd levels add 1, even levels add 2.
+    /// </summary>
+    protected int GetExtraDangerDieCount()
+	{
+		int num = 0;
+		if (SaveData<float>.GetFloat("DangerSecondDie" + this.homeTag) > 0f)
+		{
+			num = 1;
+		}
+		if (GameManager.Instance.PlayerStats.HasPerk(PerkType.FastHands))
+		{
+			switch (GameManager.Instance.PlayerStats.GetPerkLevel(PerkType.FastHands))
+			{
+			case 1:
+				if (this.dieDangerAnimal == Wuping.WolfBoss)
+				{
+					num++;
+				}
+				break;
+			case 2:
+				if (this.dieDangerAnimal == Wuping.WolfBoss)
+				{
+					num += 2;
+				}
+				break;
+			case 3:
+				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss)
+				{
+					num++;
+				}
+				break;
+			case 4:
+				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss)
+				{
+					num += 2;
+				}
+				break;
+			case 5:
+				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.MonkeyNormal || this.dieDangerAnimal == Wuping.MonkeyAngry || this.dieDangerAnimal == Wuping.BearNormal || this.dieDangerAnimal == Wuping.BearAngry)
+				{
+					num++;
+				}
+				break;
+			case 6:
+				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.MonkeyNormal || this.dieDangerAnimal == Wuping.MonkeyAngry || this.dieDangerAnimal == Wuping.BearNormal || this.dieDangerAnimal == Wuping.BearAngry)
+				{
+					num += 2;
+				}
+				break;
+			// A perk level outside 1–6 wipes the whole count to 0, including the second-death
+			// point.
+			default:
+				num = 0;
+				break;
+			}
+		}
+		return num;
+	}
+
+
+    /// <summary>
+    /// Records where the animal sits in the trap and its run value. Dictionary.Add throws if this
+    /// homeTag is already present, so this must run only once per trap entry.
+    /// </summary>
+    protected void SetDangerAnimalTrapRunValue(int max)
+	{
+		Vector3 position = base.transform.position;
+		float num = position.y * 100f;
+		num = Mathf.Round(num);
+		num /= 100f;
+		Vector3 pos = new Vector3(position.x, num, 0f);
+		GameManager.Instance.MapCtrl.dangerAnimalInTrap.Add(this.homeTag, pos);
+		SaveData<int>.SetInt("DangerAnimalEnterTheTrapRun" + this.homeTag, max);
+	}
+
+
+    public virtual void ShowAnimalBloodBox()
+	{
+	}
+
+
+    public virtual void AnimalEnterTheDangerTrap(Vector3 targetPos)
+	{
+	}
+
+
+    public virtual bool GetIfHateCiAndFire()
+	{
+		return false;
+	}
+
+
+    public virtual void RunAboutCiAndFire()
+	{
+	}
+}

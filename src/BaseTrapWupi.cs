@@ -1,0 +1,532 @@
+using System.Collections;
+using System.Collections.Generic;
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Placeable trap. A trap that is not yet finished and sits in a wrong zone breaks once three or
+/// more game days have passed since lastPutDay.
+/// </summary>
+public class BaseTrapWupi : BaseWupi
+{
+    public Wuping trapType;
+
+    protected Collider[] colliders;
+
+    public SpriteRenderer[] allSprites;
+
+    public SpriteRenderer shadowSprite;
+
+    public GameObject trapBefore;
+
+    public GameObject trapAfter;
+
+    public GameObject trapBroken;
+
+    public BoxInput boxInput;
+
+    public bool inWater;
+
+    public int catchMax;
+
+    public SpriteRenderer[] catchInWupings;
+
+    private bool putFinish;
+
+    private int lastPutDay;
+
+    private int checkPutDay;
+
+    public GameObject giveUpBtn;
+
+    public GameObject brokenBtn;
+
+    private Dictionary<Wuping, int> catchThings;
+
+    private bool hasYouer;
+
+    public SpriteRenderer seedTrapBack;
+
+    public SpriteRenderer seedTrapFront;
+
+    public bool inOutSea;
+
+    private float trapPutCdTime;
+
+    private bool firstShowTrapAnimal;
+
+    private bool willShowAnimal;
+
+    private void Awake()
+    {
+        // The preview tint code walks allSprites, so it only ever recolours the sprites under
+        // trapBroken.
+        allSprites = trapBroken.GetComponentsInChildren<SpriteRenderer>();
+    }
+
+    private void Start()
+    {
+        catchThings = new Dictionary<Wuping, int>();
+        colliders = GetComponents<BoxCollider>();
+		// This first check runs only for a trap that is already in the scene and not being placed:
+		// not finished, not in the editor and not active.
+		if (!putFinish && !boxInput.isInEditor && !boxInput.isActive)
+		{
+			bool flag = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
+			// checkPutDay is set to today, so Update repeats the check only after the day counter
+			// moves on.
+			checkPutDay = PlayerGameData.playerGameData.gameDayCount;
+			// A trap checked on day 5 and put down on day 2 breaks (5 - 2 = 3). The same trap put
+			// down on day 3 does not.
+			if (flag && checkPutDay - lastPutDay >= 3)
+			{
+				BrokenTheTrap();
+				GameUIController.instance.justPutSth = null;
+			}
+		}
+    }
+
+    private void Update()
+    {
+        // A nameTag listed as recovered destroys this object on any frame, even if it was just
+        // rebuilt from a save.
+        if (PlayerGameData.playerGameData.huishouWufangWupingIds.Contains(nameTag))
+        {
+            Destroy(base.gameObject);
+        }
+        else if (!putFinish)
+        {
+            // This runs at most once per game day. A negative checkPutDay turns the daily check
+            // off.
+            if (checkPutDay >= 0 && checkPutDay < PlayerGameData.playerGameData.gameDayCount)
+            {
+                bool num = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
+                checkPutDay = PlayerGameData.playerGameData.gameDayCount;
+                if (num && checkPutDay - lastPutDay >= 3)
+                {
+                    BrokenTheTrap();
+                    GameUIController.instance.justPutSth = null;
+                }
+            }
+        }
+        else if (buttons.activeSelf && PlayerGameData.playerGameData.gameDayCount >= lastPutDay + 3)
+        {
+            brokenBtn.SetActive(true);
+        }
+        else
+        {
+            brokenBtn.SetActive(false);
+        }
+        GameUIController instance = GameUIController.instance;
+		// Only the object now being placed, while still in the editor, gets the live tint below.
+		if (!(instance != null) || !(instance.justPutSth == boxInput.gameObject) || !boxInput.isInEditor)
+		{
+			return;
+		}
+		if (CheckIfCanPut())
+		{
+			SpriteRenderer[] array = allSprites;
+			foreach (SpriteRenderer spriteRenderer in array)
+			{
+				if (!(spriteRenderer == shadowSprite))
+				{
+					Color color = spriteRenderer.color;
+					// This scales colour up only when red is above 1/nightPipRatio, so repeated
+					// frames don't keep brightening it. The other branch undoes this with
+					// 1/dayPipRatio once red is above 1.
+					if (color.r > 1f / TimeController.instance.nightPipRatio)
+					{
+						spriteRenderer.color = color * TimeController.instance.dayPipRatio;
+					}
+				}
+			}
+			// A green overlay at alpha 180/255 marks a valid spot, and the red one below marks an
+			// invalid spot.
+			boxInput.greyIt.material.color = new Color(0f, 0.8f, 0f, 180f / 255f);
+		}
+		else
+		{
+			SpriteRenderer[] array2 = allSprites;
+			foreach (SpriteRenderer spriteRenderer2 in array2)
+			{
+				if (!(spriteRenderer2 == shadowSprite))
+				{
+					Color color2 = spriteRenderer2.color;
+					if (color2.r > 1f)
+					{
+						spriteRenderer2.color = color2 * (1f / TimeController.instance.dayPipRatio);
+					}
+				}
+			}
+			boxInput.greyIt.material.color = new Color(0.8f, 0f, 0f, 180f / 255f);
+		}
+    }
+
+    /// <summary>
+    /// Returns true when the trap is in a zone where it may not stay. Each case is the inverse of
+    /// that type's rule in CheckIfCanPut. Types not listed are never wrong.
+    /// </summary>
+    private bool CheckTrapInWrongZone(BuildThing trapType, Vector3 trapPos)
+    {
+        bool flag = true;
+        switch (trapType)
+        {
+            case BuildThing.Huoshao_hole:
+            case BuildThing.Fire_Pit:
+				if (CheckIfNearPeople())
+				{
+					flag = false;
+				}
+				break;
+            case BuildThing.Dream_stone:
+                if (MyTools.CheckIfInBioZone(trapPos, "underGround") && !MyTools.CheckIfInBioZone(trapPos, "underGroundNoGreen"))
+                {
+                    flag = false;
+                }
+                break;
+            case BuildThing.deepwater_steal_seed_trap:
+                if (MyTools.CheckIfInBioZone(trapPos, "haishen"))
+                {
+                    flag = false;
+                }
+                break;
+			case BuildThing.Net_trap:
+				// This uses transform.position instead of the trapPos argument, unlike the other
+				// cases.
+				if (NetTrap.CheckInPlace(transform.position, transform.rotation))
+				{
+					flag = false;
+				}
+				break;
+			case BuildThing.Square_trap:
+				if (!MyTools.CheckIfInBioZone(trapPos, "underGround"))
+				{
+					flag = false;
+				}
+				break;
+            default:
+                flag = false;
+                break;
+        }
+        return flag;
+    }
+
+    private bool CheckIfNearPeople()
+    {
+        bool result = false;
+        // Within 6 units, only colliders on the Monster or Player layers that also carry one of
+        // these tags count as people.
+        Collider[] collection = Physics.OverlapSphere(transform.position, 6f, LayerMask.GetMask("Monster", "Player"));
+        List<Collider> list = new List<Collider>(collection);
+        List<Collider> list2 = new List<Collider>();
+        foreach (Collider item in list)
+        {
+            if (item.CompareTag("Player") || item.CompareTag("Female") || item.CompareTag("NPC") || item.CompareTag("MonsterHead"))
+            {
+                list2.Add(item);
+            }
+        }
+        if (list2.Count > 0)
+        {
+            result = true;
+        }
+        return result;
+    }
+
+    private void ThinkCatchSomeThing()
+    {
+    }
+
+    private IEnumerator ShowTrapAnimals()
+    {
+        firstShowTrapAnimal = true;
+        willShowAnimal = false;
+        yield break;
+    }
+
+    private void BrokenTheTrap()
+    {
+    }
+
+    /// <summary>
+    /// Shared finish for trap types other than Square_trap and Net_trap. It turns off the
+    /// BoxCollider, shows the broken visual, and marks the trap as finished.
+    /// </summary>
+    private void CommInit()
+    {
+        GetComponent<BoxCollider>().enabled = false;
+        shadowSprite.enabled = true;
+		if (trapBroken != null)
+		{
+			SpriteRenderer[] array = trapBroken.GetComponentsInChildren<SpriteRenderer>();
+			SpriteRenderer[] array2 = array;
+			foreach (SpriteRenderer spriteRenderer in array2)
+			{
+				spriteRenderer.ResetTweenSequence();
+			}
+			trapBefore.SetActive(false);
+			trapAfter.SetActive(false);
+			putFinish = true;
+			trapBroken.SetActive(true);
+		}
+		// With no buttons object, the tutorial steps below are skipped.
+		if (buttons == null)
+		{
+			return;
+		}
+		buttons.SetActive(true);
+		if (TutorialController.instance != null)
+		{
+			TutorialController.instance.TouchMove(GetComponentInParent<BoxingManager>().transform.name);
+			// Tutorial step 10 advances only while guild is not yet unlocked.
+			if (!PlayerGameData.playerGameData.canGuild && TutorialController.instance.currentStep == 10)
+			{
+				TutorialController.instance.StepDone();
+			}
+		}
+    }
+
+    private void ShowThingsInTrap()
+    {
+    }
+
+    public override void ReadyToPut()
+    {
+        // Sets isInEditor when the current spot is invalid for the held type, which is the inverse
+        // of CheckIfCanPut. A valid spot returns early, with no red tint.
+        switch (GameUIController.instance.controllingWupingType)
+        {
+            case Wuping.Huoshao_hole:
+            case Wuping.Fire_Pit:
+                if (!CheckIfNearPeople())
+                {
+                    boxInput.isInEditor = true;
+                }
+                break;
+			case Wuping.Dream_stone:
+				if (MyTools.CheckIfInBioZone(transform.position, "underGround") && !MyTools.CheckIfInBioZone(transform.position, "underGroundNoGreen"))
+				{
+					boxInput.isInEditor = true;
+				}
+				break;
+			case Wuping.deepwater_steal_seed_trap:
+				if (MyTools.CheckIfInBioZone(transform.position, "haishen"))
+				{
+					boxInput.isInEditor = true;
+				}
+				break;
+			case Wuping.Square_trap:
+				if (!MyTools.CheckIfInBioZone(transform.position, "underGround"))
+				{
+					boxInput.isInEditor = true;
+				}
+				break;
+			case Wuping.Net_trap:
+				if (NetTrap.CheckInPlace(transform.position, transform.rotation))
+				{
+					boxInput.isInEditor = true;
+				}
+				break;
+			default:
+				boxInput.isInEditor = false;
+				break;
+        }
+		if (boxInput.isInEditor)
+		{
+			return;
+		}
+		SpriteRenderer[] array = allSprites;
+		foreach (SpriteRenderer spriteRenderer in array)
+		{
+			if (spriteRenderer == shadowSprite)
+			{
+				spriteRenderer.color = Color.white - new Color(0f, 0f, 0f, 0.7f);
+				continue;
+			}
+			Color color = spriteRenderer.color;
+			// Red scaled by 1/dayPipRatio, keeping each sprite's own alpha.
+			spriteRenderer.color = new Color(1f * (1f / TimeController.instance.dayPipRatio), 0f * (1f / TimeController.instance.dayPipRatio), 0f * (1f / TimeController.instance.dayPipRatio), color.a);
+		}
+		// This dereferences TutorialController.instance without the null check that CommInit uses.
+		if (TutorialController.instance.currentStep == 37)
+		{
+			seedTrapBack.gameObject.SetActive(true);
+			seedTrapFront.gameObject.SetActive(true);
+		}
+    }
+
+    public override void NotToPut()
+    {
+		if (!boxInput.isInEditor)
+		{
+			SpriteRenderer[] array = allSprites;
+			foreach (SpriteRenderer spriteRenderer in array)
+			{
+				if (spriteRenderer == shadowSprite)
+				{
+					spriteRenderer.color = Color.white;
+					continue;
+				}
+				Color color = spriteRenderer.color;
+				spriteRenderer.color = new Color(1f / TimeController.instance.nightPipRatio, 1f / TimeController.instance.nightPipRatio, 1f / TimeController.instance.nightPipRatio, color.a);
+			}
+			boxInput.greyIt.material.color = Color.white - new Color(0f, 0f, 0f, 0.7f);
+		}
+    }
+
+    /// <summary>
+    /// Placement rules by held type. Fire pits need no people near and no water. Square traps must
+    /// be outside "underGround". Dream stones need "underGround" but not "underGroundNoGreen". Seed
+    /// traps need "haishen". Net traps need NetTrap.CheckInPlace. Every other type fails.
+    /// </summary>
+    public override bool CheckIfCanPut()
+    {
+        bool result = true;
+        switch (GameUIController.instance.controllingWupingType)
+        {
+            case Wuping.Huoshao_hole:
+            case Wuping.Fire_Pit:
+                if (CheckIfNearPeople() || inWater)
+                {
+                    result = false;
+                }
+                break;
+			case Wuping.Square_trap:
+				if (MyTools.CheckIfInBioZone(transform.position, "underGround"))
+				{
+					result = false;
+				}
+				break;
+            case Wuping.Dream_stone:
+                if (!MyTools.CheckIfInBioZone(transform.position, "underGround") || MyTools.CheckIfInBioZone(transform.position, "underGroundNoGreen"))
+                {
+                    result = false;
+                }
+                break;
+            case Wuping.deepwater_steal_seed_trap:
+                if (!MyTools.CheckIfInBioZone(transform.position, "haishen"))
+                {
+                    result = false;
+                }
+                break;
+			case Wuping.Net_trap:
+				if (!NetTrap.CheckInPlace(transform.position, transform.rotation))
+				{
+					result = false;
+				}
+				break;
+			default:
+				result = false;
+				break;
+        }
+        return result;
+    }
+
+    public override void SureToPut()
+    {
+        // lastPutDay is stamped before the type branch, so every trap type starts its three-day
+        // count on the day it is put down.
+        lastPutDay = PlayerGameData.playerGameData.gameDayCount;
+		switch (GameUIController.instance.controllingWupingType)
+		{
+		// Square and net traps stay solid and are not marked finished, so the daily wrong-zone
+		// check keeps running for them.
+		case Wuping.Square_trap:
+			boxInput.isInEditor = false;
+			GetComponent<BoxCollider>().enabled = true;
+			GetComponentInParent<BoxingManager>().MakeItFrozen();
+			break;
+		case Wuping.Net_trap:
+			boxInput.isInEditor = false;
+			GetComponent<BoxCollider>().enabled = true;
+			NetTrap.FindParent(transform.position, transform.rotation)?.UpdateColliderShape();
+			break;
+		default:
+			CommInit();
+			break;
+		}
+		firstShowTrapAnimal = false;
+    }
+
+    public void GetCatchThing()
+    {
+		if (this.nameTag.Contains("WuziGraveBuild117"))
+		{
+			PlayerGameData.playerGameData.gotWuziHand = true;
+		}
+    }
+
+    public void GiveUpTrap()
+    {
+        Destroy(base.gameObject);
+    }
+
+    public void HuishouBrokenTrap()
+    {
+        PlayerGameData.playerGameData.huishouWufangWupingIds.Add(nameTag);
+        Destroy(base.gameObject);
+    }
+
+    private void ClearCatchThing()
+    {
+    }
+
+    private void OnTriggerEnter(Collider collider)
+    {
+    }
+
+    private void OnTriggerExit(Collider collider)
+    {
+    }
+
+    public override PlaceSave GetPlaceSave()
+    {
+		return null;
+    }
+
+    /// <summary>
+    /// Every restored trap counts as finished, so the daily break check in Update never runs for
+    /// it.
+    /// </summary>
+    public override void RebuildSaveData(PlaceSave data)
+    {
+		putFinish = true;
+        lastPutDay = data.lastPutDay;
+        checkPutDay = data.checkPutDay;
+		// wpType 0 restores the trap in its broken look, without the shadow.
+		if (data.wpType == 0f)
+		{
+			shadowSprite.enabled = false;
+			trapBroken.SetActive(true);
+			SpriteRenderer[] array = allSprites;
+			foreach (SpriteRenderer spriteRenderer in array)
+			{
+				spriteRenderer.ResetTweenSequence();
+			}
+		}
+		if (data.catchNum > 0)
+		{
+			// Add throws if yourTags holds the same key twice. catchThings must already exist, so
+			// this depends on Start having run first.
+			foreach (KeyValuePair<Wuping, int> item in MyTools.ParseIntNameDic<Wuping>(data.yourTags))
+			{
+				catchThings.Add(item.Key, item.Value);
+			}
+			ShowThingsInTrap();
+		}
+    }
+
+    public void GiveYouer()
+    {
+    }
+
+    private IEnumerator EndGiveYouer()
+    {
+        yield break;
+    }
+
+    private void RefushYouerBtn()
+    {
+    }
+}

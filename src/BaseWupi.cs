@@ -1,0 +1,98 @@
+using DG.Tweening;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Base for placeable and gatherable world objects. Subclasses override the hooks used during
+/// placement.
+/// </summary>
+public abstract class BaseWupi : MonoBehaviour
+{
+    public string nameTag;
+
+    public float wpType;
+
+    public bool isFrozen;
+
+    public bool isShow;
+
+    public GameObject buttons;
+
+    public bool hideChangeScale;
+
+    public bool hideChangePosition;
+
+    public GameObject randomComeObj;
+
+    public Sprite spriteTexture;
+
+    public PlaceParam GetPlaceParam()
+    {
+		// A held type of 0 means nothing is being placed from the bag. The id is then empty and
+		// the scale comes from WupingScaleCtrl. Rotation is the negated local z angle, flipped
+		// again when the player is flipped.
+		return new PlaceParam(Place.WuPingBag, place3: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingId : string.Empty, wupingPos: transform.position, rotation: (0f - transform.localEulerAngles.z) * (PlayerControl.instance.isFlipped ? (-1f) : 1f), theName: null, theDesc: null, theOffset: null, rotX: transform.localRotation.x, rotY: transform.localRotation.y, theNameTag: nameTag, scale: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingScale : WupingScaleCtrl.GetScaleAndPlayCircle());
+    }
+
+    public virtual void LookDetail()
+    {
+    }
+
+    public virtual void StartCaiji()
+    {
+    }
+
+    public virtual void StartPick()
+    {
+    }
+
+    public virtual void ReadyToPut()
+    {
+    }
+
+    public virtual void SureToPut()
+    {
+    }
+
+    public virtual void NotToPut()
+    {
+    }
+
+    public virtual void FinishToBuild()
+    {
+    }
+
+    /// <summary>
+    /// By default an object can never be placed until a subclass allows it.
+    /// </summary>
+    public virtual bool CheckIfCanPut()
+    {
+        return false;
+    }
+
+    public virtual void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+    {
+    }
+
+    public virtual void BeHidden()
+    {
+    }
+
+    public virtual PlaceSave GetPlaceSave()
+    {
+        return null;
+    }
+
+    public virtual void RebuildSaveData(PlaceSave data)
+    {
+    }
+
+    public virtual float GetBuildDistance()
+    {
+        return 1f;
+    }
+
+    public virtual void BeShowPlant(PlacePlantParam plantParam)
+    {
+    }
+}

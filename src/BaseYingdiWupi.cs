@@ -1,0 +1,188 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Camp building that is placed, built and holds a store of goods; the boat derives from it and
+/// reuses its store and save fields.
+/// </summary>
+public class BaseYingdiWupi : BaseWupi
+{
+	/// <summary>
+	/// Unity runs only this class's own Awake, Start and FixedUpdate; subclasses that declare their
+	/// own do not get these run as well.
+	/// </summary>
+	private void Awake()
+	{
+	}
+
+	private void Start()
+	{
+	}
+
+	private void FixedUpdate()
+	{
+	}
+
+	/// <summary>
+	/// Protected so derived classes can call it from their own update methods.
+	/// </summary>
+	protected void BaseUpdate()
+	{
+	}
+
+	public override void ReadyToPut()
+	{
+	}
+
+	public override void SureToPut()
+	{
+	}
+
+	public override void NotToPut()
+	{
+	}
+
+	public override void FinishToBuild()
+	{
+	}
+
+	public void ShowButtonsBySitRun()
+	{
+	}
+
+	public override bool CheckIfCanPut()
+	{
+		return false;
+	}
+
+	public Vector3 SetPointSleep()
+	{
+		return default(Vector3);
+	}
+
+	public void SetStoreObjShow()
+	{
+	}
+
+	public void SetStoreObjHidden()
+	{
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+
+	public void HideButtons()
+	{
+	}
+
+	public void HideDestroyButtons()
+	{
+
+	}
+
+	public void CheckShowHomeMeats()
+	{
+	}
+
+	public override PlaceSave GetPlaceSave()
+	{
+		return null;
+	}
+
+	public override void RebuildSaveData(PlaceSave data)
+	{
+
+	}
+
+	public void DestroyYingdi()
+	{
+	}
+
+	public void SureDestroyYingdi()
+	{
+	}
+    public UnityEngine.Transform sleepPointLeft;
+
+    public UnityEngine.Transform sleepPointRight;
+
+    public string GetStoreNumStr()
+	{
+		return null;
+	}
+
+	public int GetNumByWuping(Wuping wp)
+	{
+		return 0;
+	}
+
+	public int GetStoreMax()
+	{
+		return 0;
+	}
+
+	public bool LaolaAutoGiveFireWood()
+	{
+		return false;
+	}
+
+	public bool LaolaAutoEatShiwu(int type)
+	{
+		return false;
+	}
+
+	public bool LaolaAutoEatWater(int type)
+	{
+		return false;
+	}
+
+	/// <summary>
+	/// Takes the amount to lose and a score per item type; the ref string is filled by the callee
+	/// for the caller to show.
+	/// </summary>
+	public int LoseWupingByAnimalAttack(int loseNum, Dictionary<Wuping, int> wupingScoreMap, ref string loseSomeThing)
+	{
+		return 0;
+	}
+
+	public BuildThing buildThing;
+
+	protected Collider[] colliders;
+
+	public SpriteRenderer[] allSprites;
+
+	public BoxInput boxInput;
+
+	protected TreeHidden treeHidden;
+
+	public GameObject storeObj;
+
+	protected bool buildFinished;
+
+	protected bool doBuild;
+
+	protected float buildTime;
+
+	protected int buildOrder;
+
+    public string stroeId;
+
+	/// <summary>
+	/// Keyed by item type, so each Wuping has at most one count entry.
+	/// </summary>
+	public Dictionary<Wuping, int> storeThings;
+
+	public HomeMeatEnity[] homeMeats;
+
+	public int storeNum;
+
+	private int storeMax;
+
+	public GameObject yingdiDestroyBtn;
+
+	public GameObject noBuildBox;
+}

@@ -1,0 +1,71 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using DragonBones;
+using UnityEngine;
+
+// Token: 0x02000162 RID: 354
+public class CameraMove : MonoBehaviour
+{
+	// Token: 0x06000CC6 RID: 3270 RVA: 0x0065128C File Offset: 0x0065128C
+	private void Awake()
+	{
+	}
+
+	// Token: 0x06000CC7 RID: 3271 RVA: 0x0065137C File Offset: 0x0065137C
+	private void FixedUpdate()
+	{
+	}
+
+	// Token: 0x06000CC8 RID: 3272 RVA: 0x00651648 File Offset: 0x00651648
+	public void ResetCameraLate()
+	{
+	}
+
+	// Token: 0x06000CC9 RID: 3273 RVA: 0x0065166C File Offset: 0x0065166C
+	private IEnumerator CameraShootingReset()
+	{
+		return null;
+	}
+
+	// Token: 0x06000CCA RID: 3274 RVA: 0x006516E4 File Offset: 0x006516E4
+	public void SetOdinTaskStart()
+	{
+	}
+
+	// Token: 0x06000CCB RID: 3275 RVA: 0x0065171C File Offset: 0x0065171C
+	private IEnumerator EndOdingTaskShake()
+	{
+		return null;
+	}
+
+	// Token: 0x04000D55 RID: 3413
+	public Transform player;
+
+	// Token: 0x04000D56 RID: 3414
+	private float speed;
+
+	// Token: 0x04000D57 RID: 3415
+	private PeoplePlayer basePlayer;
+
+	// Token: 0x04000D58 RID: 3416
+	public bool isShooting;
+
+	// Token: 0x04000D59 RID: 3417
+	public static CameraMove instance;
+
+	// Token: 0x04000D5A RID: 3418
+	private bool shakeDown;
+
+	// Token: 0x04000D5B RID: 3419
+	private float shakeYMax;
+
+	// Token: 0x04000D5C RID: 3420
+	private float shakeYMin;
+
+	// Token: 0x04000D5D RID: 3421
+	private float shakeY;
+
+	// Token: 0x04000D5E RID: 3422
+	private bool shakeUp;
+}

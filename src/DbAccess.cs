@@ -1,0 +1,137 @@
+using System.Collections.Generic;
+using Mono.Data.Sqlite;
+
+/// <summary>
+/// Wraps one SQLite connection, command and reader per instance, so calls on the same instance
+/// share that state.
+/// </summary>
+public class DbAccess
+{
+	 private SqliteConnection dbConnection;
+
+	 private SqliteCommand dbCommand;
+
+	 private SqliteDataReader reader;
+
+	 private string myConnStr;
+
+	 /// <summary>
+	 /// The readonly lock object is never assigned in the shown code, so it stays null.
+	 /// </summary>
+	 private readonly object obj;
+
+	 public void OpenDB(string connStr)
+	{
+	}
+
+	 public void CloseSqlConnection()
+	{
+	}
+
+	 public void CloseReader()
+	{
+	}
+
+	 /// <summary>
+	 /// Returns null in the shown body, so callers must check before reading rows.
+	 /// </summary>
+	 public SqliteDataReader ExecuteQuery(string sqlQuery)
+	{
+		return null;
+	}
+
+	 /// <summary>
+	 /// Returns 0 here, which callers cannot tell apart from zero affected rows.
+	 /// </summary>
+	 public int ExecuteNonQuery(string sqlQuery)
+	{
+		return 0;
+	}
+
+	 public void ExecuteNonQueryAsync(string sqlQuery)
+	{
+	}
+
+	 public SqliteDataReader ReadFullTable(string tableName)
+	{
+		return null;
+	}
+
+	 /// <summary>
+	 /// The values array carries the row contents for the named table.
+	 /// </summary>
+	 public int InsertInto(string tableName, string[] values)
+	{
+		return 0;
+	}
+
+	 public int BatchInsertInto(string tableName, List<string[]> values)
+	{
+		return 0;
+	}
+
+	 public int UpdateInto(string tableName, string[] cols, string[] colsvalues, string whereParam)
+	{
+		return 0;
+	}
+
+	 public int UpdateIntoNoWhere(string tableName, string[] cols, string[] colsvalues)
+	{
+		return 0;
+	}
+
+	 public int Delete(string tableName, string[] cols, string[] colsvalues)
+	{
+		return 0;
+	}
+
+	 /// <summary>
+	 /// Takes one operator string per column alongside cols and colsvalues, so the three arrays are
+	 /// used together.
+	 /// </summary>
+	 public int DeleteNotEqual(string tableName, string[] cols, string[] fuhaos, string[] colsvalues)
+	{
+		return 0;
+	}
+
+	 public int InsertIntoSpecific(string tableName, string[] cols, string[] values)
+	{
+		return 0;
+	}
+
+	 public int DeleteContents(string tableName)
+	{
+		return 0;
+	}
+
+	 public int CreateTable(string name, string[] col, string[] colType)
+	{
+		return 0;
+	}
+
+	 public SqliteDataReader SelectNoWhere(string tableName, string[] items)
+	{
+		return null;
+	}
+
+	 /// <summary>
+	 /// items lists the selected columns; col, operation and values describe the where conditions.
+	 /// </summary>
+	 public SqliteDataReader SelectWhere(string tableName, string[] items, string[] col, string[] operation, string[] values)
+	{
+		return null;
+	}
+
+	 public SqliteDataReader SelectWhereLimit(string tableName, string[] items, string[] col, string[] operation, string[] values, int limit)
+	{
+		return null;
+	}
+
+	 /// <summary>
+	 /// orderStr and limit add ordering and a row cap to the same where form as SelectWhere.
+	 /// </summary>
+	 public SqliteDataReader SelectWhereOrderLimit(string tableName, string[] items, string[] col, string[] operation, string[] values, string orderStr, int limit)
+	{
+		return null;
+	}
+}

@@ -1,0 +1,37 @@
+using DragonBones;
+using UnityEngine;
+using UnityEngine.UI;
+
+// Token: 0x0200016D RID: 365
+public class GameBeforeEnity : MonoBehaviour
+{
+	// Token: 0x06000D00 RID: 3328 RVA: 0x0084AA04 File Offset: 0x0084AA04
+	private void Awake()
+	{
+	}
+
+	// Token: 0x06000D01 RID: 3329 RVA: 0x0084AAC0 File Offset: 0x0084AAC0
+	private void Update()
+	{
+	}
+
+	// Token: 0x06000D02 RID: 3330 RVA: 0x0084B020 File Offset: 0x0084B020
+	private void EndMengban()
+	{
+	}
+
+	// Token: 0x04000D7F RID: 3455
+	private float totalTime;
+
+	// Token: 0x04000D80 RID: 3456
+	private Image[] childImages;
+
+	// Token: 0x04000D81 RID: 3457
+	private Text[] childTexts;
+
+	// Token: 0x04000D82 RID: 3458
+	private int m;
+
+	// Token: 0x04000D83 RID: 3459
+	private int n;
+}

@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Global game state held in static fields, shared by every scene for the life of the process.
+/// </summary>
+public class GameData
+{
+	 /// <summary>
+	 /// The static constructor is empty, so reference fields start null and numbers start at zero
+	 /// until assigned.
+	 /// </summary>
+	 static GameData()
+	{
+	}
+
+	 public static int gameLevel;
+
+	 public static bool toGamePlay;
+
+	 public static Language lang;
+
+	 public static bool testModel;
+
+	 public static bool debug;
+
+	 public static string loadTip;
+
+	 public static GameObject homeMusic;
+
+	 public static bool homeTalkTip;
+
+	 public static bool needUpdate;
+
+	 public static bool hasCheckUpdate;
+
+	 public static bool inGooglePlay;
+
+	 public static bool extraAdsInit;
+
+	 public static string targetUrl;
+
+	 public static string hykbNewVersionText;
+
+	 /// <summary>
+	 /// Stored as an int rather than a bool, so it may hold more than two states.
+	 /// </summary>
+	 public static int soundOn;
+
+	 public static bool hykbVerify;
+
+	 public static string hykbActiveUrl;
+
+	 public static string hykbActiveTitle;
+
+	 public static string hykbActiveInfo;
+
+	 public static AccountInfo accountInfo;
+
+	 /// <summary>
+	 /// Keyed by int; the shown code does not say what the key stands for.
+	 /// </summary>
+	 public static Dictionary<int, MyRankingInfo> rankingInfo;
+
+	 public static MyBackupInfo myBackupInfo;
+
+	 /// <summary>
+	 /// List starts null, so it must be created before items are added.
+	 /// </summary>
+	 public static List<MaroonedAdsType> myAdsPlay;
+
+	 public static bool nightToDayNeedAds;
+
+	 public static bool ifAndroid50;
+
+	 public static string adTypeTest;
+
+	 public static string lastAddGoldCode;
+
+	 public static int gongAttackExtra;
+
+	 public static bool playingAds;
+
+	 public static int deepNightOpen;
+
+	 public static int checkDataBaseHere;
+
+	 public static BaseCnAndroidPay cnAndroidPay;
+
+	 public static bool cnAndroidInitSdkSuccess;
+
+	 public static string dbSign;
+
+	 public static bool fcmAuth;
+
+	 public static int todaySuperDay;
+}

@@ -1,0 +1,37 @@
+using System.Collections;
+using UnityEngine;
+
+public class GreenHulu : BaseHuluWupi
+{
+	/// <summary>
+	/// Adds nothing to the base end-of-shake behaviour for this gourd.
+	/// </summary>
+	public override void ExtraHuluEndShake()
+	{
+	}
+
+	private void SpeakMyWords() { }
+
+	private IEnumerator ResetMouse()
+	{
+		return null;
+	}
+
+	private void OnTriggerEnter(Collider collider) { }
+
+	private void OnTriggerExit(Collider collider) { }
+
+	/// <summary>
+	/// The try runs as a coroutine, so the success line comes on a later frame, not within this
+	/// call.
+	/// </summary>
+	public override void TryDoing()
+	{
+		StartCoroutine(WaitSaySuccess());
+	}
+
+	private IEnumerator WaitSaySuccess()
+	{
+		return null;
+	}
+}

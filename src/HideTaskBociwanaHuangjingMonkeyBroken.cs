@@ -1,0 +1,23 @@
+using System.Collections;
+using UnityEngine;
+
+public class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
+{
+	public GameObject liehengObj;
+
+	private void OnTriggerEnter(Collider collider)
+	{
+		// Breaks the stone only when an item of attack type touches it; GetComponent returns null
+		// for Wupi-tagged objects without a Wupi.
+		if (collider.CompareTag(StringManager.Wupi_Tag) && collider.GetComponent<Wupi>().havingWupinType == Wupinglei.Gongjixing)
+		{
+			GameManager.Instance.PlayAudio(StringManager.Sound_LightsaberHit1, false, true);
+			StartCoroutine(TheStoneBroken());
+		}
+	}
+
+	private IEnumerator TheStoneBroken()
+	{
+		return null;
+	}
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using Ghost.Utils;
+
+public class HideTaskOdinLevel3FutouEnity : MonoBehaviour
+{
+	private void Update()
+	{
+		// Once frozen the axe stops for good, since frozenTime is never counted down here.
+		if (this.frozenTime > 0f)
+		{
+			return;
+		}
+		if (this.speed == 0f)
+		{
+			return;
+		}
+		// Moves 0.05 units per frame in local space, so speed also depends on frame rate.
+		base.transform.Translate(new Vector3(this.moveX * this.speed, this.moveY * this.speed));
+	}
+	public void SetSpeedTarget(Vector3 target)
+	{
+		Vector3 vector = (target - base.transform.position).normalized;
+		this.speed = 0.05f;
+		this.moveX = vector.x;
+		this.moveY = vector.y;
+	}
+	private void OnTriggerEnter(Collider collider)
+	{
+		// The axe must be a direct child of the level object, as Update parents it there.
+		if (base.transform.parent.GetComponent<HideTaskOdinLevel3>().taskType != BaseWupi.WupiTaskType.SelectTask)
+		{
+			return;
+		}
+		if (collider.tag == "wupi" && collider.GetComponentInParent<ShuijingWupi>() != null)
+		{
+			collider.GetComponentInChildren<ShuangXueJinLingItem>().Flash();
+			this.SetFrozenTime();
+		}
+	}
+	public void SetFrozenTime()
+	{
+		this.frozenTime = SceneBuilder.Instance.BeFrozen();
+	}
+	private float frozenTime;
+	private float speed;
+	private float moveX;
+	private float moveY;
+}

@@ -1,0 +1,935 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+public partial class LaolaPlayer : MonoBehaviour
+{
+	/// <summary>
+	/// Last LaolaPlayer to run Awake; other code reaches it through this, and many methods here
+	/// read LaolaPlayer.instance rather than this.
+	/// </summary>
+	public static LaolaPlayer instance;
+
+	private PeoplePlayer edPlayer;
+
+	private Animator anim;
+
+	private bool initEnd;
+
+	public BaseYingdiWupi lastYingdi;
+
+	public int lastYingdiHashCode;
+
+	public FireWupi lastFire;
+
+	public int lastFireHashCode;
+
+	private bool followEd;
+
+	/// <summary>
+	/// Action state as used in this file: -1 stops FixedUpdate driving velocity, 0 idle, 1 asleep,
+	/// 2 following, 3 walking to walkTargetPosition, 4 running away.
+	/// </summary>
+	private int actionType;
+
+	private float actionTimeCount;
+
+	private float actionTimeMax;
+
+	private float countTimeMax;
+
+	private float countTime;
+
+	private bool walkFollowTarget;
+
+	private Vector3 walkTargetPosition;
+
+	private float moveX;
+
+	private float moveY;
+
+	private float walkSpeed;
+
+	private bool faceRight;
+
+	public List<int> lastSeaEnterHashCode;
+
+	private bool intoWater;
+
+	public SpriteRenderer shadow;
+
+	public SpriteRenderer[] buttomLegs;
+
+	public GameObject enterWaterFollower;
+
+	public PeopleSound peopleSound;
+
+	private bool tempBool;
+
+	public bool canMove;
+
+	public bool isSit;
+
+	public bool edNear;
+
+	public bool hungRan;
+
+	public SpriteRenderer carrySprite;
+
+	public GameObject hungBabyTrigger;
+
+	public GameObject buttons;
+
+	private Rigidbody rigidBody;
+
+	private float laolaShiwuMax;
+
+	private float laolaWaterMax;
+
+	private float ranShiwuMax;
+
+	private float ranWaterMax;
+
+	public float currentLaolaShiwu;
+
+	public float currentLaolaWater;
+
+	public float currentRanShiwu;
+
+	public float currentRanWater;
+
+	private float countShiwuTime;
+
+	public Transform laolaBloodTarget;
+
+	public Transform ranBloodTarget;
+
+	private bool autoEatLaolaFail;
+
+	private bool autoEatRanFail;
+
+	private bool autoDrinkFail;
+
+	private bool autoGiveFireWordFail;
+
+	private bool runAwayByDanger;
+
+	private bool runAwayWait;
+
+	private float runAwayTime;
+
+	private float runTotalDangerTime;
+
+	public Transform mousePoint;
+
+	private string nextSpeakWord;
+
+	private int loseRanNumCount;
+
+	private bool isTalking;
+
+	private CharacterController charater;
+
+	public bool willShowBirdEyes;
+
+	public void SetTalking(bool talking)
+	{
+		this.isTalking = talking;
+	}
+
+	private void Awake()
+	{
+		this.rigidBody = base.gameObject.GetComponent<Rigidbody>();
+		// Set in Awake so other components can use instance from their Start on.
+		LaolaPlayer.instance = this;
+		base.StartCoroutine(this.InitParam());
+	}
+
+	private IEnumerator InitParam()
+	{
+		Debug.Log("laola is awake");
+		yield return null;
+		yield break;
+	}
+
+	private void CountNPCShiwuAndWater()
+	{
+	}
+
+	/// <summary>
+	/// With mustSpeak the text is shown at once and not kept; otherwise it stays in nextSpeakWord
+	/// until read or cleared.
+	/// </summary>
+	public void SetNextSpeakWord(string text, bool mustSpeak)
+	{
+		this.nextSpeakWord = text;
+		if (mustSpeak)
+		{
+			SetResultBoard.instance.ShowText(this.nextSpeakWord);
+			this.nextSpeakWord = null;
+		}
+	}
+
+	public void CleanNextSpeakWord()
+	{
+		this.nextSpeakWord = null;
+	}
+
+	public void ClearAutoEatDrinkFail()
+	{
+		this.autoEatLaolaFail = false;
+		this.autoEatRanFail = false;
+		this.autoDrinkFail = false;
+	}
+
+	private void AutoEatSomeThing()
+	{
+	}
+
+	private void AutoAddFireWood()
+	{
+	}
+
+	/// <summary>
+	/// Keeps moveX and moveY at 1 every physics step while the state stays 4, so the run heads up
+	/// and right. The loop ends once the straight-line distance from the start passes distance, or
+	/// when something else changes the state.
+	/// </summary>
+	private IEnumerator RunAway(float distance)
+	{
+		Debug.Log("Laola 开始跑了!");
+		yield return null;
+		this.walkFollowTarget = false;
+		Vector3 origin = base.transform.position;
+		while (this.actionType == 4)
+		{
+			if (Vector3.Distance(origin, base.transform.position) > distance)
+			{
+				this.ToIdle();
+				break;
+			}
+			this.moveY = (this.moveX = 1f);
+			yield return new WaitForFixedUpdate();
+		}
+		// runAwayWait stays true for the 2 second pause after the run. The pause happens whether
+		// the loop ended by distance or because the state changed.
+		this.runAwayWait = true;
+		yield return new WaitForSeconds(2f);
+		this.runAwayWait = false;
+		Debug.Log("Laola 跑完了!");
+		if (LaolaPlayer.instance.hungRan)
+		{
+			LaolaSpeakAfterRanLose();
+		}
+		else
+		{
+			NewTask.instance.CheckTaskBtnShow();
+		}
+		yield break;
+	}
+
+	/// <summary>
+	/// Looks for a usable camp object roughly distance away and walks there. If none is found,
+	/// walks to a point at a random angle instead.
+	/// </summary>
+	private void ChoseRunPoint(float distance)
+	{
+		// Random angle in whole degrees from 0 to 359. It is used both for the camp search and for
+		// the fallback point.
+		int num = UnityEngine.Random.Range(0, 360);
+		// Shadow also means "nothing chosen yet", so the first candidate in range is taken without
+		// comparing against num2.
+		growTips point = growTips.Shadow;
+		List<growTips> list = new List<growTips>();
+		BaseYingdiWupi baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow);
+		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
+		{
+			list.Add(growTips.Shadow);
+		}
+		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow_Small);
+		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
+		{
+			list.Add(growTips.Shadow_Small);
+		}
+		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow_B);
+		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
+		{
+			list.Add(growTips.Shadow_B);
+		}
+		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.ZuoWeiDi);
+		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
+		{
+			list.Add(growTips.ZuoWeiDi);
+		}
+		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.DiaoDileixiao_Dose);
+		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
+		{
+			list.Add(growTips.DiaoDileixiao_Dose);
+		}
+		float num2 = 10000f;
+		if (list.Count > 0)
+		{
+			// 30 random type picks with 10 lookups each, so at most 300 queries in one call.
+			for (int i = 0; i < 30; i++)
+			{
+				growTips tips = list[UnityEngine.Random.Range(0, list.Count)];
+				for (int j = 0; j < 10; j++)
+				{
+					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, (float)num, distance - 0.2f);
+					if (baseYingdiWupi2 != null)
+					{
+						Vector3 position = baseYingdiWupi2.GetComponent<YingdiTrigger>().GetRandomUseableTransform().position;
+						float num3 = Vector3.Distance(position, LaolaPlayer.instance.transform.position);
+						// Keeps only candidates inside a window around distance. For distance 5
+						// that is between 4.6 and 5.2.
+						if (num3 > distance - 0.4f && num3 < distance + 0.2f)
+						{
+							float num4 = Vector3.Distance(LaolaPlayer.instance.transform.position, position);
+							if (point == growTips.Shadow || num2 > num4)
+							{
+								point = tips;
+								num2 = num4;
+							}
+						}
+					}
+				}
+			}
+		}
+		if (point != growTips.Shadow)
+		{
+			YingdiPoint yingdiPoint = new YingdiPoint(point);
+			base.StartCoroutine(this.GoToObject(yingdiPoint, null, false));
+			return;
+		}
+		// Turns degrees into radians and rounds each offset to whole units. For num 90 and
+		// distance 3: sin gives 3 and cos gives 0, so the offset is (3, 0).
+		Vector2 vector = new Vector2((float)Mathf.RoundToInt(Mathf.Sin((float)num / 360f * 3.1415927f * 2f) * distance), (float)Mathf.RoundToInt(Mathf.Cos((float)num / 360f * 3.1415927f * 2f) * distance));
+		Vector2 vector2 = new Vector2(LaolaPlayer.instance.transform.position.x + vector.x, LaolaPlayer.instance.transform.position.y + vector.y);
+		base.StartCoroutine(this.GoToObject(vector2, null, false));
+	}
+
+	/// <summary>
+	/// Velocity is written every physics step, so any velocity set elsewhere is replaced unless
+	/// actionType is -1 or init has not finished.
+	/// </summary>
+	private void FixedUpdate()
+	{
+		if (this.initEnd && this.actionType != -1)
+		{
+			this.CountMoveXY();
+			this.rigidBody.velocity = new Vector2(this.moveX * this.walkSpeed, this.moveY * this.walkSpeed);
+		}
+	}
+
+	/// <summary>
+	/// Sets moveX, moveY and walkSpeed for states 2 and 3, then turns the sprite to match moveX.
+	/// </summary>
+	private void CountMoveXY()
+	{
+		if (this.actionType == 2)
+		{
+			if (this.walkFollowTarget)
+			{
+				Vector3 position = this.walkTargetPosition;
+				if (LaolaPlayer.instance.followEd)
+				{
+					position = MonsterPlayer.instance.transform.position;
+				}
+				Vector3 vector = position - LaolaPlayer.instance.transform.position;
+				// Dividing by the absolute value leaves only the sign, -1 or 1. Each axis then
+				// moves at full walkSpeed, so travel is diagonal until the target is reached.
+				this.moveX = vector.x / Mathf.Abs(vector.x);
+				this.moveY = vector.y / Mathf.Abs(vector.y);
+				// The stop radius is half of followRange. When following the player character it
+				// is followNearRange instead, and the speed is reset to 2 plus baseSpeed.
+				float distance = PeopleUI.instance.followRange * 0.5f;
+				if (LaolaPlayer.instance.followEd)
+				{
+					distance = PeopleUI.instance.followNearRange;
+					this.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
+				}
+				Vector3 vector2 = position - base.transform.position;
+				if (vector2.x < 0f)
+				{
+					vector2.x = -vector2.x;
+				}
+				if (vector2.y < 0f)
+				{
+					vector2.y = -vector2.y;
+				}
+				// Inside the radius on both axes, the companion either goes idle or just stands
+				// still. It goes idle only when the bird-eye flag is set or it is within 1.2 of
+				// MonsterPlayer, and it is also within followRange or HuDunPunish is on.
+				if (vector2.x < distance && vector2.y < distance)
+				{
+					if ((this.willShowBirdEyes || Vector3.Distance(base.transform.position, MonsterPlayer.instance.transform.position) < 1.2f) && (Vector3.Distance(base.transform.position, MonsterPlayer.instance.transform.position) < PeopleUI.instance.followRange || MonsterProps.HuDunPunish))
+					{
+						this.ToIdle();
+					}
+					else
+					{
+						this.moveX = (this.moveY = 0f);
+					}
+				}
+				else
+				{
+					if (distance > 2f && MonsterProps.HuDunPunish)
+					{
+						this.ToIdle();
+						return;
+					}
+					if (LaolaPlayer.instance.willShowBirdEyes)
+					{
+						if (!LaolaPlayer.instance.GetComponent<Rigidbody>().isKinematic)
+						{
+							// Speed eases back toward 2, faster when above 10. This only applies
+							// while the body is not kinematic.
+							if (this.walkSpeed > 10f)
+							{
+								this.walkSpeed = Mathf.Lerp(this.walkSpeed, 2f, 7.5f * Time.deltaTime);
+							}
+							else
+							{
+								this.walkSpeed = Mathf.Lerp(this.walkSpeed, 2f, 5f * Time.deltaTime);
+							}
+						}
+					}
+					else if (distance * 2f <= 1.3f)
+					{
+						this.walkSpeed = distance * 2f + MonsterPlayer.instance.baseSpeed;
+					}
+					else
+					{
+						this.walkSpeed = Mathf.Lerp(this.walkSpeed, 2f + MonsterPlayer.instance.baseSpeed, 3f * Time.deltaTime);
+					}
+					// With the bird-eye flag, MonsterPlayer's shadow is shown and eased toward
+					// local origin, scale (1.8, 1.2) and half-transparent black. Without the flag
+					// it is hidden.
+					if (LaolaPlayer.instance.willShowBirdEyes)
+					{
+						MonsterPlayer.instance.shadow.gameObject.SetActive(true);
+						if (!LaolaPlayer.instance.GetComponent<Rigidbody>().isKinematic)
+						{
+							MonsterPlayer.instance.shadow.transform.localPosition = Vector3.Lerp(MonsterPlayer.instance.shadow.transform.localPosition, new Vector3(0f, 0f, 0f), 5f * Time.deltaTime);
+							MonsterPlayer.instance.shadow.transform.localScale = Vector3.Lerp(MonsterPlayer.instance.shadow.transform.localScale, new Vector3(1.8f, 1.2f, 1f), 5f * Time.deltaTime);
+							MonsterPlayer.instance.shadow.color = Color.Lerp(MonsterPlayer.instance.shadow.color, new Color(0f, 0f, 0f, 0.5f), 5f * Time.deltaTime);
+						}
+					}
+					else
+					{
+						MonsterPlayer.instance.shadow.gameObject.SetActive(false);
+					}
+				}
+			}
+			else
+			{
+				this.moveX = (this.moveY = 0f);
+			}
+		}
+		// The walk speed is taken from PeoplePlayer, then drops to 1.9 within 0.5 of the target.
+		// Arrival checks run only when not following a target.
+		if (this.actionType == 3)
+		{
+			this.walkSpeed = PeoplePlayer.instance.walkSpeed;
+			Vector3 vector3 = this.walkTargetPosition - LaolaPlayer.instance.transform.position;
+			this.moveX = vector3.x / Mathf.Abs(vector3.x);
+			this.moveY = vector3.y / Mathf.Abs(vector3.y);
+			if (!this.walkFollowTarget && Vector3.Distance(this.walkTargetPosition, LaolaPlayer.instance.transform.position) < 0.03f)
+			{
+				this.ToIdle();
+			}
+			if (Vector3.Distance(this.walkTargetPosition, LaolaPlayer.instance.transform.position) < 0.5f)
+			{
+				this.walkSpeed = 1.9f;
+			}
+			if (!this.walkFollowTarget && Vector3.Distance(this.walkTargetPosition, LaolaPlayer.instance.transform.position) < 0.01f)
+			{
+				this.ToIdle();
+			}
+		}
+		// moveX of zero counts as facing left.
+		this.SetFaceRight(this.moveX > 0f);
+	}
+
+	/// <summary>
+	/// Flips by setting scale.x to 1 or -1. This happens only when the facing changes, so other
+	/// scale.x values are left alone between flips.
+	/// </summary>
+	private void SetFaceRight(bool face)
+	{
+		if (this.faceRight != face)
+		{
+			this.faceRight = face;
+			Vector3 localScale = base.transform.localScale;
+			localScale.x = (float)((!this.faceRight) ? -1 : 1);
+			base.transform.localScale = localScale;
+		}
+	}
+
+	/// <summary>
+	/// Undoes EnterWater. Both are guarded by intoWater, so the 0.25 raise here matches the 0.25
+	/// drop there only once per entry.
+	/// </summary>
+	public void OutWater()
+	{
+		if (this.initEnd && this.intoWater)
+		{
+			this.intoWater = false;
+			if (!this.isSit)
+			{
+				// Legs are left hidden while sitting; their heights are still reset.
+				this.buttomLegs[0].gameObject.SetActive(true);
+				this.buttomLegs[1].gameObject.SetActive(true);
+			}
+			foreach (SpriteRenderer spriteRenderer in this.buttomLegs)
+			{
+				Vector3 localPosition = spriteRenderer.transform.localPosition;
+				localPosition.y = 0f;
+				spriteRenderer.transform.localPosition = localPosition;
+			}
+			FollowPosition component = this.enterWaterFollower.GetComponent<FollowPosition>();
+			component.withRotation = true;
+			this.enterWaterFollower.transform.rotation = Quaternion.identity;
+			Vector3 position = this.enterWaterFollower.transform.position;
+			position.y += 0.25f;
+			this.enterWaterFollower.transform.position = position;
+			// EnterWater turns this FollowPosition off; it is turned back on here.
+			this.edPlayer.GetComponent<FollowPosition>().enabled = true;
+		}
+	}
+
+	public void EnterWater()
+	{
+		if (this.initEnd && !this.intoWater)
+		{
+			this.intoWater = true;
+			if (!this.isSit)
+			{
+				this.buttomLegs[0].gameObject.SetActive(false);
+				this.buttomLegs[1].gameObject.SetActive(false);
+			}
+			int i = 0;
+			int num = this.buttomLegs.Length;
+			while (i < num)
+			{
+				Vector3 localPosition = this.buttomLegs[i].transform.localPosition;
+				localPosition.y = -1f;
+				this.buttomLegs[i].transform.localPosition = localPosition;
+				i++;
+			}
+			FollowPosition component = this.enterWaterFollower.GetComponent<FollowPosition>();
+			component.withRotation = false;
+			this.edPlayer.GetComponent<FollowPosition>().enabled = false;
+			if (!component.isSelf)
+			{
+				// When the follower does not follow itself, it is placed 0.25 below edPlayer;
+				// otherwise it goes to its target plus offset.
+				this.enterWaterFollower.transform.position = new Vector3(this.edPlayer.transform.position.x, this.edPlayer.transform.position.y - 0.25f);
+			}
+			else
+			{
+				this.enterWaterFollower.transform.position = component.target.position + component.offset;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Switches to state 1 and clears any walk target. The joystick is handed the last move values
+	/// before they are zeroed.
+	/// </summary>
+	private void ToSleep()
+	{
+		this.actionType = 1;
+		EasyJoystick.instance.SetMove(this.moveX, this.moveY);
+		this.shadow.gameObject.SetActive(false);
+		if (AnimationPlay.GetBool(this.anim, "walk", false))
+		{
+			AnimationPlay.SetBool(this.anim, "walk", false);
+		}
+		if (AnimationPlay.GetBool(this.anim, "idle", true))
+		{
+			AnimationPlay.SetBool(this.anim, "idle", false);
+		}
+		if (AnimationPlay.GetBool(this.anim, "sleep", false))
+		{
+			AnimationPlay.SetBool(this.anim, "sleep", false);
+		}
+		AudioControl.instance.ShuijiaoPlay();
+		this.walkFollowTarget = false;
+		this.walkTargetPosition = base.transform.position;
+		this.moveX = (this.moveY = 0f);
+	}
+
+	/// <summary>
+	/// Only acts when asleep or in state -1. Audio is stopped only for -1. ToIdle at the end sees
+	/// state 0 already set, so it returns without doing anything.
+	/// </summary>
+	public void ToWakeUp()
+	{
+		if (this.actionType == 1 || this.actionType == -1)
+		{
+			if (this.actionType == -1)
+			{
+				AnimationPlay.StopAudio();
+			}
+			this.LaolaTalk(DeyeTalkType.Wakeup);
+			this.actionType = 0;
+			this.shadow.gameObject.SetActive(true);
+			if (AnimationPlay.GetBool(this.anim, "walk", false))
+			{
+				AnimationPlay.SetBool(this.anim, "walk", false);
+			}
+			if (AnimationPlay.GetBool(this.anim, "idle", false))
+			{
+				AnimationPlay.SetBool(this.anim, "idle", false);
+			}
+			if (AnimationPlay.GetBool(this.anim, "sleep", true))
+			{
+				AnimationPlay.SetBool(this.anim, "sleep", false);
+			}
+			this.walkFollowTarget = false;
+			this.walkTargetPosition = base.transform.position;
+			this.moveX = (this.moveY = 0f);
+			this.ToIdle();
+		}
+	}
+
+	/// <summary>
+	/// Returns at once if already idle. The trailing CountMoveXY changes no movement in state 0 and
+	/// only turns the sprite to face left.
+	/// </summary>
+	private void ToIdle()
+	{
+		if (this.actionType != 0)
+		{
+			this.actionType = 0;
+			EasyJoystick.instance.SetMove(this.moveX, this.moveY);
+			this.shadow.gameObject.SetActive(true);
+			if (!AnimationPlay.GetBool(this.anim, "walk", false))
+			{
+				AnimationPlay.SetBool(this.anim, "walk", true);
+			}
+			if (AnimationPlay.GetBool(this.anim, "idle", false))
+			{
+				AnimationPlay.SetBool(this.anim, "idle", false);
+			}
+			if (AnimationPlay.GetBool(this.anim, "sleep", true))
+			{
+				AnimationPlay.SetBool(this.anim, "sleep", false);
+			}
+			this.moveX = (this.moveY = 0f);
+			this.CountMoveXY();
+		}
+	}
+
+	private void ToRun()
+	{
+		this.actionType = 4;
+		EasyJoystick.instance.SetMove(this.moveX, this.moveY);
+		this.shadow.gameObject.SetActive(true);
+		if (!AnimationPlay.GetBool(this.anim, "walk", false))
+		{
+			AnimationPlay.SetBool(this.anim, "walk", true);
+		}
+		if (AnimationPlay.GetBool(this.anim, "idle", true))
+		{
+			AnimationPlay.SetBool(this.anim, "idle", false);
+		}
+		if (AnimationPlay.GetBool(this.anim, "sleep", false))
+		{
+			AnimationPlay.SetBool(this.anim, "sleep", false);
+		}
+		this.CountMoveXY();
+	}
+
+	/// <summary>
+	/// Returns true once asleep: at once in state -1, or when within 0.4 of pos. Otherwise it sets
+	/// state 3 to walk there and returns false, and the caller calls again.
+	/// </summary>
+	public bool GoToSleep(Vector3 pos, bool face)
+	{
+		if (this.actionType == -1)
+		{
+			return true;
+		}
+		this.walkFollowTarget = true;
+		this.walkTargetPosition = pos;
+		PeoplePlayer.instance.SetFaceRight(face);
+		if (this.actionType != 1)
+		{
+			if (Vector3.Distance(base.transform.position, this.walkTargetPosition) < 0.4f)
+			{
+				PeoplePlayer.instance.SetFaceRight(face);
+				this.ToSleep();
+				return true;
+			}
+			this.actionType = 3;
+		}
+		return false;
+	}
+
+	/// <summary>
+	/// Returns true only when this call wakes the companion from state 1 or -1; that path also
+	/// fades the overlay and plays "Out" on every button animator. Otherwise it sets state 2 and
+	/// returns false.
+	/// </summary>
+	public bool ToFollowEd()
+	{
+		if (LaolaPlayer.instance.canMove)
+		{
+			PeoplePlayer.instance.EnableLowMoveMode(1f, false);
+		}
+		else
+		{
+			PeoplePlayer.instance.EnableLowMoveMode(1f, true);
+		}
+		this.followEd = true;
+		PeoplePlayer.instance.shadow.gameObject.SetActive(true);
+		if (this.actionType == 1 || this.actionType == -1)
+		{
+			this.actionType = 0;
+			this.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
+			PeoplePlayer.instance.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
+			this.walkFollowTarget = true;
+			this.walkTargetPosition = MonsterPlayer.instance.transform.position;
+			UnityEngine.Object.FindObjectOfType<FadeOverlay>().FadeToTransparent(0.5f);
+			Animator[] array = this.buttons.GetComponentsInChildren<Animator>();
+			for (int i = 0; i < array.Length; i++)
+			{
+				array[i].Play("Out");
+			}
+			return true;
+		}
+		this.actionType = 2;
+		return false;
+	}
+
+	public void MustFollowEd()
+	{
+		if (!PeoplePlayer.instance.followEd)
+		{
+			this.isSit = false;
+			this.ToFollowEd();
+		}
+	}
+
+	/// <summary>
+	/// The follow button is hidden unless followVisible is 1. It is shown while followCount is
+	/// below maxFollowCount or the achievement is held. HideButtonsController gets mode 1 either
+	/// way.
+	/// </summary>
+	public void CheckFollowBtnShow()
+	{
+		Animator componentInChildren = this.buttons.transform.Find("FollowBtn").GetComponentInChildren<Animator>();
+		if (PeoplePlayer.instance.followVisible != 1)
+		{
+			if (AnimationPlay.GetBool(componentInChildren, "In", false))
+			{
+				AnimationPlay.SetBool(componentInChildren, "In", false);
+				componentInChildren.Play("Out");
+			}
+		}
+		else if (PeoplePlayer.instance.followCount < PeoplePlayer.instance.maxFollowCount || (SteamAchievementWrapperMgr.GetAchievement(SteamAchievementStrings.APIKey_Achievement_F) && SteamAchievementWrapperMgr.GetAchievement(SteamAchievementStrings.APIKey_Achievement_F)))
+		{
+			if (!AnimationPlay.GetBool(componentInChildren, "In", false))
+			{
+				this.CheckFollowTip();
+				AnimationPlay.SetBool(componentInChildren, "In", true);
+				componentInChildren.Play("In");
+			}
+		}
+		else
+		{
+			this.CheckFollowTip();
+		}
+		HideButtonsController.instance.AddModes(1);
+	}
+
+	public void ToHungRan(Sprite ran)
+	{
+		if (this.carrySprite != null)
+		{
+			this.carrySprite.gameObject.SetActive(true);
+			this.carrySprite.sprite = ran;
+		}
+		this.hungRan = true;
+		this.hungBabyTrigger.SetActive(false);
+		this.CheckFollowBtnShow();
+		NewTask.instance.CheckTaskBtnShow();
+		TalkingTipController.instance.AddTalkingTips(TalkingTipsType.HasHungRan);
+	}
+
+	/// <summary>
+	/// The carried sprite stays visible when it is the "xiaofangxiang" sprite.
+	/// </summary>
+	public void ToLoseRan()
+	{
+		this.hungRan = false;
+		if (this.carrySprite != null && !this.carrySprite.sprite.name.Equals("xiaofangxiang"))
+		{
+			this.carrySprite.gameObject.SetActive(false);
+		}
+		if (!FamilyData.instance.isInFam)
+		{
+			this.LaolaTalk(DeyeTalkType.RanDie);
+		}
+		// The penalty applies on every third loss when a randomly picked checkpoint has not been
+		// played. The counter resets only when the penalty is applied, so a miss carries the count
+		// into the next loss.
+		this.loseRanNumCount++;
+		if (this.loseRanNumCount >= 3 && !CheckPoint.instance.checkPoints[UnityEngine.Random.Range(0, CheckPoint.instance.checkPoints.Length)].played)
+		{
+			this.loseRanNumCount = 0;
+			// This branch takes 5 diamonds; the other takes 5 gold.
+			if (ControlManager.GetIosVersion() < 90000)
+			{
+				MoneyManager.instance.AddDiamond(-5, false, false, true);
+				this.LaolaTalk(DeyeTalkType.Cry);
+				UITipItemBase.AddTip("损失5钻石", "icon_diamond", null, true);
+			}
+			else
+			{
+				string strTip = "丢失5金币";
+				MoneyManager.instance.AddMoney(-5, false);
+				UITipItemBase.AddTip(strTip, "icon_gold", null, true);
+			}
+		}
+		this.ToIdle();
+		this.CheckFollowBtnShow();
+		NewTask.instance.CheckTaskBtnShow();
+	}
+
+	public void AutoEatWuping(float shiwu, float water, int type)
+	{
+		this.shiwuWuping(shiwu, type);
+		this.waterWuping(water, type);
+	}
+
+	public void EatWuping(float shiwu, float water, int type, Wuping wp)
+	{
+		this.shiwuWuping(shiwu, type);
+		this.waterWuping(water, type);
+		LaolaPlayer.instance.peopleSound.BabyEatSound();
+		if (Wuping.CanEat(wp.gameObject, LaolaPlayer.instance.gameObject))
+		{
+			this.LaolaTalk(DeyeTalkType.EatDriveFood);
+		}
+		else if (Wuping.CanDrink(wp.gameObject, LaolaPlayer.instance.gameObject))
+		{
+			this.LaolaTalk(DeyeTalkType.DrinkDriveFood);
+		}
+		if (Wuping.CanFire(wp.gameObject, this.gameObject))
+		{
+			this.LaolaTalk(DeyeTalkType.HotDriveFood);
+		}
+	}
+
+	/// <summary>
+	/// Fraction of the maximum, for example 30 of 60 gives 0.5. The maximums are set in
+	/// InitShiwuWater; before that call they are 0.
+	/// </summary>
+	public float GetShiwuBili()
+	{
+		return this.currentLaolaShiwu / this.laolaShiwuMax;
+	}
+
+	public float GetWaterBili()
+	{
+		return this.currentLaolaWater / this.laolaWaterMax;
+	}
+
+	public float GetRanShiwuBili()
+	{
+		return this.currentRanShiwu / this.ranShiwuMax;
+	}
+
+	public float GetRanWaterBili()
+	{
+		return this.currentRanWater / this.ranWaterMax;
+	}
+
+	public void DrinkWaterEnd()
+	{
+		this.moveY = 0f;
+		this.moveX = 0f;
+		PeoplePlayer.instance.moveX = 0f;
+		PeoplePlayer.instance.moveY = 0f;
+		if (AnimationPlay.GetBool(this.anim, "idle", false))
+		{
+			AnimationPlay.SetBool(this.anim, "idle", false);
+		}
+		this.LaolaTalk(DeyeTalkType.Drink);
+		AudioControl.instance.GuzhuGetSome();
+		MonsterPlayer.instance.Drink();
+		MonsterPlayer.instance.peopleSound.BabyEatSound();
+		LaolaPlayer.instance.peopleSound.BabyEatSound();
+	}
+
+	/// <summary>
+	/// Sets the bar anchors and the maximums, and starts every current value full.
+	/// </summary>
+	public void InitShiwuWater(float llShiwu, float llWater, float ranShiwu, float ranWater)
+	{
+		this.laolaBloodTarget = PeoplePlayer.instance.checkpoint.laolaBloodTrans;
+		this.ranBloodTarget = PeoplePlayer.instance.checkpoint.ranBloodTrans;
+		this.laolaShiwuMax = llShiwu;
+		this.laolaWaterMax = llWater;
+		this.ranShiwuMax = ranShiwu;
+		this.ranWaterMax = ranWater;
+		this.currentLaolaShiwu = this.laolaShiwuMax;
+		this.currentLaolaWater = this.laolaWaterMax;
+		this.currentRanShiwu = this.ranShiwuMax;
+		this.currentRanWater = this.ranWaterMax;
+	}
+
+	/// <summary>
+	/// Does nothing when this object also carries a PeoplePlayer. Otherwise it picks one voice id
+	/// at random from a pool that grows with the maximums and with the played checkpoints.
+	/// </summary>
+	private void LaolaSpeakAfterRanLose()
+	{
+		if (base.gameObject.GetComponent<PeoplePlayer>() != null)
+		{
+			return;
+		}
+		List<int> list = new List<int>(new int[]
+		{
+			10001,
+			10002,
+			10004,
+			30001,
+			30002
+		});
+		// A maximum of exactly 1 leaves that group of voice ids out.
+		if (this.ranWaterMax != 1f)
+		{
+			list.Add(20001);
+			list.Add(20002);
+			list.Add(20004);
+		}
+		if (this.ranShiwuMax != 1f)
+		{
+			list.Add(11001);
+			list.Add(11002);
+			list.Add(11004);
+			list.Add(21001);
+			list.Add(21002);
+			list.Add(21004);
+		}
+		if (CheckPoint.instance.checkPoints[0].played)
+		{
+			list.Add(40001);
+		}
+		if (CheckPoint.instance.checkPoints[1].played)
+		{
+			list.Add(40002);
+		}
+		if (CheckPoint.instance.checkPoints[2].played)
+		{
+			list.Add(40003);
+		}
+		int newVoice = list[UnityEngine.Random.Range(0, list.Count)];
+		this.peopleSound.SwitchAudio(newVoice);
+		this.peopleSound.PlayAudio();
+	}
+}

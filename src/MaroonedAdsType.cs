@@ -1,0 +1,8 @@
+/// <summary>
+/// Members take values from 0 in order; append new kinds last.
+/// </summary>
+public enum MaroonedAdsType
+{
+	UnityAds,
+	TopOnAds
+}

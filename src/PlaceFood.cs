@@ -1,0 +1,9 @@
+/// <summary>
+/// Each field holds one food kind's value as a separate float.
+/// </summary>
+public class PlaceFood
+{
+	public float meatFoodValue;
+	public float fruitFoodValue;
+	public float co3FoodValue;
+}

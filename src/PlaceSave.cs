@@ -1,0 +1,14 @@
+/// <summary>
+/// Position is stored as three separate floats rather than a Vector3.
+/// </summary>
+public class PlaceSave
+{
+	public string wpName;
+	public float x;
+	public float y;
+	public float z;
+	public string saveData;
+	public int lastPutDay;
+	public int checkPutDay;
+	public int isEnd;
+}

@@ -1,0 +1,29 @@
+using System.Collections;
+using UnityEngine;
+
+public class QingHulu : BaseHuluWupi
+{
+	private bool nowSuccess;
+
+	public override void ExtraHuluEndShake()
+	{
+		SpeakMyWords();
+		SetAnimationWithKey(StringManager.Wupi_HuluShakeEnd);
+	}
+
+	private void SpeakMyWords() { }
+
+	private IEnumerator WaitSuccess()
+	{
+		return null;
+	}
+
+	private IEnumerator ResetMouse()
+	{
+		return null;
+	}
+
+	private void OnTriggerEnter(Collider collider) { }
+
+	private void OnTriggerExit(Collider collider) { }
+}

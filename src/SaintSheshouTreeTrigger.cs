@@ -1,0 +1,27 @@
+using UnityEngine;
+
+/// <summary>
+/// AI-derived trigger that forwards to the assigned tree; saintSheshouTree must be set in the
+/// inspector.
+/// </summary>
+public class SaintSheshouTreeTrigger : BaseAI
+{
+    // Fields
+    public SaintSheshouTree saintSheshouTree;
+
+    // Methods
+    public override void BeDie(int dieType)
+    {
+    }
+    /// <summary>
+    /// Always returns false here, the default value of bool.
+    /// </summary>
+    public override bool ToolDisappear()
+    {
+        bool result = default(bool);
+        return result;
+    }
+    public SaintSheshouTreeTrigger()
+    {
+    }
+}

@@ -1,0 +1,43 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// 圣杯之试炼-冰之试炼
+/// </summary>
+public class SaintShuipingTask : BaseWupi
+{
+    private bool produceSnow;
+    private List<Wuping> snowList;
+    private string bjPrefabName;
+    private float betweenTime;
+    public AudioSource iceRingAudio;
+
+    private void Update()
+    {
+        if (this.produceSnow)
+        {
+            // Snow is transferred every frame while the player stays inside the trigger.
+            this.SnowTransfer();
+        }
+    }
+    private void OnTriggerEnter(Collider collider)
+    {
+        if (collider.gameObject.tag == "player")
+        {
+            this.produceSnow = true;
+            //无尽雪(冰魄之冰的替身)
+            GlobalVariable.totalThings.Add(Resources.Load<GameObject>("Prefabs/Hu/wujinxue"));
+        }
+    }
+    private void OnTriggerExit(Collider collider)
+    {
+        if (collider.gameObject.tag == "player")
+        {
+            this.produceSnow = false;
+            // Leaving the trigger stops production and clears the collected snow.
+            this.snowList.Clear();
+
+        }
+    }
+}

@@ -1,0 +1,299 @@
+using System;
+using UnityEngine;
+
+public class ShitouyuAI : BaseAI
+{
+	private void Awake()
+	{
+		// Creature that wanders with random velocity, runs on danger and stops when its position
+		// exactly reaches homePosition. walkType is 0 idle, 1 wander, 2 run.
+		this.rigidBody = base.transform.GetComponent<Rigidbody>();
+		this.homePosition = base.transform.position;
+		// walkType is still 0 here, so only the timer is set and moveX/moveY keep their serialized
+		// values.
+		this.ThinkWhatToDo();
+	}
+
+	private void FixedUpdate()
+	{
+		if (this.walkType == 1)
+		{
+			this.IdleWalk();
+		}
+		else if (this.walkType == 2)
+		{
+			this.ToMove();
+		}
+		if (this.anim != null)
+		{
+			this.anim.SetBool("faceRight", this.faceRight);
+		}
+	}
+
+	private void ThinkWhatToDo()
+	{
+		if (this.walkType == 1)
+		{
+			this.moveX = UnityEngine.Random.Range(-1f, 1f);
+			this.moveY = UnityEngine.Random.Range(-1f, 1f);
+		}
+		if (this.walkType == 2)
+		{
+			// The direction is scaled so its larger axis is 1. For example, an offset of (4, -2)
+			// becomes (1, -0.5). A zero offset gives NaN.
+			this.moveX = this.homePosition.x - base.transform.position.x;
+			this.moveY = this.homePosition.y - base.transform.position.y;
+			float num = Mathf.Abs(this.moveX);
+			float num2 = Mathf.Abs(this.moveY);
+			if (num > num2)
+			{
+				this.moveY /= num;
+				this.moveX /= num;
+			}
+			else
+			{
+				this.moveX /= num2;
+				this.moveY /= num2;
+			}
+		}
+		if (this.moveX > 0f)
+		{
+			this.SetFaceRight(true);
+		}
+		else if (this.moveX < 0f)
+		{
+			this.SetFaceRight(false);
+		}
+		this.idleWalkTime = UnityEngine.Random.Range(0.8f, 2f);
+	}
+
+	private void IdleWalk()
+	{
+		if (this.rigidBody != null)
+		{
+			this.idleWalkTime -= Time.fixedDeltaTime;
+			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
+			if (this.idleWalkTime <= 0f)
+			{
+				// An expired timer is held at 0.1 instead of choosing a new direction.
+				this.idleWalkTime = 0.1f;
+			}
+		}
+	}
+
+	public void ToIdle()
+	{
+		this.walkType = 0;
+		if (this.rigidBody != null)
+		{
+			this.rigidBody.velocity = Vector3.zero;
+		}
+		this.speed = 0f;
+		if (this.anim != null)
+		{
+			this.anim.SetFloat("speed", this.speed);
+		}
+		this.TouDaoCtrl(false);
+	}
+
+	public void ToWalk()
+	{
+		this.walkType = 1;
+		this.speed = this.speedNormal;
+		if (this.anim != null)
+		{
+			this.anim.SetFloat("speed", this.speed);
+		}
+		this.TouDaoCtrl(false);
+	}
+
+	private void ToRun()
+	{
+		this.walkType = 2;
+		this.speed = this.speedFast;
+		if (this.anim != null)
+		{
+			this.anim.SetFloat("speed", this.speed);
+		}
+		this.TouDaoCtrl(true);
+	}
+
+	private void ToMove()
+	{
+		if (this.rigidBody != null)
+		{
+			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
+			// Idle is reached only on exact float equality with home.
+			if (this.homePosition.x - base.transform.position.x == 0f && this.homePosition.y - base.transform.position.y == 0f)
+			{
+				this.ToIdle();
+			}
+		}
+	}
+
+	public void SetFaceRight(bool right)
+	{
+		if (right != this.faceRight)
+		{
+			this.faceRight = right;
+			// Negating the x scale mirrors the sprite. The guard prevents double flips.
+			base.transform.localScale = new Vector3(base.transform.localScale.x * -1f, base.transform.localScale.y, base.transform.localScale.z);
+		}
+	}
+
+	private void OnCollisionEnter(Collision collision)
+	{
+		// Only the "taotu" object whose name matches this wolfName is touched, and only while
+		// wandering.
+		if (this.walkType == 1 && Global.animalState == 2 && collision.gameObject.tag == "taotu" && collision.gameObject.name == "taotu" + this.wolfName + "(Clone)")
+		{
+			collision.gameObject.GetComponent<TaoDaoCtrl>().Touched();
+		}
+		if (Global.gameState != 0)
+		{
+			return;
+		}
+		if (Global.postEvent == 1 && collision.gameObject.tag == "WeiBian" && collision.gameObject.name == this.wolfName + "weibian(Clone)")
+		{
+			this.speed = 0f;
+			// anim is used here without a null check.
+			this.anim.SetFloat("speed", this.speed);
+		}
+	}
+
+	private void OnTriggerEnter(Collider collider)
+	{
+	}
+
+	private void OnTriggerExit(Collider collider)
+	{
+	}
+
+	public override void BeDanger()
+	{
+		this.dangerGameObject.SetActive(true);
+		this.dangeTime = 0.2f;
+		// Idle restarts idle state, wander switches to run, and run is left unchanged.
+		if (this.walkType == 0)
+		{
+			this.ToIdle();
+		}
+		else if (this.walkType == 1)
+		{
+			this.ToRun();
+		}
+	}
+
+	public override void BeCatch()
+	{
+		this.walkType = 0;
+		if (this.rigidBody != null)
+		{
+			this.rigidBody.velocity = Vector3.zero;
+		}
+		this.speed = 0f;
+		if (this.anim != null)
+		{
+			this.anim.SetFloat("speed", this.speed);
+		}
+		if (this.dangerGameObject.activeSelf)
+		{
+			this.dangerGameObject.SetActive(false);
+		}
+	}
+
+	private void OutOfDanger()
+	{
+		this.ToWalk();
+	}
+
+	public override void BeDie(int dieType)
+	{
+		this.walkType = 0;
+		if (this.rigidBody != null)
+		{
+			this.rigidBody.velocity = Vector3.zero;
+		}
+		this.speed = 0f;
+		if (this.anim != null)
+		{
+			this.anim.SetFloat("speed", this.speed);
+		}
+		if (this.dangerGameObject.activeSelf)
+		{
+			this.dangerGameObject.SetActive(false);
+		}
+	}
+
+	public override void BeActive(Vector3 homePos)
+	{
+		this.speed = this.speedNormal;
+		this.homePosition = homePos;
+		// Velocity comes from the existing moveX/moveY. walkType is unchanged.
+		this.ToMove();
+		this.yujingCircle.enabled = true;
+		this.capsuleColl.enabled = true;
+	}
+
+	public override void BeHidden()
+	{
+		this.yujingCircle.enabled = false;
+		this.capsuleColl.enabled = false;
+		if (this.dangerGameObject.activeSelf)
+		{
+			this.dangerGameObject.SetActive(false);
+		}
+	}
+
+	public override void EnterWater()
+	{
+		this.yujingCircle.enabled = false;
+		this.capsuleColl.enabled = false;
+	}
+
+	public override void OutWater()
+	{
+		this.yujingCircle.enabled = true;
+		this.capsuleColl.enabled = true;
+	}
+
+	private Vector3 centerPos;
+
+	private float idleWalkTime;
+
+	private float distance;
+
+	public Rigidbody rigidBody;
+
+	public Vector3 homePosition;
+
+	public float moveX;
+
+	public float moveY;
+
+	private float speed;
+
+	private float speedNormal;
+
+	private float speedFast;
+
+	private bool faceRight;
+
+	private bool isGiveUp;
+
+	private float betTime;
+
+	private int walkType;
+
+	public string wolfName;
+
+	public CapsuleCollider capsuleColl;
+
+	private int damageMax;
+
+	private int damage;
+
+	private float dangeTime;
+
+	public SphereCollider yujingCircle;
+}

@@ -1,0 +1,95 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Task card for a single task: fills its icons and toggles reward markers from the TaskParam it is
+/// given.
+/// </summary>
+public class TaskBigItem : MonoBehaviour
+{
+    public Image actionImage;
+    public Image wpImage;
+    public Text numText;
+    public Text introText;
+    public Image weatherImage;
+
+    public GameObject goldObj;
+    public GameObject shiwuObj;
+    public GameObject waterObj;
+    public GameObject tiliObj;
+    public GameObject healthObj;
+    public GameObject[] stars;
+    public GameObject waitSaveBtn;
+    public GameObject lookAdsBtn;
+    public Image backImage;
+    public Text waitSaveText;
+    private int id;
+    public bool isHomeIndex;
+
+    /// <summary>
+    /// The value 1 for ii labels the card as the first task; any other value labels it as the next
+    /// one.
+    /// </summary>
+    public void SetActive(Sprite action, Sprite wp, Sprite weather, TaskParam param, int ii)
+    {
+        actionImage.sprite = action;
+        wpImage.sprite = wp;
+        weatherImage.sprite = weather;
+        id = param.taskId;
+
+        if (ii == 1)
+            numText.text = "FIRST TASK";
+        else
+            numText.text = "NEXT TASK";
+
+        // Each reward marker is shown only when its count is above zero, so zero or negative
+        // counts hide it.
+        if (param.shiwunum > 0)
+        {
+            shiwuObj.SetActive(true);
+        }
+        else
+        {
+            shiwuObj.SetActive(false);
+        }
+        if (param.goldnum > 0)
+        {
+            goldObj.SetActive(true);
+        }
+        else
+        {
+            goldObj.SetActive(false);
+        }
+        if (param.watercup > 0)
+        {
+            waterObj.SetActive(true);
+        }
+        else
+        {
+            waterObj.SetActive(false);
+        }
+    }
+
+    /// <summary>
+    /// Reads only the first entry of taskValues, so the list must hold at least one item.
+    /// </summary>
+    public void ResetTextValue(TaskParam param)
+    {
+        introText.text = I2.Loc.ScriptLocalization.Get(param.taskValues[0].TaskName);
+    }
+    /// <summary>
+    /// Overwrites the FIRST/NEXT label set by SetActive with the localized task name.
+    /// </summary>
+    public void SetNum(TaskParam param)
+    {
+        numText.text = I2.Loc.ScriptLocalization.Get(param.taskValues[0].TaskName);
+    }
+    public void SetHidden()
+    {
+        gameObject.SetActive(false);
+    }
+    public void ChangeTaskNow()
+    {
+
+    }
+}

@@ -1,0 +1,114 @@
+using UnityEngine;
+
+/// <summary>
+/// Firecracker that slides along its right axis losing 30 power per physics step until it reaches y
+/// 2.33.
+/// </summary>
+public class ThrowBaozhu : MonoBehaviour
+{
+    public Transform childSprite;
+    public Transform shadowSprite;
+    public SpriteRenderer shadowSr;
+    private float myPower;
+    private float stoneSpeed;
+    private float xPower;
+    private float yPower;
+
+    private bool canHurt;
+    private Vector3 initLocalPos;
+
+    private bool inWater;
+    private bool gunStart;
+
+    private bool beTarget;
+    void Awake()
+    {
+       
+    }
+
+    void FixedUpdate()
+    {
+        if(beTarget)
+        {
+            xPower -= 10;
+        }
+
+        // At y 2.33 it posts Gg then dead flow events, pins itself just under the line and
+        // disables itself so this runs once.
+        if(transform.position.y >= 2.33f)
+        {
+            FlowPackage flow = new FlowPackage();
+
+            flow.pepUpdateCellId = Player.Instance().PlayerHide;
+            flow.abID = 1001;
+            flow.evenType = event_type.atk_animal;
+            flow.even_val = Animation.StringToHash("Gg");
+
+            Player.Instance().playerFlow.AddFlow(flow);
+
+            FlowPackage flow2 = new FlowPackage();
+
+            flow2.pepUpdateCellId = Player.Instance().PlayerHide;
+            flow2.abID = 1001;
+            flow2.evenType = event_type.atk_animal;
+            flow2.even_val = Animation.StringToHash("dead");
+
+            Player.Instance().playerFlow.AddFlow(flow2);
+            this.transform.position = new Vector3(transform.position.x, 2.32f, transform.position.z);
+            GetComponent<Rigidbody>().velocity = Vector3.zero;
+            this.enabled = false;
+            return;
+        }
+        else
+        {
+            // Power is not floored at zero, so the firecracker moves backward once xPower turns
+            // negative.
+            this.transform.position += this.transform.right * xPower * Time.deltaTime;
+            xPower -= 30;
+        }
+    }
+
+    private Vector3 ToTruePos()
+    {
+        GameObject target = SceneController.Instance().playerAttack.targetNpc;
+        if (target != null)
+        {
+            HpColliderHelper colliderHelper = target.GetComponent<HpColliderHelper>();
+            if (colliderHelper != null)
+            {
+                if (colliderHelper.beHitPoint == Vector3.zero)
+                {
+                    colliderHelper.SetBeHitPoint(transform.position);
+                }
+                else
+                {
+                    return colliderHelper.beHitPoint;
+                }
+            }
+        }
+
+        return this.transform.position;
+    }
+
+    public void SetBaozhuEnable(float x, float y)
+    {
+        gunStart = true;
+        yPower = y;
+        xPower = x;
+        myPower = Mathf.Sqrt(Mathf.Pow(xPower, 2f) + Mathf.Pow(yPower, 2f));
+        this.gameObject.SetActive(true);
+    }
+
+    private void OnTriggerEnter(Collider collider)
+    {
+        if (canHurt == false)
+            return;
+
+        if (collider.gameObject.layer == LayerMask.NameToLayer("LandBarrier"))
+        {
+            // Touching land hands motion to Rigidbody physics.
+            GetComponent<Rigidbody>().isKinematic = false;
+            return;
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Stamina bar that shows current over total and scales its height by the fill ratio.
+/// </summary>
+public class TiliNumShow : MonoBehaviour
+{
+    public Text showNum;
+    public RectTransform rect;
+    private float initWidth;
+    private float initHeight;
+    public Image rectImage;
+
+    private bool warning;
+    private bool toDown;
+
+    private void Awake()
+    {
+        initWidth = rect.sizeDelta.x;
+        initHeight = rect.sizeDelta.y;
+    }
+    public void ShowTinengNum(float myTineng, float total)
+    {
+        showNum.text = ((int)(myTineng)).ToString() + "/" + ((int)(total)).ToString();
+        // The height ratio is capped at 1, so 150 of 100 gives full height, while fillAmount gets
+        // the raw ratio; a total of zero gives a division result that is not finite.
+        float hh = myTineng / total < 1 ? myTineng / total : 1;
+        rect.sizeDelta = new Vector2(initWidth, initHeight * hh);
+        rectImage.fillAmount = myTineng / total;
+    }
+}

@@ -1,0 +1,10 @@
+/// <summary>
+/// Members take values from 0 in order; keep existing positions fixed.
+/// </summary>
+public enum TinengChange
+{
+	ShiwuChange,
+	WaterChange,
+	TiliChange,
+	HealthChange
+}

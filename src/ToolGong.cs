@@ -1,0 +1,179 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Bow display; arrowObj marks an arrow in hand, separate from the level icons in otherImages.
+/// </summary>
+public class ToolGong : MonoBehaviour
+{
+	public Image arrowObj;
+
+	public Image image;
+
+	public Image[] otherImages;
+
+	public Text numText;
+
+	public int num;
+
+	private int extraNum;
+
+	private void Awake()
+	{
+		bool flag = SaveData.isFirstPlayGame || !SaveData.hasGongTool;
+		if (flag)
+		{
+			this.SetToolGongEnable();
+		}
+		else
+		{
+			this.SetSaveDataEnable(SaveData.gongToolNum);
+		}
+	}
+
+	public void SetToolGongEnable()
+	{
+		this.arrowObj.gameObject.SetActive(false);
+		this.num = 0;
+		this.image.enabled = false;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+		this.numText.enabled = false;
+		SaveData.gongToolNum = 0;
+	}
+
+	public void SetSaveDataEnable(int savenum)
+	{
+		this.num = savenum;
+		this.image.enabled = true;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+	}
+
+	public void SetColorAlpha(float alpha)
+	{
+		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		bool enabled = this.image.enabled;
+		if (enabled)
+		{
+			int num = 0;
+			// Skips fading the level icons while the arrow image is enabled, since the loop
+			// condition fails before the first pass.
+			while (num < this.otherImages.Length && !this.arrowObj.enabled)
+			{
+				CameraManager.instance.SetAlphaImages(this.otherImages[num], alpha);
+				num++;
+			}
+			CameraManager.instance.SetAlphaText(this.numText, alpha);
+			CameraManager.instance.SetAlphaImages(this.arrowObj, alpha);
+		}
+	}
+
+	public bool AddArrow()
+	{
+		// The first call after the arrow is cleared only brings the arrow back to full opacity and
+		// reports true without raising the level.
+		bool flag = !this.arrowObj.enabled;
+		bool result;
+		if (flag)
+		{
+			CameraManager.instance.SetAlphaImages(this.arrowObj, 1f);
+			result = true;
+		}
+		else
+		{
+			bool flag2 = this.num < this.otherImages.Length - 1;
+			if (flag2)
+			{
+				this.num++;
+				this.otherImages[this.num - 1].enabled = false;
+				this.otherImages[this.num].enabled = true;
+			}
+			else
+			{
+				this.num = this.otherImages.Length - 1;
+				this.otherImages[this.num - 1].enabled = false;
+				this.otherImages[this.num].enabled = true;
+			}
+			this.extraNum++;
+			// Returns true every sixth level-raising call; calls at the top level still advance
+			// extraNum.
+			bool flag3 = flag2 && this.extraNum >= 6;
+			bool flag4 = flag3;
+			if (flag4)
+			{
+				this.extraNum = 0;
+				result = true;
+			}
+			else
+			{
+				result = false;
+			}
+		}
+		return result;
+	}
+
+	public void CutArrow()
+	{
+		// Clearing the arrow happens on every cut, even when the level is already 0.
+		this.arrowObj.enabled = false;
+		bool flag = this.num > 0;
+		if (flag)
+		{
+			this.num--;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		else
+		{
+			this.num = 0;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+	}
+
+	public int GetArrowNum()
+	{
+		return this.num;
+	}
+
+	public bool IfStoneHand()
+	{
+		// Unlike the other tools, this has no level cap check and triggers after more than 3 stage
+		// uses.
+		return SaveData.stageUseTime > 3;
+	}
+
+	public void CheckArrowShow()
+	{
+		// Hides the whole arrow object only when an arrow is shown and the level has dropped to 0.
+		bool flag = this.arrowObj.enabled && this.num == 0;
+		if (flag)
+		{
+			this.arrowObj.gameObject.SetActive(false);
+			CameraManager.instance.PlaySoundEffect(6, 0);
+		}
+	}
+}

@@ -1,0 +1,149 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Stone display, keeping the same one-enabled-icon level pattern as the other tools.
+/// </summary>
+public class ToolStone : MonoBehaviour
+{
+	public Image image;
+
+	public Image[] otherImages;
+
+	public Text numText;
+
+	public int num;
+
+	private int extraNum;
+
+	private void Awake()
+	{
+		// A new game or no saved stone tool resets to level 0; otherwise the saved level is shown.
+		bool flag = SaveData.isFirstPlayGame || !SaveData.hasStoneTool;
+		if (flag)
+		{
+			this.SetToolStoneEnable();
+		}
+		else
+		{
+			this.SetSaveDataEnable(SaveData.stoneToolNum);
+		}
+	}
+
+	public void SetToolStoneEnable()
+	{
+		this.num = 0;
+		this.image.enabled = false;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+		this.numText.enabled = false;
+		SaveData.stoneToolNum = 0;
+	}
+
+	public void SetSaveDataEnable(int savenum)
+	{
+		this.num = savenum;
+		this.image.enabled = true;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+	}
+
+	public void SetColorAlpha(float alpha)
+	{
+		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		bool enabled = this.image.enabled;
+		if (enabled)
+		{
+			for (int i = 0; i < this.otherImages.Length; i++)
+			{
+				CameraManager.instance.SetAlphaImages(this.otherImages[i], alpha);
+			}
+			CameraManager.instance.SetAlphaText(this.numText, alpha);
+		}
+	}
+
+	public bool AddStone()
+	{
+		// num is clamped at Length - 1; using num - 1 at the cap needs at least two icons.
+		bool flag = this.num < this.otherImages.Length - 1;
+		bool flag2 = flag;
+		if (flag2)
+		{
+			this.num++;
+			this.otherImages[this.num - 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		else
+		{
+			this.num = this.otherImages.Length - 1;
+			this.otherImages[this.num - 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		this.extraNum++;
+		// Reports true on every sixth raise; a call at the cap adds to extraNum but can never
+		// return true.
+		bool flag3 = flag && this.extraNum >= 6;
+		bool result;
+		if (flag3)
+		{
+			this.extraNum = 0;
+			result = true;
+		}
+		else
+		{
+			result = false;
+		}
+		return result;
+	}
+
+	public void CutStone()
+	{
+		// At 0 this still writes icon 1, so otherImages needs at least two entries.
+		bool flag = this.num > 0;
+		if (flag)
+		{
+			this.num--;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		else
+		{
+			this.num = 0;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+	}
+
+	public int GetStoneNum()
+	{
+		return this.num;
+	}
+
+	public bool IfStoneHand()
+	{
+		// True after more than 5 stage uses while stone is below its top level.
+		return SaveData.stageUseTime > 5 && this.num < this.otherImages.Length - 1;
+	}
+}

@@ -1,0 +1,150 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Same level-icon display, used here for ToolZuzi.
+/// </summary>
+public class ToolZuzi : MonoBehaviour
+{
+	public Image image;
+
+	public Image[] otherImages;
+
+	public Text numText;
+
+	public int num;
+
+	private int extraNum;
+
+	private void Awake()
+	{
+		// A new game or no saved tool resets the icons to level 0.
+		bool flag = SaveData.isFirstPlayGame || !SaveData.hasZuziTool;
+		if (flag)
+		{
+			this.SetToolZuziEnable();
+		}
+		else
+		{
+			this.SetSaveDataEnable(SaveData.zuziToolNum);
+		}
+	}
+
+	public void SetToolZuziEnable()
+	{
+		this.num = 0;
+		this.image.enabled = false;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+		this.numText.enabled = false;
+		// The reset saves level 2 rather than 0, and TrainExitManager reads zuziToolNum == 2 to
+		// disable the challenge button.
+		SaveData.zuziToolNum = 2;
+	}
+
+	public void SetSaveDataEnable(int savenum)
+	{
+		this.num = savenum;
+		this.image.enabled = true;
+		for (int i = 0; i < this.otherImages.Length; i++)
+		{
+			bool flag = i == this.num;
+			if (flag)
+			{
+				this.otherImages[i].enabled = true;
+				this.otherImages[i].fillAmount = 1f;
+			}
+			else
+			{
+				this.otherImages[i].enabled = false;
+			}
+		}
+	}
+
+	public void SetColorAlpha(float alpha)
+	{
+		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		bool enabled = this.image.enabled;
+		if (enabled)
+		{
+			for (int i = 0; i < this.otherImages.Length; i++)
+			{
+				CameraManager.instance.SetAlphaImages(this.otherImages[i], alpha);
+			}
+			CameraManager.instance.SetAlphaText(this.numText, alpha);
+		}
+	}
+
+	public bool AddZuzi()
+	{
+		// Raising needs at least two icons because num - 1 is read at the cap.
+		bool flag = this.num < this.otherImages.Length - 1;
+		bool flag2 = flag;
+		if (flag2)
+		{
+			this.num++;
+			this.otherImages[this.num - 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		else
+		{
+			this.num = this.otherImages.Length - 1;
+			this.otherImages[this.num - 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		this.extraNum++;
+		// Returns true once every six level-raising calls.
+		bool flag3 = flag && this.extraNum >= 6;
+		bool result;
+		if (flag3)
+		{
+			this.extraNum = 0;
+			result = true;
+		}
+		else
+		{
+			result = false;
+		}
+		return result;
+	}
+
+	public void CutZuzi()
+	{
+		// At level 0 this needs index 1 to exist.
+		bool flag = this.num > 0;
+		if (flag)
+		{
+			this.num--;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+		else
+		{
+			this.num = 0;
+			this.otherImages[this.num + 1].enabled = false;
+			this.otherImages[this.num].enabled = true;
+		}
+	}
+
+	public int GetZuziNum()
+	{
+		return this.num;
+	}
+
+	public bool IfStoneHand()
+	{
+		// True after more than 5 stage uses while below the top level.
+		return SaveData.stageUseTime > 5 && this.num < this.otherImages.Length - 1;
+	}
+}

@@ -1,0 +1,171 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// End-of-training screen; Awake picks finished or unfinished panels for the current place.
+/// </summary>
+public class TrainExitManager : MonoBehaviour
+{
+	public static TrainExitManager instance;
+
+	public GameObject allObj;
+
+	public GameObject finishTrainObj;
+
+	public GameObject unfinishTrainObj;
+
+	public GameObject challBtn;
+
+	public GameObject unChallBtn;
+
+	private bool childModeStopPlay;
+
+	private float childModeTimeBet;
+
+	private void Awake()
+	{
+		TrainExitManager.instance = this;
+		// placeId -1 is mapped to 0 before indexing canChallenge.
+		bool flag = SaveData.placeId == -1;
+		if (flag)
+		{
+			SaveData.placeId = 0;
+		}
+		bool flag2 = SaveData.canChallenge[SaveData.placeId];
+		if (flag2)
+		{
+			this.finishTrainObj.SetActive(true);
+			this.unfinishTrainObj.SetActive(false);
+			// zuziToolNum 2 is the value the ToolZuzi reset writes; here it blocks the challenge
+			// button.
+			bool enabled = SaveData.zuziToolNum == 2;
+			if (enabled)
+			{
+				this.challBtn.SetActive(false);
+				this.unChallBtn.SetActive(true);
+			}
+		}
+		else
+		{
+			this.finishTrainObj.SetActive(false);
+			this.unfinishTrainObj.SetActive(true);
+			this.challBtn.SetActive(false);
+			this.unChallBtn.SetActive(true);
+		}
+		bool flag3 = SaveData.packageBasicData.sex == 1;
+		if (flag3)
+		{
+			// In child mode, playback resumes only in Update once the forced tutorial has ended.
+			bool flag4 = SaveData.isChildMode && !this.childModeStopPlay;
+			if (flag4)
+			{
+				this.childModeTimeBet = 0f;
+				this.childModeStopPlay = true;
+				this.ChildModeLoadWait();
+			}
+			else
+			{
+				bool flag5 = !SaveData.isChildMode;
+				if (flag5)
+				{
+					CameraManager.instance.resumePlay();
+				}
+			}
+		}
+		this.allObj.SetActive(false);
+	}
+
+	private void ChildModeLoadWait()
+	{
+		bool flag = SaveData.canChallenge[SaveData.placeId];
+		if (flag)
+		{
+			bool enabled = SaveData.zuziToolNum == 2;
+			if (enabled)
+			{
+				CameraManager.instance.PlayForceTutorial(38, true, 99);
+			}
+		}
+		else
+		{
+			bool flag2 = !SaveData.hasGongTool;
+			if (flag2)
+			{
+				CameraManager.instance.PlayForceTutorial(39, true, 97);
+			}
+			else
+			{
+				CameraManager.instance.PlayForceTutorial(40, true, 98);
+			}
+		}
+	}
+
+	private void Update()
+	{
+		bool flag = SaveData.packageBasicData.sex == 1 && this.childModeStopPlay && !InteractionManager.instance.isForceTutorial;
+		if (flag)
+		{
+			CameraManager.instance.resumePlay();
+			this.childModeStopPlay = false;
+		}
+	}
+
+	public void OpenExit()
+	{
+		CameraManager.instance.playerLogic.isCoverStart = true;
+		CameraManager.instance.PlaySoundEffect(1);
+		GameController.enterStageAllCount++;
+		CameraManager.instance.allCardNum = 0;
+		// With isMeatPin set, stage index 2 is unlocked whatever placeId is.
+		bool isMeatPin = SaveData.isMeatPin;
+		if (isMeatPin)
+		{
+			SaveData.canChallenge[2] = true;
+		}
+		else
+		{
+			SaveData.canChallenge[SaveData.placeId] = true;
+		}
+		SaveData.acceptTask = false;
+		bool isFoodTask = SaveData.isFoodTask;
+		if (isFoodTask)
+		{
+			CameraManager.instance.huaBanAnim.SetBool("DOWNDOWN", true);
+		}
+		InventoryManager.instance.InitDatas();
+		SaveData.UploadDefaultData();
+		this.allObj.SetActive(false);
+		// Scenes are named Train1, Train2 and so on, so placeId 0 loads "Train1".
+		SceneManager.LoadScene("Train" + (SaveData.placeId + 1));
+	}
+
+	public void ResumeExit()
+	{
+		CameraManager.instance.PlaySoundEffect(49);
+		CameraManager.instance.playerLogic.isCanRotateFinishTrain = false;
+		// Resuming sets health, water and action to 1 and restores food from the backup value.
+		SaveData.packageBasicData.health = 1;
+		SaveData.packageBasicData.water = 1;
+		SaveData.packageBasicData.food = SaveData.backupDefaultFood;
+		SaveData.packageBasicData.action = 1;
+		SaveData.packageBasicData.isHungry = false;
+		this.allObj.SetActive(false);
+		CameraManager.instance.mainCam.transform.localPosition = new Vector3(SaveData.playerX, SaveData.playerY, SaveData.playerZ);
+		Game.instance.gameSituation = "";
+	}
+
+	public void BackToMenu()
+	{
+		Game.instance.leaveStage();
+		this.allObj.SetActive(false);
+		CameraManager.instance.backToMenu();
+	}
+
+	public void ToPlace1Change()
+	{
+		// leaveStage also runs again inside BackToMenu, so it is called twice on this path.
+		Game.instance.leaveStage();
+		FirstMenuManager.instance.firstMenuCanvas.SetActive(false);
+		this.BackToMenu();
+	}
+}

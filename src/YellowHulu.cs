@@ -1,0 +1,29 @@
+using System.Collections;
+using UnityEngine;
+
+public class YellowHulu : BaseHuluWupi
+{
+	private int hurtNum;
+
+	public override void ExtraHuluEndShake()
+	{
+	}
+
+	private void SpeakMyWords() { }
+
+	private IEnumerator ResetMouse()
+	{
+		return null;
+	}
+
+	private void OnTriggerEnter(Collider collider) { }
+
+	private void OnTriggerExit(Collider collider) { }
+
+	public override void TryDoing()
+	{
+		SetAnimationWithKey(StringManager.Wupi_HuluTryDo);
+		// Each try adds 2 to the hurt count.
+		hurtNum += 2;
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class YellowHuluHurtEnity : MonoBehaviour
+{
+	public YellowHulu hulu;
+
+	/// <summary>
+	/// Forwards a player touch to the linked yellow gourd.
+	/// </summary>
+	private void OnTriggerEnter(Collider collider)
+	{
+		if (collider.CompareTag(StringManager.Person_Tag))
+		{
+			hulu.HurtObject();
+		}
+	}
+}
