@@ -5,7 +5,7 @@ using UnityEngine;
 /// <summary>
 /// 葫芦类别
 /// </summary>
-public enum Wuping {
+public enum HuluType {
     SHENGFEN = 0,
     GUAIBAO = 1,
     LUHUA = 2,
@@ -31,7 +31,7 @@ public class BaseHuluWupi : BaseWupi {
     //旋转动画
     public TweenRotation huluRotation;
     //葫芦的种类
-    public Wuping huluType;
+    public HuluType huluType;
 
     #region 基本触发函数
 

@@ -1,4 +1,3 @@
-using Language;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

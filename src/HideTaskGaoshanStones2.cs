@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using GameWork;
-using Language;
 
 /// <summary>
 /// Second stone-and-fire slot; mirrors the first but keyed on "manjuxuanluoshiInt" and three stone

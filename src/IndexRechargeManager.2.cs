@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 // 处理首冲界面，理解为首冲界面和充值界面的控制器
-public class IndexRechargeManager : BaseIndex
+public partial class IndexRechargeManager : BaseIndex
 {
     //再见面部分-----------------------------------------
     private IEnumerator CloseBtnAnimation()

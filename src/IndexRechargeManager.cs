@@ -4,7 +4,7 @@ using SimpleJSON;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class IndexRechargeManager : BaseIndex
+public partial class IndexRechargeManager : BaseIndex
 {
 	private void Awake()
 	{

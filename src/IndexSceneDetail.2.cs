@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class IndexSceneDetail : BaseIndex
+public partial class IndexSceneDetail : BaseIndex
 {
     //再见面部分-----------------------------------------
     private IEnumerator CloseBtnAnimation()

@@ -4,7 +4,7 @@ using SimpleJSON;
 using UnityEngine;
 using UnityEngine.UI;
 
-public class IndexSceneDetail : BaseIndex
+public partial class IndexSceneDetail : BaseIndex
 {
 	public override void OpenIndexByInt(int param)
 	{

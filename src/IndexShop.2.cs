@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 
 
-public class IndexShop : BaseIndex
+public partial class IndexShop : BaseIndex
 {
     //再见面部分-----------------------------------------
     private IEnumerator CloseBtnAnimation()

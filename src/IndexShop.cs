@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Shop panel; the items are placed in the scene, not spawned.
 /// </summary>
-public class IndexShop : BaseIndex
+public partial class IndexShop : BaseIndex
 {
 
     public Transform grid;

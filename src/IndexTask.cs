@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// Task list panel. OpenIndex only resets scrolling; the rows are filled elsewhere through
 /// IndexTaskItem.ShowTask.
 /// </summary>
-public class IndexTask : BaseIndex
+public partial class IndexTask : BaseIndex
 {
 
     public Transform grid;

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 
-public class IndexTineng : BaseIndex
+public partial class IndexTineng : BaseIndex
 {
     //再见面部分-----------------------------------------
     private IEnumerator CloseBtnAnimation()

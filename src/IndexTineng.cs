@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Skill catalogue panel; it follows the same open and scroll reset as the other catalogues.
 /// </summary>
-public class IndexTineng : BaseIndex
+public partial class IndexTineng : BaseIndex
 {
 
     public Transform grid;

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
-public class IndexTool : BaseIndex
+public partial class IndexTool : BaseIndex
 {
     //再见面部分-----------------------------------------
     private IEnumerator CloseBtnAnimation()

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Tool catalogue panel; only tools that can be collected are displayed by their items.
 /// </summary>
-public class IndexTool : BaseIndex
+public partial class IndexTool : BaseIndex
 {
 
     public Transform grid;

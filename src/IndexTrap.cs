@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// <summary>
 /// Trap catalogue panel, with an animated question-mark tip.
 /// </summary>
-public class IndexTrap : BaseIndex
+public partial class IndexTrap : BaseIndex
 {
 
     public Transform grid;

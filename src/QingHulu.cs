@@ -1,6 +1,9 @@
 using System.Collections;
 using UnityEngine;
 
+/// <summary>
+/// All behaviour comes from BaseHuluWupi; this type only gives the gourd a distinct kind.
+/// </summary>
 public class QingHulu : BaseHuluWupi
 {
 	private bool nowSuccess;

@@ -1,6 +1,9 @@
 using System.Collections;
 using UnityEngine;
 
+/// <summary>
+/// Adds nothing to BaseHuluWupi, so its behaviour matches the other gourd kinds exactly.
+/// </summary>
 public class RedHulu : BaseHuluWupi
 {
 	public GameObject tryBtn;

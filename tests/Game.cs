@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Starts the game as the example host does, in a fresh scene with its own save folder, and plays
+/// input lines through the host.
+/// </summary>
+public abstract class Game : IDisposable
+{
+	protected readonly string saveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
+
+	protected Game()
+	{
+		Engine.Reset();
+		UnityEngine.Application.persistentDataPath = saveFolder;
+		Host.Start();
+	}
+
+	protected string Play(params string[] lines)
+	{
+		StringWriter output = new StringWriter();
+		foreach (string line in lines)
+		{
+			Host.Run(line, output);
+		}
+		return output.ToString();
+	}
+
+	public void Dispose()
+	{
+		Engine.Reset();
+		if (Directory.Exists(saveFolder))
+		{
+			Directory.Delete(saveFolder, true);
+		}
+	}
+}
