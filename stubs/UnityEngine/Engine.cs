@@ -49,7 +49,7 @@ namespace UnityEngine
 			Resume(c => c.waiting is WaitForFixedUpdate);
 			Send("Update");
 			RunTimers();
-			Resume(c => c.waiting == null || (c.waiting is WaitForSeconds && Time.time >= c.resumeAt) || c.waiting is IEnumerator || c.waiting is Coroutine || c.waiting is AsyncOperation);
+			Resume(c => c.waiting == null || (c.waiting is WaitForSeconds && Due(c.resumeAt)) || c.waiting is IEnumerator || c.waiting is Coroutine || c.waiting is AsyncOperation);
 			Send("LateUpdate");
 			Resume(c => c.waiting is WaitForEndOfFrame);
 			DestroyDoomed();
@@ -449,6 +449,11 @@ namespace UnityEngine
 			coroutines.Remove(c);
 		}
 
+		static bool Due(float at)
+		{
+			return Time.time >= at - 0.001f;
+		}
+
 		internal static void Invoke(MonoBehaviour owner, string methodName, float time, float repeat)
 		{
 			timers.Add(new Timer { owner = owner, methodName = methodName, at = Time.time + time, repeat = repeat });
@@ -473,7 +478,7 @@ namespace UnityEngine
 		{
 			foreach (Timer t in timers.ToArray())
 			{
-				if (Time.time < t.at || !timers.Contains(t))
+				if (!Due(t.at) || !timers.Contains(t))
 				{
 					continue;
 				}
