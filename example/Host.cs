@@ -9,8 +9,13 @@ using UnityEngine.UI;
 
 public static class Host
 {
+	/// <summary>
+	/// Starts the game's server stand-in on this machine, points the game at it and creates the game's
+	/// root object.
+	/// </summary>
 	public static void Start()
 	{
+		Constants.HttpUrl = GameServer.GameServer.Start(Path.Combine(UnityEngine.Application.persistentDataPath, "server"));
 		new GameObject("Main").AddComponent<global::Main>();
 		Engine.Frame();
 	}
@@ -91,22 +96,34 @@ public static class Host
 		data.pointerPress = obj;
 		foreach (IEventSystemHandler handler in obj.GetComponents<IEventSystemHandler>())
 		{
-			if (action == "click" && handler is IPointerClickHandler click)
+			try
 			{
-				click.OnPointerClick(data);
+				Send(action, handler, data);
 			}
-			else if (action == "press" && handler is IPointerDownHandler down)
+			catch (Exception e)
 			{
-				down.OnPointerDown(data);
+				Debug.LogException(e);
 			}
-			else if (action == "drag" && handler is IDragHandler drag)
-			{
-				drag.OnDrag(data);
-			}
-			else if (action == "release" && handler is IPointerUpHandler up)
-			{
-				up.OnPointerUp(data);
-			}
+		}
+	}
+
+	static void Send(string action, IEventSystemHandler handler, PointerEventData data)
+	{
+		if (action == "click" && handler is IPointerClickHandler click)
+		{
+			click.OnPointerClick(data);
+		}
+		else if (action == "press" && handler is IPointerDownHandler down)
+		{
+			down.OnPointerDown(data);
+		}
+		else if (action == "drag" && handler is IDragHandler drag)
+		{
+			drag.OnDrag(data);
+		}
+		else if (action == "release" && handler is IPointerUpHandler up)
+		{
+			up.OnPointerUp(data);
 		}
 	}
 

@@ -8,16 +8,37 @@ public class GameBeforeEnity : MonoBehaviour
 	// Token: 0x06000D00 RID: 3328 RVA: 0x0084AA04 File Offset: 0x0084AA04
 	private void Awake()
 	{
+		childImages = GetComponentsInChildren<Image>();
+		childTexts = GetComponentsInChildren<Text>();
 	}
 
 	// Token: 0x06000D01 RID: 3329 RVA: 0x0084AAC0 File Offset: 0x0084AAC0
 	private void Update()
 	{
+		totalTime += Time.deltaTime;
+		if (totalTime < 1f)
+		{
+			return;
+		}
+		float alpha = Mathf.Clamp01(2f - totalTime);
+		for (m = 0; m < childImages.Length; m++)
+		{
+			childImages[m].color = new Color(childImages[m].color.r, childImages[m].color.g, childImages[m].color.b, alpha);
+		}
+		for (n = 0; n < childTexts.Length; n++)
+		{
+			childTexts[n].color = new Color(childTexts[n].color.r, childTexts[n].color.g, childTexts[n].color.b, alpha);
+		}
+		if (alpha <= 0f)
+		{
+			EndMengban();
+		}
 	}
 
 	// Token: 0x06000D02 RID: 3330 RVA: 0x0084B020 File Offset: 0x0084B020
 	private void EndMengban()
 	{
+		gameObject.SetActive(false);
 	}
 
 	// Token: 0x04000D7F RID: 3455

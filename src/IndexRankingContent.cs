@@ -10,23 +10,64 @@ public class IndexRankingContent : MonoBehaviour
 {
 	public void OpenDetail()
 	{
+		if (canClick)
+		{
+			indexRaning.OpenRankingDetail(selfRanking, myIsYou);
+		}
 	}
 
 	public void LoadTheData(RankingInfo rankingInfo, bool isYou, IndexRanking index)
 	{
+		if (indexRaning == null)
+		{
+			GetComponent<Button>().onClick.AddListener(OpenDetail);
+		}
+		selfRanking = rankingInfo;
+		myIsYou = isYou;
+		indexRaning = index;
+		uid = rankingInfo.uid;
+		hasWaitLoad = false;
+		canClick = true;
+		gameObject.SetActive(true);
+		rankingText.text = rankingInfo.ranking.ToString();
+		nameText.text = rankingInfo.nickName;
+		dayText.text = rankingInfo.dayNum + Tag.day.GetInnerText();
+		scoreText.text = rankingInfo.totalScore.ToString();
+		backImageBox.color = isYou ? myBackColor : otherBackColor;
+		attackAnimalIcon.sprite = Resources.Load<Sprite>("ConfigRes/attack/attack_" + rankingInfo.attackLevel);
+		InitXunzhang(rankingInfo);
+		StartCoroutine(LazyLoadBox());
 	}
 
 	public void WaitLoad(int level)
 	{
+		hasWaitLoad = true;
+		canClick = false;
+		gameObject.SetActive(true);
+		rankingText.text = "-";
+		nameText.text = GameData.accountInfo.nickName;
+		dayText.text = Service.Instance.account.totalLevels[0, level] + Tag.day.GetInnerText();
+		scoreText.text = "-";
 	}
 
+	/// <summary>
+	/// Fits the boxes to their texts once they are drawn.
+	/// </summary>
 	private IEnumerator LazyLoadBox()
 	{
-		return null;
+		yield return null;
+		rankingBox.sizeDelta = new Vector2(rankingText.preferredWidth + 20f, rankingBox.sizeDelta.y);
+		dayBox.sizeDelta = new Vector2(dayText.preferredWidth + 20f, dayBox.sizeDelta.y);
+		scoreBox.sizeDelta = new Vector2(scoreText.preferredWidth + 20f, scoreBox.sizeDelta.y);
 	}
 
 	private void InitXunzhang(RankingInfo rankingInfo)
 	{
+		jiangbeiIcon.gameObject.SetActive(rankingInfo.ranking <= 3);
+		cookIcon.gameObject.SetActive(rankingInfo.cookNum > 0);
+		plantIcon.gameObject.SetActive(rankingInfo.plantNum > 0);
+		catchIcon.gameObject.SetActive(rankingInfo.catchNum > 0);
+		huntIcon.gameObject.SetActive(rankingInfo.huntNum > 0);
 	}
 
 	public Text rankingText;

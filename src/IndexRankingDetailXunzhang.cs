@@ -10,11 +10,41 @@ public class IndexRankingDetailXunzhang : MonoBehaviour
 {
 	public void SetRankingXunzhang(int cookNum, Dictionary<int, string[]> xunzhangMap)
 	{
+		int reached = 0;
+		int next = 0;
+		int n = 0;
+		foreach (int need in xunzhangMap.Keys)
+		{
+			iconObjs[n].SetActive(cookNum >= need);
+			if (cookNum >= need)
+			{
+				reached = need;
+			}
+			else if (next == 0)
+			{
+				next = need;
+			}
+			n++;
+		}
+		xunzhangIcon.gameObject.SetActive(reached > 0);
+		chenghuText.text = "";
+		if (reached > 0)
+		{
+			xunzhangIcon.sprite = Resources.Load<Sprite>("ConfigRes/xunzhang/" + xunzhangMap[reached][0]);
+			chenghuText.text = LangManager.instance.GetContent(xunzhangMap[reached][1]);
+		}
+		jinduText.text = next > 0 ? cookNum + "/" + next : cookNum.ToString();
+		StartCoroutine(LazyLoadBox());
 	}
 
+	/// <summary>
+	/// Fits the boxes to their texts once they are drawn.
+	/// </summary>
 	private IEnumerator LazyLoadBox()
 	{
-		return null;
+		yield return null;
+		jinduBox.sizeDelta = new Vector2(jinduText.preferredWidth + 20f, jinduBox.sizeDelta.y);
+		chenghuBox.sizeDelta = new Vector2(chenghuText.preferredWidth + 20f, chenghuBox.sizeDelta.y);
 	}
 
 	public Image xunzhangIcon;

@@ -8,18 +8,38 @@ public class IndexRankingTitle : MonoBehaviour
 {
 	public void SetRankingTitle(int level, IndexRanking index)
 	{
+		myLevel = level;
+		indexRanking = index;
+		sceneImage.sprite = Resources.Load<Sprite>("ConfigRes/bg/big_scene_" + level);
+		GetComponent<Button>().onClick.AddListener(SelectThis);
+		ResetLang();
+		NotSelect();
 	}
 
 	public void ResetLang()
 	{
+		sceneTitle.text = ((Tag)System.Enum.Parse(typeof(Tag), "stage_title_" + myLevel)).GetInnerText();
+		dayText.text = StaticData.totalLevels[myLevel - 1].clearNeedScore + Tag.day.GetInnerText();
 	}
 
 	public void SelectThis()
 	{
+		for (int i = 0; i < otherImages.Length; i++)
+		{
+			otherImages[i].color = Color.white;
+		}
+		if (indexRanking.selectThis != this)
+		{
+			indexRanking.LoadMyRanking(myLevel);
+		}
 	}
 
 	public void NotSelect()
 	{
+		for (int i = 0; i < otherImages.Length; i++)
+		{
+			otherImages[i].color = Color.gray;
+		}
 	}
 
 	public Text dayText;

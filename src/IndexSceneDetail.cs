@@ -237,7 +237,7 @@ public partial class IndexSceneDetail : BaseIndex
 	{
 		for (int i = 0; i < this.langTexts.Length; i++)
 		{
-			this.langTexts[i].lang.ResetTextLang(this.langTexts[i].text);
+			this.langTexts[i].langKey.ResetTextLang(this.langTexts[i].text);
 		}
 	}
 
@@ -350,4 +350,6 @@ public partial class IndexSceneDetail : BaseIndex
 	public GameObject kaweiBtn;
 
 	public AnimalAttackChose attackChose;
+
+	public IndexBind index;
 }

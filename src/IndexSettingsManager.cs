@@ -103,15 +103,15 @@ public class IndexSettingsManager : BaseIndex
         langCnObj.SetActive(false);
         langCnFantiObj.SetActive(false);
         langEnObj.SetActive(false);
-        if(PlayerManager.instance.lasData.langType==(int)Language.cn)
+        if(PlayerManager.instance.lasData.langType==(int)Language.Chinese)
         {
             langCnObj.SetActive(true);
         }
-        else if(PlayerManager.instance.lasData.langType==(int)Language.cnfanti)
+        else if(PlayerManager.instance.lasData.langType==(int)Language.ChineseFt)
         {
             langCnFantiObj.SetActive(true);
         }
-        else if(PlayerManager.instance.lasData.langType==(int)Language.en)
+        else if(PlayerManager.instance.lasData.langType==(int)Language.English)
         {
             langEnObj.SetActive(true);
         }
@@ -213,7 +213,7 @@ public class IndexSettingsManager : BaseIndex
        // Throws if langTexts is left unassigned in the inspector.
        for(int i=0;i<langTexts.Length;i++)
             {
-                langTexts[i].myText.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+                langTexts[i].text.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
             }
     }
 

@@ -8,6 +8,7 @@ using UnityEngine.UI;
 public class IndexShopItem : MonoBehaviour
 {
     public ShopThing shopThing;
+    public ShopItemType itemType;
     public LangTextCls[] langTexts;
     /// <summary>
     /// Only 0 and 1 are ever assigned here.
@@ -32,7 +33,7 @@ public class IndexShopItem : MonoBehaviour
     {
         for(int i =0; i<langTexts.Length; i++)
         {
-            langTexts[i].myText.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
         }
     }
 

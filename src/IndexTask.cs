@@ -21,6 +21,14 @@ public partial class IndexTask : BaseIndex
     public override void OpenIndex()
     {
         StartCoroutine("LazySelectTop");
+        for (int level = items.Count + 1; level <= StaticData.totalLevels.Length; level++)
+        {
+            items.Add(Instantiate(Resources.Load(prefabObj) as GameObject, grid).GetComponent<IndexTaskItem>());
+        }
+        for (int i = 0; i < items.Count; i++)
+        {
+            items[i].ShowTask(MainTaskOf(i + 1));
+        }
     }
 
     IEnumerator LazySelectTop()
@@ -31,6 +39,23 @@ public partial class IndexTask : BaseIndex
     }
 
 
+    /// <summary>
+    /// The task of surviving on a map, with the map's gold target as its reward.
+    /// </summary>
+    TaskParam MainTaskOf(int level)
+    {
+        TaskParam task = new TaskParam();
+        task.taskId = level;
+        task.level = level;
+        task.taskType = TaskType.GetSomeThing;
+        task.wp = Wuping.GoldLuobo;
+        task.totalNum = StaticData.totalLevels[level - 1].clearNeedScore;
+        task.currentNum = Service.Instance.account.totalLevels[0, level];
+        task.diff = level;
+        task.addGoldRadish = IUp.GetTargetNum(level);
+        return task;
+    }
+
     public override void CloseIndex()
     {
         
@@ -40,7 +65,7 @@ public partial class IndexTask : BaseIndex
     {
         for(int i=0;i<langTexts.Length;i++)
         {
-            langTexts[i].myText.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
         }
     }
 }

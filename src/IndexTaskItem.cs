@@ -23,12 +23,12 @@ public class IndexTaskItem : MonoBehaviour
         int starOpen = taskParam.OpenStarNum();
 
         // sceneIndex must be a valid index into sceneParam, or this line throws.
-        sceneIcon.sprite = GameManager_Build._instance.buildSetting.sceneParam[taskParam.sceneIndex].icon;
+        sceneIcon.sprite = GameManager_Build._instance.buildSetting.sceneParam[taskParam.level].icon;
         // An endTime of 0 or less means no deadline: string 130 is shown and the big item is told
         // there is no time.
-        if(taskParam.endTime>0)
+        if(taskParam.finishTime>0)
         {
-            finishTime.text = TimeManager.ShowTaskItemText(taskParam.endTime);
+            finishTime.text = TimeManager.ShowTaskItemText(taskParam.finishTime);
             bigItem.isHasTime = true;
         }
         else
@@ -44,6 +44,6 @@ public class IndexTaskItem : MonoBehaviour
 
     public void ShowTaskText()
     {
-        bigItem.countText.text = "";
+        bigItem.numText.text = "";
     }
 }

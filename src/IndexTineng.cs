@@ -20,6 +20,14 @@ public partial class IndexTineng : BaseIndex
     public override void OpenIndex()
     {
         StartCoroutine("LazySelectTop");
+        for (int id = items.Count; id < GameManager_Build._instance.buildSetting.tinengs.Length; id++)
+        {
+            items.Add(Instantiate(Resources.Load(prefabObj) as GameObject, grid).GetComponent<IndexTinengItem>());
+        }
+        for (int id = 0; id < items.Count; id++)
+        {
+            items[id].ShowTineng(id);
+        }
     }
 
     IEnumerator LazySelectTop()
@@ -39,7 +47,7 @@ public partial class IndexTineng : BaseIndex
     {
         for(int i=0;i<langTexts.Length;i++)
         {
-            langTexts[i].myText.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
         }
     }
 }

@@ -22,6 +22,18 @@ public partial class IndexTool : BaseIndex
     public override void OpenIndex()
     {
         StartCoroutine("LazySelectTop");
+        if (btList == null)
+        {
+            btList = (BuildThing[])System.Enum.GetValues(typeof(BuildThing));
+            for (int i = 0; i < btList.Length; i++)
+            {
+                items.Add(Instantiate(Resources.Load(prefabObj) as GameObject, grid).GetComponent<IndexToolItem>());
+            }
+        }
+        for (int i = 0; i < btList.Length; i++)
+        {
+            items[i].ShowTool(btList[i]);
+        }
 
     }
 
@@ -42,7 +54,7 @@ public partial class IndexTool : BaseIndex
     {
         for (int i = 0; i < langTexts.Length; i++)
         {
-            langTexts[i].myText.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
         }
     
     }

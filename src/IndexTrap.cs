@@ -63,6 +63,25 @@ public partial class IndexTrap : BaseIndex
     public override void OpenIndex()
     {
         StartCoroutine("LazySelectTop");
+        if (trapMap == null)
+        {
+            trapMap = new Dictionary<BuildThing, Wuping[]>();
+            trapMap[BuildThing.Net_trap] = new Wuping[] { Wuping.BirdObject, Wuping.SanjiBirdObj, Wuping.HainiaoObj };
+            trapMap[BuildThing.Square_trap] = new Wuping[] { Wuping.TuziObj, Wuping.LaoshuObj, Wuping.SongshuObj };
+            trapMap[BuildThing.deepwater_steal_seed_trap] = new Wuping[] { Wuping.YeyaObj };
+            trapMap[BuildThing.Huoshao_hole] = new Wuping[] { Wuping.PigObj, Wuping.WolfObj, Wuping.LiegouObj };
+            trapMap[BuildThing.Fire_Pit] = new Wuping[] { Wuping.BearObj };
+            trapMap[BuildThing.Dream_stone] = new Wuping[] { Wuping.DeerObj };
+            foreach (BuildThing bt in trapMap.Keys)
+            {
+                items.Add(Instantiate(Resources.Load(prefabObj) as GameObject, grid).GetComponent<IndexTrapItem>());
+            }
+        }
+        int n = 0;
+        foreach (KeyValuePair<BuildThing, Wuping[]> trap in trapMap)
+        {
+            items[n++].ShowTrap(trap.Key, trap.Value);
+        }
 
     }
 
@@ -82,7 +101,7 @@ public partial class IndexTrap : BaseIndex
     {
         for (int i = 0; i < langTexts.Length; i++)
         {
-            langTexts[i].myText.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
         }
     }
 }

@@ -10,4 +10,5 @@ public class LangTextCls
 {
 	public LangKey langKey;
 	public Text text;
+	public int strIndex;
 }

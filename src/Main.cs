@@ -1,34 +1,346 @@
+using System;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 
 /// <summary>
 /// The game's root object. It does what the first scene does in the editor: it creates the scene's
-/// objects under the names the scripts look for, wires their references and sets them going.
+/// objects under the names the scripts look for, wires their references and buttons, and sets them
+/// going.
 /// </summary>
 public class Main : MonoBehaviour
 {
 	public static Main Instance;
 
+	public GameObject homeScene;
+
+	public Camera homeSceneCamera;
+
+	public IndexLevel level;
+
+	public SnsManager snsMgr;
+
+	public IndexHome indexHome;
+
+	public IndexHomePower indexHomePower;
+
+	private IndexManager indexMgr;
+
+	private GameManager_Build gameManager;
+
 	private void Awake()
 	{
 		Instance = this;
+		DontDestroyOnLoad(gameObject);
+		gameObject.AddComponent<PlayerManager>();
+		gameObject.AddComponent<LangManager>();
+		gameObject.AddComponent<Service>();
+		GameObject prefabs = new GameObject("Resources");
+		prefabs.SetActive(false);
+		DontDestroyOnLoad(prefabs);
+		AddRowPrefabs(prefabs.transform);
+		homeScene.transform.SetParent(null);
+		homeScene.AddComponent<HomeScene>();
+		homeSceneCamera.transform.SetParent(homeScene.transform);
+		homeSceneCamera.orthographicSize = homeScene.GetComponent<HomeScene>().orthoSize;
 		GameObject canvas = Add("Canvas", null);
 		canvas.SetActive(false);
 		Add("GameBefore", canvas.transform, typeof(Image), typeof(GameBeforeEnity));
+		AddHome(canvas.transform);
 		canvas.SetActive(true);
 	}
 
 	/// <summary>
 	/// Creates a scene object with its components under parent, as the editor would.
 	/// </summary>
-	public static GameObject Add(string name, Transform parent, params System.Type[] components)
+	public static GameObject Add(string name, Transform parent, params Type[] components)
 	{
 		GameObject obj = new GameObject(name);
 		obj.transform.SetParent(parent, false);
-		foreach (System.Type type in components)
+		foreach (Type type in components)
 		{
 			obj.AddComponent(type);
 		}
 		return obj;
+	}
+
+	private static Button AddButton(string name, Transform parent, UnityAction onClick)
+	{
+		Button button = Add(name, parent, typeof(Image), typeof(Button)).GetComponent<Button>();
+		button.onClick.AddListener(onClick);
+		return button;
+	}
+
+	private static void AddButton(GameObject obj, UnityAction onClick)
+	{
+		if (obj.GetComponent<Image>() == null)
+		{
+			obj.AddComponent<Image>();
+		}
+		obj.AddComponent<Button>().onClick.AddListener(onClick);
+	}
+
+	private static LangTextCls LangText(Transform parent, string name, LangKey langKey)
+	{
+		LangTextCls langText = new LangTextCls();
+		langText.text = Add(name, parent, typeof(Text)).GetComponent<Text>();
+		langText.langKey = langKey;
+		langText.strIndex = (int)langKey;
+		return langText;
+	}
+
+	private void AddHome(Transform canvas)
+	{
+		GameObject managers = Add("GameManager", canvas, typeof(GameManager_Build), typeof(IndexManager));
+		indexMgr = managers.GetComponent<IndexManager>();
+		gameManager = managers.GetComponent<GameManager_Build>();
+		gameManager.indexMgr = indexMgr;
+		indexMgr.itemBigShow = AddItemBigShow(canvas);
+		GameObject home = Add("Home", canvas, typeof(IndexHome), typeof(IndexBind), typeof(PlayLangEnity));
+		indexHome = home.GetComponent<IndexHome>();
+		indexHome.indexBind = home.GetComponent<IndexBind>();
+		indexHome.indexBind.homeIntroduceBoard = Add("HomeIntroduceBoard", canvas, typeof(HomeIntroduceBoard)).GetComponent<HomeIntroduceBoard>();
+		AddButton("Close", indexHome.indexBind.homeIntroduceBoard.transform, indexHome.indexBind.homeIntroduceBoard.CloseIntroduce);
+		indexHome.indexBind.homeIntroduceBoard.gameObject.SetActive(false);
+		indexHomePower = Add("HomePower", canvas, typeof(IndexHomePower)).GetComponent<IndexHomePower>();
+		indexHomePower.gameObject.SetActive(false);
+		snsMgr = AddSnsManager(canvas);
+		Add("RankManager", canvas, typeof(RankManager));
+		level = Add("Level", canvas, typeof(IndexLevel)).GetComponent<IndexLevel>();
+		BaseIndex[] pages = new BaseIndex[]
+		{
+			AddShop(canvas), AddTask(canvas), AddTineng(canvas), AddTool(canvas), AddTrap(canvas), AddSettings(canvas), AddRanking(canvas)
+		};
+		LangKey[] labels = new LangKey[]
+		{
+			LangKey.HomeShopTitle, LangKey.MainTask, LangKey.HomeTineng, LangKey.HomeToolInfo, LangKey.HomeTrapSkill, LangKey.HomeSettings, LangKey.RankingWord
+		};
+		PlayLangEnity homeTexts = home.GetComponent<PlayLangEnity>();
+		homeTexts.langTexts = new LangTextCls[pages.Length];
+		indexHome.indexBind.indexes = new GameObject[pages.Length];
+		for (int i = 0; i < pages.Length; i++)
+		{
+			BaseIndex page = pages[i];
+			Button button = AddButton(page.name + "Btn", home.transform, delegate { indexMgr.OpenIndex(page, 0); });
+			homeTexts.langTexts[i] = LangText(button.transform, "Text", labels[i]);
+			indexHome.indexBind.indexes[i] = page.gameObject;
+			page.gameObject.SetActive(false);
+		}
+		IndexSceneDetail detail = AddSceneDetail(canvas);
+		for (int i = 1; i <= StaticData.totalLevels.Length; i++)
+		{
+			int map = i;
+			AddButton("Map" + map, home.transform, delegate { indexMgr.OpenIndex(detail, map); });
+		}
+		detail.gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// A panel of the menu, with a close button and, when it lists rows, a scrolled grid.
+	/// </summary>
+	private T AddIndex<T>(string name, Transform canvas) where T : BaseIndex
+	{
+		T index = Add(name, canvas, typeof(Image), typeof(T)).GetComponent<T>();
+		index.CloseBtn = Add("CloseBtn", index.transform, typeof(Image), typeof(Button), typeof(IndexCloseBtn)).GetComponent<IndexCloseBtn>();
+		index.CloseBtn.GetComponent<Button>().onClick.AddListener(delegate { indexMgr.CloseIndex(index); });
+		Transform grid = index.transform.Find("grid");
+		Transform scroRect = index.transform.Find("scroRect");
+		if (grid != null && scroRect != null)
+		{
+			grid.SetParent(scroRect, false);
+			scroRect.GetComponent<ScrollRect>().content = (RectTransform)grid;
+		}
+		return index;
+	}
+
+	private BaseIndex AddShop(Transform canvas)
+	{
+		IndexShop shop = AddIndex<IndexShop>("Shop", canvas);
+		int[] prices = new int[] { 100, 150, 200, 200, 300, 300, 400, 400, 500, 500, 600, 800 };
+		shop.shopItems = new IndexShopItem[prices.Length];
+		for (int i = 0; i < prices.Length; i++)
+		{
+			IndexShopItem item = Add(((ShopThing)i).ToString(), shop.grid, typeof(Image), typeof(IndexShopItem)).GetComponent<IndexShopItem>();
+			item.shopThing = (ShopThing)i;
+			item.needGoldNum = prices[i];
+			item.goldNumText.text = prices[i].ToString();
+			item.langTexts = new LangTextCls[]
+			{
+				LangText(item.transform, "Name", (LangKey)gameManager.buildSetting.tinengs[i].titleStrIndex),
+				LangText(item.buyBtnObj.transform, "Text", LangKey.ShopBuy),
+				LangText(item.hasBuyBtnObj.transform, "Text", LangKey.ShopHasBuy)
+			};
+			AddButton(item.buyBtnObj, item.BuyTheShopThing);
+			AddButton(item.hasBuyBtnObj, item.BuyTheShopThing);
+			shop.shopItems[i] = item;
+		}
+		return shop;
+	}
+
+	private ItemBigShow AddItemBigShow(Transform canvas)
+	{
+		ItemBigShow bigShow = Add("ItemBigShow", canvas, typeof(ItemBigShow)).GetComponent<ItemBigShow>();
+		AddButton("CloseBtn", bigShow.transform, bigShow.CloseItemBig);
+		bigShow.gameObject.SetActive(false);
+		return bigShow;
+	}
+
+	private BaseIndex AddTask(Transform canvas)
+	{
+		IndexTask task = AddIndex<IndexTask>("Task", canvas);
+		task.langTexts = new LangTextCls[] { LangText(task.transform, "Title", LangKey.MainTask) };
+		return task;
+	}
+
+	private BaseIndex AddTineng(Transform canvas)
+	{
+		IndexTineng tineng = AddIndex<IndexTineng>("Tineng", canvas);
+		tineng.langTexts = new LangTextCls[] { LangText(tineng.transform, "Title", LangKey.HomeTineng) };
+		return tineng;
+	}
+
+	private BaseIndex AddTool(Transform canvas)
+	{
+		IndexTool tool = AddIndex<IndexTool>("Tool", canvas);
+		tool.langTexts = new LangTextCls[] { LangText(tool.transform, "Title", LangKey.HomeToolInfo) };
+		return tool;
+	}
+
+	private BaseIndex AddTrap(Transform canvas)
+	{
+		IndexTrap trap = AddIndex<IndexTrap>("Trap", canvas);
+		trap.langTexts = new LangTextCls[] { LangText(trap.transform, "Title", LangKey.HomeTrapSkill) };
+		return trap;
+	}
+
+	/// <summary>
+	/// The rows the list panels instantiate, kept under Resources as Resources.Load finds them.
+	/// </summary>
+	private void AddRowPrefabs(Transform prefabs)
+	{
+		IndexTaskItem task = Add("TaskItem", Add("Task", prefabs).transform, typeof(IndexTaskItem)).GetComponent<IndexTaskItem>();
+		task.bigItem = Add("bigItem", task.transform, typeof(TaskBigItem)).GetComponent<TaskBigItem>();
+		Add("TinengItem", Add("Tineng", prefabs).transform, typeof(IndexTinengItem));
+		Add("ToolItem", Add("Tool", prefabs).transform, typeof(IndexToolItem));
+		IndexTrapItem trap = Add("TrapItem", Add("Trap", prefabs).transform, typeof(IndexTrapItem)).GetComponent<IndexTrapItem>();
+		trap.animalIcons = new Image[3];
+		for (int i = 0; i < trap.animalIcons.Length; i++)
+		{
+			trap.animalIcons[i] = Add("animalIcon" + i, trap.transform, typeof(Image)).GetComponent<Image>();
+		}
+		IndexRankingTitle title = Add("IndexRankingTitle", prefabs, typeof(Image), typeof(Button), typeof(IndexRankingTitle)).GetComponent<IndexRankingTitle>();
+		title.otherImages = new Image[] { title.GetComponent<Image>() };
+		Add("IndexRankingContent", prefabs, typeof(Image), typeof(Button), typeof(IndexRankingContent));
+	}
+
+	private BaseIndex AddRanking(Transform canvas)
+	{
+		IndexRanking ranking = AddIndex<IndexRanking>("Ranking", canvas);
+		ranking.langTexts = new LangTextCls[] { LangText(ranking.transform, "Title", LangKey.RankingWord) };
+		ranking.contentGrid.SetParent(ranking.scroContentRect.transform, false);
+		ranking.myRankingContent = Add("myRankingContent", ranking.transform, typeof(Image), typeof(Button), typeof(IndexRankingContent)).GetComponent<IndexRankingContent>();
+		IndexRankingDetail detail = Add("rankingDetail", ranking.transform, typeof(IndexRankingDetail)).GetComponent<IndexRankingDetail>();
+		IndexRankingDetailXunzhang[] xunzhangs = new IndexRankingDetailXunzhang[4];
+		for (int i = 0; i < xunzhangs.Length; i++)
+		{
+			xunzhangs[i] = Add(new string[] { "cookXunzhang", "plantXunzhang", "huntXunzhang", "catchXunzhang" }[i], detail.transform, typeof(IndexRankingDetailXunzhang)).GetComponent<IndexRankingDetailXunzhang>();
+			xunzhangs[i].iconObjs = new GameObject[4];
+			for (int n = 0; n < xunzhangs[i].iconObjs.Length; n++)
+			{
+				xunzhangs[i].iconObjs[n] = Add("icon" + n, xunzhangs[i].transform);
+			}
+		}
+		detail.cookXunzhang = xunzhangs[0];
+		detail.plantXunzhang = xunzhangs[1];
+		detail.huntXunzhang = xunzhangs[2];
+		detail.catchXunzhang = xunzhangs[3];
+		AddButton("CloseBtn", detail.transform, detail.CloseDetail);
+		detail.gameObject.SetActive(false);
+		ranking.rankingDetail = detail;
+		return ranking;
+	}
+
+	private BaseIndex AddSettings(Transform canvas)
+	{
+		IndexSettingsManager settings = AddIndex<IndexSettingsManager>("Settings", canvas);
+		settings.isInHome = true;
+		Transform t = settings.transform;
+		settings.langTexts = new LangTextCls[]
+		{
+			LangText(t, "Title", LangKey.HomeSettings),
+			LangText(t, "LangTitle", LangKey.HomeSettingsLangTitle),
+			LangText(t, "AutoSaveTitle", LangKey.HomeSettingsAutoSaveTitle),
+			LangText(t, "AutoSaveFinishTaskTitle", LangKey.HomeSettingsAutoSaveFinishTaskTitle),
+			LangText(t, "AutoSaveOverNightTitle", LangKey.HomeSettingsAutoSaveOverNightTitle),
+			LangText(t, "SoundTitle", LangKey.SettingSound)
+		};
+		Option(settings.langCnObj, "LangCn", t, delegate { settings.ChoseLanguage((int)Language.Chinese); });
+		Option(settings.langEnObj, "LangEn", t, delegate { settings.ChoseLanguage((int)Language.English); });
+		Option(settings.langCnFantiObj, "LangCnFanti", t, delegate { settings.ChoseLanguage((int)Language.ChineseFt); });
+		Option(settings.autoSaveFinishTaskRightObj, "AutoSaveFinishTask", t, settings.ChoseAutoFinishTask);
+		settings.autoSaveBackFinishTaskImage.transform.SetParent(t.Find("AutoSaveFinishTask"), false);
+		settings.autoSaveBackFinishTaskText.transform.SetParent(t.Find("AutoSaveFinishTask"), false);
+		Option(settings.autoSaveOverNightRightObj, "AutoSaveOverNight", t, settings.ChoseAutoOverNight);
+		settings.autoSaveBackOverNightImage.transform.SetParent(t.Find("AutoSaveOverNight"), false);
+		settings.autoSaveBackOverNightText.transform.SetParent(t.Find("AutoSaveOverNight"), false);
+		Option(settings.soundOnObj, "SoundOn", t, delegate { settings.ChoseSoundSetting(1); });
+		Option(settings.soundOffObj, "SoundOff", t, delegate { settings.ChoseSoundSetting(0); });
+		Option(settings.fpsObj30, "Fps30", t, delegate { settings.ChoseFpsSetting(30); });
+		Option(settings.fpsObj45, "Fps45", t, delegate { settings.ChoseFpsSetting(45); });
+		Option(settings.fpsObj60, "Fps60", t, delegate { settings.ChoseFpsSetting(60); });
+		AddButton("Agreement", t, settings.OpenYonghuxieyi);
+		AddButton("Privacy", t, settings.OpenYinsiZhengce);
+		return settings;
+	}
+
+	/// <summary>
+	/// A button of the settings, with the marker that shows the option is chosen inside it.
+	/// </summary>
+	private static void Option(GameObject marker, string name, Transform parent, UnityAction onClick)
+	{
+		marker.transform.SetParent(AddButton(name, parent, onClick).transform, false);
+	}
+
+	private IndexSceneDetail AddSceneDetail(Transform canvas)
+	{
+		IndexSceneDetail detail = AddIndex<IndexSceneDetail>("SceneDetail", canvas);
+		Transform t = detail.transform;
+		detail.langTexts = new LangTextCls[]
+		{
+			LangText(t, "MainTaskTitle", LangKey.MainTask),
+			LangText(t, "HideTaskTitle", LangKey.HideTask),
+			LangText(t, "PerfectTitle", LangKey.PerfectJiangli),
+			LangText(AddButton("GoPlay", t, detail.GoToGamePlay).transform, "Text", LangKey.GoChallenge),
+			LangText(AddButton("ResetBtn", t, detail.ShowResetBoard).transform, "Text", LangKey.ResetLevel),
+			LangText(detail.resetBoard.transform, "Tip", LangKey.ResetLevelTip),
+			LangText(AddButton("Sure", detail.resetBoard.transform, detail.SureResetLevel).transform, "Text", LangKey.ResetLevelSure),
+			LangText(AddButton("Cancel", detail.resetBoard.transform, detail.CancelResetBoard).transform, "Text", LangKey.ResetLevelCancel)
+		};
+		AddButton(detail.kaweiBtn, detail.ShowKaweiBoard);
+		AddButton("Left", detail.kaweiBoard.transform, detail.ToLeftKawei);
+		AddButton("Right", detail.kaweiBoard.transform, detail.ToRightKawei);
+		detail.kaweiBoard.SetActive(false);
+		detail.index = Add("index", t, typeof(IndexBind)).GetComponent<IndexBind>();
+		detail.index.indexes = new GameObject[StaticData.totalLevels.Length + 1];
+		for (int i = 0; i < detail.index.indexes.Length; i++)
+		{
+			detail.index.indexes[i] = Add("Map" + i, detail.index.transform);
+		}
+		return detail;
+	}
+
+	private SnsManager AddSnsManager(Transform canvas)
+	{
+		SnsManager sns = Add("SnsManager", canvas, typeof(SnsManager)).GetComponent<SnsManager>();
+		sns.confirmMask.transform.SetParent(sns.confirmBox.transform, false);
+		sns.confirmText.transform.SetParent(sns.confirmBox.transform, false);
+		AddButton("Sure", sns.confirmBox.transform, sns.SureConfirm);
+		AddButton(sns.cancelBtn, sns.CancelConfirm);
+		AddButton(sns.closeBtn, sns.CancelConfirm);
+		sns.cancelBtn.transform.SetParent(sns.confirmBox.transform, false);
+		sns.closeBtn.transform.SetParent(sns.confirmBox.transform, false);
+		sns.confirmBox.SetActive(false);
+		sns.waitPanel.SetActive(false);
+		return sns;
 	}
 }

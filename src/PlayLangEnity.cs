@@ -4,6 +4,10 @@ public class PlayLangEnity : MonoBehaviour
 {
 	private void Awake()
 	{
+		for (int i = 0; i < langTexts.Length; i++)
+		{
+			langTexts[i].langKey.ResetTextLang(langTexts[i].text);
+		}
 	}
 
 	/// <summary>

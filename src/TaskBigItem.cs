@@ -25,6 +25,7 @@ public class TaskBigItem : MonoBehaviour
     public Text waitSaveText;
     private int id;
     public bool isHomeIndex;
+    public bool isHasTime;
 
     /// <summary>
     /// The value 1 for ii labels the card as the first task; any other value labels it as the next
@@ -44,7 +45,7 @@ public class TaskBigItem : MonoBehaviour
 
         // Each reward marker is shown only when its count is above zero, so zero or negative
         // counts hide it.
-        if (param.shiwunum > 0)
+        if (param.addShiwu > 0)
         {
             shiwuObj.SetActive(true);
         }
@@ -52,7 +53,7 @@ public class TaskBigItem : MonoBehaviour
         {
             shiwuObj.SetActive(false);
         }
-        if (param.goldnum > 0)
+        if (param.addGoldRadish > 0)
         {
             goldObj.SetActive(true);
         }
@@ -60,7 +61,7 @@ public class TaskBigItem : MonoBehaviour
         {
             goldObj.SetActive(false);
         }
-        if (param.watercup > 0)
+        if (param.addWater > 0)
         {
             waterObj.SetActive(true);
         }
@@ -83,6 +84,13 @@ public class TaskBigItem : MonoBehaviour
     public void SetNum(TaskParam param)
     {
         numText.text = I2.Loc.ScriptLocalization.Get(param.taskValues[0].TaskName);
+    }
+    /// <summary>
+    /// Shows a task of the list: the icons of its kind, its thing and its weather.
+    /// </summary>
+    public void ShowItem(TaskParam param)
+    {
+        SetActive(Resources.Load<Sprite>("Task/" + param.taskType), Resources.Load<Sprite>("Textures/wp/" + param.wp), Resources.Load<Sprite>("Weather/" + param.weather), param, param.taskId);
     }
     public void SetHidden()
     {

@@ -1,3 +1,6 @@
+using System.Collections.Generic;
+using UnityEngine;
+
 /// <summary>
 /// finishTime is a long, so it can exceed the int range of the other fields.
 /// </summary>
@@ -17,4 +20,28 @@ public class TaskParam
 	public int addHealth;
 	public int level;
 	public long finishTime;
+	public int taskId;
+	public int firstDigGaoValue;
+	public List<TaskValue> taskValues = new List<TaskValue>();
+
+	/// <summary>
+	/// A task has as many stars as its difficulty.
+	/// </summary>
+	public int StarTotalNum()
+	{
+		return diff;
+	}
+
+	/// <summary>
+	/// The stars lit so far, in the share of the task done.
+	/// </summary>
+	public int OpenStarNum()
+	{
+		return totalNum > 0 ? diff * Mathf.Min(currentNum, totalNum) / totalNum : 0;
+	}
+}
+
+public class TaskValue
+{
+	public string TaskName;
 }

@@ -15,8 +15,16 @@ public abstract class Game : IDisposable
 
 	protected Game()
 	{
-		Engine.Reset();
 		UnityEngine.Application.persistentDataPath = saveFolder;
+		Restart();
+	}
+
+	/// <summary>
+	/// Ends the game and starts it again on the same save folder.
+	/// </summary>
+	protected void Restart()
+	{
+		Engine.Reset();
 		Host.Start();
 	}
 
@@ -33,6 +41,7 @@ public abstract class Game : IDisposable
 	public void Dispose()
 	{
 		Engine.Reset();
+		GameServer.GameServer.Stop();
 		if (Directory.Exists(saveFolder))
 		{
 			Directory.Delete(saveFolder, true);

@@ -4,13 +4,14 @@ using Xunit;
 public class StartTests : Game
 {
 	[Fact]
-	public void RootObjectCreatesTheFirstSceneAndFramesRun()
+	public void RootObjectCreatesTheHomeSceneAndFramesRun()
 	{
 		Assert.NotNull(Main.Instance);
-		string shown = Play("wait 1", "show");
-		Assert.Contains("Main", shown);
+		string shown = Play("show");
 		Assert.Contains("  GameBefore", shown);
-		Assert.NotNull(Object.FindObjectOfType<GameBeforeEnity>());
-		Assert.True(Time.time >= 1f);
+		Assert.Contains("  Home", shown);
+		Play("wait 3");
+		Assert.Null(GameObject.Find("Canvas/GameBefore"));
+		Assert.True(Time.time >= 3f);
 	}
 }

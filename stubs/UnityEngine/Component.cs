@@ -245,6 +245,12 @@ namespace UnityEngine
 
 	public class AsyncOperation : YieldInstruction
 	{
-		public bool isDone { get; internal set; }
+		volatile bool done;
+
+		public bool isDone
+		{
+			get { return done; }
+			internal set { done = value; }
+		}
 	}
 }

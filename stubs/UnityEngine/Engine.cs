@@ -20,6 +20,12 @@ namespace UnityEngine
 		static HashSet<MonoBehaviour> started = new HashSet<MonoBehaviour>();
 		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo>();
 
+		/// <summary>
+		/// A frame waits this many milliseconds for a web request it resumes on, so that the game's
+		/// time, not the network's, decides when an answer is seen.
+		/// </summary>
+		const int NetworkWait = 10000;
+
 		class Timer
 		{
 			public MonoBehaviour owner;
@@ -392,7 +398,7 @@ namespace UnityEngine
 					{
 						continue;
 					}
-					if (c.waiting is AsyncOperation op && !op.isDone)
+					if (c.waiting is AsyncOperation op && !System.Threading.SpinWait.SpinUntil(() => op.isDone, NetworkWait))
 					{
 						continue;
 					}

@@ -1,5 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.Rendering (SortingGroup) and UnityEngine.Networking
-// namespaces, as the scripts use them.
+// Stand-in for the Unity engine's UnityEngine.Rendering namespace (SortingGroup), as the scripts use it.
 namespace UnityEngine.Rendering
 {
 	public class SortingGroup : Behaviour
@@ -7,12 +6,5 @@ namespace UnityEngine.Rendering
 		public string sortingLayerName { get; set; } = "Default";
 
 		public int sortingOrder { get; set; }
-	}
-}
-
-namespace UnityEngine.Networking
-{
-	public class UnityWebRequest
-	{
 	}
 }

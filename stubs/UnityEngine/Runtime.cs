@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine's runtime services: Time on the host's fixed step, Debug to the error
 // stream, Application (OpenURL prints the address), PlayerPrefs kept in a file, Resources, Screen,
-// host-driven Input and JsonUtility.
+// host-driven Input and JsonUtility. Resources.Load reads a text asset from the Resources folder beside
+// the game; other assets are blank placeholders.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -175,14 +176,19 @@ namespace UnityEngine
 
 		public static Object Load(string path, Type type)
 		{
-			GameObject holder = Holder();
-			Transform found = holder.transform.Find(path);
-			if (found != null && type == typeof(GameObject))
+			string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+			if (type == typeof(TextAsset) && File.Exists(file))
 			{
-				return found.gameObject;
+				return new TextAsset(File.ReadAllText(file)) { name = path };
 			}
 			if (type == typeof(GameObject))
 			{
+				GameObject holder = Holder();
+				Transform found = holder.transform.Find(path);
+				if (found != null)
+				{
+					return found.gameObject;
+				}
 				GameObject blank = new GameObject(path.Substring(path.LastIndexOf('/') + 1));
 				blank.transform.SetParent(holder.transform, false);
 				return blank;
@@ -206,6 +212,21 @@ namespace UnityEngine
 			Object.DontDestroyOnLoad(holder);
 			return holder;
 		}
+	}
+
+	public class TextAsset : Object
+	{
+		public TextAsset()
+		{
+			text = "";
+		}
+
+		public TextAsset(string text)
+		{
+			this.text = text;
+		}
+
+		public string text { get; private set; }
 	}
 
 	public static class Screen

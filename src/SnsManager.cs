@@ -1,0 +1,59 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+/// <summary>
+/// The boxes that ask the player to confirm. Closing a box by any button runs its cancel action;
+/// its sure button first runs the sure action.
+/// </summary>
+public class SnsManager : MonoBehaviour
+{
+	public GameObject confirmBox;
+	public Image confirmMask;
+	public Text confirmText;
+	public GameObject cancelBtn;
+	public GameObject closeBtn;
+	public GameObject waitPanel;
+
+	private UnityAction sureAction;
+	private UnityAction cancelAction;
+
+	public void ShowConfirmCancel(string content, UnityAction sureAction, UnityAction cancelAction, bool showCancel, bool showClose, float maskAlpha)
+	{
+		this.sureAction = sureAction;
+		this.cancelAction = cancelAction;
+		confirmText.text = content;
+		cancelBtn.SetActive(showCancel);
+		closeBtn.SetActive(showClose);
+		confirmMask.color = new Color(0f, 0f, 0f, maskAlpha);
+		confirmBox.SetActive(true);
+	}
+
+	public void ShowWaitPanel()
+	{
+		waitPanel.SetActive(true);
+	}
+
+	public void HideWaitPanel()
+	{
+		waitPanel.SetActive(false);
+	}
+
+	public void SureConfirm()
+	{
+		if (sureAction != null)
+		{
+			sureAction();
+		}
+		CancelConfirm();
+	}
+
+	public void CancelConfirm()
+	{
+		confirmBox.SetActive(false);
+		if (cancelAction != null)
+		{
+			cancelAction();
+		}
+	}
+}
