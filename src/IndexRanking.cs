@@ -44,7 +44,7 @@ public class IndexRanking : BaseIndex
 	{
 		for (int i = 0; i < langTexts.Length; i++)
 		{
-			langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+			langTexts[i].text.text = GameManager_Build.GetLocalStr((int)langTexts[i].langKey);
 		}
 		for (int i = 0; i < rankingTitles.Count; i++)
 		{

@@ -213,7 +213,7 @@ public class IndexSettingsManager : BaseIndex
        // Throws if langTexts is left unassigned in the inspector.
        for(int i=0;i<langTexts.Length;i++)
             {
-                langTexts[i].text.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+                langTexts[i].text.text=GameManager_Build.GetLocalStr((int)langTexts[i].langKey);
             }
     }
 

@@ -33,7 +33,7 @@ public class IndexShopItem : MonoBehaviour
     {
         for(int i =0; i<langTexts.Length; i++)
         {
-            langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text = GameManager_Build.GetLocalStr((int)langTexts[i].langKey);
         }
     }
 

@@ -4,7 +4,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Task list panel. OpenIndex only resets scrolling; the rows are filled elsewhere through
+/// Task list panel. OpenIndex resets scrolling and fills one row with each map's main task through
 /// IndexTaskItem.ShowTask.
 /// </summary>
 public partial class IndexTask : BaseIndex
@@ -65,7 +65,7 @@ public partial class IndexTask : BaseIndex
     {
         for(int i=0;i<langTexts.Length;i++)
         {
-            langTexts[i].text.text=GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text=GameManager_Build.GetLocalStr((int)langTexts[i].langKey);
         }
     }
 }

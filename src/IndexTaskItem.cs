@@ -22,9 +22,9 @@ public class IndexTaskItem : MonoBehaviour
         int starTotal = taskParam.StarTotalNum();
         int starOpen = taskParam.OpenStarNum();
 
-        // sceneIndex must be a valid index into sceneParam, or this line throws.
+        // level must be a valid index into sceneParam, or this line throws.
         sceneIcon.sprite = GameManager_Build._instance.buildSetting.sceneParam[taskParam.level].icon;
-        // An endTime of 0 or less means no deadline: string 130 is shown and the big item is told
+        // A finishTime of 0 or less means no deadline: string 130 is shown and the big item is told
         // there is no time.
         if(taskParam.finishTime>0)
         {

@@ -101,7 +101,7 @@ public partial class IndexTrap : BaseIndex
     {
         for (int i = 0; i < langTexts.Length; i++)
         {
-            langTexts[i].text.text = GameManager_Build.GetLocalStr(langTexts[i].strIndex);
+            langTexts[i].text.text = GameManager_Build.GetLocalStr((int)langTexts[i].langKey);
         }
     }
 }

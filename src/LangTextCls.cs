@@ -10,5 +10,4 @@ public class LangTextCls
 {
 	public LangKey langKey;
 	public Text text;
-	public int strIndex;
 }

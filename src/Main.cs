@@ -85,7 +85,6 @@ public class Main : MonoBehaviour
 		LangTextCls langText = new LangTextCls();
 		langText.text = Add(name, parent, typeof(Text)).GetComponent<Text>();
 		langText.langKey = langKey;
-		langText.strIndex = (int)langKey;
 		return langText;
 	}
 
