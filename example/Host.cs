@@ -30,6 +30,19 @@ public static class Host
 		{
 			return true;
 		}
+		try
+		{
+			return Play(parts, output);
+		}
+		catch (FormatException)
+		{
+			output.WriteLine("not a number in: " + line);
+			return true;
+		}
+	}
+
+	static bool Play(string[] parts, TextWriter output)
+	{
 		string arg = parts.Length > 1 ? parts[1] : "";
 		switch (parts[0])
 		{
@@ -42,10 +55,16 @@ public static class Host
 				Show(output, arg);
 				return true;
 			case "key":
-				Input.SetKey(Enum.Parse<KeyCode>(arg, true), parts.Length > 2 && parts[2] == "down");
+				KeyCode key;
+				if (!Enum.TryParse(arg, true, out key))
+				{
+					output.WriteLine("unknown key: " + arg);
+					return true;
+				}
+				Input.SetKey(key, parts.Length > 2 && parts[2] == "down");
 				break;
 			case "axis":
-				Input.SetAxis(arg, Number(parts[2]));
+				Input.SetAxis(arg, Number(parts.Length > 2 ? parts[2] : ""));
 				break;
 			case "type":
 				InputField field = Find(arg, output)?.GetComponent<InputField>();

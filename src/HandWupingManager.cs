@@ -144,7 +144,7 @@ public class HandWupingManager : MonoBehaviour
         });
         //阅读按钮
         //通过判断场景名完成存在
-        if (SceneManager.instance.SceneName == "ozbuce")
+        if (ScenceManager.instance.SceneName == "ozbuce")
         {
             readThing.SetActive(true);
             readThing.GetComponent<Button>().onClick.AddListener(delegate ()
@@ -153,14 +153,14 @@ public class HandWupingManager : MonoBehaviour
             });
         }
         //副本专属判断场景名,然后把背包按钮开启,通过GameObject.Find进行查询ui上的按钮
-        if (SceneManager.instance.SceneName == "aladingdong" || SceneManager.instance.SceneName == "yanhuodao")
+        if (ScenceManager.instance.SceneName == "aladingdong" || ScenceManager.instance.SceneName == "yanhuodao")
         {
             GameObject.Find("Canvas/PlayerCanvas/HandThings/Top/Button").SetActive(true);
         }
-        if (SceneManager.instance.SceneName == "qingqingcao" || SceneManager.instance.SceneName == "beibei" ||
-        SceneManager.instance.SceneName == "jingjing" || SceneManager.instance.SceneName == "paopao" ||
-        SceneManager.instance.SceneName == "nanfengcun" || SceneManager.instance.SceneName == "buzhuren" ||
-        SceneManager.instance.SceneName == "wangwangmen")
+        if (ScenceManager.instance.SceneName == "qingqingcao" || ScenceManager.instance.SceneName == "beibei" ||
+        ScenceManager.instance.SceneName == "jingjing" || ScenceManager.instance.SceneName == "paopao" ||
+        ScenceManager.instance.SceneName == "nanfengcun" || ScenceManager.instance.SceneName == "buzhuren" ||
+        ScenceManager.instance.SceneName == "wangwangmen")
         {
             packageIcon.fillAmount = 0;
             SelectLookOne(0);
@@ -541,7 +541,7 @@ public class HandWupingManager : MonoBehaviour
             {
                 if (HandWupingManager.instance.GetHandThingNum(need.Key) < need.Value)
                 {
-                    var scene = SceneManager.instance.GetCurrentScene();
+                    var scene = ScenceManager.instance.GetCurrentScene();
                     // Material id 27 is never required when the current scene's sceneHaiPa has
                     // sceneId 3; the same exception is repeated in StartBuildThing and both must
                     // stay equal.
@@ -580,7 +580,7 @@ public class HandWupingManager : MonoBehaviour
         {
             if (HandWupingManager.instance.GetHandThingNum(need.Key) < need.Value)
             {
-                var scene = SceneManager.instance.GetCurrentScene();
+                var scene = ScenceManager.instance.GetCurrentScene();
                 if (need.Key.id == 27 && scene.sceneHaiPa != null && scene.sceneHaiPa.sceneId == 3)
                 {
                     continue;
@@ -664,7 +664,7 @@ public class HandWupingManager : MonoBehaviour
             closeBtn.SetActive(false);
         }
         //插入
-        else if (SceneManager.instance.SceneName == "ozbuce")
+        else if (ScenceManager.instance.SceneName == "ozbuce")
         {
             handWupingList.SetActive(false);
             closeBtn.SetActive(false);
@@ -861,7 +861,7 @@ public class HandWupingManager : MonoBehaviour
     {
         PanduanManager.instance.CloseHandWuping();
         yield return new WaitForSeconds(11);
-        SceneManager.instance.GetCurrentScene().TurnToScene("BoWanScene");
+        ScenceManager.instance.GetCurrentScene().TurnToScene("BoWanScene");
     }
     //米罐爆炸之后和天明罐头对话之后走出山洞
     //项目3完结道具做出来之后，跑出米罐，第二天开始，调用这段
@@ -869,7 +869,7 @@ public class HandWupingManager : MonoBehaviour
     {
         PanduanManager.instance.CloseHandWuping();
         yield return new WaitForSeconds(6);
-        SceneManager.instance.GetCurrentScene().TurnToScene("BoWanScene");
+        ScenceManager.instance.GetCurrentScene().TurnToScene("BoWanScene");
     }
 
     public void DropLastSelectThing()//丢弃物品
