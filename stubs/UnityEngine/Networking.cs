@@ -2,7 +2,6 @@
 // with HttpClient on a background task; the operation is done once the response or the failure arrives.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Net.Http;
 using System.Threading;
 using System.Threading.Tasks;
@@ -17,11 +16,6 @@ namespace UnityEngine
 		public void AddField(string fieldName, string value)
 		{
 			fields.Add(new KeyValuePair<string, string>(fieldName, value));
-		}
-
-		public void AddField(string fieldName, int i)
-		{
-			AddField(fieldName, i.ToString(CultureInfo.InvariantCulture));
 		}
 	}
 }
@@ -40,19 +34,15 @@ namespace UnityEngine.Networking
 
 		static readonly HttpClient client = new HttpClient();
 
-		HttpMethod method;
 		string uri;
 		WWWForm form;
 		CancellationTokenSource cancel = new CancellationTokenSource();
 		UnityWebRequestAsyncOperation operation;
 		volatile bool done;
-		string failure;
-		long code;
 		Result outcome = Result.InProgress;
 
-		UnityWebRequest(HttpMethod method, string uri, WWWForm form)
+		UnityWebRequest(string uri, WWWForm form)
 		{
-			this.method = method;
 			this.uri = uri;
 			this.form = form;
 			downloadHandler = new DownloadHandler();
@@ -60,35 +50,14 @@ namespace UnityEngine.Networking
 
 		public static UnityWebRequest Post(string uri, WWWForm formData)
 		{
-			return new UnityWebRequest(HttpMethod.Post, uri, formData ?? new WWWForm());
-		}
-
-		public static UnityWebRequest Get(string uri)
-		{
-			return new UnityWebRequest(HttpMethod.Get, uri, null);
+			return new UnityWebRequest(uri, formData ?? new WWWForm());
 		}
 
 		public DownloadHandler downloadHandler { get; }
 
-		/// <summary>Null on success; the failure's message, or "HTTP 500" for a non-2xx status.</summary>
-		public string error
-		{
-			get { return done ? failure : null; }
-		}
-
-		public long responseCode
-		{
-			get { return done ? code : 0; }
-		}
-
 		public Result result
 		{
 			get { return done ? outcome : Result.InProgress; }
-		}
-
-		public bool isDone
-		{
-			get { return done; }
 		}
 
 		public UnityWebRequestAsyncOperation SendWebRequest()
@@ -97,7 +66,7 @@ namespace UnityEngine.Networking
 			{
 				throw new InvalidOperationException("UnityWebRequest has already been sent; a request can be sent only once");
 			}
-			operation = new UnityWebRequestAsyncOperation(this);
+			operation = new UnityWebRequestAsyncOperation();
 			Task.Run(Send);
 			return operation;
 		}
@@ -105,41 +74,20 @@ namespace UnityEngine.Networking
 		async Task Send()
 		{
 			string text = null;
-			string message = null;
-			long status = 0;
 			Result state;
 			try
 			{
-				using (HttpRequestMessage request = new HttpRequestMessage(method, uri))
+				using (HttpResponseMessage response = await client.PostAsync(uri, new FormUrlEncodedContent(form.fields), cancel.Token))
 				{
-					if (form != null)
-					{
-						request.Content = new FormUrlEncodedContent(form.fields);
-					}
-					using (HttpResponseMessage response = await client.SendAsync(request, cancel.Token))
-					{
-						status = (long)response.StatusCode;
-						text = await response.Content.ReadAsStringAsync(cancel.Token);
-						if (response.IsSuccessStatusCode)
-						{
-							state = Result.Success;
-						}
-						else
-						{
-							state = Result.ProtocolError;
-							message = "HTTP " + status;
-						}
-					}
+					text = await response.Content.ReadAsStringAsync(cancel.Token);
+					state = response.IsSuccessStatusCode ? Result.Success : Result.ProtocolError;
 				}
 			}
-			catch (Exception e)
+			catch (Exception)
 			{
 				state = Result.ConnectionError;
-				message = cancel.IsCancellationRequested ? "Request aborted" : e.Message;
 			}
 			downloadHandler.content = text;
-			failure = message;
-			code = status;
 			outcome = state;
 			done = true;
 			operation.isDone = true;
@@ -154,12 +102,6 @@ namespace UnityEngine.Networking
 
 	public class UnityWebRequestAsyncOperation : AsyncOperation
 	{
-		internal UnityWebRequestAsyncOperation(UnityWebRequest webRequest)
-		{
-			this.webRequest = webRequest;
-		}
-
-		public UnityWebRequest webRequest { get; }
 	}
 
 	public class DownloadHandler
