@@ -42,6 +42,10 @@ namespace UnityEngine
 	{
 	}
 
+	public class ParticleSystemRenderer : Renderer
+	{
+	}
+
 	public class LineRenderer : Renderer
 	{
 		public int positionCount { get; set; }
