@@ -29,7 +29,7 @@ public class Service : MonoBehaviour
 	{
 		if (PlayerPrefs.GetInt("guestId", 0) == 0)
 		{
-			PlayerPrefs.SetInt("guestId", new System.Random().Next(100000, 1000000));
+			PlayerPrefs.SetInt("guestId", Random.Range(100000, 1000000));
 		}
 		AccountInfo guest = new AccountInfo();
 		guest.id = PlayerPrefs.GetInt("guestId");

@@ -14,21 +14,17 @@ public class TotalLevelConfig
 	{
 		this.num = num;
 		this.en_desc = en_desc;
-		tasks = new HideTask[] { new HideTask(HideTaskType.jinbi, IUp.GetTargetNum(num)) };
 		clearMinBoard = num - 1;
 		clearMaxBoard = num - 1;
 		clearNeedScore = surviceDays;
+		CalculateScene();
 	}
 
 	/// <summary>
-	/// The score that clears the map is the days to survive, or the main task's target when that is
-	/// more.
+	/// Sets the map's main task: the gold that IUp asks for on it.
 	/// </summary>
 	public void CalculateScene()
 	{
-		if (tasks[0].num > clearNeedScore)
-		{
-			clearNeedScore = tasks[0].num;
-		}
+		tasks = new HideTask[] { new HideTask(HideTaskType.jinbi, IUp.GetTargetNum(num)) };
 	}
 }
