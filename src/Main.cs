@@ -104,7 +104,9 @@ public class Main : MonoBehaviour
 		indexHomePower = Add("HomePower", canvas, typeof(IndexHomePower)).GetComponent<IndexHomePower>();
 		indexHomePower.gameObject.SetActive(false);
 		snsMgr = AddSnsManager(canvas);
-		Add("RankManager", canvas, typeof(RankManager));
+		RankManager rankManager = Add("RankManager", canvas, typeof(RankManager)).GetComponent<RankManager>();
+		rankManager.rankingText.transform.SetParent(rankManager.rankingBox.transform, false);
+		rankManager.TipText.transform.SetParent(rankManager.TipBox.transform, false);
 		level = Add("Level", canvas, typeof(IndexLevel)).GetComponent<IndexLevel>();
 		BaseIndex[] pages = new BaseIndex[]
 		{
