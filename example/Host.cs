@@ -71,7 +71,6 @@ public static class Host
 				if (field != null)
 				{
 					field.text = parts.Length > 2 ? parts[2] : "";
-					field.onEndEdit.Invoke(field.text);
 				}
 				break;
 			case "click":
@@ -112,7 +111,6 @@ public static class Host
 		string[] p = xy.Split(' ');
 		PointerEventData data = new PointerEventData();
 		data.position = new Vector2(Number(p[0]), p.Length > 1 ? Number(p[1]) : 0f);
-		data.pointerPress = obj;
 		foreach (IEventSystemHandler handler in obj.GetComponents<IEventSystemHandler>())
 		{
 			try
@@ -178,11 +176,6 @@ public static class Host
 		if (field != null)
 		{
 			line += " [" + field.text + "]";
-		}
-		Toggle toggle = t.GetComponent<Toggle>();
-		if (toggle != null)
-		{
-			line += toggle.isOn ? " (on)" : " (off)";
 		}
 		output.WriteLine(line);
 		foreach (Transform child in t)

@@ -48,21 +48,11 @@ namespace UnityEngine
 
 	public class LineRenderer : Renderer
 	{
-		public int positionCount { get; set; }
-
-		public void SetPosition(int index, Vector3 position)
-		{
-		}
 	}
 
 	public class Camera : Behaviour
 	{
 		public float orthographicSize { get; set; } = 5f;
-
-		public static Camera main
-		{
-			get { return Object.FindObjectOfType<Camera>(); }
-		}
 
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
@@ -80,8 +70,6 @@ namespace UnityEngine
 
 		public bool loop { get; set; }
 
-		public bool mute { get; set; }
-
 		public bool isPlaying { get; private set; }
 
 		public void Play()
@@ -90,11 +78,6 @@ namespace UnityEngine
 		}
 
 		public void Stop()
-		{
-			isPlaying = false;
-		}
-
-		public void Pause()
 		{
 			isPlaying = false;
 		}
@@ -129,12 +112,6 @@ namespace UnityEngine
 		public void SetInteger(string name, int value)
 		{
 			parameters[name] = value;
-		}
-
-		public int GetInteger(string name)
-		{
-			object v;
-			return parameters.TryGetValue(name, out v) ? (int)v : 0;
 		}
 
 		public void SetFloat(string name, float value)

@@ -38,14 +38,5 @@ namespace UnityEngine.EventSystems
 	public class PointerEventData : BaseEventData
 	{
 		public Vector2 position { get; set; }
-
-		public Vector2 delta { get; set; }
-
-		public GameObject pointerPress { get; set; }
-	}
-
-	public class EventSystem : Behaviour
-	{
-		public static EventSystem current { get; set; }
 	}
 }

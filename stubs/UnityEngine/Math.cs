@@ -558,11 +558,6 @@ namespace UnityEngine
 	{
 		static System.Random rng = new System.Random(0);
 
-		public static void InitState(int seed)
-		{
-			rng = new System.Random(seed);
-		}
-
 		public static float value
 		{
 			get { return (float)rng.NextDouble(); }

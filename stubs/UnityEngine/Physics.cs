@@ -45,11 +45,6 @@ namespace UnityEngine
 			set { on = value; }
 		}
 
-		public Rigidbody attachedRigidbody
-		{
-			get { return GetComponentInParent<Rigidbody>(); }
-		}
-
 		internal virtual Vector3 Size
 		{
 			get { return Vector3.one; }

@@ -155,11 +155,6 @@ namespace UnityEngine
 			JsonElement v;
 			return Values.TryGetValue(key, out v) && v.ValueKind == JsonValueKind.String ? v.GetString() : defaultValue;
 		}
-
-		public static bool HasKey(string key)
-		{
-			return Values.ContainsKey(key);
-		}
 	}
 
 	public static class Resources
@@ -268,11 +263,6 @@ namespace UnityEngine
 		public static void SetAxis(string axisName, float value)
 		{
 			axes[axisName] = value;
-		}
-
-		public static bool GetKey(KeyCode key)
-		{
-			return held.Contains(key);
 		}
 
 		public static bool GetKeyDown(KeyCode key)

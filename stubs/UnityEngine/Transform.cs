@@ -55,12 +55,6 @@ namespace UnityEngine
 			set { localRotation = parentTransform == null ? value : Quaternion.Inverse(parentTransform.rotation) * value; }
 		}
 
-		public Vector3 eulerAngles
-		{
-			get { return rotation.eulerAngles; }
-			set { rotation = Quaternion.Euler(value); }
-		}
-
 		public Vector3 localEulerAngles
 		{
 			get { return localRotation.eulerAngles; }
@@ -213,8 +207,6 @@ namespace UnityEngine
 		public Vector2 sizeDelta { get; set; } = new Vector2(100f, 100f);
 
 		public Vector2 anchorMin { get; set; } = new Vector2(0.5f, 0.5f);
-
-		public Vector2 anchorMax { get; set; } = new Vector2(0.5f, 0.5f);
 
 		public Vector2 anchoredPosition
 		{

@@ -1,14 +1,11 @@
 // Stand-in for the Unity engine's UI (UnityEngine.UI, UnityEngine.Events): the widgets keep the values the
-// scripts set; Button, Toggle, Slider and InputField raise their events when the host acts on them.
-using System;
+// scripts set; Button raises its event when the host clicks it.
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
-
-	public delegate void UnityAction<T0>(T0 arg0);
 
 	public class UnityEvent
 	{
@@ -19,39 +16,11 @@ namespace UnityEngine.Events
 			listeners.Add(call);
 		}
 
-		public void RemoveAllListeners()
-		{
-			listeners.Clear();
-		}
-
 		public void Invoke()
 		{
 			foreach (UnityAction call in listeners.ToArray())
 			{
 				call();
-			}
-		}
-	}
-
-	public class UnityEvent<T0>
-	{
-		List<UnityAction<T0>> listeners = new List<UnityAction<T0>>();
-
-		public void AddListener(UnityAction<T0> call)
-		{
-			listeners.Add(call);
-		}
-
-		public void RemoveAllListeners()
-		{
-			listeners.Clear();
-		}
-
-		public void Invoke(T0 arg0)
-		{
-			foreach (UnityAction<T0> call in listeners.ToArray())
-			{
-				call(arg0);
 			}
 		}
 	}
@@ -64,24 +33,20 @@ namespace UnityEngine.UI
 	public class Graphic : Behaviour
 	{
 		public Color color { get; set; } = Color.white;
-
-		public bool raycastTarget { get; set; } = true;
 	}
 
 	public class Text : Graphic
 	{
 		public string text { get; set; } = "";
 
-		public int fontSize { get; set; } = 14;
-
 		public float preferredWidth
 		{
-			get { return text.Length * fontSize; }
+			get { return text.Length * 14f; }
 		}
 
 		public float preferredHeight
 		{
-			get { return (text.Split('\n').Length) * fontSize; }
+			get { return text.Split('\n').Length * 14f; }
 		}
 	}
 
@@ -125,54 +90,14 @@ namespace UnityEngine.UI
 		}
 	}
 
-	public class Toggle : Selectable, IPointerClickHandler
-	{
-		bool on;
-
-		public class ToggleEvent : UnityEvent<bool>
-		{
-		}
-
-		public ToggleEvent onValueChanged { get; set; } = new ToggleEvent();
-
-		public bool isOn
-		{
-			get { return on; }
-			set
-			{
-				if (on != value)
-				{
-					on = value;
-					onValueChanged.Invoke(value);
-				}
-			}
-		}
-
-		public void OnPointerClick(PointerEventData eventData)
-		{
-			if (interactable && enabled)
-			{
-				isOn = !isOn;
-			}
-		}
-	}
-
 	public class InputField : Selectable
 	{
-		public class SubmitEvent : UnityEvent<string>
-		{
-		}
-
 		public string text { get; set; } = "";
-
-		public SubmitEvent onEndEdit { get; set; } = new SubmitEvent();
 	}
 
 	public class ScrollRect : Behaviour
 	{
 		public RectTransform content { get; set; }
-
-		public float verticalNormalizedPosition { get; set; } = 1f;
 	}
 
 	public class Shadow : Behaviour
