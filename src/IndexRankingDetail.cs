@@ -49,7 +49,7 @@ public class IndexRankingDetail : MonoBehaviour
 		scoreText.text = rankingInfo.totalScore.ToString();
 		dieText.text = rankingInfo.dieNum.ToString();
 		sceneIcon.sprite = Resources.Load<Sprite>("ConfigRes/bg/big_scene_" + rankingInfo.level);
-		sceneNameText.text = ((Tag)System.Enum.Parse(typeof(Tag), "stage_title_" + rankingInfo.level)).GetInnerText();
+		sceneNameText.text = LangManager.instance.GetContent("stage_title_" + rankingInfo.level);
 		jiangbeiIcon.gameObject.SetActive(rankingInfo.ranking <= 3);
 		attackAnimalIcon.sprite = Resources.Load<Sprite>("ConfigRes/attack/attack_" + rankingInfo.attackLevel);
 		cookXunzhang.SetRankingXunzhang(rankingInfo.cookNum, xunzhangMap);

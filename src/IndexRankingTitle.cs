@@ -18,7 +18,7 @@ public class IndexRankingTitle : MonoBehaviour
 
 	public void ResetLang()
 	{
-		sceneTitle.text = ((Tag)System.Enum.Parse(typeof(Tag), "stage_title_" + myLevel)).GetInnerText();
+		sceneTitle.text = LangManager.instance.GetContent("stage_title_" + myLevel);
 		dayText.text = StaticData.totalLevels[myLevel - 1].clearNeedScore + Tag.day.GetInnerText();
 	}
 

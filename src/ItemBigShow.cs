@@ -17,9 +17,10 @@ public class ItemBigShow : MonoBehaviour
 	{
 		showThing = shopThing;
 		gameObject.SetActive(true);
-		itemIcon.sprite = GameManager_Build._instance.buildSetting.tinengs[shopThing.id].tinengIcon;
-		itemName.text = GameManager_Build.GetLocalStr(GameManager_Build._instance.buildSetting.tinengs[shopThing.id].titleStrIndex);
-		itemInfo.text = GameManager_Build.GetLocalStr(GameManager_Build._instance.buildSetting.tinengs[shopThing.id].infoStrIndex);
+		TinengParam tineng = GameManager_Build._instance.buildSetting.tinengs[shopThing.id];
+		itemIcon.sprite = tineng.tinengIcon;
+		itemName.text = GameManager_Build.GetLocalStr(tineng.titleStrIndex);
+		itemInfo.text = GameManager_Build.GetLocalStr(tineng.infoStrIndex);
 		hasBuyObj.SetActive(PlayerManager.instance.lasData.BUY_itemIds.Contains(shopThing.id));
 	}
 

@@ -331,14 +331,8 @@ namespace GameServer
 
 			byte[] List(Dictionary<string, string> form)
 			{
-				int level = Int(form, "level");
-				int uid = Int(form, "uid");
 				List<Entry> ranked;
-				lock (this)
-				{
-					ranked = Ranked(level);
-				}
-				int mine = ranked.FindIndex(e => e.uid == uid);
+				int mine = Find(form, out ranked);
 				return Json(w =>
 				{
 					w.WriteStartObject("data");
@@ -363,14 +357,8 @@ namespace GameServer
 
 			byte[] Detail(Dictionary<string, string> form)
 			{
-				int level = Int(form, "level");
-				int uid = Int(form, "uid");
 				List<Entry> ranked;
-				lock (this)
-				{
-					ranked = Ranked(level);
-				}
-				int mine = ranked.FindIndex(e => e.uid == uid);
+				int mine = Find(form, out ranked);
 				if (mine < 0)
 				{
 					return Failure("no such player");
@@ -380,6 +368,18 @@ namespace GameServer
 					w.WritePropertyName("data");
 					Write(w, ranked[mine], mine + 1);
 				});
+			}
+
+			/// <summary>The form's level ranked, and the index in it of the form's uid (-1 if absent).</summary>
+			int Find(Dictionary<string, string> form, out List<Entry> ranked)
+			{
+				int level = Int(form, "level");
+				int uid = Int(form, "uid");
+				lock (this)
+				{
+					ranked = Ranked(level);
+				}
+				return ranked.FindIndex(e => e.uid == uid);
 			}
 
 			/// <summary>The level's entries, best first; ties go to the lower uid.</summary>

@@ -55,7 +55,7 @@ namespace UnityEngine
 			Resume(c => c.waiting is WaitForFixedUpdate);
 			Send("Update");
 			RunTimers();
-			Resume(c => c.waiting == null || (c.waiting is WaitForSeconds && Due(c.resumeAt)) || c.waiting is IEnumerator || c.waiting is Coroutine || c.waiting is AsyncOperation);
+			Resume(c => c.waiting == null || (c.waiting is WaitForSeconds && Due(c.resumeAt)) || c.waiting is Coroutine || c.waiting is AsyncOperation);
 			Send("LateUpdate");
 			Resume(c => c.waiting is WaitForEndOfFrame);
 			DestroyDoomed();
