@@ -1,5 +1,5 @@
 // Turns the host's input lines into engine input: click, press, drag, release, key, axis, type, wait,
-// show and quit. A file of such lines replays a play-through.
+// show, pos (where an object stands) and quit. A file of such lines replays a play-through.
 using System;
 using System.Globalization;
 using System.IO;
@@ -53,6 +53,15 @@ public static class Host
 				return true;
 			case "show":
 				Show(output, arg);
+				return true;
+			case "pos":
+				arg = string.Join(" ", parts, 1, parts.Length - 1);
+				GameObject placed = Find(arg, output);
+				if (placed != null)
+				{
+					Vector3 p = placed.transform.position;
+					output.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0} ({1:0.00}, {2:0.00}, {3:0.00})", arg, p.x, p.y, p.z));
+				}
 				return true;
 			case "key":
 				KeyCode key;

@@ -1,10 +1,13 @@
 using UnityEngine;
 
 /// <summary>
-/// Pairs a Wuping with a position; Vector3 is a struct, copied on assignment.
+/// The minimap's icon of the animal of a home. A struct: a copy changed in place leaves the
+/// dictionary's value as it was.
 /// </summary>
-public class AnimalMap
+public struct AnimalMap
 {
-    public Wuping animal;
+    public BaseWupi animal;
     public Vector3 pos;
+    public string attackHome;
+    public RectTransform animalIcon;
 }

@@ -10,11 +10,28 @@ public class CameraMove : MonoBehaviour
 	// Token: 0x06000CC6 RID: 3270 RVA: 0x0065128C File Offset: 0x0065128C
 	private void Awake()
 	{
+		instance = this;
+		speed = 5f;
 	}
 
 	// Token: 0x06000CC7 RID: 3271 RVA: 0x0065137C File Offset: 0x0065137C
 	private void FixedUpdate()
 	{
+		if (basePlayer == null)
+		{
+			basePlayer = PeoplePlayer.instance;
+			if (basePlayer == null)
+			{
+				return;
+			}
+			player = basePlayer.transform;
+		}
+		// The camera keeps its height and closes in on the player over the ground while not aiming.
+		if (!isShooting)
+		{
+			Vector3 target = new Vector3(player.position.x, transform.position.y, player.position.z);
+			transform.position = Vector3.Lerp(transform.position, target, speed * Time.fixedDeltaTime);
+		}
 	}
 
 	// Token: 0x06000CC8 RID: 3272 RVA: 0x00651648 File Offset: 0x00651648

@@ -22,14 +22,28 @@ public class DbAccess
 
 	 public void OpenDB(string connStr)
 	{
+		myConnStr = connStr;
+		dbConnection = new SqliteConnection(connStr);
+		dbConnection.Open();
 	}
 
 	 public void CloseSqlConnection()
 	{
+		CloseReader();
+		if (dbConnection != null)
+		{
+			dbConnection.Close();
+			dbConnection = null;
+		}
 	}
 
 	 public void CloseReader()
 	{
+		if (reader != null)
+		{
+			reader.Close();
+			reader = null;
+		}
 	}
 
 	 /// <summary>
@@ -37,7 +51,12 @@ public class DbAccess
 	 /// </summary>
 	 public SqliteDataReader ExecuteQuery(string sqlQuery)
 	{
-		return null;
+		CloseReader();
+		dbCommand = new SqliteCommand();
+		dbCommand.Connection = dbConnection;
+		dbCommand.CommandText = sqlQuery;
+		reader = new SqliteDataReader(dbCommand.ExecuteReader());
+		return reader;
 	}
 
 	 /// <summary>
@@ -54,7 +73,7 @@ public class DbAccess
 
 	 public SqliteDataReader ReadFullTable(string tableName)
 	{
-		return null;
+		return ExecuteQuery("SELECT * FROM " + tableName);
 	}
 
 	 /// <summary>
@@ -67,7 +86,26 @@ public class DbAccess
 
 	 public int BatchInsertInto(string tableName, List<string[]> values)
 	{
-		return 0;
+		// One transaction for all the rows; each row's values go in as parameters.
+		int count = 0;
+		using (var transaction = dbConnection.BeginTransaction())
+		{
+			foreach (string[] row in values)
+			{
+				var command = dbConnection.CreateCommand();
+				command.Transaction = transaction;
+				string[] names = new string[row.Length];
+				for (int i = 0; i < row.Length; i++)
+				{
+					names[i] = "@p" + i;
+					command.Parameters.AddWithValue(names[i], row[i]);
+				}
+				command.CommandText = "INSERT INTO " + tableName + " VALUES (" + string.Join(", ", names) + ")";
+				count += command.ExecuteNonQuery();
+			}
+			transaction.Commit();
+		}
+		return count;
 	}
 
 	 public int UpdateInto(string tableName, string[] cols, string[] colsvalues, string whereParam)
@@ -101,12 +139,21 @@ public class DbAccess
 
 	 public int DeleteContents(string tableName)
 	{
-		return 0;
+		var command = dbConnection.CreateCommand();
+		command.CommandText = "DELETE FROM " + tableName;
+		return command.ExecuteNonQuery();
 	}
 
 	 public int CreateTable(string name, string[] col, string[] colType)
 	{
-		return 0;
+		string[] columns = new string[col.Length];
+		for (int i = 0; i < col.Length; i++)
+		{
+			columns[i] = col[i] + " " + colType[i];
+		}
+		var command = dbConnection.CreateCommand();
+		command.CommandText = "CREATE TABLE IF NOT EXISTS " + name + " (" + string.Join(", ", columns) + ")";
+		return command.ExecuteNonQuery();
 	}
 
 	 public SqliteDataReader SelectNoWhere(string tableName, string[] items)

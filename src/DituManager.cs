@@ -172,7 +172,7 @@ public class DituManager : MonoBehaviour
         {
             // A video at status 2 gives 310 seconds but keeps status 2, so each later open asks
             // for another video.
-            ADManager.instance.ShowVideo(() =>
+            PolyAdsManager.instance.ShowVideo(() =>
             {
                 tempTime = 310;
                 tempBetween = 1;
@@ -188,7 +188,7 @@ public class DituManager : MonoBehaviour
 
     public void ForEverBuyDitu()
     {
-        ADManager.instance.ShowVideo(() =>
+        PolyAdsManager.instance.ShowVideo(() =>
         {
             // Status 1 is set before the UI opens, so the map stays unlocked even if the open
             // callback never runs.
@@ -210,7 +210,7 @@ public class DituManager : MonoBehaviour
 
     public void TempBuyDitu()
     {
-        ADManager.instance.ShowVideo(() =>
+        PolyAdsManager.instance.ShowVideo(() =>
         {
             dituStatus = 1;
             // Status 1 with 310 seconds left: Update drops it to status 2 after about 310 seconds.

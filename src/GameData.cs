@@ -94,4 +94,36 @@ public class GameData
 	 public static bool fcmAuth;
 
 	 public static int todaySuperDay;
+
+	 /// <summary>
+	 /// The one instance, holding the play scene's minimap and the player's object.
+	 /// </summary>
+	 public static GameData instance = new GameData();
+
+	 public MapManager mapManager;
+
+	 public GameObject playerObj;
+
+	 public static Transform homeDirection;
+
+	 public static Transform playerDirection;
+
+	 public static string hidingHome;
+
+	 public static string playerHome;
+
+	 public static int animalInBtnFloorNum;
+
+	 public static int currentChapter;
+
+	 private Dictionary<string, HomeInfo> homeInfos = new Dictionary<string, HomeInfo>();
+
+	 public HomeInfo getHomeInfo(string home)
+	{
+		if (!homeInfos.ContainsKey(home))
+		{
+			homeInfos[home] = new HomeInfo();
+		}
+		return homeInfos[home];
+	}
 }

@@ -11,6 +11,11 @@ public class ItemShowIcon : MonoBehaviour
 	{
 	}
 
+	public void setTag(string tag)
+	{
+		myTag = tag;
+	}
+
 	public void ResetTime()
 	{
 	}

@@ -1,6 +1,7 @@
 using System;
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
 /// <summary>
@@ -35,10 +36,13 @@ public class Main : MonoBehaviour
 		gameObject.AddComponent<PlayerManager>();
 		gameObject.AddComponent<LangManager>();
 		gameObject.AddComponent<Service>();
+		gameObject.AddComponent<PolyAdsManager>();
+		SceneManager.sceneLoaded += OnSceneLoaded;
 		GameObject prefabs = new GameObject("Resources");
 		prefabs.SetActive(false);
 		DontDestroyOnLoad(prefabs);
 		AddRowPrefabs(prefabs.transform);
+		AddPlacePrefabs(Add("Place", prefabs.transform).transform);
 		homeScene.transform.SetParent(null);
 		homeScene.AddComponent<HomeScene>();
 		homeSceneCamera.transform.SetParent(homeScene.transform);
@@ -343,5 +347,76 @@ public class Main : MonoBehaviour
 		sns.confirmBox.SetActive(false);
 		sns.waitPanel.SetActive(false);
 		return sns;
+	}
+
+	private void OnDestroy()
+	{
+		SceneManager.sceneLoaded -= OnSceneLoaded;
+	}
+
+	private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+	{
+		if (scene.name == "GamePlay")
+		{
+			AddGamePlay();
+		}
+	}
+
+	/// <summary>
+	/// The play scene: its managers, the player with the camera that follows, and the world's canvas
+	/// with the joystick, the minimap and the map board. PlaceManager builds the place's objects.
+	/// </summary>
+	private void AddGamePlay()
+	{
+		Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController));
+		PeoplePlayer player = Add("Player", null, typeof(PeoplePlayer)).GetComponent<PeoplePlayer>();
+		Camera camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove)).GetComponent<Camera>();
+		camera.transform.position = new Vector3(0f, 10f, 0f);
+		GameData.instance.playerObj = player.gameObject;
+		GameData.playerDirection = player.transform;
+		GameData.homeDirection = camera.transform;
+		GameObject canvas = Add("Canvas", null);
+		canvas.SetActive(false);
+		MoveControl moveControl = Add("MoveControl", canvas.transform, typeof(Image), typeof(MoveControl)).GetComponent<MoveControl>();
+		moveControl.moveImages = new Image[] { moveControl.GetComponent<Image>() };
+		Add("LittleMap", canvas.transform, typeof(MapManager));
+		AddDitu(canvas.transform);
+		Add("PlaceManager", null, typeof(PlaceManager));
+		canvas.SetActive(true);
+	}
+
+	/// <summary>
+	/// The map board, out of sight until it opens at stayPoint, with its buttons.
+	/// </summary>
+	private static void AddDitu(Transform canvas)
+	{
+		DituManager ditu = Add("Ditu", canvas, typeof(DituManager)).GetComponent<DituManager>();
+		ditu.stayPoint.position = Vector3.zero;
+		ditu.dituOut.position = new Vector3(0f, -2000f, 0f);
+		ditu.ditu.position = ditu.dituOut.position;
+		AddButton("DituBtn", ditu.transform, ditu.OpenDitu);
+		AddButton("CloseBtn", ditu.ditu, ditu.CloseDitu);
+		AddButton("TempBuyBtn", ditu.transform, ditu.TempBuyDitu);
+		AddButton("ForEverBuyBtn", ditu.transform, ditu.ForEverBuyDitu);
+		AddButton("FreeMapBtn", ditu.transform, ditu.ShowFreeMapLeftTime);
+		Add("dituForever", ditu.transform, typeof(Image));
+		PopManager pop = Add("PopManager", canvas, typeof(PopManager)).GetComponent<PopManager>();
+		pop.popCreator = Resources.Load<GameObject>("PopSomething").GetComponent<PopSomething>();
+	}
+
+	/// <summary>
+	/// The place's objects that PlaceManager builds, by prefab name: plots of soil and wild bushes,
+	/// each with its plant's levels and the button that picks it when ripe.
+	/// </summary>
+	private static void AddPlacePrefabs(Transform place)
+	{
+		foreach (string name in new string[] { "nitu", "bush" })
+		{
+			NituWupi nitu = Add(name, place, typeof(NituWupi)).GetComponent<NituWupi>();
+			nitu.levelObjs = new GameObject[] { Add("seedling", nitu.transform), Add("growing", nitu.transform), Add("ripe", nitu.transform) };
+			AddButton(nitu.pickBtn, nitu.Pick);
+		}
+		Add("PopSomething", place.parent, typeof(PopSomething));
+		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,6 +13,7 @@ public class MapManager : MonoBehaviour
 	private void Awake()
 	{
 		MapManager.instance = this;
+		GameData.instance.mapManager = this;
 		this.myWidth = Screen.width;
 		this.myHeight = Screen.height;
 		this.rect = this.myPosIcon.GetComponent<RectTransform>();
@@ -173,6 +175,16 @@ public class MapManager : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Shows the minimap a moment after the scene starts, once the place's things have their icons.
+	/// </summary>
+	private IEnumerator StartLazyRunMapCamera()
+	{
+		yield return new WaitForSeconds(0.5f);
+		this.ReCountMapThingPos();
+		this.SetLittleMapShow();
+	}
+
 	public void ReCountMapThingPos()
 	{
 		foreach (MapThing mapThing in GameData.instance.mapManager.thingList)
@@ -194,7 +206,7 @@ public class MapManager : MonoBehaviour
 		}
 	}
 
-	public void ShowMyFindThing(Wuping wp)
+	public void ShowMyFindThing(BaseWupi wp)
 	{
 		Goodtip component = wp.GetComponent<Goodtip>();
 		// Chapters 2 and 3 get no map icons, and the same check appears in each builder.
@@ -358,7 +370,7 @@ public class MapManager : MonoBehaviour
 	/// There is one icon per home. Giving a home a different animal destroys the old icon and
 	/// builds a new one with that animal's sprite.
 	/// </summary>
-	public void SetAnimalMap(string homeTag, Wuping animal, Vector3 pos)
+	public void SetAnimalMap(string homeTag, BaseWupi animal, Vector3 pos)
 	{
 		if (!this.animalList.ContainsKey(homeTag))
 		{
@@ -478,6 +490,32 @@ public class MapManager : MonoBehaviour
 				GameData.instance.mapManager.thingList.Add(item);
 			}
 		}
+	}
+
+	public List<MapThing> thingList = new List<MapThing>();
+
+	public Dictionary<string, GameObject> animalAttackItem = new Dictionary<string, GameObject>();
+
+	/// <summary>
+	/// Puts the icon of tag where its object stands in the world.
+	/// </summary>
+	public void ReSetMapItemPos(string tag)
+	{
+		MapThing mapThing = thingList.Find((MapThing p) => p.goodTag == tag);
+		if (mapThing.scriptGameObj != null)
+		{
+			mapThing.mapPos.position = mapThing.scriptGameObj.transform.position;
+		}
+	}
+
+	public void ReSetMapNPCPos(string tag)
+	{
+		ReSetMapItemPos(tag);
+	}
+
+	public void ReSetMapAnimalPos(string tag)
+	{
+		ReSetMapItemPos(tag);
 	}
 
 	public static MapManager instance;

@@ -217,7 +217,9 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 	// RVA: 0xA5C13C Offset: 0xA5C13C VA: 0xA5C13C Slot: 8
 	[Token(Token = "0x600145F")]
 	[Address(RVA = "0xA5C13C", Offset = "0xA5C13C", VA = "0xA5C13C", Slot = "8")]
-	public void OnInitializationComplete() { }
+	public void OnInitializationComplete() {
+		Advertisement.Load(MaroonedUnityAds.placementId, this);
+	}
 
 	// RVA: 0xA5C140 Offset: 0xA5C140 VA: 0xA5C140 Slot: 9
 	[Token(Token = "0x6001460")]
@@ -265,7 +267,10 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 		}
 	
 		Debug.Log(message:  "OnUnityAdsShowComplete call back reward");
+		PolyAdsManager.instance.VideoReward();
 	}
+
+	public const string placementId = "Rewarded_Android";
 
 	// RVA: 0xA5C430 Offset: 0xA5C430 VA: 0xA5C430
 	[Token(Token = "0x6001467")]
@@ -429,6 +434,45 @@ public abstract class BasePlace {
 	public virtual int GetYujiDay() {
 		// The default is 30 for any place that does not override it.
 		return 30;
+	}
+
+	public List<Wuping> baoxiangList;
+
+	public void Init() {
+		this.baoxiangList = this.ListBaoxiangWupings() ?? new List<Wuping>();
+	}
+
+	// The scenes that are emptied and rebuilt when the place loads.
+	public static int[] GetFlushMap() {
+		List<int> scenes = new List<int>();
+		foreach (float key in PlaceConstants.flushMap.Keys) {
+			scenes.Add((int)key);
+		}
+		return scenes.ToArray();
+	}
+
+	// The fixed points of the place's objects, by the object's type.
+	public static Dictionary<float, Vector3[]> GetMapBreakPoints() {
+		return PlaceManager.instance.birdPoints;
+	}
+
+	public static void BuildDatas(int i, int j, List<PlaceParam> datas, bool isFirstBuild) {
+		foreach (PlaceParam param in datas) {
+			PlaceManager.instance.BuildData(param, isFirstBuild, i, j);
+		}
+	}
+
+	// Builds the entries as objects of type id, in the cells where they stand.
+	public static void BuildDatas(float id, List<PlaceParam> datas) {
+		foreach (PlaceParam param in datas) {
+			param.wpTag = id + "_" + param.pos;
+			PlaceManager.instance.BuildData(param, false, PlaceManager.Cell(param.pos.x), PlaceManager.Cell(param.pos.z));
+		}
+	}
+
+	// Builds one thing at the player's feet.
+	public static void BuildDatas(Wuping wp) {
+		BuildDatas((float)wp, new List<PlaceParam> { new PlaceParam((float)wp, PeoplePlayer.instance.transform.position) });
 	}
 
 }

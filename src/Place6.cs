@@ -163,4 +163,59 @@ public class Place6 : BasePlace
 	private List<Wuping> couldFindWhereWuping;
 
 	private Dictionary<float, Vector3[]> birdPoints;
+
+	public override Color GetCameraColor()
+	{
+		return default(Color);
+	}
+
+	public override float[] GetDayTimeValue()
+	{
+		return null;
+	}
+
+	public override float[] GetHeathCutValue()
+	{
+		return null;
+	}
+
+	public override Vector3 GetPeoplePos()
+	{
+		return peoplePos;
+	}
+
+	public override float[] GetRainPropity()
+	{
+		return null;
+	}
+
+	public override string GetSceneSound()
+	{
+		return null;
+	}
+
+	public override Dictionary<int, Wuping> ListCanFishingThings()
+	{
+		return null;
+	}
+
+	public override Dictionary<Wuping, Dictionary<Wuping, float>> ListPlantsSeedCome()
+	{
+		return null;
+	}
+
+	public override Dictionary<Wuping, string[]> ListTaskCanToolBaozhuCatch()
+	{
+		return taskCanToolBaozhuCatch;
+	}
+
+	public override Dictionary<Wuping, string[]> ListTaskCanToolGongCatch()
+	{
+		return taskCanToolGongCatch;
+	}
+
+	public override Dictionary<Wuping, string[]> ListTaskCanToolZhuchaCatch()
+	{
+		return taskCanToolZhuchaCatch;
+	}
 }

@@ -133,4 +133,59 @@ public class Place7 : BasePlace
 	private List<Wuping> couldFindWhereWuping;
 
 	private Dictionary<float, Vector3[]> birdPoints;
+
+	public override Color GetCameraColor()
+	{
+		return default(Color);
+	}
+
+	public override float[] GetDayTimeValue()
+	{
+		return null;
+	}
+
+	public override float[] GetHeathCutValue()
+	{
+		return null;
+	}
+
+	public override Vector3 GetPeoplePos()
+	{
+		return peoplePos;
+	}
+
+	public override float[] GetRainPropity()
+	{
+		return null;
+	}
+
+	public override string GetSceneSound()
+	{
+		return null;
+	}
+
+	public override Dictionary<int, Wuping> ListCanFishingThings()
+	{
+		return null;
+	}
+
+	public override Dictionary<Wuping, Dictionary<Wuping, float>> ListPlantsSeedCome()
+	{
+		return null;
+	}
+
+	public override List<Wuping> ListCouldFindWupings()
+	{
+		return couldFindWhereWuping;
+	}
+
+	public override List<int> ListObjCanBuild()
+	{
+		return null;
+	}
+
+	public override Dictionary<Wuping, string[]> ListTaskCanToolTrapCatch()
+	{
+		return taskCanTrapCatch;
+	}
 }

@@ -11,4 +11,26 @@ public class PlaceParam
 	public Vector3 pos;
 	public float scale;
 	public int status;
+
+	public PlaceParam()
+	{
+	}
+
+	public PlaceParam(float wpType, Vector3 pos)
+	{
+		this.wpType = wpType;
+		this.pos = pos;
+		scale = 1f;
+	}
+
+	/// <summary>
+	/// A thing placed from the bag: prefab place3 at wupingPos, named theNameTag.
+	/// </summary>
+	public PlaceParam(Place place, string place3, Vector3 wupingPos, float rotation, string theName, string theDesc, string theOffset, float rotX, float rotY, string theNameTag, float scale)
+	{
+		wpTag = theNameTag;
+		prefabName = place3;
+		pos = wupingPos;
+		this.scale = scale;
+	}
 }

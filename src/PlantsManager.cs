@@ -10,8 +10,17 @@ public class PlantsManager : MonoBehaviour
 	/// </summary>
 	public List<NituWupi> nituWupis;
 
+	private void Awake()
+	{
+		instance = this;
+	}
+
 	public void CheckDayNightChange()
 	{
+		foreach (NituWupi nitu in nituWupis.ToArray())
+		{
+			nitu.DayNightChange(GameTimeManager.instance.isNight);
+		}
 	}
 
 	/// <summary>
@@ -19,9 +28,21 @@ public class PlantsManager : MonoBehaviour
 	/// </summary>
 	public void CheckWeatherChange(float weather)
 	{
+		// Any weather above 0 is rain, which waters every plot.
+		if (weather > 0f)
+		{
+			foreach (NituWupi nitu in nituWupis)
+			{
+				nitu.Water();
+			}
+		}
 	}
 
 	public void SavePlantsData()
 	{
+		foreach (NituWupi nitu in nituWupis)
+		{
+			PlaceManager.instance.AddChangeObj(nitu.nameTag, nitu.plantParam.status, nitu.wpType);
+		}
 	}
 }

@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
+using System;
 using UnityEngine;
+using UnityEngine.Advertisements;
 
 public class PolyAdsManager : MonoBehaviour
 {
@@ -19,16 +21,65 @@ public class PolyAdsManager : MonoBehaviour
 
 	private BaseAds ad2;
 
+	private Action rewardCallBack;
+
+	private void Awake()
+	{
+		instance = this;
+		ad1 = new MaroonedUnityAds();
+		ad2 = new MaroonedTopOnAds();
+		myAdsMap = new Dictionary<MaroonedAdsType, BaseAds> { { MaroonedAdsType.UnityAds, ad1 }, { MaroonedAdsType.TopOnAds, ad2 } };
+		defaultAdsPlay = new List<MaroonedAdsType> { MaroonedAdsType.UnityAds, MaroonedAdsType.TopOnAds };
+		cdTime = 30f;
+		ad1.InitAds();
+		ad2.InitAds();
+	}
+
+	/// <summary>
+	/// Plays a rewarded video; callBack is the reward, given when the video ends.
+	/// </summary>
+	public void ShowVideo(Action callBack)
+	{
+		rewardCallBack = callBack;
+		PlayVideoReword(0);
+	}
+
+	public void VideoReward()
+	{
+		Action callBack = rewardCallBack;
+		rewardCallBack = null;
+		if (callBack != null)
+		{
+			callBack();
+		}
+	}
+
 	public void PlayVideoReword(int type)
 	{
+		ThinkPlayVideo(defaultAdsPlay, type);
 	}
 
 	private void ThinkPlayVideo(List<MaroonedAdsType> adsPlays, int type)
 	{
+		// The first provider with a video ready plays it; when none is, they load again.
+		foreach (MaroonedAdsType adsType in adsPlays)
+		{
+			BaseAds ads = myAdsMap[adsType];
+			if (ads.ClickAds(type))
+			{
+				Advertisement.Show(MaroonedUnityAds.placementId, (IUnityAdsShowListener)ads);
+				return;
+			}
+		}
+		StartCoroutine(ReloadAds());
 	}
 
 	private void OnApplicationFocus(bool isFocus)
 	{
+		if (isFocus)
+		{
+			StartCoroutine(ReloadAds());
+		}
 	}
 
 	/// <summary>
@@ -36,6 +87,10 @@ public class PolyAdsManager : MonoBehaviour
 	/// </summary>
 	private IEnumerator ReloadAds()
 	{
-		yield break;
+		yield return new WaitForSeconds(cdTime);
+		foreach (BaseAds ads in myAdsMap.Values)
+		{
+			ads.RecheckAdsLoad();
+		}
 	}
 }

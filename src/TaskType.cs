@@ -24,5 +24,6 @@ public enum TaskType
 	TrustWater,
 	TrustTili,
 	TrustHealth,
-	CatchThingByBaozhu
+	CatchThingByBaozhu,
+	FireAll_0
 }

@@ -137,7 +137,7 @@ public class MenuTests : Game
 		Play("click Canvas/SceneDetail/GoPlay");
 		Assert.Equal("GamePlay", SceneManager.GetActiveScene().name);
 		Assert.Equal(2, GameData.gameLevel);
-		Assert.Null(GameObject.Find("Canvas"));
+		Assert.Null(GameObject.Find("Canvas/Home"));
 		Assert.NotNull(Main.Instance);
 	}
 

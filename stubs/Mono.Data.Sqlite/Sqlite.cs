@@ -13,7 +13,41 @@ namespace Mono.Data.Sqlite
 	{
 	}
 
+	/// <summary>
+	/// Reads the rows of a query, handing on to Microsoft.Data.Sqlite's reader.
+	/// </summary>
 	public class SqliteDataReader
 	{
+		readonly Microsoft.Data.Sqlite.SqliteDataReader reader;
+
+		public SqliteDataReader(Microsoft.Data.Sqlite.SqliteDataReader reader)
+		{
+			this.reader = reader;
+		}
+
+		public bool Read()
+		{
+			return reader.Read();
+		}
+
+		public string GetString(int i)
+		{
+			return reader.GetString(i);
+		}
+
+		public int GetInt32(int i)
+		{
+			return reader.GetInt32(i);
+		}
+
+		public float GetFloat(int i)
+		{
+			return reader.GetFloat(i);
+		}
+
+		public void Close()
+		{
+			reader.Close();
+		}
 	}
 }

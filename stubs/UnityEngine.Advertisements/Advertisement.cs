@@ -1,5 +1,5 @@
 // Stand-in for the Unity Ads SDK (UnityEngine.Advertisements), with no network: it is supported, and
-// initializing it succeeds at once.
+// initializing and loading succeed at once, and a video shown plays to its end.
 namespace UnityEngine.Advertisements
 {
 	public enum UnityAdsInitializationError
@@ -16,6 +16,7 @@ namespace UnityEngine.Advertisements
 
 	public enum UnityAdsShowCompletionState
 	{
+		COMPLETED
 	}
 
 	public interface IUnityAdsInitializationListener
@@ -56,6 +57,37 @@ namespace UnityEngine.Advertisements
 		{
 			isInitialized = true;
 			initializationListener.OnInitializationComplete();
+		}
+
+		public static void Load(string placementId, IUnityAdsLoadListener loadListener)
+		{
+			loadListener.OnUnityAdsAdLoaded(placementId);
+		}
+
+		/// <summary>
+		/// Plays the video, which ends after videoSeconds of play.
+		/// </summary>
+		public static void Show(string placementId, IUnityAdsShowListener showListener)
+		{
+			showListener.OnUnityAdsShowStart(placementId);
+			new GameObject("UnityAdsVideo").AddComponent<Video>().Play(placementId, showListener);
+		}
+
+		public static float videoSeconds = 5f;
+
+		class Video : MonoBehaviour
+		{
+			public void Play(string placementId, IUnityAdsShowListener showListener)
+			{
+				StartCoroutine(PlayToEnd(placementId, showListener));
+			}
+
+			System.Collections.IEnumerator PlayToEnd(string placementId, IUnityAdsShowListener showListener)
+			{
+				yield return new WaitForSeconds(videoSeconds);
+				Destroy(gameObject);
+				showListener.OnUnityAdsShowComplete(placementId, UnityAdsShowCompletionState.COMPLETED);
+			}
 		}
 	}
 }

@@ -124,7 +124,13 @@ namespace UnityEngine
 
 		public Coroutine StartCoroutine(string methodName, object value)
 		{
-			return Engine.StartCoroutine(this, (IEnumerator)Engine.Call(this, methodName, value), methodName);
+			IEnumerator routine = (IEnumerator)Engine.Call(this, methodName, value);
+			if (routine == null)
+			{
+				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
+				return null;
+			}
+			return Engine.StartCoroutine(this, routine, methodName);
 		}
 
 		public void StopCoroutine(string methodName)

@@ -310,7 +310,8 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(Any))
 				{
-					if (Serialized(f))
+					// A class that is not an engine object is not serialized: the copy keeps its own.
+					if (Serialized(f) && (f.FieldType.IsValueType || f.FieldType == typeof(string) || typeof(Object).IsAssignableFrom(f.FieldType) || f.FieldType.IsArray || f.FieldType.IsGenericType))
 					{
 						f.SetValue(copy, f.GetValue(c));
 					}

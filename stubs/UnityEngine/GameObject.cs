@@ -10,7 +10,7 @@ namespace UnityEngine
 	{
 		internal List<Component> components = new List<Component>();
 		internal bool keep;
-		bool active = true;
+		bool isActive = true;
 
 		public Transform transform { get; private set; }
 
@@ -45,22 +45,31 @@ namespace UnityEngine
 
 		public bool activeSelf
 		{
-			get { return active; }
+			get { return isActive; }
+		}
+
+		/// <summary>
+		/// The old name of activeSelf, which can also be set.
+		/// </summary>
+		public bool active
+		{
+			get { return isActive; }
+			set { SetActive(value); }
 		}
 
 		public bool activeInHierarchy
 		{
-			get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+			get { return isActive && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
 		public void SetActive(bool value)
 		{
-			if (value == active)
+			if (value == isActive)
 			{
 				return;
 			}
 			bool was = activeInHierarchy;
-			active = value;
+			isActive = value;
 			if (was != activeInHierarchy)
 			{
 				Engine.ActiveChanged(this, !was);
@@ -238,6 +247,10 @@ namespace UnityEngine
 				{
 					Engine.Remap(b, map);
 				}
+				else if (pair.Key is UI.Button button)
+				{
+					((UI.Button)pair.Value).onClick.CopyFrom(button.onClick, map);
+				}
 			}
 			foreach (KeyValuePair<Object, Object> pair in map)
 			{
@@ -258,7 +271,7 @@ namespace UnityEngine
 			map[this] = copy;
 			copy.tag = tag;
 			copy.layer = layer;
-			copy.active = active;
+			copy.isActive = isActive;
 			map[transform] = copy.transform;
 			copy.transform.SetParent(parent, false);
 			copy.transform.localPosition = transform.localPosition;

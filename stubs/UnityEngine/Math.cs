@@ -49,6 +49,12 @@ namespace UnityEngine
 			return (a - b).magnitude;
 		}
 
+		public static Vector2 ClampMagnitude(Vector2 vector, float maxLength)
+		{
+			float m = vector.magnitude;
+			return m > maxLength ? new Vector2(vector.x / m * maxLength, vector.y / m * maxLength) : vector;
+		}
+
 		public static Vector2 Lerp(Vector2 a, Vector2 b, float t)
 		{
 			t = Mathf.Clamp01(t);
@@ -406,6 +412,11 @@ namespace UnityEngine
 			return (float)Math.Round(f, MidpointRounding.ToEven);
 		}
 
+		public static int FloorToInt(float f)
+		{
+			return (int)Math.Floor(f);
+		}
+
 		public static int RoundToInt(float f)
 		{
 			return (int)Math.Round(f, MidpointRounding.ToEven);
@@ -539,6 +550,11 @@ namespace UnityEngine
 		public float y;
 		public float width;
 		public float height;
+
+		public Vector2 size
+		{
+			get { return new Vector2(width, height); }
+		}
 
 		public Rect(float x, float y, float width, float height)
 		{

@@ -237,6 +237,9 @@ namespace UnityEngine
 		Space = 32,
 		Alpha9 = 57,
 		W = 119,
+		A = 97,
+		S = 115,
+		D = 100,
 		Escape = 27,
 		Mouse0 = 323
 	}
@@ -263,6 +266,11 @@ namespace UnityEngine
 		public static void SetAxis(string axisName, float value)
 		{
 			axes[axisName] = value;
+		}
+
+		public static bool GetKey(KeyCode key)
+		{
+			return held.Contains(key);
 		}
 
 		public static bool GetKeyDown(KeyCode key)

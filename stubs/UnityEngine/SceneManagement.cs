@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's scene management (UnityEngine.SceneManagement): loading a scene
-// destroys the objects not kept with DontDestroyOnLoad and makes it the active scene.
+// destroys the objects not kept with DontDestroyOnLoad, makes it the active scene and raises sceneLoaded.
 
 namespace UnityEngine.SceneManagement
 {
@@ -8,8 +8,16 @@ namespace UnityEngine.SceneManagement
 		public string name { get; internal set; }
 	}
 
+	public enum LoadSceneMode
+	{
+		Single,
+		Additive
+	}
+
 	public static class SceneManager
 	{
+		public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
+
 		static Scene active = new Scene { name = "Start" };
 
 		public static Scene GetActiveScene()
@@ -21,6 +29,10 @@ namespace UnityEngine.SceneManagement
 		{
 			Engine.LoadScene(sceneName);
 			active = new Scene { name = sceneName };
+			if (sceneLoaded != null)
+			{
+				sceneLoaded(active, LoadSceneMode.Single);
+			}
 		}
 
 		public static AsyncOperation LoadSceneAsync(string sceneName)

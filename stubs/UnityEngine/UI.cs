@@ -7,6 +7,8 @@ namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
 
+	public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+
 	public class UnityEvent
 	{
 		List<UnityAction> listeners = new List<UnityAction>();
@@ -14,6 +16,26 @@ namespace UnityEngine.Events
 		public void AddListener(UnityAction call)
 		{
 			listeners.Add(call);
+		}
+
+		/// <summary>
+		/// Takes other's listeners, as a copied prefab's button does: a listener on an object of the
+		/// prefab calls that object's copy.
+		/// </summary>
+		internal void CopyFrom(UnityEvent other, Dictionary<Object, Object> map)
+		{
+			foreach (UnityAction call in other.listeners)
+			{
+				Object copy;
+				if (call.Target is Object target && map.TryGetValue(target, out copy))
+				{
+					listeners.Add((UnityAction)System.Delegate.CreateDelegate(typeof(UnityAction), copy, call.Method));
+				}
+				else
+				{
+					listeners.Add(call);
+				}
+			}
 		}
 
 		public void Invoke()

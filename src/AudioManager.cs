@@ -1,0 +1,24 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the game's sounds while sound is on.
+/// </summary>
+public class AudioManager : MonoBehaviour
+{
+	public static AudioManager instance;
+
+	public AudioSource audioSource;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	public void PlayMusicSound(string name)
+	{
+		if (PlayerManager.instance.lasData.FT_soundSetting == 1)
+		{
+			audioSource.PlayOneShot(Resources.Load<AudioClip>("Sound/" + name));
+		}
+	}
+}

@@ -1,0 +1,57 @@
+using UnityEngine;
+
+/// <summary>
+/// The clock of the play scene: the day and the hour (0 to 24, a day lasting dayLength seconds of
+/// play), night from 18 to 6, and the weather rolled each morning from the place's rain odds. It
+/// tells the place at the start of each day and the plants at each change of day, night and weather.
+/// </summary>
+public class GameTimeManager : MonoBehaviour
+{
+	public static GameTimeManager instance;
+
+	/// <summary>
+	/// "game" while the clock runs.
+	/// </summary>
+	public string gameStatus = "game";
+
+	public int day = 1;
+
+	public float hour = 8f;
+
+	public float dayLength = 120f;
+
+	public bool isNight;
+
+	/// <summary>
+	/// 0 fine, 1 rain.
+	/// </summary>
+	public float weather;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	private void Update()
+	{
+		if (gameStatus != "game" || PlaceManager.instance.placeData == null)
+		{
+			return;
+		}
+		hour += Time.deltaTime * 24f / dayLength;
+		if (hour >= 24f)
+		{
+			hour -= 24f;
+			day++;
+			PlaceManager.instance.FlushDataOneDayStart();
+			float[] rain = PlaceManager.instance.placeData.GetRainPropity();
+			weather = (rain != null && Random.value < rain[0]) ? 1f : 0f;
+			PlantsManager.instance.CheckWeatherChange(weather);
+		}
+		if (isNight != (hour < 6f || hour >= 18f))
+		{
+			isNight = !isNight;
+			PlantsManager.instance.CheckDayNightChange();
+		}
+	}
+}

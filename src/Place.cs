@@ -1,0 +1,7 @@
+/// <summary>
+/// Where a placed thing comes from.
+/// </summary>
+public enum Place
+{
+	WuPingBag
+}
