@@ -47,7 +47,7 @@ public class DbAccess
 	}
 
 	 /// <summary>
-	 /// Returns null in the shown body, so callers must check before reading rows.
+	 /// Runs the query and returns its reader, which stays open until the next query or CloseReader.
 	 /// </summary>
 	 public SqliteDataReader ExecuteQuery(string sqlQuery)
 	{

@@ -243,10 +243,6 @@ public class PlaceManager : MonoBehaviour
 			{
 				pos = new Vector3(float.Parse(values[0]), float.Parse(values[1]), float.Parse(values[2]));
 			}
-			else if (row[0] == "family")
-			{
-				StartCoroutine(InitFamilyState(row[1]));
-			}
 		}
 		PeoplePlayer.instance.transform.position = pos;
 	}
@@ -256,12 +252,7 @@ public class PlaceManager : MonoBehaviour
 	/// </summary>
 	private IEnumerator InitFamilyState(string familyData)
 	{
-		// The animal days last saved: bigAnimalDay_middleAnimalDay_attackAnimalDay.
-		yield return null;
-		string[] days = familyData.Split('_');
-		bigAnimalDay = int.Parse(days[0]);
-		middleAnimalDay = int.Parse(days[1]);
-		attackAnimalDay = int.Parse(days[2]);
+		yield break;
 	}
 
 	private void AfterSaveReBuildData()
@@ -310,7 +301,7 @@ public class PlaceManager : MonoBehaviour
 		// The player's own things come back where they were saved.
 		foreach (PlaceSave save in myPlaceDatas)
 		{
-			GameObject prefab = Resources.Load<GameObject>("Place/" + save.wpName.Split('_')[0]);
+			GameObject prefab = Resources.Load<GameObject>("Place/" + save.wpName);
 			BaseWupi wupi = Instantiate(prefab).GetComponent<BaseWupi>();
 			wupi.RebuildSaveData(save);
 			mySaveData.Add(wupi);
@@ -457,8 +448,7 @@ public class PlaceManager : MonoBehaviour
 		sqlUtil.SaveTable("personal", new List<string[]>
 		{
 			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.hour },
-			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z },
-			new string[] { "family", bigAnimalDay + "_" + middleAnimalDay + "_" + attackAnimalDay }
+			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z }
 		});
 	}
 
@@ -475,12 +465,16 @@ public class PlaceManager : MonoBehaviour
 				if (gameObjs.ContainsKey(tag))
 				{
 					BaseWupi wupi = gameObjs[tag][0];
-					foreach (PlaceParam param in datas[Cell(wupi.transform.position.x)][Cell(wupi.transform.position.z)])
+					foreach (Dictionary<int, List<PlaceParam>> column in datas.Values)
 					{
-						if (param.wpTag == tag)
+						foreach (List<PlaceParam> cell in column.Values)
 						{
-							wupi.BeHidden();
-							wupi.BeShow(param.pos, param.scale, tag, param.status, false);
+							PlaceParam param = cell.Find(p => p.wpTag == tag);
+							if (param != null)
+							{
+								wupi.BeHidden();
+								wupi.BeShow(param.pos, param.scale, tag, param.status, false);
+							}
 						}
 					}
 				}
