@@ -181,6 +181,11 @@ public static class Host
 		{
 			line += " \"" + text.text + "\"";
 		}
+		Graphic graphic = t.GetComponent<Graphic>();
+		if (graphic != null && !graphic.enabled)
+		{
+			line += " [off]";
+		}
 		InputField field = t.GetComponent<InputField>();
 		if (field != null)
 		{

@@ -14,6 +14,14 @@ public class AudioManager : MonoBehaviour
 		instance = this;
 	}
 
+	/// <summary>
+	/// The volume of the game's sounds: full while sound is on, silent while it is off.
+	/// </summary>
+	public float GetAudioVolume()
+	{
+		return PlayerManager.instance.lasData.FT_soundSetting == 1 ? 1f : 0f;
+	}
+
 	public void PlayMusicSound(string name)
 	{
 		if (PlayerManager.instance.lasData.FT_soundSetting == 1)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using DragonBones;
 using UnityEngine;
+using UnityEngine.UI;
 
 // Token: 0x02000162 RID: 354
 public class CameraMove : MonoBehaviour
@@ -11,6 +12,7 @@ public class CameraMove : MonoBehaviour
 	private void Awake()
 	{
 		instance = this;
+		tran = transform;
 		speed = 5f;
 	}
 
@@ -58,6 +60,43 @@ public class CameraMove : MonoBehaviour
 
 	// Token: 0x04000D55 RID: 3413
 	public Transform player;
+
+	/// <summary>
+	/// The camera's own transform.
+	/// </summary>
+	public Transform tran;
+
+	/// <summary>
+	/// The torch's fire, carried with the camera's view.
+	/// </summary>
+	public GameObject huo;
+
+	public AudioSource soundEffect;
+
+	/// <summary>
+	/// The sound effects PlaySoundEffect plays, by number.
+	/// </summary>
+	public AudioClip[] soundEffects = new AudioClip[0];
+
+	public void SetAlphaImages(Image image, float alpha)
+	{
+		Color color = image.color;
+		image.color = new Color(color.r, color.g, color.b, alpha);
+	}
+
+	public void SetAlphaText(Text text, float alpha)
+	{
+		Color color = text.color;
+		text.color = new Color(color.r, color.g, color.b, alpha);
+	}
+
+	public void PlaySoundEffect(int index, int delay)
+	{
+		if (PlayerManager.instance.lasData.FT_soundSetting == 1 && index < soundEffects.Length)
+		{
+			soundEffect.PlayOneShot(soundEffects[index]);
+		}
+	}
 
 	// Token: 0x04000D56 RID: 3414
 	private float speed;

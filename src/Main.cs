@@ -368,21 +368,105 @@ public class Main : MonoBehaviour
 	/// </summary>
 	private void AddGamePlay()
 	{
-		Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController));
-		PeoplePlayer player = Add("Player", null, typeof(PeoplePlayer)).GetComponent<PeoplePlayer>();
-		Camera camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove)).GetComponent<Camera>();
+		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana));
+		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
+		PeoplePlayer player = AddPlayer();
+		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
 		camera.transform.position = new Vector3(0f, 10f, 0f);
+		managers.GetComponent<WorldManager>().myCamera = camera;
 		GameData.instance.playerObj = player.gameObject;
 		GameData.playerDirection = player.transform;
 		GameData.homeDirection = camera.transform;
-		GameObject canvas = Add("Canvas", null);
+		GameObject canvas = Add("Canvas", null, typeof(MyCanvasNew), typeof(UIManager));
 		canvas.SetActive(false);
-		MoveControl moveControl = Add("MoveControl", canvas.transform, typeof(Image), typeof(MoveControl)).GetComponent<MoveControl>();
+		MoveControl moveControl = Add("MoveControl", canvas.transform, typeof(Image), typeof(MoveControl), typeof(TouchController)).GetComponent<MoveControl>();
 		moveControl.moveImages = new Image[] { moveControl.GetComponent<Image>() };
+		ToolHuoba toolHuoba = AddToolBar(canvas.transform, canvas.GetComponent<UIManager>());
+		Add("ShootBtn", canvas.transform, typeof(Image), typeof(OnShootStayPressed));
 		Add("LittleMap", canvas.transform, typeof(MapManager));
 		AddDitu(canvas.transform);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
+		// The torch as it was saved: burning or out.
+		toolHuoba.SetSaveDataEnable(SaveData.huobaFire ? 0 : 1);
+	}
+
+	/// <summary>
+	/// The player: its shadow, hand and body (the third child, mirrored when facing left), the line
+	/// of its throw's preview, and the things it throws, each waiting to be thrown.
+	/// </summary>
+	private static PeoplePlayer AddPlayer()
+	{
+		GameObject obj = Add("Player", null);
+		obj.SetActive(false);
+		foreach (string part in new string[] { "shadow", "hand", "body" })
+		{
+			Add(part, obj.transform);
+		}
+		PeoplePlayer player = obj.AddComponent<PeoplePlayer>();
+		PeopleActionTail tail = obj.AddComponent<PeopleActionTail>();
+		Transform line = Add("throwLine", obj.transform, typeof(LineRenderer)).transform;
+		line.gameObject.SetActive(false);
+		tail.points = new Transform[5];
+		for (int i = 0; i < tail.points.Length; i++)
+		{
+			tail.points[i] = Add("point" + i, line).transform;
+		}
+		tail.throwStone = AddThrown("ThrowStone", typeof(ThrowStone)).GetComponent<ThrowStone>();
+		tail.throwZuzi = AddThrown("ThrowZuzi", typeof(ThrowZuzi)).GetComponent<ThrowZuzi>();
+		tail.throwZuzi.hurt = 2;
+		tail.throwArrow = AddThrown("ThrowArrow", typeof(ThrowArrow), typeof(SeaEnter), typeof(BoxCollider)).GetComponent<ThrowArrow>();
+		tail.throwBaozhu = AddThrown("ThrowBaozhu", typeof(ThrowBaozhu), typeof(Rigidbody), typeof(BoxCollider)).GetComponent<ThrowBaozhu>();
+		obj.AddComponent<PlayerBeHidden>();
+		obj.SetActive(true);
+		return player;
+	}
+
+	private static GameObject AddThrown(string name, params Type[] components)
+	{
+		GameObject obj = Add(name, null);
+		obj.SetActive(false);
+		foreach (Type type in components)
+		{
+			obj.AddComponent(type);
+		}
+		return obj;
+	}
+
+	/// <summary>
+	/// The tool bar: each tool with its level icons, chosen for the shoot button with a click, the
+	/// firecracker's button, and the torch with the buttons that light and refuel it.
+	/// </summary>
+	private static ToolHuoba AddToolBar(Transform canvas, UIManager ui)
+	{
+		Transform bar = Add("ToolBar", canvas).transform;
+		ui.toolStone = Add("ToolStone", bar, typeof(ToolStone)).GetComponent<ToolStone>();
+		ui.toolStone.otherImages = LevelIcons(ui.toolStone.transform, 6);
+		AddButton(ui.toolStone.gameObject, () => ui.ChooseThrowThing((int)ThrowThing.ThrowStone));
+		ui.toolZuzi = Add("ToolZuzi", bar, typeof(ToolZuzi)).GetComponent<ToolZuzi>();
+		ui.toolZuzi.otherImages = LevelIcons(ui.toolZuzi.transform, 6);
+		AddButton(ui.toolZuzi.gameObject, () => ui.ChooseThrowThing((int)ThrowThing.ThrowZuzi));
+		ui.toolGong = Add("ToolGong", bar, typeof(ToolGong)).GetComponent<ToolGong>();
+		ui.toolGong.otherImages = LevelIcons(ui.toolGong.transform, 6);
+		AddButton(ui.toolGong.gameObject, () => ui.ChooseThrowThing((int)ThrowThing.ThrowArrow));
+		AddButton("Baozhu", bar, () => ui.ChooseThrowThing((int)ThrowThing.ThrowBaozhu));
+		ToolFish toolFish = Add("ToolFish", bar, typeof(ToolFish)).GetComponent<ToolFish>();
+		toolFish.otherImages = LevelIcons(toolFish.transform, 4);
+		ToolHuoba toolHuoba = Add("ToolHuoba", bar, typeof(ToolHuoba)).GetComponent<ToolHuoba>();
+		toolHuoba.otherImages = LevelIcons(toolHuoba.transform, 2);
+		AddButton("LightBtn", toolHuoba.transform, toolHuoba.BuildNewFire);
+		AddButton("FuelBtn", toolHuoba.transform, toolHuoba.ResetHuobaTime);
+		return toolHuoba;
+	}
+
+	private static Image[] LevelIcons(Transform tool, int count)
+	{
+		Image[] icons = new Image[count];
+		for (int i = 0; i < count; i++)
+		{
+			icons[i] = Add("level" + i, tool, typeof(Image)).GetComponent<Image>();
+		}
+		return icons;
 	}
 
 	/// <summary>
@@ -417,6 +501,7 @@ public class Main : MonoBehaviour
 			AddButton(nitu.pickBtn, nitu.Pick);
 		}
 		Add("PopSomething", place.parent, typeof(PopSomething));
+		Add("MissText", place.parent, typeof(MissText));
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
 	}
 }

@@ -34,13 +34,27 @@ public partial class PeopleActionTail : MonoBehaviour
         lineRender.sortingLayerName = "indcator";
         points[0].transform.parent.gameObject.AddComponent<TextMeshRender>();
     }
+    void Start()
+    {
+        StartCoroutine(InitParam());
+    }
+
+    /// <summary>
+    /// The time along the throw at which the i-th point of the preview stands, a tenth of a second
+    /// apart at the player's throw speed.
+    /// </summary>
+    float GetTime(int i)
+    {
+        return i * 0.1f * stoneSpeed;
+    }
+
     IEnumerator InitParam()
     {
-        // Waits one second so Character.instance is ready before its throw speed is read.
+        // Waits one second so PeoplePlayer.instance is ready before its throw speed is read.
         yield return new WaitForSeconds(1);
 
         myPower = 7;
-        stoneSpeed = Character.instance.throwSpeed;
+        stoneSpeed = PeoplePlayer.instance.throwSpeed;
     }
     public void ReadyShoot(float x, float y)
     {
@@ -53,7 +67,7 @@ public partial class PeopleActionTail : MonoBehaviour
         for (int i = 0; i < points.Length; i++)
         {
             // Child 2's x scale tells the facing; the horizontal sign flips to match it.
-            if (Character.instance.transform.GetChild(2).localScale.x > 0)
+            if (PeoplePlayer.instance.transform.GetChild(2).localScale.x > 0)
             {
                 // Ballistic height y = v*t - 4.9*t^2, half of g = 9.8.
                 points[i].transform.localPosition = new Vector3(-xPower * GetTime(i), yPower * GetTime(i)
@@ -119,7 +133,7 @@ public partial class PeopleActionTail : MonoBehaviour
     }
     private Vector3 ToTruePos(Vector3 oldPos)
     {
-        Transform sT = Character.instance.transform.GetChild(2).transform;
+        Transform sT = PeoplePlayer.instance.transform.GetChild(2).transform;
         // Maps a preview point to world space: doubled, mirrored by child 2's x scale, and shifted
         // down by the 0.69 launch offset added earlier.
         return new Vector3(sT.position.x + oldPos.x * 2f * sT.localScale.x, sT.position.y - 0.69f + oldPos.y * 2f, 0);

@@ -16,6 +16,33 @@ public class PeoplePlayer : MonoBehaviour
 
 	public bool isFlipped;
 
+	/// <summary>
+	/// How hard the player throws.
+	/// </summary>
+	public float throwSpeed = 1f;
+
+	public Toward toward;
+
+	/// <summary>
+	/// True while the player walks slowly up to something to pick it.
+	/// </summary>
+	public bool walkSlow;
+
+	public bool isInBag = true;
+
+	public bool anyPlayerUIIsOpen;
+
+	/// <summary>
+	/// The thing the player carries to put down.
+	/// </summary>
+	public GameObject dropThing;
+
+	public int UserId;
+
+	public int PlayerHide;
+
+	public PlayerFlow playerFlow = new PlayerFlow();
+
 	private void Awake()
 	{
 		instance = this;
@@ -30,12 +57,36 @@ public class PeoplePlayer : MonoBehaviour
 			{
 				SetFaceRight(moveX > 0f);
 			}
+			else
+			{
+				toward = moveY > 0f ? Toward.forward : Toward.backward;
+			}
 		}
+	}
+
+	/// <summary>
+	/// Puts the carried thing down at pos.
+	/// </summary>
+	public void HideDropThing(Vector3 pos)
+	{
+		if (dropThing != null)
+		{
+			dropThing.transform.position = pos;
+			dropThing = null;
+		}
+	}
+
+	public void SetCancelPick()
+	{
+		walkSlow = false;
 	}
 
 	public void SetFaceRight(bool isRight)
 	{
 		isFlipped = !isRight;
+		toward = isRight ? Toward.right : Toward.left;
 		transform.localEulerAngles = new Vector3(0f, isRight ? 90f : -90f, 0f);
+		// The body, the third child, is drawn mirrored when facing left.
+		transform.GetChild(2).localScale = new Vector3(isRight ? 1f : -1f, 1f, 1f);
 	}
 }

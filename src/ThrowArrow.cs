@@ -44,7 +44,10 @@ public class ThrowArrow : MonoBehaviour
 
     private void Awake()
     {
-        
+        // Hits count once the arrow is thrown; its picture starts where the scene put it.
+        canHurt = true;
+        initLocalPos = childSprite.localPosition;
+        stoneSpeed = PeoplePlayer.instance.throwSpeed;
     }
 
     private void FixedUpdate()
@@ -166,7 +169,7 @@ public class ThrowArrow : MonoBehaviour
                             CurHp = awakenDolphins.Hp,
                             Angle = (byte)(Angle360(awakenDolphins.transform.position)/2),
                             AddForceXRate = (1f * xPower) / 500,
-                            Distance = Vector3.Distance(awakenDolphins.transform.position, Player.Instance().transform.position)
+                            Distance = Vector3.Distance(awakenDolphins.transform.position, PeoplePlayer.instance.transform.position)
                         };
 
                         NetDataProcess.MelviRo.OtherPlayerMgr.Instance().ThrowArrow(msg);
@@ -228,14 +231,14 @@ public class ThrowArrow : MonoBehaviour
                     // Online, the server gets the dolphin's HP minus 2; offline only 1 is taken
                     // locally.
                     if (NetHandlerMgr.Instance().CurConnState == ESocketConnState.Success
-                && Player.Instance().UserId > 0)
+                && PeoplePlayer.instance.UserId > 0)
                     {
                         ThrowArrowMsg msg = new ThrowArrowMsg()
                         {
                             Sid = awaken.GetInstanceID(),
                             CurHp = awaken.Hp - 2,
                             Angle = (byte)(Angle360(transform.position)/2),
-                            Distance = Vector3.Distance(transform.position, Player.Instance().transform.position)
+                            Distance = Vector3.Distance(transform.position, PeoplePlayer.instance.transform.position)
                         };
 
                         NetDataProcess.MelviRo.OtherPlayerMgr.Instance().ThrowArrow(msg);
@@ -254,11 +257,11 @@ public class ThrowArrow : MonoBehaviour
             stoneSpeed = 0;
 
             FlowPackage flow = new FlowPackage();
-            flow.pepUpdateCellId = Player.Instance().PlayerHide;
+            flow.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
             flow.abID = 1001;
             flow.evenType = event_type.atk_animal;
             flow.even_val = Animation.StringToHash("dead");
-            Player.Instance().playerFlow.AddFlow(flow);
+            PeoplePlayer.instance.playerFlow.AddFlow(flow);
         }
     }
 }

@@ -41,7 +41,7 @@ public class ThrowBaozhaEnity : MonoBehaviour
             if(exploObj.activeSelf == false)
             {
                 exploObj.SetActive(true);
-                baozhaAudio.volume = SoundManager.Instance().GetAudioVolume();
+                baozhaAudio.volume = AudioManager.instance.GetAudioVolume();
                 baozhaAudio.Play();
             }
         }

@@ -23,7 +23,8 @@ public class ThrowBaozhu : MonoBehaviour
     private bool beTarget;
     void Awake()
     {
-       
+        canHurt = true;
+        initLocalPos = childSprite.localPosition;
     }
 
     void FixedUpdate()
@@ -39,21 +40,21 @@ public class ThrowBaozhu : MonoBehaviour
         {
             FlowPackage flow = new FlowPackage();
 
-            flow.pepUpdateCellId = Player.Instance().PlayerHide;
+            flow.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
             flow.abID = 1001;
             flow.evenType = event_type.atk_animal;
             flow.even_val = Animation.StringToHash("Gg");
 
-            Player.Instance().playerFlow.AddFlow(flow);
+            PeoplePlayer.instance.playerFlow.AddFlow(flow);
 
             FlowPackage flow2 = new FlowPackage();
 
-            flow2.pepUpdateCellId = Player.Instance().PlayerHide;
+            flow2.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
             flow2.abID = 1001;
             flow2.evenType = event_type.atk_animal;
             flow2.even_val = Animation.StringToHash("dead");
 
-            Player.Instance().playerFlow.AddFlow(flow2);
+            PeoplePlayer.instance.playerFlow.AddFlow(flow2);
             this.transform.position = new Vector3(transform.position.x, 2.32f, transform.position.z);
             GetComponent<Rigidbody>().velocity = Vector3.zero;
             this.enabled = false;

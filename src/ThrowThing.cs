@@ -5,5 +5,6 @@ public enum ThrowThing
 {
 	ThrowStone,
 	ThrowZuzi,
-	ThrowArrow
+	ThrowArrow,
+	ThrowBaozhu
 }

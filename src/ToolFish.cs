@@ -74,15 +74,15 @@ public class ToolFish : MonoBehaviour
 
 	public void SetColorAlpha(float alpha)
 	{
-		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		CameraMove.instance.SetAlphaImages(this.image, alpha);
 		bool enabled = this.image.enabled;
 		if (enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
-				CameraManager.instance.SetAlphaImages(this.otherImages[i], alpha);
+				CameraMove.instance.SetAlphaImages(this.otherImages[i], alpha);
 			}
-			CameraManager.instance.SetAlphaText(this.numText, alpha);
+			CameraMove.instance.SetAlphaText(this.numText, alpha);
 		}
 	}
 
@@ -160,13 +160,13 @@ public class ToolFish : MonoBehaviour
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;
 			this.otherImages[this.num].enabled = true;
-			CameraManager.instance.PlaySoundEffect(6, 0);
+			CameraMove.instance.PlaySoundEffect(6, 0);
 		}
 		else
 		{
 			this.num = 0;
 			this.SetToolFishEnable();
-			CameraManager.instance.PlaySoundEffect(6, 0);
+			CameraMove.instance.PlaySoundEffect(6, 0);
 		}
 	}
 }

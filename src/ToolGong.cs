@@ -74,7 +74,7 @@ public class ToolGong : MonoBehaviour
 
 	public void SetColorAlpha(float alpha)
 	{
-		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		CameraMove.instance.SetAlphaImages(this.image, alpha);
 		bool enabled = this.image.enabled;
 		if (enabled)
 		{
@@ -83,11 +83,11 @@ public class ToolGong : MonoBehaviour
 			// condition fails before the first pass.
 			while (num < this.otherImages.Length && !this.arrowObj.enabled)
 			{
-				CameraManager.instance.SetAlphaImages(this.otherImages[num], alpha);
+				CameraMove.instance.SetAlphaImages(this.otherImages[num], alpha);
 				num++;
 			}
-			CameraManager.instance.SetAlphaText(this.numText, alpha);
-			CameraManager.instance.SetAlphaImages(this.arrowObj, alpha);
+			CameraMove.instance.SetAlphaText(this.numText, alpha);
+			CameraMove.instance.SetAlphaImages(this.arrowObj, alpha);
 		}
 	}
 
@@ -99,7 +99,7 @@ public class ToolGong : MonoBehaviour
 		bool result;
 		if (flag)
 		{
-			CameraManager.instance.SetAlphaImages(this.arrowObj, 1f);
+			CameraMove.instance.SetAlphaImages(this.arrowObj, 1f);
 			result = true;
 		}
 		else
@@ -173,7 +173,7 @@ public class ToolGong : MonoBehaviour
 		if (flag)
 		{
 			this.arrowObj.gameObject.SetActive(false);
-			CameraManager.instance.PlaySoundEffect(6, 0);
+			CameraMove.instance.PlaySoundEffect(6, 0);
 		}
 	}
 }

@@ -95,7 +95,7 @@ public class ToolHuoba : MonoBehaviour
 		SaveData.huobaToolNum = 1;
 		SaveData.huobaFire = false;
 		SaveData.bigHuoba = false;
-		CameraLogic.instance.huo.SetActive(false);
+		CameraMove.instance.huo.SetActive(false);
 	}
 
 	public void SetSaveDataEnable(int savenum)
@@ -118,14 +118,14 @@ public class ToolHuoba : MonoBehaviour
 			if (hasFostagand)
 			{
 				SaveData.bigHuoba = true;
-				CameraLogic.instance.huo.transform.localScale = new Vector3(3f, 3f, 1f);
+				CameraMove.instance.huo.transform.localScale = new Vector3(3f, 3f, 1f);
 			}
 			else
 			{
 				SaveData.bigHuoba = false;
-				CameraLogic.instance.huo.transform.localScale = new Vector3(1f, 1f, 1f);
+				CameraMove.instance.huo.transform.localScale = new Vector3(1f, 1f, 1f);
 			}
-			CameraLogic.instance.huo.SetActive(true);
+			CameraMove.instance.huo.SetActive(true);
 		}
 		bool flag2 = savenum == 1;
 		if (flag2)
@@ -140,15 +140,15 @@ public class ToolHuoba : MonoBehaviour
 
 	public void SetColorAlpha(float alpha)
 	{
-		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		CameraMove.instance.SetAlphaImages(this.image, alpha);
 		bool enabled = this.image.enabled;
 		if (enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
-				CameraManager.instance.SetAlphaImages(this.otherImages[i], alpha);
+				CameraMove.instance.SetAlphaImages(this.otherImages[i], alpha);
 			}
-			CameraManager.instance.SetAlphaText(this.timeText, alpha);
+			CameraMove.instance.SetAlphaText(this.timeText, alpha);
 		}
 	}
 
@@ -197,13 +197,13 @@ public class ToolHuoba : MonoBehaviour
 		if (hasFostagand)
 		{
 			SaveData.bigHuoba = true;
-			CameraLogic.instance.huo.transform.localScale = new Vector3(3f, 3f, 1f);
+			CameraMove.instance.huo.transform.localScale = new Vector3(3f, 3f, 1f);
 		}
 		else
 		{
 			SaveData.bigHuoba = false;
-			CameraLogic.instance.huo.transform.localScale = new Vector3(1f, 1f, 1f);
+			CameraMove.instance.huo.transform.localScale = new Vector3(1f, 1f, 1f);
 		}
-		CameraLogic.instance.huo.SetActive(true);
+		CameraMove.instance.huo.SetActive(true);
 	}
 }

@@ -74,15 +74,15 @@ public class ToolZuzi : MonoBehaviour
 
 	public void SetColorAlpha(float alpha)
 	{
-		CameraManager.instance.SetAlphaImages(this.image, alpha);
+		CameraMove.instance.SetAlphaImages(this.image, alpha);
 		bool enabled = this.image.enabled;
 		if (enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
-				CameraManager.instance.SetAlphaImages(this.otherImages[i], alpha);
+				CameraMove.instance.SetAlphaImages(this.otherImages[i], alpha);
 			}
-			CameraManager.instance.SetAlphaText(this.numText, alpha);
+			CameraMove.instance.SetAlphaText(this.numText, alpha);
 		}
 	}
 

@@ -26,6 +26,8 @@ namespace UnityEngine
 
 		public int sortingOrder { get; set; }
 
+		public int sortingLayerID { get; set; }
+
 		public string sortingLayerName { get; set; } = "Default";
 	}
 

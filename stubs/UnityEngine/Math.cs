@@ -177,6 +177,11 @@ namespace UnityEngine
 			get { return new Vector3(0f, 1f, 0f); }
 		}
 
+		public static Vector3 down
+		{
+			get { return new Vector3(0f, -1f, 0f); }
+		}
+
 		public static Vector3 right
 		{
 			get { return new Vector3(1f, 0f, 0f); }
@@ -445,6 +450,11 @@ namespace UnityEngine
 		public static float Sqrt(float f)
 		{
 			return (float)Math.Sqrt(f);
+		}
+
+		public static float Atan2(float y, float x)
+		{
+			return (float)Math.Atan2(y, x);
 		}
 
 		public static float Sin(float f)

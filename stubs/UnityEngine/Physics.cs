@@ -78,6 +78,22 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// A mesh's collider, here the unit box around its object.
+	/// </summary>
+	public class MeshCollider : Collider
+	{
+		internal override Vector3 Size
+		{
+			get { return Vector3.one; }
+		}
+
+		internal override Vector3 Offset
+		{
+			get { return Vector3.zero; }
+		}
+	}
+
 	public class SphereCollider : Collider
 	{
 		public Vector3 center { get; set; }

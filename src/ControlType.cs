@@ -1,0 +1,8 @@
+/// <summary>
+/// How the player controls the game.
+/// </summary>
+public enum ControlType
+{
+	mouse,
+	touch
+}

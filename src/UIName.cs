@@ -1,0 +1,7 @@
+/// <summary>
+/// The boards UIManager opens.
+/// </summary>
+public enum UIName
+{
+	BagBoard
+}

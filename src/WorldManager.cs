@@ -1,0 +1,34 @@
+using UnityEngine;
+
+/// <summary>
+/// The world of the play scene: whether it is loaded (isLoadingWorld, once the place is built), its
+/// camera, and whether the bag may open.
+/// </summary>
+public class WorldManager : MonoBehaviour
+{
+	public static WorldManager instance;
+
+	public bool isLoadingWorld;
+
+	public CameraMove myCamera;
+
+	public bool canOpenBag;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	private void Update()
+	{
+		isLoadingWorld = PlaceManager.instance.placeData != null;
+	}
+
+	/// <summary>
+	/// Where a cast toward the pointer starts: the camera.
+	/// </summary>
+	public Vector3 CameraToMouse()
+	{
+		return myCamera.tran.position;
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kinds of events in the player's flow.
+/// </summary>
+public enum event_type
+{
+	atk_animal
+}
