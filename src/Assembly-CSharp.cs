@@ -15,6 +15,11 @@ public class BaseCaijiWupi : BaseWupi
 
 	protected bool startCaiji;
 
+	/// <summary>
+	/// How many more times it can be gathered.
+	/// </summary>
+	protected int hpLeft;
+
 	private float caijiTime;
 
 	private float yeziBetween;

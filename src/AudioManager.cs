@@ -22,6 +22,36 @@ public class AudioManager : MonoBehaviour
 		return PlayerManager.instance.lasData.FT_soundSetting == 1 ? 1f : 0f;
 	}
 
+	public static AudioManager GetInstance()
+	{
+		return instance;
+	}
+
+	/// <summary>
+	/// The water filter's fire sound, on a loop while it burns.
+	/// </summary>
+	public void PlayGuolvqiFire()
+	{
+		audioSource.clip = Resources.Load<AudioClip>("Sound/guolvqiFire");
+		audioSource.loop = true;
+		audioSource.Play();
+	}
+
+	public void StopGuolvqiFire()
+	{
+		audioSource.Stop();
+	}
+
+	public void OpenMenu()
+	{
+		PlayMusicSound("openMenu");
+	}
+
+	public void OpenMenuClose()
+	{
+		PlayMusicSound("closeMenu");
+	}
+
 	public void PlayMusicSound(string name)
 	{
 		if (PlayerManager.instance.lasData.FT_soundSetting == 1)

@@ -55,7 +55,7 @@ public class BaoxiangManager : MonoBehaviour
     {
         totalObj.SetActive(true);
         // Reads forceMap before the null check below, so a chest must always carry a forceMap.
-        totalMaxNum = (int)(InputPlayer.instance.GetMapNum(lastBaoxiang.forceMap) * 0.8f);
+        totalMaxNum = (int)(PeoplePlayer.instance.GetMapNum(lastBaoxiang.forceMap) * 0.8f);
         for (int i = 0; i < 3; i++)
         {
             items[i].gameObject.SetActive(false);
@@ -118,7 +118,7 @@ public class BaoxiangManager : MonoBehaviour
         {
             // Three draws may repeat; repeats merge into one slot with a higher count, so fewer
             // than three slots may show.
-            Wuping wuping = InputPlayer.instance.GetMaxNumCanFresh();
+            Wuping wuping = PeoplePlayer.instance.GetMaxNumCanFresh();
             if (wupingMap.ContainsKey(wuping))
             {
                 wupingMap[wuping]++;

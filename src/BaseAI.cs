@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -261,6 +262,16 @@ public partial class BaseAI : MonoBehaviour
     public void RemoveAnimalMap()
 	{
 		base.StartCoroutine(this.RemoveAnimalFromMap());
+	}
+
+
+    /// <summary>
+    /// Takes the animal's icon off the minimap once it is gone.
+    /// </summary>
+    private IEnumerator RemoveAnimalFromMap()
+	{
+		yield return null;
+		MapManager.instance.RemoveAnimalMap(this.homeTag);
 	}
 
 

@@ -117,7 +117,34 @@ public class BaseYingdiWupi : BaseWupi
 
 	public int GetNumByWuping(Wuping wp)
 	{
-		return 0;
+		int num;
+		return storeThings != null && storeThings.TryGetValue(wp, out num) ? num : 0;
+	}
+
+	/// <summary>
+	/// How many of wp the camp keeps, at most max.
+	/// </summary>
+	public int CheckNum(Wuping wp, int max)
+	{
+		return Mathf.Min(GetNumByWuping(wp), max);
+	}
+
+	/// <summary>
+	/// Takes num of wp from the camp's store.
+	/// </summary>
+	public void RemoveFloorItem(Wuping wp, int num)
+	{
+		storeThings[wp] = Mathf.Max(0, GetNumByWuping(wp) - num);
+	}
+
+	/// <summary>
+	/// Builds a structure at the camp from its prefab.
+	/// </summary>
+	public void AddStructureLogic(GameObject structure)
+	{
+		GameObject built = Instantiate(structure, transform);
+		built.SetActive(true);
+		structures.Add(built);
 	}
 
 	public int GetStoreMax()
@@ -158,6 +185,31 @@ public class BaseYingdiWupi : BaseWupi
 	public BoxInput boxInput;
 
 	protected TreeHidden treeHidden;
+
+	/// <summary>
+	/// What the building saves of itself.
+	/// </summary>
+	protected BuildingSave buildingSave = new BuildingSave();
+
+	/// <summary>
+	/// True while the player is inside the building.
+	/// </summary>
+	protected bool isInBuilding;
+
+	/// <summary>
+	/// True once the building stands where it was put.
+	/// </summary>
+	protected bool hold;
+
+	/// <summary>
+	/// The enemies near the building.
+	/// </summary>
+	protected List<GameObject> NearrestTargets = new List<GameObject>();
+
+	/// <summary>
+	/// The structures built at the camp.
+	/// </summary>
+	public List<GameObject> structures = new List<GameObject>();
 
 	public GameObject storeObj;
 

@@ -1,10 +1,14 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public class BuildEnity
+public class BuildEnity : MonoBehaviour
 {
     
     public BuildThing buildThing;
+    /// <summary>
+    /// The structure's name, as the bag's messages give it.
+    /// </summary>
+    public string structureName;
     /// <summary>
     /// Both dictionaries stay null until assigned, and each key appears at most once.
     /// </summary>

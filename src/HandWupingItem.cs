@@ -13,14 +13,24 @@ public class HandWupingItem : MonoBehaviour
 	/// </summary>
 	public void SetItemValue(Wuping wp, int num)
 	{
+		itemWp = wp;
+		initNum = num;
+		itemName.text = wp.ToString();
+		itemNum.text = num + wp.neededItems;
+		itemHeader.sprite = wp.icon;
+		dayeIcon.sprite = wp.icon;
 	}
 
 	public void SelectThis()
 	{
+		beSelect = true;
+		HandWupingManager.instance.lastSelectItem = this;
+		HandWupingManager.instance.ShowActionBtn(itemWp);
 	}
 
 	public void ClearSelect()
 	{
+		beSelect = false;
 	}
 
 	/// <summary>
@@ -55,4 +65,36 @@ public class HandWupingItem : MonoBehaviour
 	public Text addHealthNum;
 
 	public bool isBaoxiang;
+
+	/// <summary>
+	/// The big picture of the thing, shown when it is chosen.
+	/// </summary>
+	public Image dayeIcon;
+
+	/// <summary>
+	/// The size of the thing's picture.
+	/// </summary>
+	public Vector2 chiziHW = new Vector2(100f, 100f);
+
+	/// <summary>
+	/// A click on the entry chooses its thing.
+	/// </summary>
+	public void AddEvent()
+	{
+		GetComponent<Button>().onClick.AddListener(SelectThis);
+	}
+
+	/// <summary>
+	/// Shows num of wp, in a chest when isBaoxiang.
+	/// </summary>
+	public void Init(bool isBaoxiang, Wuping wp, int num)
+	{
+		this.isBaoxiang = isBaoxiang;
+		SetItemValue(wp, num);
+	}
+
+	public void Init(bool isBaoxiang, int id, int num)
+	{
+		Init(isBaoxiang, (Wuping)id, num);
+	}
 }

@@ -300,7 +300,7 @@ public class HandWupingManager : MonoBehaviour
 
             // The label is the stored count followed by the item's neededItems text, so for the
             // grouped items it shows the remainder, not wupingNum.
-            handThingsItems[wp].wupingNum.text = handThings[wp] + wp.neededItems;
+            handThingsItems[wp].itemNum.text = handThings[wp] + wp.neededItems;
             // QicaiCount is told the amount actually added, not the stored remainder.
             GetComponent<QicaiCount>().Qicai(wp, num);
         }
@@ -310,41 +310,41 @@ public class HandWupingManager : MonoBehaviour
             GameObject handWp = Instantiate(Resources.Load(prefabName)) as GameObject;//动态实例化
 
             HandWupingItem item = handWp.GetComponent<HandWupingItem>();
-            item.info = wp;
-            item.icon.sprite = wp.icon;
+            item.itemWp = wp;
+            item.itemHeader.sprite = wp.icon;
             item.dayeIcon.sprite = wp.icon;
             //材料数量
             if (wp.name != "Eachor" && wp.name != "Houoak")
             {
                 // handThings keeps the full num here even for the grouped items; only the label
                 // shows the remainder.
-                item.wupingNum.text = num + wp.neededItems;
+                item.itemNum.text = num + wp.neededItems;
             }
             else if (wp.name == "Houoak")
             {
                 if (Input.GetKeyDown(KeyCode.W))
                 {
-                    item.wupingNum.text = 0 + wp.neededItems;
+                    item.itemNum.text = 0 + wp.neededItems;
                 }
                 else if (num < 4 || num % 4 != 0)
                 {
 
-                    item.wupingNum.text = num % 4 + wp.neededItems;
+                    item.itemNum.text = num % 4 + wp.neededItems;
                 }
                 else
                 {
-                    item.wupingNum.text = 0 + wp.neededItems;
+                    item.itemNum.text = 0 + wp.neededItems;
                 }
             }
             else
             {
                 if (num < 3 || num % 3 != 0)
                 {
-                    item.wupingNum.text = num % 3 + wp.neededItems;
+                    item.itemNum.text = num % 3 + wp.neededItems;
                 }
                 else
                 {
-                    item.wupingNum.text = 0 + wp.neededItems;
+                    item.itemNum.text = 0 + wp.neededItems;
                 }
             }
             item.AddEvent();
@@ -402,7 +402,7 @@ public class HandWupingManager : MonoBehaviour
                 wupingNum -= num;
             }
 
-            handThingsItems[wp].wupingNum.text = handThings[wp] + wp.neededItems;
+            handThingsItems[wp].itemNum.text = handThings[wp] + wp.neededItems;
             // A count of zero or below removes the entry from both dictionaries and destroys its
             // row, so later lookups of this key return 0.
             if (handThings[wp] <= 0)
@@ -420,7 +420,7 @@ public class HandWupingManager : MonoBehaviour
             // for the same Wuping, so they match even after the last one is gone.
             if (lastSelectItem != null)
             {
-                if (lastSelectItem.info.id == wp.id)
+                if (lastSelectItem.itemWp.id == wp.id)
                 {
                     ShowActionBtn(wp);
                 }
@@ -537,7 +537,7 @@ public class HandWupingManager : MonoBehaviour
         // 根据参数配置，添加是否存在等操作以及数量
         if (yingdi != null)
         {
-            foreach (var need in enity.neededCailiao)
+            foreach (var need in enity.needCailiao)
             {
                 if (HandWupingManager.instance.GetHandThingNum(need.Key) < need.Value)
                 {
@@ -576,7 +576,7 @@ public class HandWupingManager : MonoBehaviour
     /// </summary>
     public void StartBuildThing()//建造物品
     {
-        foreach (var need in currentBuild.neededCailiao)
+        foreach (var need in currentBuild.needCailiao)
         {
             if (HandWupingManager.instance.GetHandThingNum(need.Key) < need.Value)
             {
@@ -595,7 +595,7 @@ public class HandWupingManager : MonoBehaviour
         currentYingdi.AddStructureLogic(currentBuild.gameObject); // 因为逻辑可能会修改主体，所以通过逻辑处理
         // Removal uses the full required amounts, including the skipped id 27 case, where
         // RemoveHandThing does nothing if the item is absent.
-        foreach (var need in currentBuild.neededCailiao)
+        foreach (var need in currentBuild.needCailiao)
         {
             HandWupingManager.instance.RemoveHandThing(need.Key, need.Value);
         }
@@ -878,8 +878,8 @@ public class HandWupingManager : MonoBehaviour
         {
             // One unit is removed before it is dropped; lastSelectItem still holds its info even
             // if the row was destroyed.
-            RemoveHandThing(lastSelectItem.info, 1);
-            CreateXiangziManager.instance.DroppingItems(lastSelectItem.info);
+            RemoveHandThing(lastSelectItem.itemWp, 1);
+            CreateXiangziManager.instance.DroppingItems(lastSelectItem.itemWp);
         }
     }
 
@@ -903,11 +903,11 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            RemoveHandThing(lastSelectItem.info, 1);
+            RemoveHandThing(lastSelectItem.itemWp, 1);
             //插入
-            DayChest.instance.proflip.Add(lastSelectItem.info);
+            DayChest.instance.proflip.Add(lastSelectItem.itemWp);
             DayChest.instance.RefreshChestList();
-            Wuping name = lastSelectItem.info;
+            Wuping name = lastSelectItem.itemWp;
             TipCanvas.instance.newAddWuping(name.icon);
         }
     }
@@ -1011,10 +1011,10 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            if (CheckIfHandLoseCailiao(lastSelectItem.info, 1))
+            if (CheckIfHandLoseCailiao(lastSelectItem.itemWp, 1))
             {
                 //插入
-                switch (lastSelectItem.info.name)
+                switch (lastSelectItem.itemWp.name)
                 {
                     case "Hamr":
                         if (CreateXiangziManager.instance.CookHamr())
@@ -1051,7 +1051,7 @@ public class HandWupingManager : MonoBehaviour
                         break;
                 }
                 //插入
-                if (lastSelectItem.info.version == 1)
+                if (lastSelectItem.itemWp.version == 1)
                 {
                     Destroy(handWupingList.transform.Find("StoreWupingImg(Clone)").gameObject);
 
@@ -1063,7 +1063,7 @@ public class HandWupingManager : MonoBehaviour
                     HideHandThingList();
                 }
                 // The sound plays even when the cook call fails.
-                PlayAddThingSound(lastSelectItem.info);
+                PlayAddThingSound(lastSelectItem.itemWp);
             }
         }
     }
@@ -1072,7 +1072,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "CookedMuliao":
                     // Counter 5 allows "CookedMuliao" to be eaten once; later tries show a tip and
@@ -1082,7 +1082,7 @@ public class HandWupingManager : MonoBehaviour
                         //插入
                         PanduanManager.instance.Muliaoyonglaijiaxiangzi = false;
                         CounterManager.instance.AddCounter(5, 1);
-                        RemoveHandThing(lastSelectItem.info, 1);
+                        RemoveHandThing(lastSelectItem.itemWp, 1);
                         QicaiCount.instance.ChangeHander();
                         QicaiCount.instance.ChangeSprite();
                         Destroy(handWupingList.transform.Find("StoreWupingImg(Clone)").gameObject);
@@ -1097,7 +1097,7 @@ public class HandWupingManager : MonoBehaviour
                     break;
                 //插入
                 case "Qicoolsbox":
-                    HandWupingManager.instance.RemoveHandThing(lastSelectItem.info, 1);
+                    HandWupingManager.instance.RemoveHandThing(lastSelectItem.itemWp, 1);
                     TipCanvas.instance.AddTipText(DescribeCanvas.instance.textLanguage.star5);//konghaipa star5
                     break;
 
@@ -1106,7 +1106,7 @@ public class HandWupingManager : MonoBehaviour
                     if (CounterManager.instance.GetCounter(13) == 0)
                     {
                         CounterManager.instance.AddCounter(13, 1);
-                        RemoveHandThing(lastSelectItem.info, 1);
+                        RemoveHandThing(lastSelectItem.itemWp, 1);
                         QicaiCount.instance.ChangeHander();
                         QicaiCount.instance.ChangeSprite();
                         Destroy(handWupingList.transform.Find("StoreWupingImg(Clone)").gameObject);
@@ -1130,7 +1130,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Youzichi":
                     if (CreateXiangziManager.instance.FillChiWithWater())
@@ -1177,7 +1177,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "FullChi":
                     if (CreateXiangziManager.instance.CookChi())
@@ -1211,7 +1211,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            Wuping wp = lastSelectItem.info;
+            Wuping wp = lastSelectItem.itemWp;
             switch (wp.name)
             {
                 case "CookedHamr":
@@ -1256,7 +1256,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            Wuping wp = lastSelectItem.info;
+            Wuping wp = lastSelectItem.itemWp;
             switch (wp.name)
             {
                 case "Mifan":
@@ -1314,7 +1314,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            Wuping wp = lastSelectItem.info;
+            Wuping wp = lastSelectItem.itemWp;
             switch (wp.name)
             {
                 case "Gongju":
@@ -1341,7 +1341,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            CreateXiangziManager.instance.PuttedTrapThing(lastSelectItem.info);
+            CreateXiangziManager.instance.PuttedTrapThing(lastSelectItem.itemWp);
             // HideHandThingList may already destroy the clone; the Find below expects one still
             // present.
             HideHandThingList();
@@ -1359,7 +1359,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Yuyi":
                     CreateXiangziManager.instance.PuttedYuyi();
@@ -1383,7 +1383,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Qicoolsbox":
                     DescribeCanvas.instance.gameObject.transform.Find("Read/BgImg").gameObject.SetActive(true);
@@ -1407,7 +1407,7 @@ public class HandWupingManager : MonoBehaviour
 
         if (lastSelectItem != null)
         {
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "FullChi":
                     DescribeCanvas.instance.gameObject.transform.Find("Banyazhama/ExpondImg/BgImg/BanyazhamaDescribe").gameObject.SetActive(true);
@@ -1449,7 +1449,7 @@ public class HandWupingManager : MonoBehaviour
     IEnumerator EndDuanzao()//核对材料是否足够进行锻造
     {
         Dictionary<Wuping, int> needCailiao = new Dictionary<Wuping, int>();
-        switch (lastSelectItem.info.name)
+        switch (lastSelectItem.itemWp.name)
         {
             case "RawMuliao_4_1":
                 // The bag check asks for room for 2 even though the result has no single item
@@ -1733,9 +1733,9 @@ public class HandWupingManager : MonoBehaviour
             if (HandWupingManager.instance.CheckPagIsEnough(1))
             {
                 //插入                
-                if (lastSelectItem.info.name == "MiyueRRR" || lastSelectItem.info.name == "Baocao"
-                || lastSelectItem.info.name == "Baonitie" || lastSelectItem.info.name == "Baotudou"
-                || lastSelectItem.info.name == "Manxi")
+                if (lastSelectItem.itemWp.name == "MiyueRRR" || lastSelectItem.itemWp.name == "Baocao"
+                || lastSelectItem.itemWp.name == "Baonitie" || lastSelectItem.itemWp.name == "Baotudou"
+                || lastSelectItem.itemWp.name == "Manxi")
                 {
                     CreateXiangziManager.instance.OpenYaoshi();
                     TipCanvas.instance.newAddWuping(WupingManager.Instance.GetWuping(145).icon);
@@ -1752,7 +1752,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Huangjin":
                     if (CreateXiangziManager.instance.OpenMetal())
@@ -1786,7 +1786,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Haishui":
                     if (CreateXiangziManager.instance.JinghuaHaishui())
@@ -1813,7 +1813,7 @@ public class HandWupingManager : MonoBehaviour
         if (lastSelectItem != null)
         {
             //插入
-            switch (lastSelectItem.info.name)
+            switch (lastSelectItem.itemWp.name)
             {
                 case "Chacha":
                     if (CreateXiangziManager.instance.Chuizou())
@@ -1841,7 +1841,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            RemoveHandThing(lastSelectItem.info, 1);
+            RemoveHandThing(lastSelectItem.itemWp, 1);
             QicaiCount.instance.ChangeHander();
             QicaiCount.instance.ChangeSprite();
         }
@@ -1851,7 +1851,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            Wuping name = lastSelectItem.info;
+            Wuping name = lastSelectItem.itemWp;
             if (name.name == "RawMuliao_1_1" || name.name == "RawMuliao_1_2" || name.name == "RawMuliao_1_3"
                 || name.name == "RawMuliao_1_4" || name.name == "RawMuliao_2_1" || name.name == "RawMuliao_2_2"
                 || name.name == "RawMuliao_2_3" || name.name == "RawMuliao_2_4" || name.name == "RawMuliao_3_1"

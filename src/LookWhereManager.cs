@@ -49,7 +49,7 @@ public class LookWhereManager : MonoBehaviour
 		}
 		base.gameObject.SetActive(true);
 		this.tipBox.SetActive(true);
-		AudioMgr.instance.OpenMenu();
+		AudioManager.instance.OpenMenu();
 		this.tipOpen = true;
 	}
 
@@ -66,7 +66,7 @@ public class LookWhereManager : MonoBehaviour
 	{
 		this.tipBox.SetActive(false);
 		base.gameObject.active = false;
-		AudioMgr.instance.OpenMenuClose();
+		AudioManager.instance.OpenMenuClose();
 		this.tipOpen = false;
 	}
 

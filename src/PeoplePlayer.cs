@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -79,6 +80,37 @@ public class PeoplePlayer : MonoBehaviour
 	public void SetCancelPick()
 	{
 		walkSlow = false;
+	}
+
+	/// <summary>
+	/// How many things a chest's map gives in all.
+	/// </summary>
+	public int GetMapNum(Stack<KeyValuePair<Wuping, int>> map)
+	{
+		int num = 0;
+		foreach (KeyValuePair<Wuping, int> pair in map)
+		{
+			num += pair.Value;
+		}
+		return num;
+	}
+
+	/// <summary>
+	/// The thing the player holds most of.
+	/// </summary>
+	public Wuping GetMaxNumCanFresh()
+	{
+		Wuping most = Wuping.None;
+		int max = 0;
+		foreach (KeyValuePair<Wuping, int> pair in HandWupingManager.instance.handThings)
+		{
+			if (pair.Value > max)
+			{
+				most = pair.Key;
+				max = pair.Value;
+			}
+		}
+		return most;
 	}
 
 	public void SetFaceRight(bool isRight)

@@ -99,3 +99,26 @@ public class SaveData
 		get { return PlayerPrefs.GetInt("hasFostagand", 0) == 1; }
 	}
 }
+
+/// <summary>
+/// Values of type T kept in PlayerPrefs by key: positions as three floats.
+/// </summary>
+public class SaveData<T>
+{
+	public static void SetVector3POS(string key, Vector3 pos)
+	{
+		PlayerPrefs.SetFloat(key + "_x", pos.x);
+		PlayerPrefs.SetFloat(key + "_y", pos.y);
+		PlayerPrefs.SetFloat(key + "_z", pos.z);
+	}
+
+	public static void SetInt(string key, int value)
+	{
+		PlayerPrefs.SetInt(key, value);
+	}
+
+	public static float GetFloat(string key)
+	{
+		return PlayerPrefs.GetFloat(key, 0f);
+	}
+}

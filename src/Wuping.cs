@@ -1,4 +1,7 @@
+using System;
+using System.Collections.Generic;
 using Il2CppDummyDll;
+using UnityEngine;
 /// <summary>
 /// Every member has an explicit value, and the values run unbroken from 0 to 414. The description
 /// says saves and game logic rely on these numbers, so a stored integer only maps back to the right
@@ -890,5 +893,166 @@ public enum Wuping
 	fenghou3 = 447,
 	huaji = 448,
 	zhuanshitou1 = 449,
-	zhuanshitou2 = 450
+	zhuanshitou2 = 450,
+	BearNormal = 451,
+	BearAngry = 452,
+	WolfNormal = 453,
+	WolfBoss = 454,
+	MonkeyNormal = 455,
+	MonkeyAngry = 456,
+	Squirrel = 457
+}
+
+/// <summary>
+/// A thing's line in the game's table of things (Resources/Wuping.txt): its kind in the bag, its kind
+/// of food, the text after its count, and what the bag offers to do with it. A thing with no line is
+/// of no kind, and the bag offers nothing for it.
+/// </summary>
+public static class WupingExtensions
+{
+	private static Dictionary<Wuping, string[]> table;
+
+	private static string[] Row(Wuping wp)
+	{
+		if (table == null)
+		{
+			table = new Dictionary<Wuping, string[]>();
+			foreach (string line in Resources.Load<TextAsset>("Wuping").text.Replace("\r", "").Split('\n'))
+			{
+				string[] row = line.Split(';');
+				Wuping key;
+				if (row.Length == 5 && Enum.TryParse(row[0], out key))
+				{
+					table[key] = row;
+				}
+			}
+		}
+		string[] found;
+		return table.TryGetValue(wp, out found) ? found : new string[] { wp.ToString(), "other", "none", "", "" };
+	}
+
+	extension(Wuping wp)
+	{
+		public string name
+		{
+			get { return wp.ToString(); }
+		}
+
+		public int id
+		{
+			get { return (int)wp; }
+		}
+
+		/// <summary>
+		/// 1 for a thing cooked from another (its name ends in CanEat).
+		/// </summary>
+		public int version
+		{
+			get { return wp.ToString().EndsWith("CanEat") ? 1 : 0; }
+		}
+
+		public Sprite icon
+		{
+			get { return Resources.Load<Sprite>("Wuping/" + wp); }
+		}
+
+		/// <summary>
+		/// The thing's object in the world.
+		/// </summary>
+		public GameObject goj
+		{
+			get { return Resources.Load<GameObject>("Wuping/" + wp); }
+		}
+
+		/// <summary>
+		/// A component of the thing's object in the world.
+		/// </summary>
+		public T GetComponent<T>()
+		{
+			return wp.goj.GetComponent<T>();
+		}
+
+		public WupingType wupingType
+		{
+			get { return (WupingType)Enum.Parse(typeof(WupingType), Row(wp)[1]); }
+		}
+
+		public ShiwuType shiwuType
+		{
+			get { return (ShiwuType)Enum.Parse(typeof(ShiwuType), Row(wp)[2]); }
+		}
+
+		public string neededItems
+		{
+			get { return Row(wp)[3]; }
+		}
+
+		/// <summary>
+		/// The camp that keeps things.
+		/// </summary>
+		public BaseYingdiWupi yingdi
+		{
+			get { return UnityEngine.Object.FindObjectOfType<BaseYingdiWupi>(); }
+		}
+
+		public bool canuse
+		{
+			get { return Row(wp)[4].Contains("canuse"); }
+		}
+
+		public bool clothes
+		{
+			get { return Row(wp)[4].Contains("clothes"); }
+		}
+
+		public bool duanzao
+		{
+			get { return Row(wp)[4].Contains("duanzao"); }
+		}
+
+		public bool kaimenka
+		{
+			get { return Row(wp)[4].Contains("kaimenka"); }
+		}
+
+		public bool kechuizou
+		{
+			get { return Row(wp)[4].Contains("kechuizou"); }
+		}
+
+		public bool kedrinkwater
+		{
+			get { return Row(wp)[4].Contains("kedrinkwater"); }
+		}
+
+		public bool kejinghua
+		{
+			get { return Row(wp)[4].Contains("kejinghua"); }
+		}
+
+		public bool kejuzhong
+		{
+			get { return Row(wp)[4].Contains("kejuzhong"); }
+		}
+
+		public bool kepaohuilu
+		{
+			get { return Row(wp)[4].Contains("kepaohuilu"); }
+		}
+
+		public bool kezhongzhi
+		{
+			get { return Row(wp)[4].Contains("kezhongzhi"); }
+		}
+
+		public bool unitNeed
+		{
+			get { return Row(wp)[4].Contains("unitNeed"); }
+		}
+
+		public bool youerneed
+		{
+			get { return Row(wp)[4].Contains("youerneed"); }
+		}
+	}
 }

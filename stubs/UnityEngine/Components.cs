@@ -131,4 +131,19 @@ namespace UnityEngine
 			parameters["state"] = stateName;
 		}
 	}
+
+	public class ParticleSystem : Component
+	{
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+	}
 }

@@ -1,0 +1,234 @@
+using UnityEngine;
+
+/// <summary>
+/// Makes in the world, at the player's feet, what the bag's actions make: a thing dropped from the
+/// bag, and the results of putting, cooking, forging (Dz), filling, purifying and opening, each an
+/// object named after its action.
+/// </summary>
+public class CreateXiangziManager : MonoBehaviour
+{
+	public static CreateXiangziManager instance;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	public void DroppingItems(Wuping wp)
+	{
+		DroppingItems(wp.goj).name = wp.ToString();
+	}
+
+	public GameObject DroppingItems(GameObject prefab)
+	{
+		GameObject drop = Instantiate(prefab);
+		drop.transform.position = PeoplePlayer.instance.transform.position;
+		drop.SetActive(true);
+		return drop;
+	}
+
+	public void PuttedTrapThing(Wuping wp)
+	{
+		DroppingItems(wp);
+	}
+
+	/// <summary>
+	/// Makes the result of an action; true once it stands in the world.
+	/// </summary>
+	private bool Make(string name)
+	{
+		GameObject made = new GameObject(name);
+		made.transform.position = PeoplePlayer.instance.transform.position;
+		return true;
+	}
+
+	public void Dz87z()
+	{
+		Make("Dz87z");
+	}
+
+	public void DzBroThang()
+	{
+		Make("DzBroThang");
+	}
+
+	public void DzChansoMian()
+	{
+		Make("DzChansoMian");
+	}
+
+	public void DzGongju()
+	{
+		Make("DzGongju");
+	}
+
+	public void DzMuliao()
+	{
+		Make("DzMuliao");
+	}
+
+	public void DzQispoon()
+	{
+		Make("DzQispoon");
+	}
+
+	public void DzR()
+	{
+		Make("DzR");
+	}
+
+	public void DzTengbiaoqian()
+	{
+		Make("DzTengbiaoqian");
+	}
+
+	public void OpenYaoshi()
+	{
+		Make("OpenYaoshi");
+	}
+
+	public void PutWater()
+	{
+		Make("PutWater");
+	}
+
+	public void PuttedYuyi()
+	{
+		Make("PuttedYuyi");
+	}
+
+	public bool Chuizou()
+	{
+		return Make("Chuizou");
+	}
+
+	public bool CookBucket()
+	{
+		return Make("CookBucket");
+	}
+
+	public bool CookChacha()
+	{
+		return Make("CookChacha");
+	}
+
+	public bool CookChi()
+	{
+		return Make("CookChi");
+	}
+
+	public bool CookHamr()
+	{
+		return Make("CookHamr");
+	}
+
+	public bool CookMichuanxi()
+	{
+		return Make("CookMichuanxi");
+	}
+
+	public bool CookMuliao()
+	{
+		return Make("CookMuliao");
+	}
+
+	public bool CookPochi()
+	{
+		return Make("CookPochi");
+	}
+
+	public bool FillChiWithWater()
+	{
+		return Make("FillChiWithWater");
+	}
+
+	public bool FillPochiWithWater()
+	{
+		return Make("FillPochiWithWater");
+	}
+
+	public bool JinghuaHaishui()
+	{
+		return Make("JinghuaHaishui");
+	}
+
+	public bool JinghuaHaishui2()
+	{
+		return Make("JinghuaHaishui2");
+	}
+
+	public bool OpenBuzhuren()
+	{
+		return Make("OpenBuzhuren");
+	}
+
+	public bool OpenHeavyChain()
+	{
+		return Make("OpenHeavyChain");
+	}
+
+	public bool OpenMetal()
+	{
+		return Make("OpenMetal");
+	}
+
+	public bool PuttedChacha()
+	{
+		return Make("PuttedChacha");
+	}
+
+	public bool PuttedChi()
+	{
+		return Make("PuttedChi");
+	}
+
+	public bool PuttedDirtyBucket()
+	{
+		return Make("PuttedDirtyBucket");
+	}
+
+	public bool PuttedGongju()
+	{
+		return Make("PuttedGongju");
+	}
+
+	public bool PuttedHamr()
+	{
+		return Make("PuttedHamr");
+	}
+
+	public bool PuttedHuangguojuqing()
+	{
+		return Make("PuttedHuangguojuqing");
+	}
+
+	public bool PuttedMichuan()
+	{
+		return Make("PuttedMichuan");
+	}
+
+	public bool PuttedMifan()
+	{
+		return Make("PuttedMifan");
+	}
+
+	public bool PuttedMuliao()
+	{
+		return Make("PuttedMuliao");
+	}
+
+	public bool PuttedPochi()
+	{
+		return Make("PuttedPochi");
+	}
+
+	public bool PuttedTudoujian()
+	{
+		return Make("PuttedTudoujian");
+	}
+
+	public bool PuttedYouzi()
+	{
+		return Make("PuttedYouzi");
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// The kinds of items of the item table.
+/// </summary>
+public enum ItemType
+{
+	Firearms
+}

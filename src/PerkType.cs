@@ -1,0 +1,7 @@
+/// <summary>
+/// The player's perks.
+/// </summary>
+public enum PerkType
+{
+	FastHands
+}

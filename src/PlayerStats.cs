@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The player's perks and their levels.
+/// </summary>
+public class PlayerStats
+{
+	public Dictionary<PerkType, int> perks = new Dictionary<PerkType, int>();
+
+	public bool HasPerk(PerkType perk)
+	{
+		return perks.ContainsKey(perk);
+	}
+
+	public int GetPerkLevel(PerkType perk)
+	{
+		int level;
+		return perks.TryGetValue(perk, out level) ? level : 0;
+	}
+}
