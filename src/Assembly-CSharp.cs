@@ -62,10 +62,18 @@ public class BaseCaijiWupi : BaseWupi
 
 	public override void LookDetail()
 	{
+		TipCanvas.instance.AddTipText(DescribeCanvas.instance.textLanguage.wupingname[wupingName.id]);
 	}
 
 	private void Init(bool canCaiji)
 	{
+		isCanCaiji = canCaiji;
+		hpLeft = canCaiji ? caijiNum : 0;
+		caijiBtn.SetActive(canCaiji);
+		if (isBeforeAfter)
+		{
+			beforeAfterSpriteRender.sprite = canCaiji ? beforeSprite : afterSprite;
+		}
 	}
 
 	/// <summary>
@@ -74,6 +82,15 @@ public class BaseCaijiWupi : BaseWupi
 	/// </summary>
 	private void FixedUpdate()
 	{
+		// Gathering takes a second.
+		if (startCaiji)
+		{
+			caijiTime += Time.fixedDeltaTime;
+			if (caijiTime >= 1f)
+			{
+				EndCaiji();
+			}
+		}
 	}
 
 	protected void BaseUpdate()
@@ -82,10 +99,24 @@ public class BaseCaijiWupi : BaseWupi
 
 	public override void StartCaiji()
 	{
+		if (isCanCaiji && !startCaiji)
+		{
+			startCaiji = true;
+			caijiTime = 0f;
+		}
 	}
 
 	private void EndCaiji()
 	{
+		// A bag without room for all of it refuses the gathering, with its tip.
+		startCaiji = false;
+		if (!HandWupingManager.instance.CheckPagIsEnough(caijiNum))
+		{
+			return;
+		}
+		HandWupingManager.instance.AddHandThing(wupingName, caijiNum);
+		Init(false);
+		PlaceManager.instance.AddChangeObj(nameTag, 1, wpType);
 	}
 
 	/// <summary>
@@ -102,6 +133,8 @@ public class BaseCaijiWupi : BaseWupi
 
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		Init(status == 0);
 	}
 }
 
@@ -143,12 +176,28 @@ public class BaseFloorWupi : BaseWupi
 	{
 	}
 
+	/// <summary>
+	/// A thing already picked (status 1) stays away.
+	/// </summary>
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		gameObject.SetActive(status == 0);
+	}
+
 	public override void LookDetail()
 	{
 	}
 
 	public override void StartPick()
 	{
+		if (!HandWupingManager.instance.CheckPagIsEnough(1))
+		{
+			return;
+		}
+		HandWupingManager.instance.AddHandThing(wupingName, 1);
+		PlaceManager.instance.AddChangeObj(nameTag, 1, wpType);
+		gameObject.SetActive(false);
 	}
 
 	public override void ReadyToPut()

@@ -74,10 +74,15 @@ public abstract class BaseWupi : MonoBehaviour
 
     public virtual void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
     {
+        nameTag = tag;
+        transform.position = pos;
+        transform.localScale = Vector3.one * scal;
+        isShow = true;
     }
 
     public virtual void BeHidden()
     {
+        isShow = false;
     }
 
     public virtual PlaceSave GetPlaceSave()

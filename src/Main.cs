@@ -385,6 +385,7 @@ public class Main : MonoBehaviour
 		Add("ShootBtn", canvas.transform, typeof(Image), typeof(OnShootStayPressed));
 		Add("LittleMap", canvas.transform, typeof(MapManager));
 		AddDitu(canvas.transform);
+		AddBag(canvas.transform);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		// The torch as it was saved: burning or out.
@@ -459,6 +460,57 @@ public class Main : MonoBehaviour
 		return toolHuoba;
 	}
 
+	/// <summary>
+	/// The bag: its board of texts, its list with the action buttons and the filters, the tips, and
+	/// the managers of what the bag's actions make.
+	/// </summary>
+	private static void AddBag(Transform canvas)
+	{
+		Transform describe = Add("DescribeCanvas", canvas, typeof(DescribeCanvas)).transform;
+		foreach (string path in new string[] { "Top/Button", "Top/Button2", "Read/BgImg/ButtonRead" })
+		{
+			Transform parent = describe;
+			string[] names = path.Split('/');
+			for (int i = 0; i < names.Length - 1; i++)
+			{
+				parent = parent.Find(names[i]) ?? Add(names[i], parent).transform;
+			}
+			Add(names[names.Length - 1], parent, typeof(Image), typeof(Button));
+		}
+		Add("TipCanvas", canvas, typeof(TipCanvas));
+		Add("BagManagers", canvas, typeof(CreateXiangziManager), typeof(PanduanManager), typeof(systemCanvas), typeof(CounterManager), typeof(DayChest), typeof(UIMission), typeof(ShowEndShow), typeof(OpenNextStage), typeof(GiveYouerOver));
+		Transform hand = Add("HandThings", Add("PlayerCanvas", canvas).transform).transform;
+		Add("Text2", Add("Top2", hand).transform, typeof(Text));
+		HandWupingManager bag = hand.gameObject.AddComponent<HandWupingManager>();
+		hand.gameObject.AddComponent<QicaiCount>();
+		hand.gameObject.AddComponent<AudioSource>();
+		bag.packageIcon.gameObject.AddComponent<Button>();
+		bag.gridParent.SetParent(bag.handWupingList.transform, false);
+		UnityAction[] actions = { bag.SureOrNotDropThing, bag.StoreLastSelectThing, bag.StoreAllThings, bag.HideHandThingList, bag.GoToCook, bag.GoToEat, bag.GoToPut, bag.GoToKill, bag.GoToPutWater, bag.GoToDropWater, bag.GoToGuolvWater, bag.GoToPutOther, bag.GoToPlant, bag.GoToOpen, bag.GoToWear, bag.GoToDuanzao, bag.GoToRead, bag.GiveToYouer, bag.GoToDrinkWater, bag.GoToJinghuaWater, bag.GoToChuizou };
+		GameObject[] buttons = { bag.dropBtn, bag.storeBtn, bag.storeAllBtn, bag.closeBtn, bag.needFireBtn, bag.eatBtn, bag.putBtn, bag.killBtn, bag.putWaterBtn, bag.dropWaterBtn, bag.guolvWaterBtn, bag.putOtherBtn, bag.plantBtn, bag.openBtn, bag.clothesBtn, bag.duanzaoBtn, bag.readBtn, bag.youerBtn, bag.drinkWaterBtn, bag.jinghuaBtn, bag.chuizouBtn };
+		for (int i = 0; i < buttons.Length; i++)
+		{
+			AddButton(buttons[i], actions[i]);
+			buttons[i].transform.SetParent(bag.handWupingList.transform, false);
+			buttons[i].SetActive(false);
+		}
+		AddButton(bag.lookShiwuBtn, () => bag.SelectLookOne(1));
+		AddButton(bag.lookTrapBtn, () => bag.SelectLookOne(2));
+		AddButton(bag.lookOtherBtn, () => bag.SelectLookOne(3));
+		AddButton("BagBtn", hand, () => bag.ShowHandThingList(false));
+	}
+
+	/// <summary>
+	/// A thing of the place that gives num of wp when gathered with its button.
+	/// </summary>
+	private static void AddCaiji(Transform place, string name, Wuping wp, int num)
+	{
+		BaseCaijiWupi caiji = Add(name, place, typeof(BaseCaijiWupi)).GetComponent<BaseCaijiWupi>();
+		caiji.wupingName = wp;
+		caiji.caijiNum = num;
+		AddButton(caiji.caijiBtn, caiji.StartCaiji);
+	}
+
 	private static Image[] LevelIcons(Transform tool, int count)
 	{
 		Image[] icons = new Image[count];
@@ -501,7 +553,15 @@ public class Main : MonoBehaviour
 			AddButton(nitu.pickBtn, nitu.Pick);
 		}
 		Add("PopSomething", place.parent, typeof(PopSomething));
+		Add("HandWupingItem", place.parent, typeof(Image), typeof(Button), typeof(HandWupingItem));
+		Add("StoreWupingImg", place.parent, typeof(Image), typeof(DestroyThat));
 		Add("MissText", place.parent, typeof(MissText));
+		AddCaiji(place, "tree", Wuping.FireWood, 2);
+		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
+		AddCaiji(place, "rock", Wuping.SharpStone, 1);
+		BaseFloorWupi stone = Add("stone", place, typeof(BaseFloorWupi)).GetComponent<BaseFloorWupi>();
+		stone.wupingName = Wuping.FloorStone;
+		AddButton(stone.pickBtn, stone.StartPick);
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
 	}
 }

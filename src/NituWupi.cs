@@ -21,10 +21,7 @@ public class NituWupi : BaseWupi
 
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
-		nameTag = tag;
-		transform.position = pos;
-		transform.localScale = Vector3.one * scal;
-		isShow = true;
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		plantParam.wpTag = tag;
 		plantParam.wpType = wpType;
 		plantParam.status = status;
@@ -37,7 +34,7 @@ public class NituWupi : BaseWupi
 
 	public override void BeHidden()
 	{
-		isShow = false;
+		base.BeHidden();
 		PlantsManager.instance.nituWupis.Remove(this);
 	}
 
