@@ -479,6 +479,11 @@ public class Main : MonoBehaviour
 		}
 		Add("TipCanvas", canvas, typeof(TipCanvas));
 		Add("BagManagers", canvas, typeof(CreateXiangziManager), typeof(PanduanManager), typeof(systemCanvas), typeof(CounterManager), typeof(DayChest), typeof(UIMission), typeof(ShowEndShow), typeof(OpenNextStage), typeof(GiveYouerOver));
+		systemCanvas system = canvas.Find("BagManagers").GetComponent<systemCanvas>();
+		system.decisionText.transform.SetParent(system.decisionBox.transform, false);
+		AddButton("Sure", system.decisionBox.transform, system.SureDecision);
+		AddButton("Cancel", system.decisionBox.transform, system.CancelDecision);
+		system.decisionBox.SetActive(false);
 		Transform hand = Add("HandThings", Add("PlayerCanvas", canvas).transform).transform;
 		Add("Text2", Add("Top2", hand).transform, typeof(Text));
 		HandWupingManager bag = hand.gameObject.AddComponent<HandWupingManager>();

@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 /// <summary>
 /// The play scene's confirm box. A decision asks the player first: "ThrowAway" drops the chosen
@@ -7,6 +8,15 @@ using UnityEngine;
 public class systemCanvas : MonoBehaviour
 {
 	private static systemCanvas instance;
+
+	/// <summary>
+	/// The box that asks, with its text and its Sure and Cancel buttons.
+	/// </summary>
+	public GameObject decisionBox;
+
+	public Text decisionText;
+
+	private string decision;
 
 	public static systemCanvas Instance()
 	{
@@ -20,17 +30,27 @@ public class systemCanvas : MonoBehaviour
 
 	public void ShowReallyDecision(string decision)
 	{
-		Main.Instance.snsMgr.ShowConfirmCancel(decision, () =>
+		this.decision = decision;
+		decisionText.text = decision;
+		decisionBox.SetActive(true);
+	}
+
+	public void SureDecision()
+	{
+		decisionBox.SetActive(false);
+		if (decision == "ThrowAway")
 		{
-			if (decision == "ThrowAway")
-			{
-				HandWupingManager.instance.DropLastSelectThing();
-			}
-			else if (decision == "PileUp")
-			{
-				HandWupingManager.instance.StartBuildThing();
-			}
-		}, null, true, false, 1f);
+			HandWupingManager.instance.DropLastSelectThing();
+		}
+		else if (decision == "PileUp")
+		{
+			HandWupingManager.instance.StartBuildThing();
+		}
+	}
+
+	public void CancelDecision()
+	{
+		decisionBox.SetActive(false);
 	}
 
 	public void ShowYouLackMaterial()

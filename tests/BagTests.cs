@@ -1,0 +1,53 @@
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+public class BagTests : Game
+{
+	private const string Bag = "Canvas/PlayerCanvas/HandThings";
+
+	private void EnterMap()
+	{
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+	}
+
+	[Fact]
+	public void GatheringAndPickingPutTheThingsInTheBag()
+	{
+		EnterMap();
+		Play("click tree_1/caijiBtn", "wait 1.5", "click berry_1/caijiBtn", "wait 1.5", "click rock_1/caijiBtn", "wait 1.5", "click stone_1/pickBtn");
+		HandWupingManager bag = HandWupingManager.instance;
+		Assert.Equal(2, bag.GetHandThingNum(Wuping.FireWood));
+		Assert.Equal(3, bag.GetHandThingNum(Wuping.GrassYecaomei));
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.SharpStone));
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.FloorStone));
+		Assert.Equal("7", GameObject.Find(Bag + "/wupingNumText").GetComponent<Text>().text);
+		Assert.Null(GameObject.Find("tree_1/caijiBtn"));
+		Assert.Null(GameObject.Find("stone_1"));
+	}
+
+	[Fact]
+	public void AFullBagRefusesWhatDoesNotFit()
+	{
+		EnterMap();
+		HandWupingManager.instance.AddHandThing(Wuping.Shuzhi, 29);
+		Play("click tree_1/caijiBtn", "wait 1.5");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood));
+		Assert.NotNull(GameObject.Find("tree_1/caijiBtn"));
+		Assert.Contains("背包满了", Play("show Canvas/TipCanvas"));
+	}
+
+	[Fact]
+	public void TheBagFiltersItsThingsAndDropsTheChosenOneAfterAsking()
+	{
+		EnterMap();
+		Play("click tree_1/caijiBtn", "wait 1.5", "click berry_1/caijiBtn", "wait 1.5", "click " + Bag + "/BagBtn", "click " + Bag + "/lookShiwuBtn");
+		Assert.Null(GameObject.Find(Bag + "/handWupingList/gridParent/1"));
+		Assert.NotNull(GameObject.Find(Bag + "/handWupingList/gridParent/2"));
+		Play("click " + Bag + "/handWupingList/gridParent/2", "click " + Bag + "/handWupingList/dropBtn");
+		Assert.Equal(3, HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
+		Play("click Canvas/BagManagers/decisionBox/Sure");
+		Assert.Equal(2, HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
+		Assert.NotNull(GameObject.Find("GrassYecaomei"));
+	}
+}
