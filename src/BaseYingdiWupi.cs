@@ -13,6 +13,7 @@ public class BaseYingdiWupi : BaseWupi
 	/// </summary>
 	private void Awake()
 	{
+		storeThings = new Dictionary<Wuping, int>();
 	}
 
 	private void Start()

@@ -564,6 +564,8 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "tree", Wuping.FireWood, 2);
 		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);
+		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi)).GetComponent<BaseYingdiWupi>();
+		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
 		BaseFloorWupi stone = Add("stone", place, typeof(BaseFloorWupi)).GetComponent<BaseFloorWupi>();
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);

@@ -50,4 +50,16 @@ public class BagTests : Game
 		Assert.Equal(2, HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
 		Assert.NotNull(GameObject.Find("GrassYecaomei"));
 	}
+
+	[Fact]
+	public void TheCampStoresTheChosenThingOrTheWholeBag()
+	{
+		EnterMap();
+		Play("click tree_1/caijiBtn", "wait 1.5", "click berry_1/caijiBtn", "wait 1.5", "click yingdi_1/storeObj", "click " + Bag + "/handWupingList/gridParent/1", "click " + Bag + "/handWupingList/storeBtn");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood));
+		Assert.Equal(new[] { Wuping.FireWood }, DayChest.instance.proflip);
+		Play("click " + Bag + "/handWupingList/storeAllBtn");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood) + HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
+		Assert.Contains("已收纳", Play("show Canvas/TipCanvas"));
+	}
 }
