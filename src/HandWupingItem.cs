@@ -21,8 +21,21 @@ public class HandWupingItem : MonoBehaviour
 		dayeIcon.sprite = wp.icon;
 	}
 
+	/// <summary>
+	/// In a chest, a click takes the thing into the bag if it fits.
+	/// </summary>
 	public void SelectThis()
 	{
+		if (isBaoxiang)
+		{
+			if (HandWupingManager.instance.CheckPagIsEnough(initNum))
+			{
+				HandWupingManager.instance.AddHandThing(itemWp, initNum);
+				gameObject.SetActive(false);
+				BaoxiangManager.instance.GetOneWuping();
+			}
+			return;
+		}
 		beSelect = true;
 		HandWupingManager.instance.lastSelectItem = this;
 		HandWupingManager.instance.ShowActionBtn(itemWp);

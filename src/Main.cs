@@ -368,7 +368,7 @@ public class Main : MonoBehaviour
 	/// </summary>
 	private void AddGamePlay()
 	{
-		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana));
+		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager));
 		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
 		PeoplePlayer player = AddPlayer();
 		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
@@ -386,6 +386,7 @@ public class Main : MonoBehaviour
 		Add("LittleMap", canvas.transform, typeof(MapManager));
 		AddDitu(canvas.transform);
 		AddBag(canvas.transform);
+		AddBaoxiang(canvas.transform);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		// The torch as it was saved: burning or out.
@@ -506,6 +507,21 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The opened chest's board: three things, each taken into the bag with a click.
+	/// </summary>
+	private static void AddBaoxiang(Transform canvas)
+	{
+		BaoxiangManager baoxiang = Add("Baoxiang", canvas, typeof(BaoxiangManager)).GetComponent<BaoxiangManager>();
+		baoxiang.items = new HandWupingItem[3];
+		for (int i = 0; i < baoxiang.items.Length; i++)
+		{
+			baoxiang.items[i] = Add("item" + i, baoxiang.totalObj.transform, typeof(Image), typeof(Button), typeof(UI3DRotation), typeof(HandWupingItem)).GetComponent<HandWupingItem>();
+			baoxiang.items[i].AddEvent();
+		}
+		baoxiang.totalObj.SetActive(false);
+	}
+
+	/// <summary>
 	/// A thing of the place that gives num of wp when gathered with its button.
 	/// </summary>
 	private static void AddCaiji(Transform place, string name, Wuping wp, int num)
@@ -566,6 +582,9 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);
 		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi)).GetComponent<BaseYingdiWupi>();
 		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
+		BaoxiangWupi chest = Add("baoxiang", place, typeof(BaoxiangWupi)).GetComponent<BaoxiangWupi>();
+		chest.things = new Wuping[] { Wuping.Tengtiao, Wuping.Shupi, Wuping.Apple };
+		AddButton(chest.openBtn, chest.Open);
 		BaseFloorWupi stone = Add("stone", place, typeof(BaseFloorWupi)).GetComponent<BaseFloorWupi>();
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);

@@ -62,4 +62,17 @@ public class BagTests : Game
 		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood) + HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
 		Assert.Contains("已收纳", Play("show Canvas/TipCanvas"));
 	}
+
+	[Fact]
+	public void AnOpenedChestGivesItsThingsIntoTheBagAndStaysOpen()
+	{
+		EnterMap();
+		Play("click baoxiang_1/openBtn", "click Canvas/Baoxiang/totalObj/item0");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Apple));
+		Assert.NotNull(GameObject.Find("Canvas/Baoxiang/totalObj"));
+		Play("click Canvas/Baoxiang/totalObj/item1");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Shupi));
+		Assert.Null(GameObject.Find("Canvas/Baoxiang/totalObj"));
+		Assert.Null(GameObject.Find("baoxiang_1/openBtn"));
+	}
 }
