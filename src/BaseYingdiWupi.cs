@@ -43,8 +43,13 @@ public class BaseYingdiWupi : BaseWupi
 	{
 	}
 
+	/// <summary>
+	/// The building stands where it was put.
+	/// </summary>
 	public override void FinishToBuild()
 	{
+		hold = true;
+		buildFinished = true;
 	}
 
 	public void ShowButtonsBySitRun()
@@ -139,13 +144,15 @@ public class BaseYingdiWupi : BaseWupi
 	}
 
 	/// <summary>
-	/// Builds a structure at the camp from its prefab.
+	/// Builds a structure at the camp from its prefab, put down beside the ones built before.
 	/// </summary>
 	public void AddStructureLogic(GameObject structure)
 	{
 		GameObject built = Instantiate(structure, transform);
-		built.SetActive(true);
 		structures.Add(built);
+		built.transform.localPosition = new Vector3(1.5f * structures.Count, 0f, 0f);
+		built.SetActive(true);
+		built.GetComponent<BaseWupi>().FinishToBuild();
 	}
 
 	public int GetStoreMax()

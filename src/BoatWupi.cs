@@ -30,12 +30,20 @@ public class BoatWupi : BaseYingdiWupi
 	{
 	}
 
+	/// <summary>
+	/// While the player sails, the boat carries them.
+	/// </summary>
 	private void FixedUpdate()
 	{
+		if (boating)
+		{
+			BoatFollowPeople(PeoplePlayer.instance.transform.position);
+		}
 	}
 
 	public void BoatFollowPeople(Vector3 pos)
 	{
+		transform.position = pos;
 	}
 
 	public override void SureToPut()
@@ -44,6 +52,8 @@ public class BoatWupi : BaseYingdiWupi
 
 	public override void FinishToBuild()
 	{
+		base.FinishToBuild();
+		EndMoveBoat();
 	}
 
 	public override void ReadyToPut()
@@ -58,12 +68,21 @@ public class BoatWupi : BaseYingdiWupi
 	{
 	}
 
+	/// <summary>
+	/// The player boards: the boat goes where they go until they leave it.
+	/// </summary>
 	public void StartMoveBoat()
 	{
+		boating = true;
+		boatIdleBtn.SetActive(false);
+		boatFlyBtn.SetActive(true);
 	}
 
 	public void EndMoveBoat()
 	{
+		boating = false;
+		boatIdleBtn.SetActive(true);
+		boatFlyBtn.SetActive(false);
 	}
 
 	public override PlaceSave GetPlaceSave()

@@ -112,6 +112,24 @@ public class BuildUtil
     /// </summary>
     public static BuildEnity GetBuildEnity(int id)
     {
-        return null;
+        // The structures and what each needs, a line each in Build.txt: prefab;name;thing:num,...
+        string[] lines = Resources.Load<TextAsset>("Build").text.Replace("\r", "").Trim().Split('\n');
+        if (id < 0 || id >= lines.Length)
+        {
+            return null;
+        }
+        string[] cols = lines[id].Split(';');
+        BuildEnity enity = Resources.Load<GameObject>("Place/" + cols[0]).GetComponent<BuildEnity>();
+        if (enity.needCailiao == null)
+        {
+            enity.structureName = cols[1];
+            enity.needCailiao = new Dictionary<Wuping, int>();
+            foreach (string need in cols[2].Split(','))
+            {
+                string[] pair = need.Split(':');
+                enity.needCailiao.Add(WupingManager.Instance.GetWuping(pair[0]), int.Parse(pair[1]));
+            }
+        }
+        return enity;
     }
 }

@@ -87,9 +87,17 @@ public class CreateXiangziManager : MonoBehaviour
 		Make("OpenYaoshi");
 	}
 
+	/// <summary>
+	/// Fills the chosen empty bamboo box with water, not yet clean.
+	/// </summary>
 	public void PutWater()
 	{
-		Make("PutWater");
+		HandWupingManager bag = HandWupingManager.instance;
+		if (bag.lastSelectItem.itemWp == Wuping.BambooBox)
+		{
+			bag.RemoveHandThing(Wuping.BambooBox, 1);
+			bag.AddHandThing(Wuping.BambooBoxWithDirtyWater, 1);
+		}
 	}
 
 	public void PuttedYuyi()

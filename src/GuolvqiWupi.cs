@@ -75,6 +75,21 @@ public class GuolvqiWupi : BaseYingdiWupi
   }
 
   /// <summary>
+  /// Filters a bamboo box of dirty water from the bag into drinking water, while the filter lasts.
+  /// </summary>
+  public void GuolvWater()
+  {
+    if (CanGuolvWater() && HandWupingManager.instance.CheckIfHandLoseCailiao(Wuping.BambooBoxWithDirtyWater, 1))
+    {
+      HandWupingManager.instance.RemoveHandThing(Wuping.BambooBoxWithDirtyWater, 1);
+      HandWupingManager.instance.AddHandThing(Wuping.BambooBoxWithWater, 1);
+      guolvNum++;
+      SetFire(true);
+      CheckGuolvqiStatus(true);
+    }
+  }
+
+  /// <summary>
   /// The fire model is only toggled when hold is set, but the fire sound always starts or stops.
   /// </summary>
   public void SetFire(bool show)

@@ -368,7 +368,7 @@ public class Main : MonoBehaviour
 	/// </summary>
 	private void AddGamePlay()
 	{
-		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager));
+		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager), typeof(FireManager));
 		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
 		PeoplePlayer player = AddPlayer();
 		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
@@ -580,10 +580,32 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "tree", Wuping.FireWood, 2);
 		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);
+		FireWupi fire = Add("fire", place, typeof(FireWupi), typeof(BuildEnity)).GetComponent<FireWupi>();
+		AddButton("feedBtn", fire.transform, fire.Feed);
+		GuolvqiWupi guolvqi = Add("guolvqi", place, typeof(GuolvqiWupi), typeof(BuildEnity)).GetComponent<GuolvqiWupi>();
+		AddButton("guolvBtn", guolvqi.transform, guolvqi.GuolvWater);
+		BoatWupi boat = Add("boat", place, typeof(BoatWupi), typeof(BuildEnity)).GetComponent<BoatWupi>();
+		AddButton(boat.boatIdleBtn, boat.StartMoveBoat);
+		AddButton(boat.boatFlyBtn, boat.EndMoveBoat);
 		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi)).GetComponent<BaseYingdiWupi>();
 		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
+		// What the camp builds, a row each: the things it needs, shaded while the bag lacks them.
+		Transform build = Add("build", camp.transform).transform;
+		for (int id = 0; BuildUtil.GetBuildEnity(id) != null; id++)
+		{
+			BuildEnity enity = BuildUtil.GetBuildEnity(id);
+			NeedCailiaoEnity row = Add(enity.name, build, typeof(NeedCailiaoEnity)).GetComponent<NeedCailiaoEnity>();
+			row.buildId = id;
+			foreach (System.Collections.Generic.KeyValuePair<Wuping, int> need in enity.needCailiao)
+			{
+				NeedCailiaoChildEnity child = Add(need.Key + " " + need.Value, row.transform, typeof(NeedCailiaoChildEnity)).GetComponent<NeedCailiaoChildEnity>();
+				child.needWpType = need.Key;
+				child.needWpNum = need.Value;
+			}
+			AddButton("buildBtn", row.transform, row.Build);
+		}
 		BaoxiangWupi chest = Add("baoxiang", place, typeof(BaoxiangWupi)).GetComponent<BaoxiangWupi>();
-		chest.things = new Wuping[] { Wuping.Tengtiao, Wuping.Shupi, Wuping.Apple };
+		chest.things = new Wuping[] { Wuping.Apple, Wuping.BambooBox, Wuping.Shupi, Wuping.Tengtiao };
 		AddButton(chest.openBtn, chest.Open);
 		BaseFloorWupi stone = Add("stone", place, typeof(BaseFloorWupi)).GetComponent<BaseFloorWupi>();
 		stone.wupingName = Wuping.FloorStone;

@@ -14,11 +14,12 @@ public class NeedCailiaoChildEnity : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
+		CheckVisiable();
 	}
 
 	public bool ifEnough()
 	{
-		return default(bool);
+		return HandWupingManager.instance.GetHandThingNum(needWpType) >= needWpNum;
 	}
 
 	public bool CheckVisiableBySingle(Wuping wp)
@@ -34,8 +35,12 @@ public class NeedCailiaoChildEnity : MonoBehaviour
 		return default(bool);
 	}
 
+	/// <summary>
+	/// The shadow stays over the need's icon while the bag holds too few.
+	/// </summary>
 	public void CheckVisiable()
 	{
+		iconShadowImage.enabled = !ifEnough();
 	}
 
 	public Wuping needWpType;

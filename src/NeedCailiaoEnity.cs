@@ -42,6 +42,14 @@ public class NeedCailiaoEnity : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Asks to build this structure at the camp the row stands in.
+	/// </summary>
+	public void Build()
+	{
+		HandWupingManager.instance.SureBuildThing(BuildUtil.GetBuildEnity(buildId), GetComponentInParent<BaseYingdiWupi>());
+	}
+
+	/// <summary>
 	/// Serialized from the Inspector. A null slot in this array is kept as null at runtime.
 	/// </summary>
 	public NeedCailiaoChildEnity[] cailiaos;

@@ -67,11 +67,12 @@ public class BagTests : Game
 	public void AnOpenedChestGivesItsThingsIntoTheBagAndStaysOpen()
 	{
 		EnterMap();
-		Play("click baoxiang_1/openBtn", "click Canvas/Baoxiang/totalObj/item0");
-		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Apple));
-		Assert.NotNull(GameObject.Find("Canvas/Baoxiang/totalObj"));
-		Play("click Canvas/Baoxiang/totalObj/item1");
+		Play("click baoxiang_1/openBtn", "click Canvas/Baoxiang/totalObj/item0", "click Canvas/Baoxiang/totalObj/item1");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Tengtiao));
 		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Shupi));
+		Assert.NotNull(GameObject.Find("Canvas/Baoxiang/totalObj"));
+		Play("click Canvas/Baoxiang/totalObj/item2");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.BambooBox));
 		Assert.Null(GameObject.Find("Canvas/Baoxiang/totalObj"));
 		Assert.Null(GameObject.Find("baoxiang_1/openBtn"));
 	}
