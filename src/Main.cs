@@ -604,7 +604,15 @@ public class Main : MonoBehaviour
 			}
 			AddButton("buildBtn", row.transform, row.Build);
 		}
-		BaoxiangWupi chest = Add("baoxiang", place, typeof(BaoxiangWupi)).GetComponent<BaoxiangWupi>();
+		Add("lubiao", place, typeof(BaseStayWupi));
+		ThrowBaozhaEnity baozha = Add("ThrowBaozha", place.parent, typeof(ThrowBaozhaEnity), typeof(SphereCollider), typeof(AudioSource)).GetComponent<ThrowBaozhaEnity>();
+		baozha.coll = baozha.GetComponent<SphereCollider>();
+		baozha.coll.isTrigger = true;
+		baozha.coll.radius = 3f;
+		baozha.baozhaAudio = baozha.GetComponent<AudioSource>();
+		baozha.exploObj.SetActive(false);
+		BaoxiangWupi chest = Add("baoxiang", place, typeof(BaoxiangWupi), typeof(Goodtip)).GetComponent<BaoxiangWupi>();
+		chest.GetComponent<Goodtip>().goodName = "baoxiang";
 		chest.things = new Wuping[] { Wuping.Apple, Wuping.BambooBox, Wuping.Shupi, Wuping.Tengtiao };
 		AddButton(chest.openBtn, chest.Open);
 		BaseFloorWupi stone = Add("stone", place, typeof(BaseFloorWupi)).GetComponent<BaseFloorWupi>();

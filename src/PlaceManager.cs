@@ -387,6 +387,19 @@ public class PlaceManager : MonoBehaviour
 		BaseWupi wupi = obj.GetComponent<BaseWupi>();
 		wupi.wpType = param.wpType;
 		wupi.BeShow(pos, param.scale, param.wpTag, status, isFirstBuild);
+		// The minimap shows the camps, the signposts and the things it finds by their Goodtip.
+		if (wupi is BaseYingdiWupi)
+		{
+			MapManager.instance.BuildYingdiShowIcon(param.wpTag + "," + param.wpTag, pos, 0);
+		}
+		else if (param.prefabName == "lubiao")
+		{
+			MapManager.instance.BuildLubiaoShowIcon(param.wpTag, pos, 0);
+		}
+		else if (obj.GetComponent<Goodtip>() != null)
+		{
+			MapManager.instance.ShowMyFindThing(wupi);
+		}
 		showObjs[i][j].Add(wupi);
 		gameObjs[param.wpTag] = new List<BaseWupi> { wupi };
 	}

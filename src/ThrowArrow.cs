@@ -77,7 +77,7 @@ public class ThrowArrow : MonoBehaviour
         // Horizontal power only decays in water or once forced to break; otherwise it stays
         // constant.
         if (xPower > 0 && (inWater || mustBroken))
-            xPower -= 1.1f;
+            xPower = Mathf.Max(0f, xPower - 1.1f);
         
 
         angle += 1.1f;

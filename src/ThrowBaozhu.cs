@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Firecracker that slides along its right axis losing 30 power per physics step until it reaches y
-/// 2.33.
+/// 2.33, or explodes where it lies once its power is spent.
 /// </summary>
 public class ThrowBaozhu : MonoBehaviour
 {
@@ -60,10 +60,14 @@ public class ThrowBaozhu : MonoBehaviour
             this.enabled = false;
             return;
         }
+        else if (xPower <= 0)
+        {
+            // Out of power it lies where it landed and explodes there.
+            Instantiate(Resources.Load<GameObject>("ThrowBaozha"), transform.position, Quaternion.identity).SetActive(true);
+            this.gameObject.SetActive(false);
+        }
         else
         {
-            // Power is not floored at zero, so the firecracker moves backward once xPower turns
-            // negative.
             this.transform.position += this.transform.right * xPower * Time.deltaTime;
             xPower -= 30;
         }

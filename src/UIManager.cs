@@ -83,6 +83,8 @@ public class UIManager : MonoBehaviour
 			tail.ThrowArrow();
 			Launch(tail.throwArrow.transform, dir);
 			tail.throwArrow.SetArrowEnable(power, power / 2f);
+			// An arrow slows down to the ground, where it lands.
+			tail.throwArrow.MustBeBroken();
 			break;
 		default:
 			tail.ThrowBaozhu();

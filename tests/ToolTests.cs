@@ -77,4 +77,30 @@ public class ToolTests : Game
 		Assert.False(CameraMove.instance.huo.activeSelf);
 		Assert.Equal("火也熄灭了", GameObject.Find("Canvas/ToolBar/ToolHuoba/image/MissText(Clone)/text").GetComponent<Text>().text);
 	}
+
+	[Fact]
+	public void AFirecrackerExplodesWhereItStopsAndHurtsWhatIsNear()
+	{
+		EnterMapWith("Stone", 0);
+		GameObject target = new GameObject("target");
+		target.AddComponent<BoxCollider>();
+		HpColliderHelper life = target.AddComponent<HpColliderHelper>();
+		target.transform.position = new Vector3(17f, -3.36f, 2.96f);
+		Play("click Canvas/ToolBar/Baozhu", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 500 300", "release Canvas/ShootBtn", "wait 0.3");
+		Assert.Null(GameObject.Find("ThrowBaozhu"));
+		Assert.NotNull(GameObject.Find("ThrowBaozha(Clone)/exploObj"));
+		Assert.Equal(1, life.hp);
+		Play("wait 1");
+		Assert.Null(GameObject.Find("ThrowBaozha(Clone)"));
+	}
+
+	[Fact]
+	public void AnArrowOnLandSlowsDownAndLands()
+	{
+		EnterMapWith("Gong", 3);
+		Play("click Canvas/ToolBar/ToolGong", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 400 400", "release Canvas/ShootBtn", "wait 5");
+		Vector3 landed = GameObject.Find("ThrowArrow").transform.position;
+		Play("wait 1");
+		Assert.Equal(landed, GameObject.Find("ThrowArrow").transform.position);
+	}
 }

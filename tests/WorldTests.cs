@@ -21,6 +21,8 @@ public class WorldTests : Game
 		Assert.Equal(new Vector3(1.37f, -3.36f, 2.96f), PeoplePlayer.instance.transform.position);
 		Assert.True(Shown("nitu_1/seedling") && Shown("bush_1/ripe"));
 		Assert.False(Shown("bush_3") || Shown("nitu_3"));
+		MapManager map = MapManager.instance;
+		Assert.True(map.icons.ContainsKey("yingdi_yingdi_1,yingdi_1") && map.icons.ContainsKey("lubiao_lubiao_1") && map.icons.ContainsKey("baoxiang"));
 		Restart();
 		EnterMap(2);
 		Assert.IsType<Place2>(PlaceManager.instance.placeData);
