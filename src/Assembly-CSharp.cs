@@ -370,6 +370,7 @@ public class BaseStayWupi : BaseWupi
 
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 	}
 }
 

@@ -389,6 +389,9 @@ public class Main : MonoBehaviour
 		AddBaoxiang(canvas.transform);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
+		// The key 9 opens the bag's list.
+		canvas.GetComponent<UIManager>().panels = new GameObject[] { HandWupingManager.instance.handWupingList };
+		managers.GetComponent<WorldManager>().canOpenBag = true;
 		// The torch as it was saved: burning or out.
 		toolHuoba.SetSaveDataEnable(SaveData.huobaFire ? 0 : 1);
 	}
@@ -504,6 +507,7 @@ public class Main : MonoBehaviour
 		AddButton(bag.lookTrapBtn, () => bag.SelectLookOne(2));
 		AddButton(bag.lookOtherBtn, () => bag.SelectLookOne(3));
 		AddButton("BagBtn", hand, () => bag.ShowHandThingList(false));
+		bag.handWupingList.SetActive(false);
 	}
 
 	/// <summary>
@@ -605,6 +609,12 @@ public class Main : MonoBehaviour
 			AddButton("buildBtn", row.transform, row.Build);
 		}
 		Add("lubiao", place, typeof(BaseStayWupi));
+		GameObject sea = Add("sea", place, typeof(BaseStayWupi), typeof(BoxCollider));
+		sea.layer = LayerMask.NameToLayer("LandBarrier");
+		// The sea stretches north from its shore.
+		sea.GetComponent<BoxCollider>().center = new Vector3(0f, 0f, 100f);
+		sea.GetComponent<BoxCollider>().size = new Vector3(40f, 4f, 200f);
+		sea.GetComponent<BoxCollider>().isTrigger = true;
 		ThrowBaozhaEnity baozha = Add("ThrowBaozha", place.parent, typeof(ThrowBaozhaEnity), typeof(SphereCollider), typeof(AudioSource)).GetComponent<ThrowBaozhaEnity>();
 		baozha.coll = baozha.GetComponent<SphereCollider>();
 		baozha.coll.isTrigger = true;

@@ -49,15 +49,12 @@ public class ToolTests : Game
 	public void AnArrowEnteringTheSeaSlowsAndIsNoLongerOutOfTheSea()
 	{
 		EnterMapWith("Gong", 3);
-		GameObject sea = new GameObject("sea");
-		sea.layer = LayerMask.NameToLayer("LandBarrier");
-		sea.AddComponent<BoxCollider>().size = new Vector3(4f, 4f, 400f);
-		sea.transform.position = new Vector3(1.37f, -3.36f, 20f);
 		Play("click Canvas/ToolBar/ToolGong", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 400 400", "release Canvas/ShootBtn", "wait 0.1");
 		Assert.Equal(2, UIManager.instance.toolGong.GetArrowNum());
 		SeaEnter arrow = GameObject.Find("ThrowArrow").GetComponent<SeaEnter>();
-		Play("wait 0.3");
+		Play("wait 1");
 		Assert.False(arrow.isOutSea);
+		Assert.InRange(arrow.transform.position.z, 15f, 100f);
 	}
 
 	[Fact]
@@ -98,7 +95,7 @@ public class ToolTests : Game
 	public void AnArrowOnLandSlowsDownAndLands()
 	{
 		EnterMapWith("Gong", 3);
-		Play("click Canvas/ToolBar/ToolGong", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 400 400", "release Canvas/ShootBtn", "wait 5");
+		Play("click Canvas/ToolBar/ToolGong", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 500 300", "release Canvas/ShootBtn", "wait 5");
 		Vector3 landed = GameObject.Find("ThrowArrow").transform.position;
 		Play("wait 1");
 		Assert.Equal(landed, GameObject.Find("ThrowArrow").transform.position);
