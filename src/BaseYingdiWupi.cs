@@ -144,13 +144,14 @@ public class BaseYingdiWupi : BaseWupi
 	}
 
 	/// <summary>
-	/// Builds a structure at the camp from its prefab, put down beside the ones built before.
+	/// Builds a structure at the camp from its prefab, put down beside the ones built before. It
+	/// stands in the world on its own, so it stays when the camp is out of sight.
 	/// </summary>
 	public void AddStructureLogic(GameObject structure)
 	{
-		GameObject built = Instantiate(structure, transform);
+		GameObject built = Instantiate(structure);
 		structures.Add(built);
-		built.transform.localPosition = new Vector3(1.5f * structures.Count, 0f, 0f);
+		built.transform.position = transform.position + new Vector3(1.5f * structures.Count, 0f, 0f);
 		built.SetActive(true);
 		built.GetComponent<BaseWupi>().FinishToBuild();
 	}

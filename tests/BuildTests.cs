@@ -21,12 +21,12 @@ public class BuildTests : Game
 	{
 		HandWupingManager bag = EnterMap();
 		Build("fire");
-		Assert.Null(GameObject.Find("yingdi_1/fire(Clone)"));
+		Assert.Null(GameObject.Find("fire(Clone)"));
 		Assert.DoesNotContain("iconShadowImage [off]", Play("show " + Camp + "fire"));
 		Play("click tree_1/caijiBtn", "wait 1.5", "click rock_1/caijiBtn", "wait 1.5");
 		Assert.Contains("FireWood 2\n    iconBackShadow\n    iconShadowImage [off]", Play("show " + Camp + "fire"));
 		Build("fire");
-		Assert.NotNull(GameObject.Find("yingdi_1/fire(Clone)/fireObj"));
+		Assert.NotNull(GameObject.Find("fire(Clone)/fireObj"));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.FireWood) + bag.GetHandThingNum(Wuping.SharpStone));
 	}
 
@@ -38,12 +38,12 @@ public class BuildTests : Game
 		bag.AddHandThing(Wuping.SharpStone, 1);
 		Build("fire");
 		Play("wait 301");
-		Assert.Null(GameObject.Find("yingdi_1/fire(Clone)/fireObj"));
-		Play("click yingdi_1/fire(Clone)/feedBtn", "wait 30");
-		Assert.NotNull(GameObject.Find("yingdi_1/fire(Clone)/fireObj"));
+		Assert.Null(GameObject.Find("fire(Clone)/fireObj"));
+		Play("click fire(Clone)/feedBtn", "wait 30");
+		Assert.NotNull(GameObject.Find("fire(Clone)/fireObj"));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.FireWood));
 		Play("wait 31");
-		Assert.Null(GameObject.Find("yingdi_1/fire(Clone)/fireObj"));
+		Assert.Null(GameObject.Find("fire(Clone)/fireObj"));
 	}
 
 	[Fact]
@@ -56,13 +56,13 @@ public class BuildTests : Game
 		Build("guolvqi");
 		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/3", "click Canvas/PlayerCanvas/HandThings/handWupingList/putWaterBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithDirtyWater));
-		Play("click yingdi_1/guolvqi(Clone)/guolvBtn");
+		Play("click guolvqi(Clone)/guolvBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithDirtyWater));
 		bag.AddHandThing(Wuping.BambooBoxWithDirtyWater, 5);
 		for (int i = 0; i < 5; i++)
 		{
-			Play("click yingdi_1/guolvqi(Clone)/guolvBtn");
+			Play("click guolvqi(Clone)/guolvBtn");
 		}
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithDirtyWater));
 	}
@@ -74,12 +74,12 @@ public class BuildTests : Game
 		bag.AddHandThing(Wuping.FireWood, 2);
 		bag.AddHandThing(Wuping.Tengtiao, 1);
 		Build("boat");
-		Play("click yingdi_1/boat(Clone)/boatIdleBtn", "key D down", "wait 2", "key D up", "wait 0.1");
-		GameObject boat = GameObject.Find("yingdi_1/boat(Clone)");
+		Play("click boat(Clone)/boatIdleBtn", "key D down", "wait 2", "key D up", "wait 0.1");
+		GameObject boat = GameObject.Find("boat(Clone)");
 		Vector3 player = GameObject.Find("Player").transform.position;
 		Assert.Equal(player.x, boat.transform.position.x, 2);
-		Play("click yingdi_1/boat(Clone)/boatFlyBtn", "key A down", "wait 2", "key A up");
+		Play("click boat(Clone)/boatFlyBtn", "key A down", "wait 2", "key A up");
 		Assert.Equal(player.x, boat.transform.position.x, 2);
-		Assert.NotNull(GameObject.Find("yingdi_1/boat(Clone)/boatIdleBtn"));
+		Assert.NotNull(GameObject.Find("boat(Clone)/boatIdleBtn"));
 	}
 }
