@@ -55,7 +55,7 @@ public class systemCanvas : MonoBehaviour
 
 	public void ShowYouLackMaterial()
 	{
-		TipCanvas.instance.AddTipText(DescribeCanvas.instance.textLanguage.cailiaobuzu);
+		TipCanvas.instance.AddTipText(DescribeCanvas.instance.textLanguage.cailiaobuzu.TrimEnd('：'));
 	}
 
 	public void Hailezi()
