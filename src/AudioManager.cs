@@ -59,4 +59,37 @@ public class AudioManager : MonoBehaviour
 			audioSource.PlayOneShot(Resources.Load<AudioClip>("Sound/" + name));
 		}
 	}
+
+	/// <summary>
+	/// False while the game is paused: no sound plays.
+	/// </summary>
+	public bool allOpen = true;
+
+	public bool musicOpen = true;
+
+	/// <summary>
+	/// Plays the named sound once, or on a loop.
+	/// </summary>
+	public void PlaySoundNotRandom(string name, bool loop)
+	{
+		audioSource.clip = Resources.Load<AudioClip>("Sound/" + name);
+		audioSource.loop = loop;
+		audioSource.volume = GetAudioVolume();
+		audioSource.Play();
+	}
+
+	public void StopMusicSoundQuick()
+	{
+		musicOpen = false;
+		audioSource.Stop();
+	}
+
+	/// <summary>
+	/// Sound and music go on again after a pause.
+	/// </summary>
+	public void ContinueSound()
+	{
+		allOpen = true;
+		musicOpen = true;
+	}
 }

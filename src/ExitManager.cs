@@ -152,7 +152,7 @@ public partial class ExitManager : MonoBehaviour
     {
         ShowGameSceneIcon();
 
-        SoundManager.instance.StopMusicSoundQuick();
+        AudioManager.instance.StopMusicSoundQuick();
 
         dayText.text = "第" + currentDay + "天";
         gameOverDayText.text = currentDay.ToString();
@@ -186,8 +186,8 @@ public partial class ExitManager : MonoBehaviour
         // Pausing freezes scaled time; ResumeExit sets it back to 1.
         Time.timeScale = 0;
 
-        SoundManager.instance.allOpen = false;
-        SoundManager.instance.musicOpen = false;
+        AudioManager.instance.allOpen = false;
+        AudioManager.instance.musicOpen = false;
 
         if (GameTimeManager.instance.gameStatus == "game")
         {
@@ -416,7 +416,7 @@ public partial class ExitManager : MonoBehaviour
 
         Time.timeScale = 1;
 
-        SoundManager.instance.ContinueSound();
+        AudioManager.instance.ContinueSound();
     }
 
     public void BackToMenu()
@@ -784,5 +784,34 @@ public partial class ExitManager : MonoBehaviour
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// The player's state: once the game-over board is up, the pause board offers no save.
+    /// </summary>
+    private void CheckPeopleStatus()
+    {
+        if (gameOverObj.activeSelf)
+        {
+            ifQuit = true;
+        }
+    }
+
+    /// <summary>
+    /// Back to the home menu, with time running again.
+    /// </summary>
+    private void IntoMenu()
+    {
+        Time.timeScale = 1;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("Index");
+    }
+
+    /// <summary>
+    /// The map is played again from its save.
+    /// </summary>
+    private void IntoLevel()
+    {
+        Time.timeScale = 1;
+        UnityEngine.SceneManagement.SceneManager.LoadScene("GamePlay");
     }
 }

@@ -17,6 +17,13 @@ public class GameManager : MonoBehaviour
 
 	public GameUI gameUI;
 
+	/// <summary>
+	/// The guided story's process type now and when the game began, as the autosave records them.
+	/// </summary>
+	public int processType;
+
+	public int fisrtBeginProcessType;
+
 	public static GameManager instance
 	{
 		get { return Instance; }

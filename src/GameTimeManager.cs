@@ -16,7 +16,18 @@ public class GameTimeManager : MonoBehaviour
 
 	public int day = 1;
 
-	public float hour = 8f;
+	/// <summary>
+	/// The time of day in hours.
+	/// </summary>
+	public float clock = 8f;
+
+	/// <summary>
+	/// The hour of the day, 0 to 23.
+	/// </summary>
+	public int hour
+	{
+		get { return (int)clock; }
+	}
 
 	public float dayLength = 120f;
 
@@ -38,17 +49,17 @@ public class GameTimeManager : MonoBehaviour
 		{
 			return;
 		}
-		hour += Time.deltaTime * 24f / dayLength;
-		if (hour >= 24f)
+		clock += Time.deltaTime * 24f / dayLength;
+		if (clock >= 24f)
 		{
-			hour -= 24f;
+			clock -= 24f;
 			day++;
 			PlaceManager.instance.FlushDataOneDayStart();
 			float[] rain = PlaceManager.instance.placeData.GetRainPropity();
 			weather = (rain != null && Random.value < rain[0]) ? 1f : 0f;
 			PlantsManager.instance.CheckWeatherChange(weather);
 		}
-		if (isNight != (hour < 6f || hour >= 18f))
+		if (isNight != (clock < 6f || clock >= 18f))
 		{
 			isNight = !isNight;
 			PlantsManager.instance.CheckDayNightChange();

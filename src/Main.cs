@@ -43,6 +43,14 @@ public class Main : MonoBehaviour
 		DontDestroyOnLoad(prefabs);
 		AddRowPrefabs(prefabs.transform);
 		AddPlacePrefabs(Add("Place", prefabs.transform).transform);
+		AddIndex();
+	}
+
+	/// <summary>
+	/// The home scene with its camera, and the menu's canvas.
+	/// </summary>
+	private void AddIndex()
+	{
 		homeScene.transform.SetParent(null);
 		homeScene.AddComponent<HomeScene>();
 		homeSceneCamera.transform.SetParent(homeScene.transform);
@@ -360,6 +368,12 @@ public class Main : MonoBehaviour
 		{
 			AddGamePlay();
 		}
+		else if (scene.name == "Index")
+		{
+			homeScene = new GameObject("homeScene");
+			homeSceneCamera = Add("homeSceneCamera", homeScene.transform, typeof(Camera)).GetComponent<Camera>();
+			AddIndex();
+		}
 	}
 
 	/// <summary>
@@ -368,7 +382,7 @@ public class Main : MonoBehaviour
 	/// </summary>
 	private void AddGamePlay()
 	{
-		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager), typeof(FireManager));
+		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager), typeof(FireManager), typeof(GuideManager), typeof(FingerGuideManager), typeof(TimeManager), typeof(GameSceneIconManager));
 		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
 		PeoplePlayer player = AddPlayer();
 		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
@@ -387,6 +401,7 @@ public class Main : MonoBehaviour
 		AddDitu(canvas.transform);
 		AddBag(canvas.transform);
 		AddBaoxiang(canvas.transform);
+		AddExit(canvas.transform, managers.GetComponent<TimeManager>());
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		// The key 9 opens the bag's list.
@@ -508,6 +523,32 @@ public class Main : MonoBehaviour
 		AddButton(bag.lookOtherBtn, () => bag.SelectLookOne(3));
 		AddButton("BagBtn", hand, () => bag.ShowHandThingList(false));
 		bag.handWupingList.SetActive(false);
+	}
+
+	/// <summary>
+	/// The pause button and its board, whose buttons show as the guided story allows, and the
+	/// game-over board. The board's day is the day the clock shows.
+	/// </summary>
+	private static void AddExit(Transform canvas, TimeManager time)
+	{
+		ExitManager exit = Add("ExitManager", canvas, typeof(ExitManager)).GetComponent<ExitManager>();
+		exit.dayText = time.nowYearText;
+		AddButton("PauseBtn", canvas, exit.OpenExit);
+		UnityAction[] actions = { exit.ResumeExit, exit.SaveGame, exit.BackToMenu, exit.SaveGameAndQuit };
+		GameObject[] buttons = { exit.resumeBtnObj, exit.saveBtnObj, exit.backBtnObj, exit.saveAndBackBtnObj };
+		for (int i = 0; i < buttons.Length; i++)
+		{
+			AddButton(buttons[i], actions[i]);
+		}
+		foreach (GameObject button in new GameObject[] { exit.resumeBtnObj, exit.saveBtnObj, exit.backBtnObj, exit.saveAndBackBtnObj, exit.resumeGrayBtnObj, exit.saveGrayBtnObj, exit.backGrayBtnObj, exit.saveAndBackGrayBtnObj })
+		{
+			button.transform.SetParent(exit.allObj.transform, false);
+		}
+		exit.allObj.SetActive(false);
+		AddButton("BackBtn", exit.gameOverObj.transform, exit.BackToMenu);
+		AddButton("ReloadBtn", exit.gameOverObj.transform, exit.ReloadGame);
+		exit.gameOverObj.SetActive(false);
+		canvas.Find("PopManager").GetComponent<PopManager>().toastManager.AddComponent<ToastManager>().toastText.gameObject.SetActive(false);
 	}
 
 	/// <summary>

@@ -1,7 +1,7 @@
 /// <summary>
 /// Each field holds one food kind's value as a separate float.
 /// </summary>
-public class PlaceFood
+public class PlaceFood : UnityEngine.MonoBehaviour
 {
 	public float meatFoodValue;
 	public float fruitFoodValue;

@@ -237,7 +237,7 @@ public class PlaceManager : MonoBehaviour
 			if (row[0] == "day")
 			{
 				GameTimeManager.instance.day = int.Parse(values[0]);
-				GameTimeManager.instance.hour = float.Parse(values[1]);
+				GameTimeManager.instance.clock = float.Parse(values[1]);
 			}
 			else if (row[0] == "pos")
 			{
@@ -460,7 +460,7 @@ public class PlaceManager : MonoBehaviour
 		Vector3 pos = PeoplePlayer.instance.transform.position;
 		sqlUtil.SaveTable("personal", new List<string[]>
 		{
-			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.hour },
+			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.clock },
 			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z }
 		});
 	}
@@ -493,7 +493,11 @@ public class PlaceManager : MonoBehaviour
 				}
 			}
 		}
-		SaveChangeDataObj();
+		// The night's autosave, as the settings have it.
+		if (PlayerManager.instance.lasData.DOT_autoSaveOverNight)
+		{
+			ExitManager.instance.AutoSaveGame(0f);
+		}
 	}
 
 	public bool IfAwayFromVe3(Vector3 pos)

@@ -50,9 +50,13 @@ namespace UnityEngine
 					}
 				}
 			}
-			Send("FixedUpdate");
-			Physics.Step();
-			Resume(c => c.waiting is WaitForFixedUpdate);
+			// Fixed steps follow scaled time: while time stands still (timeScale 0) there are none.
+			if (Time.timeScale > 0f)
+			{
+				Send("FixedUpdate");
+				Physics.Step();
+				Resume(c => c.waiting is WaitForFixedUpdate);
+			}
 			Send("Update");
 			RunTimers();
 			Resume(c => c.waiting == null || (c.waiting is WaitForSeconds && Due(c.resumeAt)) || c.waiting is Coroutine || c.waiting is AsyncOperation);

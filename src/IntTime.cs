@@ -1,0 +1,7 @@
+/// <summary>
+/// An hour of the day.
+/// </summary>
+public class IntTime
+{
+	public int hour;
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+using Xunit;
+
+public class FlowTests : Game
+{
+	private void EnterMap()
+	{
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+	}
+
+	[Fact]
+	public void ThePauseBoardStopsThePlayUntilItResumes()
+	{
+		EnterMap();
+		Play("click Canvas/PauseBtn", "key D down", "wait 2", "key D up");
+		Assert.Equal(1.37f, PeoplePlayer.instance.transform.position.x, 2);
+		Assert.NotNull(GameObject.Find("Canvas/ExitManager/allObj/saveAndBackBtnObj"));
+		Assert.Null(GameObject.Find("Canvas/ExitManager/allObj/saveBtnObj"));
+		Play("click Canvas/ExitManager/allObj/resumeBtnObj", "key D down", "wait 2", "key D up");
+		Assert.True(PeoplePlayer.instance.transform.position.x > 5f);
+		Assert.Null(GameObject.Find("Canvas/ExitManager/allObj"));
+	}
+
+	[Fact]
+	public void SaveAndQuitKeepsTheMapAndTheMenuWorksAgain()
+	{
+		EnterMap();
+		Play("click stone_1/pickBtn", "click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj");
+		Assert.Contains("保存成功！", Play("show Canvas/PopManager/toastManager"));
+		Play("wait 2");
+		Assert.Null(GameObject.Find("PlaceManager"));
+		Assert.Contains("Text \"商店\"", Play("click Canvas/Home/ShopBtn", "show Canvas/Home/ShopBtn"));
+		Assert.NotNull(GameObject.Find("Canvas/Shop"));
+		EnterMap();
+		Assert.Null(GameObject.Find("stone_1"));
+		Assert.NotNull(GameObject.Find("tree_1"));
+	}
+
+	[Fact]
+	public void WithAutosaveOffTheNightIsNotSaved()
+	{
+		PlayerPrefs.SetInt("DOT_autoSaveOverNight", 0);
+		Restart();
+		EnterMap();
+		Play("click stone_1/pickBtn", "wait 100");
+		Restart();
+		EnterMap();
+		Assert.NotNull(GameObject.Find("stone_1"));
+	}
+}
