@@ -120,6 +120,7 @@ public static class Host
 		string[] p = xy.Split(' ');
 		PointerEventData data = new PointerEventData();
 		data.position = new Vector2(Number(p[0]), p.Length > 1 ? Number(p[1]) : 0f);
+		Input.mousePosition = data.position;
 		foreach (IEventSystemHandler handler in obj.GetComponents<IEventSystemHandler>())
 		{
 			try

@@ -123,8 +123,8 @@ public class GMManager : MonoBehaviour
 	{
 		yield return new WaitForSeconds(3f);
 		// Lowers the shared audio source pitch before the sound and never restores it here.
-		CameraManager.instance.audioSource.pitch = 0.7f;
-		CameraManager.instance.PlaySoundEffect(23, 0);
+		CameraMove.instance.soundEffect.pitch = 0.7f;
+		CameraMove.instance.PlaySoundEffect(23, 0);
 		yield return new WaitForSeconds(2f);
 		GMManager.instance.HideText();
 		yield return new WaitForSeconds(0.2f);

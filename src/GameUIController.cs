@@ -13,6 +13,16 @@ public class GameUIController : MonoBehaviour
 
 	public float controllingWupingScale = 1f;
 
+	/// <summary>
+	/// The camera the boards are drawn with.
+	/// </summary>
+	public Camera uiCamera;
+
+	/// <summary>
+	/// True once the play's boards are set up; life boxes show only then.
+	/// </summary>
+	public bool isSetResultBoardShowed;
+
 	private void Awake()
 	{
 		instance = this;

@@ -37,5 +37,10 @@ public class LookOtherTextEnity : MonoBehaviour
 
 	public RectTransform rect;
 
+	/// <summary>
+	/// The speech bubble this side shows, once made.
+	/// </summary>
+	public LookTextManager lookText;
+
 	private Transform mouseTran;
 }

@@ -86,7 +86,7 @@ public class LookTextManager : MonoBehaviour
 		}
 		if (this.mouseTran)
 		{
-			MonsterEnity componentInParent = this.mouseTran.GetComponentInParent<MonsterEnity>();
+			BaseAI componentInParent = this.mouseTran.GetComponentInParent<BaseAI>();
 			if (componentInParent)
 			{
 				this.backImages[0].gameObject.SetActive(true);
@@ -105,7 +105,7 @@ public class LookTextManager : MonoBehaviour
 					}
 					else
 					{
-						if (this.mouseTran.GetComponentInParent<WupingEnity>())
+						if (this.mouseTran.GetComponentInParent<BaseWupi>())
 						{
 							this.backImages[3].gameObject.SetActive(true);
 						}
@@ -125,7 +125,7 @@ public class LookTextManager : MonoBehaviour
 								}
 								else
 								{
-									if (this.mouseTran.GetComponentInParent<GridItem>())
+									if (this.mouseTran.GetComponentInParent<HandWupingItem>())
 									{
 										this.backImages[0].gameObject.SetActive(true);
 									}

@@ -402,8 +402,11 @@ public class Main : MonoBehaviour
 		AddBag(canvas.transform);
 		AddBaoxiang(canvas.transform);
 		AddExit(canvas.transform, managers.GetComponent<TimeManager>());
+		AddLook(canvas.transform);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
+		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();
+		GameUIController.instance.isSetResultBoardShowed = true;
 		// The key 9 opens the bag's list.
 		canvas.GetComponent<UIManager>().panels = new GameObject[] { HandWupingManager.instance.handWupingList };
 		managers.GetComponent<WorldManager>().canOpenBag = true;
@@ -552,6 +555,34 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The flashing life icons, the game's messages and the speech bubble, with the bubble that
+	/// boards copy for the people who speak.
+	/// </summary>
+	private static void AddLook(Transform canvas)
+	{
+		BloodManager blood = Add("BloodManager", canvas, typeof(BloodManager)).GetComponent<BloodManager>();
+		blood.bloods = new Image[] { Add("blood0", blood.bloodObjs.transform, typeof(Image)).GetComponent<Image>(), Add("blood1", blood.bloodObjs.transform, typeof(Image)).GetComponent<Image>() };
+		GMManager gm = Add("GMManager", canvas, typeof(GMManager)).GetComponent<GMManager>();
+		gm.text.gameObject.AddComponent<Outline>();
+		gm.text.gameObject.AddComponent<Shadow>();
+		AddLookText("LookText", canvas);
+	}
+
+	private static GameObject AddLookText(string name, Transform parent)
+	{
+		LookTextManager look = Add(name, parent, typeof(Image), typeof(LookTextManager)).GetComponent<LookTextManager>();
+		look.backImages = new Image[6];
+		for (int i = 0; i < look.backImages.Length; i++)
+		{
+			look.backImages[i] = Add("back" + i, look.transform, typeof(Image)).GetComponent<Image>();
+		}
+		look.textShow.gameObject.AddComponent<Text>();
+		look.leftTextEnity = Add("left", look.transform, typeof(LookOtherTextEnity)).GetComponent<LookOtherTextEnity>();
+		look.rightTextEnity = Add("right", look.transform, typeof(LookOtherTextEnity)).GetComponent<LookOtherTextEnity>();
+		return look.gameObject;
+	}
+
+	/// <summary>
 	/// The opened chest's board: three things, each taken into the bag with a click.
 	/// </summary>
 	private static void AddBaoxiang(Transform canvas)
@@ -622,6 +653,7 @@ public class Main : MonoBehaviour
 		Add("HandWupingItem", place.parent, typeof(Image), typeof(Button), typeof(HandWupingItem));
 		Add("StoreWupingImg", place.parent, typeof(Image), typeof(DestroyThat));
 		Add("MissText", place.parent, typeof(MissText));
+		AddLookText("LookText", place.parent);
 		AddCaiji(place, "tree", Wuping.FireWood, 2);
 		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);

@@ -30,7 +30,7 @@ public partial class NpcBloodBox : MonoBehaviour
 		this.waterRect.sizeDelta = sizeDelta2;
 		this.showTime = 5f;
 		this.target = bloodTarget;
-		this.rect.anchoredPosition = RectTransformUtility.WorldToScreenPoint(UIController.instance.uiCamera, this.target.position);
+		this.rect.anchoredPosition = RectTransformUtility.WorldToScreenPoint(GameUIController.instance.uiCamera, this.target.position);
 		Vector2 anchoredPosition = this.rect.anchoredPosition;
 		anchoredPosition.y += CheckPoint.instance.nowBloodBoxOffsetY;
 		// Placed 60 to the right of the target's screen point, plus the current checkpoint's
@@ -56,7 +56,7 @@ public partial class NpcBloodBox : MonoBehaviour
 			}
 			// Still runs on the frame the timer runs out, so the box follows its target until
 			// hidden.
-			this.rect.anchoredPosition = RectTransformUtility.WorldToScreenPoint(UIController.instance.uiCamera, this.target.position);
+			this.rect.anchoredPosition = RectTransformUtility.WorldToScreenPoint(GameUIController.instance.uiCamera, this.target.position);
 			Vector2 anchoredPosition = this.rect.anchoredPosition;
 			anchoredPosition.y += CheckPoint.instance.nowBloodBoxOffsetY;
 			anchoredPosition.x += 60f;
@@ -64,9 +64,14 @@ public partial class NpcBloodBox : MonoBehaviour
 		}
 		// Hidden on any frame where the result board is not showing, even while the timer is
 		// running.
-		if (!UIController.instance.isSetResultBoardShowed)
+		if (!GameUIController.instance.isSetResultBoardShowed)
 		{
 			base.gameObject.SetActive(false);
 		}
+	}
+
+	public void SetVisible(bool visible)
+	{
+		base.gameObject.SetActive(visible);
 	}
 }

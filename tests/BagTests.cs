@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class BagTests : Game
+public class BagTests : Playing
 {
 	private const string Bag = "Canvas/PlayerCanvas/HandThings";
 

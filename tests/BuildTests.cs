@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class BuildTests : Game
+public class BuildTests : Playing
 {
 	private const string Camp = "yingdi_1/build/";
 

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class FlowTests : Game
+public class FlowTests : Playing
 {
 	private void EnterMap()
 	{

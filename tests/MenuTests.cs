@@ -5,7 +5,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-public class MenuTests : Game
+public class MenuTests : Playing
 {
 	private static string TextOf(string path)
 	{

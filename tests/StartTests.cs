@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class StartTests : Game
+public class StartTests : Playing
 {
 	[Fact]
 	public void RootObjectCreatesTheHomeSceneAndFramesRun()

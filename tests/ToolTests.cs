@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-public class ToolTests : Game
+public class ToolTests : Playing
 {
 	private void EnterMapWith(string tool, int num)
 	{

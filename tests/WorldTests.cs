@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class WorldTests : Game
+public class WorldTests : Playing
 {
 	private void EnterMap(int map)
 	{

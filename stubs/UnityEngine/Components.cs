@@ -64,11 +64,21 @@ namespace UnityEngine
 		}
 	}
 
+	public static class RectTransformUtility
+	{
+		public static Vector2 WorldToScreenPoint(Camera cam, Vector3 worldPoint)
+		{
+			return cam.WorldToScreenPoint(worldPoint);
+		}
+	}
+
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip { get; set; }
 
 		public float volume { get; set; } = 1f;
+
+		public float pitch { get; set; } = 1f;
 
 		public bool loop { get; set; }
 

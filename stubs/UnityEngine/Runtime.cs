@@ -251,6 +251,11 @@ namespace UnityEngine
 		static HashSet<KeyCode> up = new HashSet<KeyCode>();
 		static Dictionary<string, float> axes = new Dictionary<string, float>();
 
+		/// <summary>
+		/// Where the host's pointer last was, in screen points.
+		/// </summary>
+		public static Vector3 mousePosition { get; set; }
+
 		public static void SetKey(KeyCode key, bool pressed)
 		{
 			if (pressed && held.Add(key))

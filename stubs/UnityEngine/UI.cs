@@ -55,6 +55,11 @@ namespace UnityEngine.UI
 	public class Graphic : Behaviour
 	{
 		public Color color { get; set; } = Color.white;
+
+		public RectTransform rectTransform
+		{
+			get { return transform as RectTransform; }
+		}
 	}
 
 	public class Text : Graphic

@@ -9,11 +9,11 @@ using Xunit;
 /// Starts the game as the example host does, in a fresh scene with its own save folder, and plays
 /// input lines through the host.
 /// </summary>
-public abstract class Game : IDisposable
+public abstract class Playing : IDisposable
 {
 	protected readonly string saveFolder = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N"));
 
-	protected Game()
+	protected Playing()
 	{
 		UnityEngine.Application.persistentDataPath = saveFolder;
 		Restart();
