@@ -90,7 +90,7 @@ public class CameraMove : MonoBehaviour
 		text.color = new Color(color.r, color.g, color.b, alpha);
 	}
 
-	public void PlaySoundEffect(int index, int delay)
+	public void PlaySoundEffect(int index, int delay = 0)
 	{
 		if (PlayerManager.instance.lasData.FT_soundSetting == 1 && index < soundEffects.Length)
 		{
@@ -124,4 +124,55 @@ public class CameraMove : MonoBehaviour
 
 	// Token: 0x04000D5E RID: 3422
 	private bool shakeUp;
+
+	/// <summary>
+	/// The cards counted in the stage.
+	/// </summary>
+	public int allCardNum;
+
+	/// <summary>
+	/// The forced tutorial playing, 0 for none.
+	/// </summary>
+	public int forceTutorial;
+
+	public Animator huaBanAnim;
+
+	/// <summary>
+	/// The player the camera follows.
+	/// </summary>
+	public PeoplePlayer playerLogic
+	{
+		get { return PeoplePlayer.instance; }
+	}
+
+	public Camera mainCam
+	{
+		get { return GetComponent<Camera>(); }
+	}
+
+	/// <summary>
+	/// The play goes on, with time running.
+	/// </summary>
+	public void resumePlay()
+	{
+		Time.timeScale = 1f;
+	}
+
+	/// <summary>
+	/// Plays tutorial id; a forced one holds the play until it ends.
+	/// </summary>
+	public void PlayForceTutorial(int id, bool force, int step)
+	{
+		forceTutorial = id;
+		InteractionManager.instance.isForceTutorial = force;
+	}
+
+	/// <summary>
+	/// Back to the home menu, with time running.
+	/// </summary>
+	public void backToMenu()
+	{
+		Time.timeScale = 1f;
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Index");
+	}
 }

@@ -1911,4 +1911,15 @@ public class HandWupingManager : MonoBehaviour
         //插入完成当前任务
         UIMission.Instance.ShowRewardAndEvaluate();
     }
+
+    /// <summary>
+    /// The bag starts empty for the next stage.
+    /// </summary>
+    public void InitDatas()
+    {
+        foreach (Wuping wp in new List<Wuping>(handThings.Keys))
+        {
+            RemoveHandThing(wp, handThings[wp]);
+        }
+    }
 }

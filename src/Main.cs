@@ -55,7 +55,7 @@ public class Main : MonoBehaviour
 		homeScene.AddComponent<HomeScene>();
 		homeSceneCamera.transform.SetParent(homeScene.transform);
 		homeSceneCamera.orthographicSize = homeScene.GetComponent<HomeScene>().orthoSize;
-		GameObject canvas = Add("Canvas", null);
+		GameObject canvas = Add("Canvas", null, typeof(FirstMenuManager));
 		canvas.SetActive(false);
 		Add("GameBefore", canvas.transform, typeof(Image), typeof(GameBeforeEnity));
 		AddHome(canvas.transform);
@@ -368,6 +368,11 @@ public class Main : MonoBehaviour
 		{
 			AddGamePlay();
 		}
+		else if (scene.name.StartsWith("Train"))
+		{
+			AddGamePlay();
+			AddTrainExit(GameObject.Find("Canvas").transform);
+		}
 		else if (scene.name == "Index")
 		{
 			homeScene = new GameObject("homeScene");
@@ -552,6 +557,25 @@ public class Main : MonoBehaviour
 		AddButton("ReloadBtn", exit.gameOverObj.transform, exit.ReloadGame);
 		exit.gameOverObj.SetActive(false);
 		canvas.Find("PopManager").GetComponent<PopManager>().toastManager.AddComponent<ToastManager>().toastText.gameObject.SetActive(false);
+	}
+
+	/// <summary>
+	/// A training stage's exit board, opened with its button: the next stage, continue, or back to
+	/// the menu.
+	/// </summary>
+	private static void AddTrainExit(Transform canvas)
+	{
+		canvas.gameObject.SetActive(false);
+		TrainExitManager train = Add("TrainExitManager", canvas, typeof(TrainExitManager)).GetComponent<TrainExitManager>();
+		foreach (GameObject obj in new GameObject[] { train.finishTrainObj, train.unfinishTrainObj, train.challBtn, train.unChallBtn })
+		{
+			obj.transform.SetParent(train.allObj.transform, false);
+		}
+		AddButton(train.challBtn, train.OpenExit);
+		AddButton("ContinueBtn", train.allObj.transform, train.ResumeExit);
+		AddButton("MenuBtn", train.allObj.transform, train.BackToMenu);
+		AddButton("TrainExitBtn", canvas, () => train.allObj.SetActive(true));
+		canvas.gameObject.SetActive(true);
 	}
 
 	/// <summary>

@@ -121,4 +121,14 @@ public class PeoplePlayer : MonoBehaviour
 		// The body, the third child, is drawn mirrored when facing left.
 		transform.GetChild(2).localScale = new Vector3(isRight ? 1f : -1f, 1f, 1f);
 	}
+
+	/// <summary>
+	/// True once the training stage's end covers the play.
+	/// </summary>
+	public bool isCoverStart;
+
+	/// <summary>
+	/// True while the player may turn after finishing a training stage.
+	/// </summary>
+	public bool isCanRotateFinishTrain;
 }

@@ -98,6 +98,54 @@ public class SaveData
 	{
 		get { return PlayerPrefs.GetInt("hasFostagand", 0) == 1; }
 	}
+
+	/// <summary>
+	/// The training stage being played, from 0; -1 before any.
+	/// </summary>
+	public static int placeId = -1;
+
+	/// <summary>
+	/// For each training stage, whether it has been finished, so the next can be challenged.
+	/// </summary>
+	public static bool[] canChallenge = new bool[10];
+
+	/// <summary>
+	/// The player's basic state in the training stages.
+	/// </summary>
+	public static PackageBasicData packageBasicData = new PackageBasicData();
+
+	public static bool isChildMode;
+
+	public static bool isMeatPin;
+
+	public static bool acceptTask;
+
+	public static bool isFoodTask;
+
+	/// <summary>
+	/// The food the player starts a training stage with.
+	/// </summary>
+	public static float backupDefaultFood = 1f;
+
+	/// <summary>
+	/// Where the camera stood when the stage was paused.
+	/// </summary>
+	public static float playerX;
+
+	public static float playerY;
+
+	public static float playerZ;
+
+	/// <summary>
+	/// Keeps the finished training stages for the next game.
+	/// </summary>
+	public static void UploadDefaultData()
+	{
+		for (int i = 0; i < canChallenge.Length; i++)
+		{
+			PlayerPrefs.SetInt("canChallenge" + i, canChallenge[i] ? 1 : 0);
+		}
+	}
 }
 
 /// <summary>

@@ -68,7 +68,7 @@ public class TrainExitManager : MonoBehaviour
 				bool flag5 = !SaveData.isChildMode;
 				if (flag5)
 				{
-					CameraManager.instance.resumePlay();
+					CameraMove.instance.resumePlay();
 				}
 			}
 		}
@@ -83,7 +83,7 @@ public class TrainExitManager : MonoBehaviour
 			bool enabled = SaveData.zuziToolNum == 2;
 			if (enabled)
 			{
-				CameraManager.instance.PlayForceTutorial(38, true, 99);
+				CameraMove.instance.PlayForceTutorial(38, true, 99);
 			}
 		}
 		else
@@ -91,11 +91,11 @@ public class TrainExitManager : MonoBehaviour
 			bool flag2 = !SaveData.hasGongTool;
 			if (flag2)
 			{
-				CameraManager.instance.PlayForceTutorial(39, true, 97);
+				CameraMove.instance.PlayForceTutorial(39, true, 97);
 			}
 			else
 			{
-				CameraManager.instance.PlayForceTutorial(40, true, 98);
+				CameraMove.instance.PlayForceTutorial(40, true, 98);
 			}
 		}
 	}
@@ -105,17 +105,17 @@ public class TrainExitManager : MonoBehaviour
 		bool flag = SaveData.packageBasicData.sex == 1 && this.childModeStopPlay && !InteractionManager.instance.isForceTutorial;
 		if (flag)
 		{
-			CameraManager.instance.resumePlay();
+			CameraMove.instance.resumePlay();
 			this.childModeStopPlay = false;
 		}
 	}
 
 	public void OpenExit()
 	{
-		CameraManager.instance.playerLogic.isCoverStart = true;
-		CameraManager.instance.PlaySoundEffect(1);
+		CameraMove.instance.playerLogic.isCoverStart = true;
+		CameraMove.instance.PlaySoundEffect(1);
 		GameController.enterStageAllCount++;
-		CameraManager.instance.allCardNum = 0;
+		CameraMove.instance.allCardNum = 0;
 		// With isMeatPin set, stage index 2 is unlocked whatever placeId is.
 		bool isMeatPin = SaveData.isMeatPin;
 		if (isMeatPin)
@@ -130,9 +130,9 @@ public class TrainExitManager : MonoBehaviour
 		bool isFoodTask = SaveData.isFoodTask;
 		if (isFoodTask)
 		{
-			CameraManager.instance.huaBanAnim.SetBool("DOWNDOWN", true);
+			CameraMove.instance.huaBanAnim.SetBool("DOWNDOWN", true);
 		}
-		InventoryManager.instance.InitDatas();
+		HandWupingManager.instance.InitDatas();
 		SaveData.UploadDefaultData();
 		this.allObj.SetActive(false);
 		// Scenes are named Train1, Train2 and so on, so placeId 0 loads "Train1".
@@ -141,8 +141,8 @@ public class TrainExitManager : MonoBehaviour
 
 	public void ResumeExit()
 	{
-		CameraManager.instance.PlaySoundEffect(49);
-		CameraManager.instance.playerLogic.isCanRotateFinishTrain = false;
+		CameraMove.instance.PlaySoundEffect(49);
+		CameraMove.instance.playerLogic.isCanRotateFinishTrain = false;
 		// Resuming sets health, water and action to 1 and restores food from the backup value.
 		SaveData.packageBasicData.health = 1;
 		SaveData.packageBasicData.water = 1;
@@ -150,7 +150,7 @@ public class TrainExitManager : MonoBehaviour
 		SaveData.packageBasicData.action = 1;
 		SaveData.packageBasicData.isHungry = false;
 		this.allObj.SetActive(false);
-		CameraManager.instance.mainCam.transform.localPosition = new Vector3(SaveData.playerX, SaveData.playerY, SaveData.playerZ);
+		CameraMove.instance.mainCam.transform.localPosition = new Vector3(SaveData.playerX, SaveData.playerY, SaveData.playerZ);
 		Game.instance.gameSituation = "";
 	}
 
@@ -158,7 +158,7 @@ public class TrainExitManager : MonoBehaviour
 	{
 		Game.instance.leaveStage();
 		this.allObj.SetActive(false);
-		CameraManager.instance.backToMenu();
+		CameraMove.instance.backToMenu();
 	}
 
 	public void ToPlace1Change()

@@ -47,4 +47,28 @@ public class FlowTests : Playing
 		EnterMap();
 		Assert.NotNull(GameObject.Find("stone_1"));
 	}
+
+	[Fact]
+	public void TheTrainingBoardOffersTheNextStageOnlyOnceTheStageIsFinishedWithTheSpear()
+	{
+		SaveData.canChallenge[0] = false;
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
+		Play("wait 1", "click Canvas/TrainExitBtn");
+		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/unfinishTrainObj"));
+		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj/challBtn"));
+		Play("click Canvas/TrainExitManager/allObj/ContinueBtn");
+		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj"));
+		SaveData.canChallenge[0] = true;
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
+		Play("wait 1", "click Canvas/TrainExitBtn");
+		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/finishTrainObj"));
+		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj/challBtn"));
+		PlayerPrefs.SetInt("hasZuziTool", 1);
+		PlayerPrefs.SetInt("zuziToolNum", 3);
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
+		Play("wait 1", "click Canvas/TrainExitBtn", "click Canvas/TrainExitManager/allObj/challBtn", "wait 1");
+		Assert.Equal(1, PlayerPrefs.GetInt("canChallenge0"));
+		Play("click Canvas/TrainExitBtn", "click Canvas/TrainExitManager/allObj/MenuBtn", "wait 1");
+		Assert.NotNull(GameObject.Find("Canvas/Home/ShopBtn"));
+	}
 }

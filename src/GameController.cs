@@ -1,0 +1,7 @@
+/// <summary>
+/// Counts the stages entered in all.
+/// </summary>
+public class GameController
+{
+	public static int enterStageAllCount;
+}
