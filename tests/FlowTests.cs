@@ -42,10 +42,10 @@ public class FlowTests : Playing
 		PlayerPrefs.SetInt("DOT_autoSaveOverNight", 0);
 		Restart();
 		EnterMap();
-		Play("click stone_1/pickBtn", "wait 100");
+		Play("click baoxiang_1/openBtn", "wait 100");
 		Restart();
 		EnterMap();
-		Assert.NotNull(GameObject.Find("stone_1"));
+		Assert.NotNull(GameObject.Find("baoxiang_1/openBtn"));
 	}
 
 	[Fact]
