@@ -632,6 +632,13 @@ public class Main : MonoBehaviour
 		AddButton(caiji.caijiBtn, caiji.StartCaiji);
 	}
 
+	private static Transform Corner(string name, Transform area, float x, float z)
+	{
+		Transform corner = Add(name, area).transform;
+		corner.position = new Vector3(x, 0f, z);
+		return corner;
+	}
+
 	private static Image[] LevelIcons(Transform tool, int count)
 	{
 		Image[] icons = new Image[count];
@@ -657,6 +664,8 @@ public class Main : MonoBehaviour
 		AddButton("ForEverBuyBtn", ditu.transform, ditu.ForEverBuyDitu);
 		AddButton("FreeMapBtn", ditu.transform, ditu.ShowFreeMapLeftTime);
 		Add("dituForever", ditu.transform, typeof(Image));
+		// The board's icons, each named after the building it marks.
+		Add("yingdi_1", ditu.iconParent, typeof(Image));
 		PopManager pop = Add("PopManager", canvas, typeof(PopManager)).GetComponent<PopManager>();
 		pop.popCreator = Resources.Load<GameObject>("PopSomething").GetComponent<PopSomething>();
 	}
@@ -688,7 +697,16 @@ public class Main : MonoBehaviour
 		BoatWupi boat = Add("boat", place, typeof(BoatWupi), typeof(BuildEnity)).GetComponent<BoatWupi>();
 		AddButton(boat.boatIdleBtn, boat.StartMoveBoat);
 		AddButton(boat.boatFlyBtn, boat.EndMoveBoat);
-		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi)).GetComponent<BaseYingdiWupi>();
+		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi), typeof(BuildIcon)).GetComponent<BaseYingdiWupi>();
+		// A camp is a building of the map board, placed there against the corners of the place.
+		camp.tag = "building";
+		BuildIcon icon = camp.GetComponent<BuildIcon>();
+		icon.ditu = camp.transform;
+		Transform area = Add("DituArea", place.parent).transform;
+		icon.more = Corner("more", area, -50f, 0f);
+		icon.less = Corner("less", area, 50f, 0f);
+		icon.topY = Corner("topY", area, 0f, 50f);
+		icon.downY = Corner("downY", area, 0f, -50f);
 		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
 		// What the camp builds, a row each: the things it needs, shaded while the bag lacks them.
 		Transform build = Add("build", camp.transform).transform;

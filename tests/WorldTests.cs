@@ -130,8 +130,11 @@ public class WorldTests : Playing
 	{
 		EnterMap(1);
 		Transform ditu = GameObject.Find("Canvas/Ditu/ditu").transform;
+		UnityEngine.UI.Image camp = GameObject.Find("Canvas/Ditu/iconParent/yingdi_1").GetComponent<UnityEngine.UI.Image>();
+		Assert.False(camp.enabled);
 		Play("click Canvas/Ditu/DituBtn");
 		Assert.Equal(Vector3.zero, ditu.position);
+		Assert.True(camp.enabled);
 		Play("click Canvas/Ditu/ditu/CloseBtn");
 		Assert.NotEqual(Vector3.zero, ditu.position);
 		Play("click Canvas/Ditu/TempBuyBtn", "wait 4");
