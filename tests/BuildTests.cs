@@ -47,7 +47,7 @@ public class BuildTests : Playing
 	}
 
 	[Fact]
-	public void TheFilterCleansTheFilledBoxUntilItIsWornOut()
+	public void TheFilterCleansTheFilledBoxForDrinkingUntilItIsWornOut()
 	{
 		HandWupingManager bag = EnterMap();
 		bag.AddHandThing(Wuping.FloorStone, 1);
@@ -59,6 +59,8 @@ public class BuildTests : Playing
 		Play("click guolvqi(Clone)/guolvBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithDirtyWater));
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/5", "click Canvas/PlayerCanvas/HandThings/handWupingList/drinkWaterBtn");
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
 		bag.AddHandThing(Wuping.BambooBoxWithDirtyWater, 5);
 		for (int i = 0; i < 5; i++)
 		{
