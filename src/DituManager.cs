@@ -91,10 +91,7 @@ public class DituManager : MonoBehaviour
         int m = freeMapTime % 60;
         int h = freeMapTime / 60;
 
-        PopSomething pop = Instantiate(PopManager.instance.popCreator) as PopSomething;
-        pop.headStr = "位置信息暂时可用";
-        pop.showStr = string.Format("限时地图已解锁重要信息\n剩余时长：{0} 时 {1} 分", h, m);
-        pop.transform.SetParent(PopManager.instance.transform, false);
+        PopManager.instance.ShowSimplePop("位置信息暂时可用", string.Format("限时地图已解锁重要信息\n剩余时长：{0} 时 {1} 分", h, m));
     }
 
     void Update()

@@ -798,12 +798,11 @@ public partial class ExitManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Back to the home menu, with time running again.
+    /// Back to the home menu, as the camera takes the player there.
     /// </summary>
     private void IntoMenu()
     {
-        Time.timeScale = 1;
-        UnityEngine.SceneManagement.SceneManager.LoadScene("Index");
+        CameraMove.instance.backToMenu();
     }
 
     /// <summary>

@@ -544,13 +544,12 @@ public class Main : MonoBehaviour
 		AddButton("PauseBtn", canvas, exit.OpenExit);
 		UnityAction[] actions = { exit.ResumeExit, exit.SaveGame, exit.BackToMenu, exit.SaveGameAndQuit };
 		GameObject[] buttons = { exit.resumeBtnObj, exit.saveBtnObj, exit.backBtnObj, exit.saveAndBackBtnObj };
+		GameObject[] grayButtons = { exit.resumeGrayBtnObj, exit.saveGrayBtnObj, exit.backGrayBtnObj, exit.saveAndBackGrayBtnObj };
 		for (int i = 0; i < buttons.Length; i++)
 		{
 			AddButton(buttons[i], actions[i]);
-		}
-		foreach (GameObject button in new GameObject[] { exit.resumeBtnObj, exit.saveBtnObj, exit.backBtnObj, exit.saveAndBackBtnObj, exit.resumeGrayBtnObj, exit.saveGrayBtnObj, exit.backGrayBtnObj, exit.saveAndBackGrayBtnObj })
-		{
-			button.transform.SetParent(exit.allObj.transform, false);
+			buttons[i].transform.SetParent(exit.allObj.transform, false);
+			grayButtons[i].transform.SetParent(exit.allObj.transform, false);
 		}
 		exit.allObj.SetActive(false);
 		AddButton("BackBtn", exit.gameOverObj.transform, exit.BackToMenu);
@@ -592,7 +591,7 @@ public class Main : MonoBehaviour
 		AddLookText("LookText", canvas);
 	}
 
-	private static GameObject AddLookText(string name, Transform parent)
+	private static void AddLookText(string name, Transform parent)
 	{
 		LookTextManager look = Add(name, parent, typeof(Image), typeof(LookTextManager)).GetComponent<LookTextManager>();
 		look.backImages = new Image[6];
@@ -603,7 +602,6 @@ public class Main : MonoBehaviour
 		look.textShow.gameObject.AddComponent<Text>();
 		look.leftTextEnity = Add("left", look.transform, typeof(LookOtherTextEnity)).GetComponent<LookOtherTextEnity>();
 		look.rightTextEnity = Add("right", look.transform, typeof(LookOtherTextEnity)).GetComponent<LookOtherTextEnity>();
-		return look.gameObject;
 	}
 
 	/// <summary>
@@ -710,9 +708,9 @@ public class Main : MonoBehaviour
 		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
 		// What the camp builds, a row each: the things it needs, shaded while the bag lacks them.
 		Transform build = Add("build", camp.transform).transform;
-		for (int id = 0; BuildUtil.GetBuildEnity(id) != null; id++)
+		BuildEnity enity;
+		for (int id = 0; (enity = BuildUtil.GetBuildEnity(id)) != null; id++)
 		{
-			BuildEnity enity = BuildUtil.GetBuildEnity(id);
 			NeedCailiaoEnity row = Add(enity.name, build, typeof(NeedCailiaoEnity)).GetComponent<NeedCailiaoEnity>();
 			row.buildId = id;
 			foreach (System.Collections.Generic.KeyValuePair<Wuping, int> need in enity.needCailiao)

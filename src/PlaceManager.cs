@@ -109,7 +109,7 @@ public class PlaceManager : MonoBehaviour
 	private void Start()
 	{
 		placeData = PlaceUtil.LoadPlaceData(GameData.gameLevel);
-		sqlUtil = new SqliteUtil(System.IO.Path.Combine(Application.persistentDataPath, "place" + GameData.gameLevel + ".db"));
+		sqlUtil = new SqliteUtil(JsonManager.instance.myJsonString);
 		LoadMyPlaceData();
 		StartCoroutine(LoadGameScene(PeoplePlayer.instance.transform.position));
 	}
