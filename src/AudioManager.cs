@@ -52,12 +52,69 @@ public class AudioManager : MonoBehaviour
 		PlayMusicSound("closeMenu");
 	}
 
+	/// <summary>
+	/// Plays the sound of the given number.
+	/// </summary>
+	public void PlayAuido(int index)
+	{
+		PlayMusicSound(index.ToString());
+	}
+
 	public void PlayMusicSound(string name)
 	{
 		if (PlayerManager.instance.lasData.FT_soundSetting == 1)
 		{
 			audioSource.PlayOneShot(Resources.Load<AudioClip>("Sound/" + name));
 		}
+	}
+
+	/// <summary>
+	/// Plays the sound once on the given source while sound is on, or on a loop; returns the source.
+	/// </summary>
+	public AudioSource PlayOneShot(string sound, AudioSource source, int priority, bool loop)
+	{
+		if (PlayerManager.instance.lasData.FT_soundSetting != 1)
+		{
+			return source;
+		}
+		AudioClip clip = Resources.Load<AudioClip>("Sound/" + sound);
+		if (loop)
+		{
+			source.clip = clip;
+			source.loop = true;
+			source.Play();
+		}
+		else
+		{
+			source.PlayOneShot(clip);
+		}
+		return source;
+	}
+
+	/// <summary>
+	/// Plays the sound at the object, on its own source if it has one.
+	/// </summary>
+	public AudioSource PlayOneShot(string sound, GameObject at, int priority, bool loop)
+	{
+		AudioSource source = at.GetComponent<AudioSource>();
+		return PlayOneShot(sound, source != null ? source : audioSource, priority, loop);
+	}
+
+	/// <summary>
+	/// Plays the named sound once, or the given sound when no name is given, on the source or the
+	/// manager's.
+	/// </summary>
+	public AudioSource PlayOneShot(string sound, string name, int priority, AudioSource source)
+	{
+		return PlayOneShot(string.IsNullOrEmpty(name) ? sound : name, source != null ? source : audioSource, priority, false);
+	}
+
+	/// <summary>
+	/// The music changes to the named one, on a loop for a negative count of plays.
+	/// </summary>
+	public void ChangeRoutineRunnerMusic(string music, Vector3 position, float fadeTime, int plays)
+	{
+		PlaySoundNotRandom(music, plays < 0);
 	}
 
 	/// <summary>

@@ -48,11 +48,11 @@ public class BaseHuluWupi : BaseWupi {
                     if (wpInfo.baoshiEnity != null) {
                         SFSCodec.DebugDog("舀到了 ");
 
-                        if (wpInfo.baoshiEnity.huluName.Contains(Config.GetInstance().GetLanguageWord(baoshiEnity.huluName))) {
+                        if (wpInfo.baoshiEnity.huluName.Contains(LangManager.instance.GetContent(baoshiEnity.huluName))) {
                             button.enabled = false;
                             PutBaoshiOn();
                         } else {
-                            AiFriendPanelController.instance.AddText(Config.GetInstance().GetLanguageWord("task_state_5"));
+                            AiFriendPanelController.instance.AddText(LangManager.instance.GetContent("task_state_5"));
                             DpsController.GetInstance().InitDpsPos(dRootPos[DpsController.mydps2.name]);
                         }
                     }
@@ -73,7 +73,7 @@ public class BaseHuluWupi : BaseWupi {
     private void Init() {
         if (IsControlObj()) {
             if (HideTaskController.huluBaoshiGetState == 0) {
-                AiFriendPanelController.instance.AiFriendSpeak(Config.GetInstance().GetLanguageWord("task_state_3"));
+                AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_3"));
                 guideArrow.SetActive(true);
                 huluObj.gameObject.SetActive(false);
                 ArrowShowFunc();
@@ -159,4 +159,42 @@ public class BaseHuluWupi : BaseWupi {
     public virtual void TryDoing() {
     }
     #endregion
+
+    public int audioIndex;
+    public GameObject greenButton;
+    public bool peopleNearBaoshi;
+    public Collider button;
+    public GameObject guideArrow;
+    public Dictionary<string, Vector3> dRootPos = new Dictionary<string, Vector3>();
+
+    /// <summary>
+    /// A gourd of end 0 is controlled from every end, any other only from the player's end.
+    /// </summary>
+    protected bool IsControlObj()
+    {
+        return myEnd == 0 || myEnd == PlayerManager.instance.showEnd;
+    }
+
+    private void ArrowShowFunc()
+    {
+        guideArrow.transform.position = transform.position + new Vector3(0f, 1f, 0f);
+    }
+
+    public void PutOnOrNot(bool on)
+    {
+        baoshiEnity.baoshiObj.SetActive(on);
+    }
+
+    private void BaoshiGetControll()
+    {
+        baoshiEnity.baoshiObj.SetActive(false);
+    }
+
+    /// <summary>
+    /// The eye shows while the gem of this gourd's end is taken.
+    /// </summary>
+    private void RefreshGongjuBaoshi()
+    {
+        huluEye.SetActive(HideTaskController.huluBaoshiState[myEnd] == 1);
+    }
 }

@@ -38,16 +38,18 @@ public partial class BigTurtleObj : MonoBehaviour
 		{
 			PlayerAnimController.Instance.ResetAction();
 		}
-		PlayerConAndInfo.Get().Player.transform.parent = this.colObj.transform;
+		PeoplePlayer.instance.transform.parent = this.colObj.transform;
 	}
 
 	public void EndMove()
 	{
 		// Returns the player to the runner root, releasing them from the turtle.
-		PlayerConAndInfo.Get().Player.transform.parent = Singleton<RoutineRunner>.Instance.transform;
+		PeoplePlayer.instance.transform.parent = Singleton<RoutineRunner>.Instance.transform;
 	}
 
 	public GameObject buttons;
+
+	public float originZ;
 
 	private CapsuleCollider colObj;
 }

@@ -154,6 +154,7 @@ public partial class ExitManager : MonoBehaviour
 
         AudioManager.instance.StopMusicSoundQuick();
 
+        currentDay = int.Parse(dayText.text);
         dayText.text = "第" + currentDay + "天";
         gameOverDayText.text = currentDay.ToString();
 

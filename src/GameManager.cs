@@ -24,6 +24,51 @@ public class GameManager : MonoBehaviour
 
 	public int fisrtBeginProcessType;
 
+	/// <summary>
+	/// The kind of scene the health bars drain by; the play scene of a map is 0.
+	/// </summary>
+	public int sceneNum;
+
+	public GameObject person;
+
+	/// <summary>
+	/// The sqlite file of the map's save, as a connection string.
+	/// </summary>
+	public string sqlitePath;
+
+	public bool isStuck;
+
+	public bool fast;
+
+	public bool fastNight;
+
+	public bool showNickName;
+
+	public bool nightDealNum;
+
+	/// <summary>
+	/// The player's state after a meal, until the meal ends.
+	/// </summary>
+	public bool ifEat;
+
+	public bool badStatus;
+
+	public bool ifPoison;
+
+	public bool ifPeopleSlowSpeed;
+
+	public bool ifAngry;
+
+	public bool ifObjLoseFood;
+
+	public int exp;
+
+	public float nowEx;
+
+	public float needEx = 100;
+
+	private bool isDead;
+
 	public static GameManager instance
 	{
 		get { return Instance; }
@@ -32,5 +77,48 @@ public class GameManager : MonoBehaviour
 	private void Awake()
 	{
 		Instance = this;
+		sqlitePath = "URI=file:" + JsonManager.instance.myJsonString;
+	}
+
+	/// <summary>
+	/// The player's state is checked each frame; at no life left the game is over.
+	/// </summary>
+	private void Update()
+	{
+		HealthManager.instance.CheckPeopleStatus();
+		if (!isDead && HealthManager.instance.IfDie())
+		{
+			isDead = true;
+			ExitManager.instance.OpenGameOver();
+		}
+	}
+
+	/// <summary>
+	/// Saves the hidden quests' stages.
+	/// </summary>
+	public void SavingData()
+	{
+		HideTaskManager.instance.SaveHideTasks();
+	}
+
+	/// <summary>
+	/// Saves the player's day, place and bars.
+	/// </summary>
+	public void SavingPlayerPos(int type)
+	{
+		PlaceManager.instance.SaveMyPersonalData();
+	}
+
+	public void AddExp(int num)
+	{
+		exp += num;
+	}
+
+	/// <summary>
+	/// Each level asks for as much again as the experience gathered.
+	/// </summary>
+	public void RecountNeedEx()
+	{
+		needEx = 100 + exp;
 	}
 }

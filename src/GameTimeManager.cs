@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The clock of the play scene: the day and the hour (0 to 24, a day lasting dayLength seconds of
 /// play), night from 18 to 6, and the weather rolled each morning from the place's rain odds. It
-/// tells the place at the start of each day and the plants at each change of day, night and weather.
+/// tells the place and the health bars at the start of each day, the bars at nightfall, and the plants
+/// at each change of day, night and weather.
 /// </summary>
 public class GameTimeManager : MonoBehaviour
 {
@@ -54,6 +55,7 @@ public class GameTimeManager : MonoBehaviour
 		{
 			clock -= 24f;
 			day++;
+			HealthManager.instance.SetDayTime();
 			PlaceManager.instance.FlushDataOneDayStart();
 			float[] rain = PlaceManager.instance.placeData.GetRainPropity();
 			weather = (rain != null && Random.value < rain[0]) ? 1f : 0f;
@@ -63,6 +65,10 @@ public class GameTimeManager : MonoBehaviour
 		{
 			isNight = !isNight;
 			PlantsManager.instance.CheckDayNightChange();
+			if (isNight)
+			{
+				HealthManager.instance.SetNightTime();
+			}
 		}
 	}
 }

@@ -221,12 +221,12 @@ public partial class GaoshanBigTurtle : BaseWupi
 		{
 			if (!this.atRight)
 			{
-				if (PlayerConAndInfo.Get().Player.transform.position.y >= this.peopleRightPoint.position.y)
+				if (PeoplePlayer.instance.transform.position.y >= this.peopleRightPoint.position.y)
 				{
 					this.StartPeopleMove();
 				}
 			}
-			else if (PlayerConAndInfo.Get().Player.transform.position.y <= this.peopleLeftPoint.position.y)
+			else if (PeoplePlayer.instance.transform.position.y <= this.peopleLeftPoint.position.y)
 			{
 				this.StartPeopleMove();
 			}
@@ -235,12 +235,12 @@ public partial class GaoshanBigTurtle : BaseWupi
 		{
 			if (!this.atRight)
 			{
-				if (PlayerConAndInfo.Get().Player.transform.position.x >= this.peopleRightPoint.position.x)
+				if (PeoplePlayer.instance.transform.position.x >= this.peopleRightPoint.position.x)
 				{
 					this.StartPeopleMove();
 				}
 			}
-			else if (PlayerConAndInfo.Get().Player.transform.position.x <= this.peopleLeftPoint.position.x)
+			else if (PeoplePlayer.instance.transform.position.x <= this.peopleLeftPoint.position.x)
 			{
 				this.StartPeopleMove();
 			}
@@ -293,62 +293,62 @@ public partial class GaoshanBigTurtle : BaseWupi
 		if (this.needFish)
 		{
 			if (this.turtleAudio != null) {
-				AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
+				AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
 			}
 			// A failed give leaves needFish true so the player can try again.
 			if (TaskInBag.PlayerGive(this.bigTurtle.gameObject, true, this.canEatThings))
 			{
 				if (this.turtleAudio != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
 				}
 				this.needFish = false;
 				this.turtleEat = true;
 				// Footstep offset depends on language; 7 uses 200, 2 uses 250, 15 and unlisted
 				// ones add none.
-				if (Language.Language.Get(1008) == 1)
+				if ((int)LangManager.instance.GetCurrentLang() == 1)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 2)
+				if ((int)LangManager.instance.GetCurrentLang() == 2)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 250f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 3)
+				if ((int)LangManager.instance.GetCurrentLang() == 3)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 4)
+				if ((int)LangManager.instance.GetCurrentLang() == 4)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 7)
+				if ((int)LangManager.instance.GetCurrentLang() == 7)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 200f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 8)
+				if ((int)LangManager.instance.GetCurrentLang() == 8)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 					return;
 				}
-				if (Language.Language.Get(1008) == 11)
+				if ((int)LangManager.instance.GetCurrentLang() == 11)
 				{
 					TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 					hideTask.BigRuinAndMarshes.PersonalityScore = 2;
 				}
-				else if (Language.Language.Get(1008) != 15)
+				else if ((int)LangManager.instance.GetCurrentLang() != 15)
 				{
-					if (Language.Language.Get(1008) == 16)
+					if ((int)LangManager.instance.GetCurrentLang() == 16)
 					{
 						TaskManager.Instance.AddTaskFootstep("canMove1090Turtle", 1.3f, new Vector2(0f, 240f), Rect.zero);
 						hideTask.BigRuinAndMarshes.PersonalityScore = 2;
@@ -360,7 +360,7 @@ public partial class GaoshanBigTurtle : BaseWupi
 		else
 		{
 			if (this.turtleAudio != null) {
-				AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
+				AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.turtleAudio, 0, false);
 			}
 			this.isMove = true;
 			if (this.bigTurtle.position.x == this.turtleLeftPoint.position.x)
@@ -382,15 +382,15 @@ public partial class GaoshanBigTurtle : BaseWupi
 			// The first assignment is overwritten by the next line; the result keeps x, takes the
 			// player's y and the other point's z.
 			this.peopleLeftPoint.position = new Vector3(this.peopleLeftPoint.position.x, this.peopleLeftPoint.position.y, this.peopleRightPoint.position.z);
-			this.peopleLeftPoint.position = new Vector3(this.peopleLeftPoint.position.x, PlayerConAndInfo.Get().Player.transform.position.y, this.peopleRightPoint.position.z);
+			this.peopleLeftPoint.position = new Vector3(this.peopleLeftPoint.position.x, PeoplePlayer.instance.transform.position.y, this.peopleRightPoint.position.z);
 		}
 		else
 		{
 			this.peopleRightPoint.position = new Vector3(this.peopleRightPoint.position.x, this.peopleRightPoint.position.y, this.peopleLeftPoint.position.z);
-			this.peopleRightPoint.position = new Vector3(this.peopleRightPoint.position.x, PlayerConAndInfo.Get().Player.transform.position.y, this.peopleLeftPoint.position.z);
+			this.peopleRightPoint.position = new Vector3(this.peopleRightPoint.position.x, PeoplePlayer.instance.transform.position.y, this.peopleLeftPoint.position.z);
 		}
 		if (this.turtleAudio != null) {
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "SEA_DRAGON-HOWL", 0, null);
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "SEA_DRAGON-HOWL", 0, null);
 		}
 	}
 
@@ -407,14 +407,14 @@ public partial class GaoshanBigTurtle : BaseWupi
 		// enabled.
 		if (TaskManager.Instance.CheckValue("isNeedFishCatchClickToGiveFood"))
 		{
-			AudioManager.Instance.ChangeRoutineRunnerMusic(WupingIndex.INDEX_Audio_hellosea, Vector3.zero, 1f, -1);
+			AudioManager.instance.ChangeRoutineRunnerMusic(WupingIndex.INDEX_Audio_hellosea, Vector3.zero, 1f, -1);
 			this.needFish = true;
 			TaskManager.Instance.AddTaskFootstep("addCanMove1090Turtle", 0.35f, this.buttons.gameObject, Rect.zero);
 		}
 		else
 		{
-			AudioManager.Instance.ChangeRoutineRunnerMusic(WupingIndex.INDEX_Audio_hellosea, Vector3.zero, 2f, -1);
-			if (Language.Language.CheckTestai())
+			AudioManager.instance.ChangeRoutineRunnerMusic(WupingIndex.INDEX_Audio_hellosea, Vector3.zero, 2f, -1);
+			if (GameData.testModel)
 			{
 				TaskManager.Instance.AddTaskFootstep("addCanMoveSkipFish", 0.35f, this.buttons.gameObject, Rect.zero);
 			}
@@ -458,4 +458,36 @@ public partial class GaoshanBigTurtle : BaseWupi
 	private string[] turtleNamesCnFt;
 
 	private string[] turtleNamesEn;
+
+	/// <summary>
+	/// Names the big turtle's parts from the list of the game's language.
+	/// </summary>
+	private void NameLua()
+	{
+		string[] names = this.turtleNamesCn;
+		if (LangManager.instance.GetCurrentLang() == Language.English)
+		{
+			names = this.turtleNamesEn;
+		}
+		else if (LangManager.instance.GetCurrentLang() == Language.ChineseFt)
+		{
+			names = this.turtleNamesCnFt;
+		}
+		for (int i = 0; i < names.Length && i < this.bigTurtle.childCount; i++)
+		{
+			this.bigTurtle.GetChild(i).name = names[i];
+		}
+	}
+
+	public bool dialogPlayed;
+
+	public GaoshanBigTurtle firstTurtle;
+
+	public BigTurtleObj bigTurtleObj;
+
+	public Transform turtleGaoshan;
+
+	public Transform turtleHead;
+
+	private bool atRightLast;
 }

@@ -8,6 +8,7 @@ public class HandWupingManager : MonoBehaviour
     public static HandWupingManager instance;//单例
     public Dictionary<Wuping, int> handThings;//手上物品与数量
     public Dictionary<Wuping, HandWupingItem> handThingsItems;//手上物品与显示
+    public int foodNum;
     private Dictionary<Wuping, List<Transform>> floorThings;//地面建筑
     private BuildEnity currentBuild;//现在正在建造的物体
 
@@ -370,6 +371,21 @@ public class HandWupingManager : MonoBehaviour
         if (wupingNum >= 30)
         {
             QicaiCount.instance.EnoughQicai();
+        }
+    }
+
+    /// <summary>
+    /// The food the bag holds.
+    /// </summary>
+    public void RecountFoodNum()
+    {
+        foodNum = 0;
+        foreach (KeyValuePair<Wuping, int> item in handThings)
+        {
+            if (item.Key.wupingType == WupingType.shiwu)
+            {
+                foodNum += item.Value;
+            }
         }
     }
 
@@ -1120,8 +1136,25 @@ public class HandWupingManager : MonoBehaviour
                     }
                     break;
                 default:
+                    EatLastSelectThing();
                     break;
             }
+        }
+    }
+
+    /// <summary>
+    /// A meal of the chosen thing, while the bars have room for it: its food and water come in
+    /// over five seconds.
+    /// </summary>
+    private void EatLastSelectThing()
+    {
+        float[] enery = lastSelectItem.itemWp.enery;
+        if (HealthManager.instance.CanEat(enery[0], enery[1]))
+        {
+            HealthManager.instance.AddShiwuEnery(enery[0] / 30, enery[1] / 30, 0, 5);
+            RemoveHandThing(lastSelectItem.itemWp, 1);
+            QicaiCount.instance.ChangeHander();
+            QicaiCount.instance.ChangeSprite();
         }
     }
 
@@ -1841,9 +1874,7 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            RemoveHandThing(lastSelectItem.itemWp, 1);
-            QicaiCount.instance.ChangeHander();
-            QicaiCount.instance.ChangeSprite();
+            EatLastSelectThing();
         }
     }
     //插入

@@ -116,7 +116,10 @@ public class HealthManager : MonoBehaviour
         // Nothing drains until the story boot stage reaches 2.
         if (HideTaskManager.instance.hideTaskEnd[HideTask.hasFinishStoryBoot] >= 2)
         {
-            if (GameManager.instance.sceneNum == 0)
+            if (GameManager.instance.ifEat)
+            {
+            }
+            else if (GameManager.instance.sceneNum == 0)
             {
                 eatTimeBetween = 20;
             }
@@ -191,7 +194,7 @@ public class HealthManager : MonoBehaviour
             Vector2 speed;
             Vector3 noSpeedPos;
             Vector3 lookDir;
-            GameBoyManager.instance.PlayerInTila(out speed, out noSpeedPos, out lookDir);
+            PeoplePlayer.instance.PlayerInTila(out speed, out noSpeedPos, out lookDir);
             // Standing still stretches the periods. Food goes from 45 s to 81 s and water from 40
             // s to 80 s, so both drain more slowly.
             if (speed == Vector2.zero)
@@ -479,7 +482,7 @@ public class HealthManager : MonoBehaviour
     {
         bool canSleep = false;
 
-        if (GameBoyManager.instance.ifCanSleep)
+        if (PeoplePlayer.instance.ifCanSleep)
         {
             canSleep = true;
         }
@@ -503,7 +506,7 @@ public class HealthManager : MonoBehaviour
     {
         bool canDrink = false;
 
-        if (GameBoyManager.instance.ifCanDrink)
+        if (PeoplePlayer.instance.ifCanDrink)
         {
             canDrink = true;
         }
@@ -740,6 +743,9 @@ public class HealthManager : MonoBehaviour
                 if (eatTimeBetween <= 0)
                 {
                     CommGameValue.instance.ifFighting = false;
+                    eatShiwuEnery = 0;
+                    eatWaterEnery = 0;
+                    eatHealthEnery = 0;
 
                     GameManager.instance.ifEat = false;
                     GameManager.instance.ifPeopleSlowSpeed = false;
@@ -758,7 +764,7 @@ public class HealthManager : MonoBehaviour
                         }
                     }
 
-                    StorageBag.instance.RecountFoodNum();
+                    HandWupingManager.instance.RecountFoodNum();
                 }
                 else
                 {
@@ -766,7 +772,7 @@ public class HealthManager : MonoBehaviour
                     Vector3 noSpeedPos;
                     Vector3 lookDir;
                     // During a meal, moving adds an extra drain on top of the one in Update.
-                    GameBoyManager.instance.PlayerInTila(out speed, out noSpeedPos, out lookDir);
+                    PeoplePlayer.instance.PlayerInTila(out speed, out noSpeedPos, out lookDir);
                     if (speed == Vector2.zero)
                     {
 

@@ -44,7 +44,7 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		}
 		// A saved value of 2 forces the small sign over the big fire, whatever CheckObjIn1067
 		// reports.
-		if (Setting.GetInt("manjuexuanxiaohuoInt") == 2)
+		if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") == 2)
 		{
 			this.bigFireObject.SetActive(false);
 			this.fireSignObj.SetActive(true);
@@ -75,8 +75,8 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		{
 			if (TaskManager.Instance.InTask("manjuexuanshiziinbag2"))
 			{
-				if (AudioManager.Instance != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireSignObj, 0, false);
+				if (AudioManager.instance != null) {
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireSignObj, 0, false);
 				}
 				return false;
 			}
@@ -88,8 +88,8 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		}
 		else
 		{
-			if (AudioManager.Instance != null) {
-				AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireSignObj, 0, false);
+			if (AudioManager.instance != null) {
+				AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireSignObj, 0, false);
 			}
 			return false;
 		}
@@ -101,7 +101,7 @@ public class HideTaskGaoshanStones1 : BaseWupi
 	/// </summary>
 	public void CheckFire1PutPoint(Transform fire)
 	{
-		if (Setting.GetInt("manjuexuanxiaohuoInt") != 2)
+		if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") != 2)
 		{
 			if (this.CheckObjIn1067())
 			{
@@ -111,8 +111,8 @@ public class HideTaskGaoshanStones1 : BaseWupi
 			}
 			if (GlobalValue.Get(231, "HideTaskGaoshanStones1.CheckFire1Point") == 0)
 			{
-				if (AudioManager.Instance != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireObj, 0, false);
+				if (AudioManager.instance != null) {
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireObj, 0, false);
 				}
 				GlobalValue.Set(231, 1, "HideTaskGaoshanStones1.CheckFire1Point");
 			}
@@ -121,11 +121,11 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		// Saving 1 right after placing marks the fire as used, so OnTriggerEnter will later accept
 		// the fuel item.
 		TaskManager.Instance.TaskNodeInbag("manjuexuanxiaohuoinbag2", true, true, null, Rect.zero, null);
-		Setting.SetInt("manjuexuanxiaohuoInt", 1);
-		Setting.Save();
-		if (AudioManager.Instance != null) {
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "STONEPLACE", 0, null);
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
+		PlayerPrefs.SetInt("manjuexuanxiaohuoInt", 1);
+		PlayerPrefs.Save();
+		if (AudioManager.instance != null) {
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "STONEPLACE", 0, null);
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
 		}
 		this.tag = "FireHas";
 		// Retagging the fire stops it from matching "Wuping" triggers again after it is parented
@@ -174,7 +174,7 @@ public class HideTaskGaoshanStones1 : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		if (Setting.GetInt("manjuexuanshiziInt") == 1 && collider.tag == "TriggerHoverRect")
+		if (PlayerPrefs.GetInt("manjuexuanshiziInt") == 1 && collider.tag == "TriggerHoverRect")
 		{
 			// The hover collider is disabled first so the stone check runs once per entry.
 			collider.enabled = false;
@@ -185,19 +185,19 @@ public class HideTaskGaoshanStones1 : BaseWupi
 			Wuping component = collider.GetComponent<Wuping>();
 			// Fuel only advances the task when the saved value is 1; any other value just plays
 			// the pop sound.
-			if (Setting.GetInt("manjuexuanxiaohuoInt") == 1 && component.index == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") == 1 && component.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
 				TaskManager.Instance.TaskNodeInbag("manjuexuanxiaohuoinbag3", true, true, null, Rect.zero, null);
 				return;
 			}
-			if (Setting.GetInt("manjuexuanxiaohuoInt") != 1 && component.index == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") != 1 && component.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
-				if (AudioManager.Instance != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
+				if (AudioManager.instance != null) {
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
 				}
 				return;
 			}
-			if (component.index != WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (component.id != WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
 				this.CheckFire1PutPoint(collider.transform);
 			}
@@ -224,7 +224,7 @@ public class HideTaskGaoshanStones1 : BaseWupi
 				this.stoneThings[j].CheckIfShow(0);
 			}
 		}
-		if (Setting.GetInt("manjuexuanxiaohuoInt") == 2)
+		if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") == 2)
 		{
 			this.bigFireObject.SetActive(false);
 			this.fireSignObj.SetActive(true);
@@ -251,4 +251,50 @@ public class HideTaskGaoshanStones1 : BaseWupi
 	public Transform stoneTarget;
 
 	public Transform fireTarget;
+
+	/// <summary>
+	/// The fire is in when it has been put under the fire target.
+	/// </summary>
+	private bool CheckObjIn1067()
+	{
+		return this.fireTarget.childCount > 0;
+	}
+
+	public GameObject fireObj;
+
+	public GameObject lockWupi;
+
+	public GameObject onlyPut;
+
+	public Transform posPoint1;
+
+	public Transform posPoint2;
+
+	public Transform posPoint3;
+
+	public Transform posPoint4;
+
+	public Transform posPoint5;
+
+	public Transform posPoint6;
+
+	public Transform posPoint7;
+
+	public Transform posPoint8;
+
+	public Transform stoneObj1;
+
+	public Transform stoneObj2;
+
+	public Transform stoneObj3;
+
+	public Transform stoneObj4;
+
+	public Transform stoneObj5;
+
+	public Transform stoneObj6;
+
+	public Transform stoneObj7;
+
+	public Transform stoneObj8;
 }

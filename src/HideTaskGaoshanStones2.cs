@@ -41,7 +41,7 @@ public class HideTaskGaoshanStones2 : BaseWupi
 				this.stoneThings[j].CheckIfShow(1);
 			}
 		}
-		if (Setting.GetInt("manjuxuanluoshiInt") == 2)
+		if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 2)
 		{
 			this.bigFireObject.SetActive(false);
 			this.fireSignObj.SetActive(true);
@@ -82,7 +82,7 @@ public class HideTaskGaoshanStones2 : BaseWupi
 
 	public void CheckFire2PutPoint(Transform fire)
 	{
-		if (Setting.GetInt("manjuxuanluoshiInt") != 2)
+		if (PlayerPrefs.GetInt("manjuxuanluoshiInt") != 2)
 		{
 			if (this.CheckObjIn1067())
 			{
@@ -94,8 +94,8 @@ public class HideTaskGaoshanStones2 : BaseWupi
 			// slots.
 			if (GlobalValue.Get(231, "HideTaskGaoshanStones1.CheckFire1Point") == 0)
 			{
-				if (AudioManager.Instance != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireObj, 0, false);
+				if (AudioManager.instance != null) {
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, this.fireObj, 0, false);
 				}
 				GlobalValue.Set(231, 1, "HideTaskGaoshanStones1.CheckFire1Point");
 			}
@@ -103,11 +103,11 @@ public class HideTaskGaoshanStones2 : BaseWupi
 		}
 		// Unlike the first slot, the fire collider stays enabled after placement.
 		TaskManager.Instance.TaskNodeInbag("manjuxuanluoshiinbag2", true, true, null, Rect.zero, null);
-		Setting.SetInt("manjuxuanluoshiInt", 1);
-		Setting.Save();
-		if (AudioManager.Instance != null) {
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "STONEPLACE", 0, null);
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
+		PlayerPrefs.SetInt("manjuxuanluoshiInt", 1);
+		PlayerPrefs.Save();
+		if (AudioManager.instance != null) {
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "STONEPLACE", 0, null);
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
 		}
 		this.tag = "FireHas";
 		fire.tag = "XXX";
@@ -146,7 +146,7 @@ public class HideTaskGaoshanStones2 : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		if (Setting.GetInt("manjuxuanluoshiInt") == 1 && collider.tag == "TriggerHoverRect")
+		if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 1 && collider.tag == "TriggerHoverRect")
 		{
 			collider.enabled = false;
 			// Passes null because CheckStone2PutPoint never reads its argument.
@@ -156,19 +156,19 @@ public class HideTaskGaoshanStones2 : BaseWupi
 		{
 			Wuping component = collider.GetComponent<Wuping>();
 			// Fuel index differs from the first slot; the same 1 / not-1 rule applies.
-			if (Setting.GetInt("manjuxuanluoshiInt") == 1 && component.index == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 1 && component.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
 				TaskManager.Instance.TaskNodeInbag("manjuxuanluoshiinbag3", true, true, null, Rect.zero, null);
 				return;
 			}
-			if (Setting.GetInt("manjuxuanluoshiInt") != 1 && component.index == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") != 1 && component.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
-				if (AudioManager.Instance != null) {
-					AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
+				if (AudioManager.instance != null) {
+					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
 				}
 				return;
 			}
-			if (component.index != WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (component.id != WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
 				this.CheckFire2PutPoint(collider.transform);
 			}
@@ -191,7 +191,7 @@ public class HideTaskGaoshanStones2 : BaseWupi
 				this.stoneThings[j].CheckIfShow(0);
 			}
 		}
-		if (Setting.GetInt("manjuxuanluoshiInt") == 2)
+		if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 2)
 		{
 			this.bigFireObject.SetActive(false);
 			this.fireSignObj.SetActive(true);
@@ -218,4 +218,18 @@ public class HideTaskGaoshanStones2 : BaseWupi
 	public Transform[] stoneTarget;
 
 	public Transform fireTarget;
+
+	/// <summary>
+	/// The fire is in when it has been put under the fire target.
+	/// </summary>
+	private bool CheckObjIn1067()
+	{
+		return this.fireTarget.childCount > 0;
+	}
+
+	public GameObject fireObj;
+
+	public GameObject lockWupi;
+
+	public GameObject onlyPut;
 }

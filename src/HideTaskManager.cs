@@ -458,14 +458,43 @@ public class HideTaskManager : MonoBehaviour
 
     /// <summary>
     /// Both dictionaries are created in Awake so that other scripts' Start can read them. The
-    /// dictionary is still empty at this save, so the save leaves the table with no rows.
+    /// stages are read back from the table before this save, which writes them again.
     /// </summary>
     private void Awake()
     {
         instance = this;
         hideTaskEnd = new Dictionary<HideTask, int>();
         hideTaskItems = new Dictionary<HideTask, HideTaskSmallItem>();
+        LoadHideTasks();
         SavingData();
+    }
+
+    /// <summary>
+    /// Every stage starts at 0, and those stored in hidetasktable are read back by their name.
+    /// </summary>
+    private void LoadHideTasks()
+    {
+        foreach (HideTask task in HideTask.stages.Values)
+        {
+            hideTaskEnd[task] = 0;
+        }
+        using (IDbConnection dbConnection = new SqliteConnection(GameManager.instance.sqlitePath))
+        {
+            dbConnection.Open();
+            using (IDbCommand dbCommand = dbConnection.CreateCommand())
+            {
+                dbCommand.CommandText = "CREATE TABLE IF NOT EXISTS hidetasktable(info TEXT, ends TEXT)";
+                dbCommand.ExecuteNonQuery();
+                dbCommand.CommandText = "SELECT info, ends FROM hidetasktable";
+                using (IDataReader reader = dbCommand.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        hideTaskEnd[HideTask.stages[reader.GetString(0)]] = int.Parse(reader.GetString(1));
+                    }
+                }
+            }
+        }
     }
 
     /// <summary>
@@ -602,7 +631,7 @@ public class HideTaskManager : MonoBehaviour
         HideTaskInfo cmp = HideTaskPool.GetTaskInfo(task);
         if (cmp.itemId >= 1)
         {
-            StorageBag.instance.AddItemWithTip(cmp.itemId);
+            HandWupingManager.instance.AddHandThing((Wuping)cmp.itemId, 1);
             hideTaskChange = true;
         }
         // Food and water rewards are added without clamping. Only stamina is re-clamped below, so
@@ -635,8 +664,8 @@ public class HideTaskManager : MonoBehaviour
         // the item staying in the bag.
         if (task == HideTask.getAshInBigTree)
         {
-            StorageBag.instance.AddItemWithTip(55);
-            StorageBag.instance.RemoveItemAtBagStored(55, 1);
+            HandWupingManager.instance.AddHandThing((Wuping)55, 1);
+            HandWupingManager.instance.RemoveHandThing((Wuping)55, 1);
         }
 
         // Experience rewards apply only when the tip is shown. Calls without the tip grant no

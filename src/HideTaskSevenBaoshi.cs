@@ -140,4 +140,26 @@ public class HideTaskSevenBaoshi : BaseWupi {
             }
         }
     }
+
+    public int myEnd;
+
+    /// <summary>
+    /// Gems of end 0 are controlled from every end, any other only from the player's end.
+    /// </summary>
+    private bool IsControlObj()
+    {
+        return myEnd == 0 || myEnd == PlayerManager.instance.showEnd;
+    }
+
+    /// <summary>
+    /// The whirlpool shows once a gem is fished out.
+    /// </summary>
+    private void RefreshGongjuBaoshi()
+    {
+        xuanwoRender.enabled = HideTaskController.sevenBaoshiState > 0;
+    }
+
+    public Transform[] caoBaoshiPoints;
+
+    public Transform oriPoint;
 }

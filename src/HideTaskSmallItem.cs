@@ -21,6 +21,14 @@ public class HideTaskSmallItem : MonoBehaviour
 		return null;
 	}
 
+	/// <summary>
+	/// Shows the quest's stage as it stands now.
+	/// </summary>
+	public void SetEndInfo()
+	{
+		SetTitle(myHideTask, HideTaskManager.instance.GetTaskEnd(myHideTask));
+	}
+
 	public void SetHidden()
 	{
 	}

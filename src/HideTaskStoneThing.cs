@@ -14,7 +14,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 		{
 			return;
 		}
-		if (!SceneAssist.Instance.ParentHasCom(base.gameObject, this.needThing.index, this.needNum))
+		if (!SceneAssist.Instance.ParentHasCom(base.gameObject, this.needThing.id, this.needNum))
 		{
 			return;
 		}
@@ -57,7 +57,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 			// Entity kind 8 accepts only needThing; kind 9 accepts any of three relic items.
 			if (SceneAssist.Instance.EntityCheck(base.gameObject, 8))
 			{
-				if (componentInParent.index == this.needThing.index)
+				if (componentInParent.id == this.needThing.id)
 				{
 					this.CheckPutThing();
 					// Disabling the touch collider stops repeated puts while the item stays
@@ -66,7 +66,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 					return;
 				}
 			}
-			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
+			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
 			{
 				this.CheckPutThing();
 				componentInParent.isLove = 2;
@@ -87,14 +87,14 @@ public partial class HideTaskStoneThing : MonoBehaviour
 			}
 			if (SceneAssist.Instance.EntityCheck(base.gameObject, 8))
 			{
-				if (componentInParent.index == this.needThing.index)
+				if (componentInParent.id == this.needThing.id)
 				{
 					// Assumes buttons is assigned, unlike CheckIfShow which checks for null.
 					this.buttons.SetActive(false);
 					collider.enabled = true;
 				}
 			}
-			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.index == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
+			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
 			{
 				this.buttons.SetActive(false);
 				componentInParent.isLove = 2;
@@ -141,7 +141,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 		else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9))
 		{
 			SceneAssist.Instance.ChangeWupValue(base.gameObject, "OnTriggerEnter", false);
-			AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
+			AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "ITEM_PICKUP", 0, null);
 			this.minEnd = -10;
 			this.CheckIfShow(0);
 		}
@@ -162,4 +162,6 @@ public partial class HideTaskStoneThing : MonoBehaviour
 	public Wuping needThing;
 
 	public int needNum;
+
+	public Dictionary<string, WupingIndex.DownLine> downLines = new Dictionary<string, WupingIndex.DownLine>();
 }

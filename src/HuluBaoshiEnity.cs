@@ -27,9 +27,9 @@ public class HuluBaoshiEnity : MonoBehaviour
 	{
 		// Lifting the gem by 0.3 here has to be undone by the matching exit; an enter without an
 		// exit leaves it raised.
-		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.Instance.showEnd))
+		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
 		{
-			baoshiObj.GetComponent<SpriteRenderer>().sortingOrder = PlayerManager.Instance.NowSortingOrder;
+			baoshiObj.GetComponent<SpriteRenderer>().sortingOrder = PlayerManager.instance.NowSortingOrder;
 			baoshiObj.transform.localPosition = baoshiObj.transform.localPosition + new Vector3(0f, 0.3f, 0f);
 			// The parent's green button is switched off while the player stands by the gem, so its
 			// tap does not compete with the gem button.
@@ -40,7 +40,7 @@ public class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerExit(Collider collider)
 	{
-		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.Instance.showEnd))
+		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
 		{
 			// The enter set the order to the player's order, but this only subtracts 10, so the
 			// order after leaving depends on that player value.
@@ -57,9 +57,9 @@ public class HuluBaoshiEnity : MonoBehaviour
 		// The trigger collider is switched off first so the gem cannot be placed a second time.
 		base.GetComponent<CircleCollider2D>().enabled = false;
 		// Equips one of the required gem type on the player data.
-		PlayerData.EquipWupin(needBaoshiType, 1);
+		HandWupingManager.instance.AddHandThing(needBaoshiType, 1);
 		buttonObj.SetActive(false);
-		GameManager.Instance.PlayAudio(StringManager.Sound_PutBack, false, true);
+		AudioManager.instance.PlayMusicSound(StringManager.Sound_PutBack);
 		StartCoroutine(EndPutBaoshi());
 	}
 
@@ -67,4 +67,6 @@ public class HuluBaoshiEnity : MonoBehaviour
 	{
 		return null;
 	}
+
+	public string huluName;
 }

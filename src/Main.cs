@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.SceneManagement;
@@ -408,6 +409,8 @@ public class Main : MonoBehaviour
 		AddBaoxiang(canvas.transform);
 		AddExit(canvas.transform, managers.GetComponent<TimeManager>());
 		AddLook(canvas.transform);
+		AddHealth(canvas.transform);
+		HideTaskManager tasks = AddHideTasks();
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();
@@ -415,6 +418,11 @@ public class Main : MonoBehaviour
 		// The key 9 opens the bag's list.
 		canvas.GetComponent<UIManager>().panels = new GameObject[] { HandWupingManager.instance.handWupingList };
 		managers.GetComponent<WorldManager>().canOpenBag = true;
+		// The story's start is over once the player is in a map.
+		if (tasks.GetTaskEnd(HideTask.hasFinishStoryBoot) < 2)
+		{
+			tasks.SetTaskToEndNoTip(HideTask.hasFinishStoryBoot, 2);
+		}
 		// The torch as it was saved: burning or out.
 		toolHuoba.SetSaveDataEnable(SaveData.huobaFire ? 0 : 1);
 	}
@@ -578,6 +586,43 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The bars of food, water, stamina and life with the day's count, the dialog box, and the
+	/// hidden quests' stages with their board.
+	/// </summary>
+	private static void AddHealth(Transform canvas)
+	{
+		HealthManager health = Add("HealthManager", canvas, typeof(HealthManager)).GetComponent<HealthManager>();
+		health.shiwuTineng = Add("shiwuTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
+		health.waterTineng = Add("waterTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
+		health.tiliTineng = Add("tiliTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
+		health.healthTineng = Add("healthTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
+		Add("DialogManager", canvas, typeof(DialogManager));
+	}
+
+	/// <summary>
+	/// The hidden quests' stages with their board, and the quests' things whose state they keep: the
+	/// Gaoshan stones, the big turtle that follows the first one, the seven gems, the last gourd, the
+	/// old man's grave and the wing on the tree.
+	/// </summary>
+	private static HideTaskManager AddHideTasks()
+	{
+		HideTaskManager tasks = Add("HideTaskManager", null, typeof(HideTaskManager)).GetComponent<HideTaskManager>();
+		Transform parent = tasks.transform;
+		tasks.waterSignStones = new Dictionary<string, HideTaskWaterSignStoneWupi>();
+		tasks.gaoshanWujiaoxin = Add("gaoshanWujiaoxin", parent, typeof(HideTaskGaoshanStones1)).GetComponent<HideTaskGaoshanStones1>();
+		tasks.gaoshanWujiaoStone = Add("gaoshanWujiaoStone", parent, typeof(HideTaskGaoshanFloorStone1)).GetComponent<HideTaskGaoshanFloorStone1>();
+		tasks.gaoshanSanjiaoxin = Add("gaoshanSanjiaoxin", parent, typeof(HideTaskGaoshanStones2)).GetComponent<HideTaskGaoshanStones2>();
+		tasks.sanjiaoStones = new Dictionary<string, HideTaskGaoshanFloorStone2>();
+		tasks.gaoshanBigTurtle = Add("gaoshanBigTurtle", parent, typeof(GaoshanBigTurtle)).GetComponent<GaoshanBigTurtle>();
+		tasks.gaoshanBigTurtle.firstTurtle = Add("firstTurtle", parent, typeof(GaoshanBigTurtle)).GetComponent<GaoshanBigTurtle>();
+		tasks.sevenBaoshi = Add("sevenBaoshi", parent, typeof(HideTaskSevenBaoshi)).GetComponent<HideTaskSevenBaoshi>();
+		tasks.lastHulu = Add("lastHulu", parent, typeof(BaseHuluWupi)).GetComponent<BaseHuluWupi>();
+		tasks.oldmanFenmu = Add("oldmanFenmu", parent, typeof(HideTaskOldmanFengmuWupi)).GetComponent<HideTaskOldmanFengmuWupi>();
+		tasks.chibaTree = Add("chibaTree", parent, typeof(HideTaskChibaOnTreeWupi)).GetComponent<HideTaskChibaOnTreeWupi>();
+		return tasks;
+	}
+
+	/// <summary>
 	/// The flashing life icons, the game's messages and the speech bubble, with the bubble that
 	/// boards copy for the people who speak.
 	/// </summary>
@@ -688,6 +733,7 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "tree", Wuping.FireWood, 2);
 		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);
+		AddCaiji(place, "yezi", Wuping.YeziGuoshi, 1);
 		FireWupi fire = Add("fire", place, typeof(FireWupi), typeof(BuildEnity)).GetComponent<FireWupi>();
 		AddButton("feedBtn", fire.transform, fire.Feed);
 		GuolvqiWupi guolvqi = Add("guolvqi", place, typeof(GuolvqiWupi), typeof(BuildEnity)).GetComponent<GuolvqiWupi>();

@@ -44,6 +44,10 @@ public class PeoplePlayer : MonoBehaviour
 
 	public PlayerFlow playerFlow = new PlayerFlow();
 
+	public bool ifCanSleep;
+
+	public bool ifCanDrink;
+
 	private void Awake()
 	{
 		instance = this;
@@ -63,6 +67,16 @@ public class PeoplePlayer : MonoBehaviour
 				toward = moveY > 0f ? Toward.forward : Toward.backward;
 			}
 		}
+	}
+
+	/// <summary>
+	/// How the player walks now, where it stands and the way it looks.
+	/// </summary>
+	public void PlayerInTila(out Vector2 speed, out Vector3 noSpeedPos, out Vector3 lookDir)
+	{
+		speed = new Vector2(moveX, moveY) * walkSpeed;
+		noSpeedPos = transform.position;
+		lookDir = new Vector3(isFlipped ? -1f : 1f, 0f, 0f);
 	}
 
 	/// <summary>

@@ -231,6 +231,7 @@ public class PlaceManager : MonoBehaviour
 			myPlaceDatas.Add(save);
 		}
 		Vector3 pos = placeData.GetPeoplePos();
+		HealthManager.instance.FastPlayHealth(0);
 		foreach (string[] row in sqlUtil.LoadTable("personal", 2))
 		{
 			string[] values = row[1].Split('_');
@@ -243,7 +244,12 @@ public class PlaceManager : MonoBehaviour
 			{
 				pos = new Vector3(float.Parse(values[0]), float.Parse(values[1]), float.Parse(values[2]));
 			}
+			else if (row[0] == "health")
+			{
+				HealthManager.instance.ReloadSaveData(float.Parse(values[0]), float.Parse(values[1]), float.Parse(values[2]), float.Parse(values[3]));
+			}
 		}
+		HealthManager.instance.ReloadDayData(GameTimeManager.instance.day);
 		PeoplePlayer.instance.transform.position = pos;
 	}
 
@@ -455,13 +461,15 @@ public class PlaceManager : MonoBehaviour
 		Service.Instance.account.SaveDB();
 	}
 
-	private void SaveMyPersonalData()
+	public void SaveMyPersonalData()
 	{
 		Vector3 pos = PeoplePlayer.instance.transform.position;
+		HealthManager health = HealthManager.instance;
 		sqlUtil.SaveTable("personal", new List<string[]>
 		{
 			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.clock },
-			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z }
+			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z },
+			new string[] { "health", health.myShiwuNum + "_" + health.myWaterNum + "_" + health.myTiliNum + "_" + health.myHealthNum }
 		});
 	}
 

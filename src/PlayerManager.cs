@@ -11,6 +11,16 @@ public class PlayerManager : MonoBehaviour
 
 	public LasData lasData;
 
+	/// <summary>
+	/// The end of the map the player is shown in.
+	/// </summary>
+	public int showEnd;
+
+	/// <summary>
+	/// The sorting order the player is drawn with now.
+	/// </summary>
+	public int NowSortingOrder;
+
 	private void Awake()
 	{
 		instance = this;

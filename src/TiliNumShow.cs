@@ -19,6 +19,14 @@ public class TiliNumShow : MonoBehaviour
         initWidth = rect.sizeDelta.x;
         initHeight = rect.sizeDelta.y;
     }
+    /// <summary>
+    /// Shows the bar at bili of its whole, as a number out of 100.
+    /// </summary>
+    public void SetBlockImg(float bili)
+    {
+        ShowTinengNum(bili * 100, 100);
+    }
+
     public void ShowTinengNum(float myTineng, float total)
     {
         showNum.text = ((int)(myTineng)).ToString() + "/" + ((int)(total)).ToString();

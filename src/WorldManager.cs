@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -13,6 +14,11 @@ public class WorldManager : MonoBehaviour
 	public CameraMove myCamera;
 
 	public bool canOpenBag;
+
+	/// <summary>
+	/// The world's things by their object's name.
+	/// </summary>
+	public Dictionary<string, GameObject> EveryItems = new Dictionary<string, GameObject>();
 
 	private void Awake()
 	{

@@ -900,7 +900,13 @@ public enum Wuping
 	WolfBoss = 454,
 	MonkeyNormal = 455,
 	MonkeyAngry = 456,
-	Squirrel = 457
+	Squirrel = 457,
+	yuancunmanjuranliao = 458,
+	manjuyuancunranliao = 459,
+	luoshishizi = 460,
+	manjuxuanyuangongyili = 461,
+	manjuxuanyuangongxianzilu = 462,
+	manjuxuanyuangongbo1 = 463
 }
 
 /// <summary>
@@ -912,6 +918,8 @@ public static class WupingExtensions
 {
 	private static Dictionary<Wuping, string[]> table;
 
+	private static Dictionary<Wuping, int> loves = new Dictionary<Wuping, int>();
+
 	private static string[] Row(Wuping wp)
 	{
 		if (table == null)
@@ -921,14 +929,14 @@ public static class WupingExtensions
 			{
 				string[] row = line.Split(';');
 				Wuping key;
-				if (row.Length == 5 && Enum.TryParse(row[0], out key))
+				if (row.Length == 6 && Enum.TryParse(row[0], out key))
 				{
 					table[key] = row;
 				}
 			}
 		}
 		string[] found;
-		return table.TryGetValue(wp, out found) ? found : new string[] { wp.ToString(), "other", "none", "", "" };
+		return table.TryGetValue(wp, out found) ? found : new string[] { wp.ToString(), "other", "none", "", "", "" };
 	}
 
 	extension(Wuping wp)
@@ -941,6 +949,15 @@ public static class WupingExtensions
 		public int id
 		{
 			get { return (int)wp; }
+		}
+
+		/// <summary>
+		/// The mark a quest gives a kind of thing, 0 until one is given.
+		/// </summary>
+		public int isLove
+		{
+			get { return loves.TryGetValue(wp, out int love) ? love : 0; }
+			set { loves[wp] = value; }
 		}
 
 		/// <summary>
@@ -985,6 +1002,14 @@ public static class WupingExtensions
 		public string neededItems
 		{
 			get { return Row(wp)[3]; }
+		}
+
+		/// <summary>
+		/// The food and the water a meal of it gives, none for a thing that is not eaten.
+		/// </summary>
+		public float[] enery
+		{
+			get { return Row(wp)[5] == "" ? new float[] { 0, 0 } : Array.ConvertAll(Row(wp)[5].Split(','), float.Parse); }
 		}
 
 		/// <summary>

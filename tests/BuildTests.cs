@@ -59,8 +59,10 @@ public class BuildTests : Playing
 		Play("click guolvqi(Clone)/guolvBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithDirtyWater));
-		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/5", "click Canvas/PlayerCanvas/HandThings/handWupingList/drinkWaterBtn");
+		HealthManager.instance.myWaterNum = 50;
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/5", "click Canvas/PlayerCanvas/HandThings/handWupingList/drinkWaterBtn", "wait 5");
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
+		Assert.True(HealthManager.instance.myWaterNum > 70);
 		bag.AddHandThing(Wuping.BambooBoxWithDirtyWater, 5);
 		for (int i = 0; i < 5; i++)
 		{

@@ -130,6 +130,21 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// A 2D collider, kept for its enabled switch.
+	/// </summary>
+	public class Collider2D : Behaviour
+	{
+	}
+
+	public class BoxCollider2D : Collider2D
+	{
+	}
+
+	public class CircleCollider2D : Collider2D
+	{
+	}
+
 	public class CharacterController : Collider
 	{
 		public void Move(Vector3 motion)

@@ -78,6 +78,17 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// The host has no vibrator: a vibration is printed.
+	/// </summary>
+	public static class Handheld
+	{
+		public static void Vibrate()
+		{
+			Console.WriteLine("Vibrate");
+		}
+	}
+
 	public static class PlayerPrefs
 	{
 		static Dictionary<string, JsonElement> values;
@@ -121,6 +132,12 @@ namespace UnityEngine
 		public static void SetString(string key, string value)
 		{
 			Set(key, value);
+		}
+
+		public static void Save()
+		{
+			Directory.CreateDirectory(Application.persistentDataPath);
+			File.WriteAllText(FilePath, JsonSerializer.Serialize(Values));
 		}
 
 		public static int GetInt(string key)

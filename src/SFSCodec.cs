@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// The game's debug output.
+/// </summary>
+public static class SFSCodec
+{
+	public static void DebugDog(string message)
+	{
+		Debug.Log(message);
+	}
+}

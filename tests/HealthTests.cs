@@ -1,0 +1,67 @@
+using UnityEngine;
+using Xunit;
+
+public class HealthTests : Playing
+{
+	private HealthManager EnterMap()
+	{
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		return HealthManager.instance;
+	}
+
+	[Fact]
+	public void FoodAndWaterFallWithTimeAndFasterWhenWalking()
+	{
+		HealthManager health = EnterMap();
+		Play("wait 10");
+		float still = health.myShiwuNum;
+		Assert.True(still < 150 && still > 130);
+		Play("key D down", "wait 10", "key D up");
+		Assert.True(still - health.myShiwuNum > 150 - still);
+		Assert.Contains("showNum", Play("show Canvas/HealthManager/shiwuTineng"));
+	}
+
+	[Fact]
+	public void TheNightHurtsOnlyWhenStarving()
+	{
+		HealthManager health = EnterMap();
+		GameTimeManager.instance.clock = 17.9f;
+		Play("wait 1");
+		Assert.Equal(60, health.myHealthNum);
+		health.myShiwuNum = 30;
+		GameTimeManager.instance.clock = 17.9f;
+		GameTimeManager.instance.isNight = false;
+		Play("wait 1");
+		Assert.Equal(57, health.myHealthNum);
+	}
+
+	[Fact]
+	public void AtNoLifeLeftTheGameOverBoardShowsTheDay()
+	{
+		HealthManager health = EnterMap();
+		GameTimeManager.instance.day = 3;
+		Play("wait 0.1");
+		health.myHealthNum = 0;
+		Play("wait 0.1");
+		Assert.True(ExitManager.instance.gameOverObj.activeSelf);
+		Assert.Contains("\"3\"", Play("show Canvas/ExitManager/gameOverDayText"));
+		Assert.Equal(0f, Time.timeScale);
+	}
+
+	[Fact]
+	public void AMealFillsTheBarsOnlyWhenTheyHaveRoom()
+	{
+		HealthManager health = EnterMap();
+		HandWupingManager bag = HandWupingManager.instance;
+		Play("click yezi_1/caijiBtn", "wait 1.5", "click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/1", "click Canvas/PlayerCanvas/HandThings/handWupingList/eatBtn");
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.YeziGuoshi));
+		health.myShiwuNum = 50;
+		health.myWaterNum = 50;
+		Play("click Canvas/PlayerCanvas/HandThings/handWupingList/eatBtn", "wait 5");
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.YeziGuoshi));
+		Assert.True(health.myShiwuNum > 60);
+		float after = health.myShiwuNum;
+		Play("wait 5");
+		Assert.True(health.myShiwuNum < after);
+	}
+}
