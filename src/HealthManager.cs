@@ -425,6 +425,7 @@ public class HealthManager : MonoBehaviour
 
         if (myShiwuNum < 70 || myWaterNum < 70)
         {
+            BloodManager.instance.ShowBlood();
             StartCoroutine(NeedWhatTypeFood(11));
             StartCoroutine(NeedWhatTypeFood(12));
         }
@@ -633,11 +634,7 @@ public class HealthManager : MonoBehaviour
     public bool IfDie()
     {
         bool ifD = false;
-        if (myTiliNum <= 0)
-        {
-            
-        }
-        else if (myHealthNum <= 0)
+        if (myHealthNum <= 0)
         {
             ifD = true;
         }

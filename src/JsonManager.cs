@@ -66,10 +66,12 @@ public class JsonManager
 	}
 
 	/// <summary>
-	/// Ends the game: its clock stops, so no new day saves over the file the next game loads.
+	/// Ends the game: its clock stops and its file is dropped, so the map's next game starts anew.
 	/// </summary>
 	public void LoadEndGameNextFile()
 	{
 		GameTimeManager.instance.gameStatus = "end";
+		Mono.Data.Sqlite.SqliteConnection.ClearAllPools();
+		File.Delete(myJsonString);
 	}
 }

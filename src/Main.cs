@@ -560,7 +560,7 @@ public class Main : MonoBehaviour
 			grayButtons[i].transform.SetParent(exit.allObj.transform, false);
 		}
 		exit.allObj.SetActive(false);
-		AddButton("BackBtn", exit.gameOverObj.transform, exit.BackToMenu);
+		AddButton("BackBtn", exit.gameOverObj.transform, exit.WillDieCantSave);
 		AddButton("ReloadBtn", exit.gameOverObj.transform, exit.ReloadGame);
 		exit.gameOverObj.SetActive(false);
 		canvas.Find("PopManager").GetComponent<PopManager>().toastManager.AddComponent<ToastManager>().toastText.gameObject.SetActive(false);
@@ -596,6 +596,7 @@ public class Main : MonoBehaviour
 		health.waterTineng = Add("waterTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
 		health.tiliTineng = Add("tiliTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
 		health.healthTineng = Add("healthTineng", health.transform, typeof(TiliNumShow)).GetComponent<TiliNumShow>();
+		health.nightObject.SetActive(false);
 		Add("DialogManager", canvas, typeof(DialogManager));
 	}
 
@@ -624,7 +625,7 @@ public class Main : MonoBehaviour
 
 	/// <summary>
 	/// The flashing life icons, the game's messages and the speech bubble, with the bubble that
-	/// boards copy for the people who speak.
+	/// boards copy for the people who speak, and the pointer.
 	/// </summary>
 	private static void AddLook(Transform canvas)
 	{
@@ -634,6 +635,7 @@ public class Main : MonoBehaviour
 		gm.text.gameObject.AddComponent<Outline>();
 		gm.text.gameObject.AddComponent<Shadow>();
 		AddLookText("LookText", canvas);
+		Add("PointTipNewManager", canvas, typeof(PointTipNewManager));
 	}
 
 	private static void AddLookText(string name, Transform parent)

@@ -36,16 +36,21 @@ public class HealthTests : Playing
 	}
 
 	[Fact]
-	public void AtNoLifeLeftTheGameOverBoardShowsTheDay()
+	public void AtNoLifeLeftTheGameOverBoardShowsTheDayAndTheMapStartsAnew()
 	{
 		HealthManager health = EnterMap();
 		GameTimeManager.instance.day = 3;
-		Play("wait 0.1");
+		Play("wait 2");
 		health.myHealthNum = 0;
+		health.myTiliNum = 0;
 		Play("wait 0.1");
 		Assert.True(ExitManager.instance.gameOverObj.activeSelf);
 		Assert.Contains("\"3\"", Play("show Canvas/ExitManager/gameOverDayText"));
 		Assert.Equal(0f, Time.timeScale);
+		Play("click Canvas/ExitManager/gameOverObj/ReloadBtn", "wait 1");
+		health = HealthManager.instance;
+		Assert.Equal(60, health.myHealthNum);
+		Assert.Equal(1, GameTimeManager.instance.day);
 	}
 
 	[Fact]
