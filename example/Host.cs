@@ -54,6 +54,9 @@ public static class Host
 			case "show":
 				Show(output, arg);
 				return true;
+			case "scene":
+				UnityEngine.SceneManagement.SceneManager.LoadScene(arg);
+				return true;
 			case "pos":
 				arg = string.Join(" ", parts, 1, parts.Length - 1);
 				GameObject placed = Find(arg, output);

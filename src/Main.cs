@@ -573,6 +573,11 @@ public class Main : MonoBehaviour
 	private static void AddTrainExit(Transform canvas)
 	{
 		canvas.gameObject.SetActive(false);
+		// The stages finished in earlier games, as the board keeps them.
+		for (int i = 0; i < SaveData.canChallenge.Length; i++)
+		{
+			SaveData.canChallenge[i] = PlayerPrefs.GetInt("canChallenge" + i) == 1;
+		}
 		TrainExitManager train = Add("TrainExitManager", canvas, typeof(TrainExitManager)).GetComponent<TrainExitManager>();
 		foreach (GameObject obj in new GameObject[] { train.finishTrainObj, train.unfinishTrainObj, train.challBtn, train.unChallBtn })
 		{

@@ -51,14 +51,13 @@ public class FlowTests : Playing
 	[Fact]
 	public void TheTrainingBoardOffersTheNextStageOnlyOnceTheStageIsFinishedWithTheSpear()
 	{
-		SaveData.canChallenge[0] = false;
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
 		Play("wait 1", "click Canvas/TrainExitBtn");
 		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/unfinishTrainObj"));
 		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj/challBtn"));
 		Play("click Canvas/TrainExitManager/allObj/ContinueBtn");
 		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj"));
-		SaveData.canChallenge[0] = true;
+		PlayerPrefs.SetInt("canChallenge0", 1);
 		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
 		Play("wait 1", "click Canvas/TrainExitBtn");
 		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/finishTrainObj"));
