@@ -33,6 +33,26 @@ public class HealthTests : Playing
 		GameTimeManager.instance.isNight = false;
 		Play("wait 1");
 		Assert.Equal(57, health.myHealthNum);
+		Assert.True(BloodManager.instance.bloodObjs.activeSelf);
+	}
+
+	[Fact]
+	public void TheBubbleAndThePointerShowAndHideForTheirTime()
+	{
+		EnterMap();
+		LookTextManager.instance.ShowLookTextWithTime("有水", 2);
+		Assert.Contains("\"有水\"", Play("show Canvas/LookText"));
+		Play("wait 2.1");
+		Assert.Null(GameObject.Find("Canvas/LookText"));
+		PointTipNewManager pointer = PointTipNewManager.instance;
+		pointer.GiveThePointTip(GameObject.Find("Canvas/PauseBtn").GetComponent<RectTransform>(), PointTipTime.LittleTime);
+		Play("wait 1.9");
+		Assert.True(pointer.image.gameObject.activeSelf);
+		Play("wait 0.2");
+		Assert.False(pointer.image.gameObject.activeSelf);
+		pointer.GiveThePointTip(GameObject.Find("Canvas/PauseBtn").GetComponent<RectTransform>(), PointTipTime.AlwaysTime);
+		Play("wait 10");
+		Assert.True(pointer.image.gameObject.activeSelf);
 	}
 
 	[Fact]
