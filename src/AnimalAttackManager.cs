@@ -151,7 +151,7 @@ public class AnimalAttackManager : MonoBehaviour
         foreach (KeyValuePair<Wuping,int> pair in wupingScoreMap)
         {
             // Only items the player actually holds can be taken.
-            if (InputPlayer.instance.GetItemNum(pair.Key) > 0)
+            if (HandWupingManager.instance.GetHandThingNum(pair.Key) > 0)
             {
                 bool addOne = true;
                 if(inTask && level5 != null)
@@ -175,7 +175,7 @@ public class AnimalAttackManager : MonoBehaviour
         else
         {
             int i = Random.Range(0, canLostList.Count);
-            InputPlayer.instance.MinusItemNum(canLostList[i],1);
+            HandWupingManager.instance.RemoveHandThing(canLostList[i],1);
             AnimalAttackView.instance.SetLoseAnimalPos(attackAnimalNum,canLostList[i]);
             attackAnimalNum++;
         }

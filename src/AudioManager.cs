@@ -9,6 +9,11 @@ public class AudioManager : MonoBehaviour
 
 	public AudioSource audioSource;
 
+	/// <summary>
+	/// The gourd's music.
+	/// </summary>
+	public AudioSource huluyinyue;
+
 	private void Awake()
 	{
 		instance = this;
@@ -133,6 +138,14 @@ public class AudioManager : MonoBehaviour
 		audioSource.loop = loop;
 		audioSource.volume = GetAudioVolume();
 		audioSource.Play();
+	}
+
+	/// <summary>
+	/// Stops the sound that loops.
+	/// </summary>
+	public void StopFullRangeClipLoop()
+	{
+		audioSource.Stop();
 	}
 
 	public void StopMusicSoundQuick()

@@ -44,6 +44,100 @@ public partial class BaseAI : MonoBehaviour
 
     protected bool inWater;
 
+    /// <summary>
+    /// The animal last awakened.
+    /// </summary>
+    public static BaseAI inst;
+
+    /// <summary>
+    /// What the animal does: 0 idle, 1 walk, 2 run, 3 caught, 4 danger, and the animal's own after.
+    /// </summary>
+    public int moveState;
+
+    /// <summary>
+    /// What the animal follows or flees.
+    /// </summary>
+    public GameObject target;
+
+    public bool _IsDangered;
+
+    /// <summary>
+    /// The object whose renderer draws the animal.
+    /// </summary>
+    public GameObject sortingLayerName;
+
+    public string wolfName;
+
+    /// <summary>
+    /// Who comes for the animal, the steps it has before it checks whether it arrived, and its
+    /// speed when in danger, against its normal speed.
+    /// </summary>
+    public string invaderName;
+
+    public int arrivalDetection;
+
+    public float speedDangerPercent = 1f;
+
+    public SimpleMethods SimpleMethods = new SimpleMethods();
+
+    /// <summary>
+    /// Whether the animal is out in the world, taken in by a trap, and may be hurt.
+    /// </summary>
+    public bool isActive;
+
+    public bool isIntake;
+
+    /// <summary>
+    /// While set, the animal is being moved and thinks of nothing else.
+    /// </summary>
+    public bool move;
+
+    /// <summary>
+    /// The stage the animal is in, its life and the wolf's hits it takes, its hurt marks, the trap
+    /// that scales it, its number and whether it harms.
+    /// </summary>
+    public GameController gameController;
+
+    public int hitPoint;
+
+    public int wolfHitPoint;
+
+    public int maxPoint;
+
+    public GameObject[] wolfHurt;
+
+    public UnityEngine.UI.Text showTotal;
+
+    public Collider scaleTrap;
+
+    public int id;
+
+    public char bHarmful;
+
+    public bool canHurt = true;
+
+    /// <summary>
+    /// A hit of damage at pos.
+    /// </summary>
+    public void Hurt(Vector3 pos, int damage, bool critical)
+    {
+        SetWolfDamage(damage, pos);
+    }
+
+    /// <summary>
+    /// The animal is gone from the world.
+    /// </summary>
+    public void DesMst()
+    {
+        isActive = false;
+        Destroy(gameObject, 1f);
+    }
+
+    public void OutOfTheDanger()
+    {
+        _IsDangered = false;
+    }
+
     public virtual void KillTheDangerAnimal()
 	{
 	}

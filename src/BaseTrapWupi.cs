@@ -76,7 +76,7 @@ public class BaseTrapWupi : BaseWupi
 			bool flag = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
 			// checkPutDay is set to today, so Update repeats the check only after the day counter
 			// moves on.
-			checkPutDay = PlayerGameData.playerGameData.gameDayCount;
+			checkPutDay = GameTimeManager.instance.day;
 			// A trap checked on day 5 and put down on day 2 breaks (5 - 2 = 3). The same trap put
 			// down on day 3 does not.
 			if (flag && checkPutDay - lastPutDay >= 3)
@@ -99,10 +99,10 @@ public class BaseTrapWupi : BaseWupi
         {
             // This runs at most once per game day. A negative checkPutDay turns the daily check
             // off.
-            if (checkPutDay >= 0 && checkPutDay < PlayerGameData.playerGameData.gameDayCount)
+            if (checkPutDay >= 0 && checkPutDay < GameTimeManager.instance.day)
             {
                 bool num = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
-                checkPutDay = PlayerGameData.playerGameData.gameDayCount;
+                checkPutDay = GameTimeManager.instance.day;
                 if (num && checkPutDay - lastPutDay >= 3)
                 {
                     BrokenTheTrap();
@@ -110,7 +110,7 @@ public class BaseTrapWupi : BaseWupi
                 }
             }
         }
-        else if (buttons.activeSelf && PlayerGameData.playerGameData.gameDayCount >= lastPutDay + 3)
+        else if (buttons.activeSelf && GameTimeManager.instance.day >= lastPutDay + 3)
         {
             brokenBtn.SetActive(true);
         }
@@ -427,7 +427,7 @@ public class BaseTrapWupi : BaseWupi
     {
         // lastPutDay is stamped before the type branch, so every trap type starts its three-day
         // count on the day it is put down.
-        lastPutDay = PlayerGameData.playerGameData.gameDayCount;
+        lastPutDay = GameTimeManager.instance.day;
 		switch (GameUIController.instance.controllingWupingType)
 		{
 		// Square and net traps stay solid and are not marked finished, so the daily wrong-zone

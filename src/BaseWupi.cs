@@ -8,7 +8,36 @@ using UnityEngine.UI;
 /// </summary>
 public abstract class BaseWupi : MonoBehaviour
 {
+    public enum WupiTaskType
+    {
+        None,
+        SelectTask
+    }
+
     public string nameTag;
+
+    /// <summary>
+    /// The thing's kind ("wolf", "shiying"…), the quest task it stands for, and whether a blow
+    /// hurts it.
+    /// </summary>
+    public string wupiType;
+
+    public WupiTaskType taskType;
+
+    public bool canHurt;
+
+    /// <summary>
+    /// A blow of damage at pos takes the thing's life, where it has one.
+    /// </summary>
+    public void Hurt(Vector3 pos, int damage, bool critical)
+    {
+        HpColliderHelper life = GetComponent<HpColliderHelper>();
+        if (life != null)
+        {
+            life.SetBeHitPoint(pos);
+            life.hp = Mathf.Max(0, life.hp - damage);
+        }
+    }
 
     public float wpType;
 

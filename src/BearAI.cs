@@ -94,7 +94,7 @@ public class BearAI : BaseAI
 		{
 			if (this.ifDanger)
 			{
-				float value = Vector3.Distance(base.gameObject.transform.position, GameManager.Instance.PlayerControl.transform.position);
+				float value = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
 				// Min(4, d) < 4 is simply d < 4. A swimming animal leaves danger when the player
 				// comes within 4 units.
 				if (Mathf.Min(4f, value) < 4f)
@@ -188,7 +188,7 @@ public class BearAI : BaseAI
 			}
 			else
 			{
-				num2 = base.transform.position.x - GameManager.Instance.PlayerControl.transform.position.x;
+				num2 = base.transform.position.x - PeoplePlayer.instance.transform.position.x;
 			}
 			if (num2 > 0f)
 			{
@@ -201,7 +201,7 @@ public class BearAI : BaseAI
 			{
 				this.SetFaceRight(false);
 			}
-			float num3 = Vector3.Distance(base.gameObject.transform.position, GameManager.Instance.PlayerControl.transform.position);
+			float num3 = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
 			if (!this.inDangerTrap && !this.hateZhuciFire)
 			{
 				// A chasing animal that is not trapped stops within 5 units of the player instead
@@ -376,7 +376,7 @@ public class BearAI : BaseAI
 					{
 						num7 = 336.89f;
 					}
-					NatureObjCtrl natureObjCtrl = UnityEngine.Object.FindObjectOfType<NatureObjCtrl>();
+					NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 					// During a siege the animal runs instead of walking. If rounding shows it
 					// would end up back against the siege force direction, the target is pushed
 					// past it by 2.5 × selfRadius.
@@ -675,7 +675,7 @@ public class BearAI : BaseAI
 				if (base.transform.position.y > 59f && base.transform.position.y < 70f && base.transform.position.x > this.homePosition.x - 11f && base.transform.position.x < this.homePosition.x + 11f)
 				{
 					this.hateZhuciFire = true;
-					if (base.transform.position.x > GameManager.Instance.PlayerControl.transform.position.x)
+					if (base.transform.position.x > PeoplePlayer.instance.transform.position.x)
 					{
 						this.SetFaceRight(true);
 						return;
@@ -703,7 +703,7 @@ public class BearAI : BaseAI
 		if (collider.gameObject.tag == "PlayerHand" && !this.isDie && !base.GetComponentInChildren<UltDeadFlash>())
 		{
 			int num = UnityEngine.Random.Range(0, this.damageMax);
-			NatureObjCtrl natureObjCtrl = UnityEngine.Object.FindObjectOfType<NatureObjCtrl>();
+			NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 			if (natureObjCtrl != null && natureObjCtrl.isSieging && this.dieDangerAnimal == Wuping.WolfNormal)
 			{
 				num *= 2;
@@ -711,7 +711,7 @@ public class BearAI : BaseAI
 			}
 			bool flag = GameManager.Instance.CameraEffectCtrl.ShowHitBloodAndJugg(ItemType.Tool, 100, num, base.transform.position, 15f);
 			UltraManager.Instance.CreateUltPrefab(52, collider.transform.position, "");
-			SfxManager.Instance.PlaySfxClip(62, 1f, base.transform.position);
+			AudioManager.instance.PlayAuido(62);
 			if (!this.inWater && flag)
 			{
 				if (this.followPeople)
@@ -790,7 +790,7 @@ public class BearAI : BaseAI
 		{
 			return;
 		}
-		SfxManager.Instance.PlaySfxClip(62, 1f, base.transform.position);
+		AudioManager.instance.PlayAuido(62);
 		UltraManager.Instance.CreateUltPrefab(109, new Vector3(hitPoint.x, hitPoint.y, hitPoint.z), "");
 		if (this.ifDanger)
 		{
@@ -822,7 +822,7 @@ public class BearAI : BaseAI
 		{
 			if (GameManager.Instance.MapCtrl.GetFlagState(74) == 0)
 			{
-				NatureObjCtrl natureObjCtrl = UnityEngine.Object.FindObjectOfType<NatureObjCtrl>();
+				NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 				if (natureObjCtrl != null && natureObjCtrl.isSieging && this.dieDangerAnimal == Wuping.WolfNormal)
 				{
 					this.damage -= 15;
@@ -1008,7 +1008,7 @@ public class BearAI : BaseAI
 				{
 					targetMoveX = 336.89f;
 				}
-				NatureObjCtrl natureObjCtrl = UnityEngine.Object.FindObjectOfType<NatureObjCtrl>();
+				NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 				if (natureObjCtrl != null && natureObjCtrl.isSieging)
 				{
 					this.speed = 5f;
@@ -1073,7 +1073,7 @@ public class BearAI : BaseAI
 		this.capsuleColl.material = null;
 		this.followPeople = false;
 		this.audioSource.Stop();
-		SfxManager.Instance.StopFullRangeClipLoop();
+		AudioManager.instance.StopFullRangeClipLoop();
 		// HP resets to damageMax, which SetWolfDamage may have changed.
 		this.damage = this.damageMax;
 		this.isAnimalAttack = false;
@@ -1084,7 +1084,7 @@ public class BearAI : BaseAI
 	{
 		// Wolves and squirrels that are not walkType 4 stay active while the player is past x
 		// 363.6.
-		if (GameManager.Instance.PlayerControl.transform.position.x > 363.6f && this.walkType != 4 && (this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.Squirrel))
+		if (PeoplePlayer.instance.transform.position.x > 363.6f && this.walkType != 4 && (this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.Squirrel))
 		{
 			return;
 		}
@@ -1103,7 +1103,7 @@ public class BearAI : BaseAI
 		this.frogShadow.enabled = false;
 		this.capsuleColl.material = null;
 		this.audioSource.Stop();
-		SfxManager.Instance.StopFullRangeClipLoop();
+		AudioManager.instance.StopFullRangeClipLoop();
 		if (this.GetComponent<BoxCollider>().enabled)
 		{
 			this.GetComponent<BoxCollider>().enabled = false;
@@ -1134,7 +1134,7 @@ public class BearAI : BaseAI
 		else
 		{
 			base.gameObject.SetActive(false);
-			SfxManager.Instance.PlaySfxClip(54, new Vector3(base.transform.position.x, 50f, base.transform.position.z));
+			AudioManager.instance.PlayAuido(54);
 		}
 	}
 

@@ -420,6 +420,15 @@ public partial class BirdAI : BaseAI
 
 
     /// <summary>
+    /// Replaces the flight path with the given points.
+    /// </summary>
+    public void ResetHomeString(Vector3[] points)
+	{
+		this.flyPoints = points;
+	}
+
+
+    /// <summary>
     /// Deactivation is delayed one frame so it does not happen in the middle of FixedUpdate.
     /// </summary>
     private IEnumerator SetDisable()

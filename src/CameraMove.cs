@@ -62,6 +62,14 @@ public class CameraMove : MonoBehaviour
 	public Transform player;
 
 	/// <summary>
+	/// Whether the camera follows the player, and whether the player shows through what is in
+	/// front.
+	/// </summary>
+	public bool trackingPlayer = true;
+
+	public bool transparentPlayer;
+
+	/// <summary>
 	/// The camera's own transform.
 	/// </summary>
 	public Transform tran;

@@ -102,6 +102,73 @@ public class GameData
 
 	 public MapManager mapManager;
 
+	 /// <summary>
+	 /// The marks of the animals' deaths and of the bugs caught, each kept as "yes" in PlayerPrefs.
+	 /// </summary>
+	 public static string[] deathOrder = Marks("deathOrder", 40);
+
+	 public static string[] catchBug = Marks("catchBug", 10);
+
+	 /// <summary>
+	 /// The stage played and the speed it gives the animals.
+	 /// </summary>
+	 public int StageId;
+
+	 public int SpeedMask;
+
+	 /// <summary>
+	 /// What the player caught, as "animal_catch".
+	 /// </summary>
+	 public List<string> packetPicks = new List<string>();
+
+	 private static string[] Marks(string name, int count)
+	 {
+		 string[] marks = new string[count];
+		 for (int i = 0; i < count; i++)
+		 {
+			 marks[i] = name + i;
+		 }
+		 return marks;
+	 }
+
+	 public static bool GetFromPlayer(string key)
+	 {
+		 return PlayerPrefs.GetString(key) == "yes";
+	 }
+
+	 public static void SaveToPlayer(string key, string value)
+	 {
+		 PlayerPrefs.SetString(key, value);
+	 }
+
+	 public static int getFromPlayerToGame(string key)
+	 {
+		 return PlayerPrefs.GetInt(key);
+	 }
+
+	 public string GetGameSkin()
+	 {
+		 return "default";
+	 }
+
+	 /// <summary>
+	 /// The area a place is in: the place's cell.
+	 /// </summary>
+	 public int GetAreaID(Vector3 pos)
+	 {
+		 return PlaceManager.Cell(pos.x) * 1000 + PlaceManager.Cell(pos.z);
+	 }
+
+	 public void AddPacketPicksData(string pick)
+	 {
+		 packetPicks.Add(pick);
+	 }
+
+	 public void SaveGameData()
+	 {
+		 PlayerPrefs.SetString("packetPicks", string.Join(",", packetPicks));
+	 }
+
 	 public GameObject playerObj;
 
 	 public static Transform homeDirection;

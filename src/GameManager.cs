@@ -17,6 +17,26 @@ public class GameManager : MonoBehaviour
 
 	public GameUI gameUI;
 
+	public DarkCtrl DarkCtrl = new DarkCtrl();
+
+	public UserInterface UserInterface = new UserInterface();
+
+	public MaterialCtrl MaterialCtrl = new MaterialCtrl();
+
+	public MusicPlayerCtrl MusicPlayerCtrl = new MusicPlayerCtrl();
+
+	public CameraEffectCtrl CameraEffectCtrl = new CameraEffectCtrl();
+
+	/// <summary>
+	/// The animals that chase the player, by name.
+	/// </summary>
+	public List<string> chasers = new List<string>();
+
+	/// <summary>
+	/// The world's lights, each named for its task.
+	/// </summary>
+	public GameObject[] lights;
+
 	/// <summary>
 	/// The guided story's process type now and when the game began, as the autosave records them.
 	/// </summary>
@@ -107,6 +127,23 @@ public class GameManager : MonoBehaviour
 	public void SavingPlayerPos(int type)
 	{
 		PlaceManager.instance.SaveMyPersonalData();
+	}
+
+	/// <summary>
+	/// An animal starts to chase the player; the battle's music plays.
+	/// </summary>
+	public void StartPlayerBeChase(string tag)
+	{
+		chasers.Add(tag);
+		MusicPlayerCtrl.isBattle = true;
+	}
+
+	/// <summary>
+	/// The time of day in seconds.
+	/// </summary>
+	public float GetTime()
+	{
+		return GameTimeManager.instance.clock * 3600f;
 	}
 
 	public void AddExp(int num)

@@ -7,11 +7,16 @@ public class GameUIController : MonoBehaviour
 {
 	public static GameUIController instance;
 
-	public int controllingWupingType;
+	public Wuping controllingWupingType;
 
 	public string controllingWupingId;
 
 	public float controllingWupingScale = 1f;
+
+	/// <summary>
+	/// The thing the player has just put down.
+	/// </summary>
+	public GameObject justPutSth;
 
 	/// <summary>
 	/// The camera the boards are drawn with.

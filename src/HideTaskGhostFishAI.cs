@@ -29,7 +29,7 @@ public class HideTaskGhostFishAI : BaseAI
 		{
 			// Player moves at 1.1 times fish speed when facing left, but only 1 times when facing
 			// right.
-			PlayerConAndInfo.Get().Player.transform.Translate(new Vector2(this.speed * Time.deltaTime * 1.1f, 0f), Space.World);
+			PeoplePlayer.instance.transform.Translate(new Vector2(this.speed * Time.deltaTime * 1.1f, 0f), Space.World);
 			Vector3 vector = new Vector3(base.transform.position.x + 3.75f, base.transform.position.y + 5.6f, 0f);
 			// The footstep is added only when no "stayFishMove" node exists, so one marker is kept
 			// at a time.
@@ -40,7 +40,7 @@ public class HideTaskGhostFishAI : BaseAI
 		}
 		else
 		{
-			PlayerConAndInfo.Get().Player.transform.Translate(new Vector2(this.speed * Time.deltaTime * -1f, 0f), Space.World);
+			PeoplePlayer.instance.transform.Translate(new Vector2(this.speed * Time.deltaTime * -1f, 0f), Space.World);
 			Vector3 vector2 = new Vector3(base.transform.position.x - 3.75f, base.transform.position.y + 5.6f, 0f);
 			if (TaskManager.Instance.CheckTaskByNodeName("stayFishMove").Length <= 0)
 			{
@@ -148,11 +148,16 @@ public class HideTaskGhostFishAI : BaseAI
 		int num = component.normalFish.childCount;
 		for (int i = 0; i < num; i++)
 		{
-			component.normalFish.GetChild(i).GetComponent<Wuping>().isLove = 2;
+			Wuping fish = component.normalFish.GetChild(i).GetComponent<Wuping>();
+			fish.isLove = 2;
 		}
 		TaskManager.Instance.TaskEnd("clickGhostFish");
 		TaskManager.Instance.AddTaskFootstep("catchpientouyu", 0.35f, new Vector3(base.transform.position.x + 3.6f, base.transform.position.y + 4f, 0f), Rect.zero);
 	}
+
+	public SpineAnimator spineAnimator;
+
+	public Transform luaEntity;
 
 	private Vector3 centerPos;
 
@@ -175,4 +180,12 @@ public class HideTaskGhostFishAI : BaseAI
 	private bool fishingStopMove;
 
 	private int taskEnd;
+
+	/// <summary>
+	/// The camera goes to pos, as the zoom named by its key asks.
+	/// </summary>
+	public static void CameraZoom(float size, float distance, float inTime, float outTime, Vector3 pos, string key)
+	{
+		CameraMove.instance.transform.position = new Vector3(pos.x, CameraMove.instance.transform.position.y, pos.z);
+	}
 }

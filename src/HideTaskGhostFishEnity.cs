@@ -8,6 +8,11 @@ using GameWork;
 /// </summary>
 public class HideTaskGhostFishEnity : BaseWupi
 {
+	/// <summary>
+	/// 0 for the entity that runs the quest.
+	/// </summary>
+	public int type;
+
 	private void Update()
 	{
 		if (this.type != 0)
@@ -86,8 +91,8 @@ public class HideTaskGhostFishEnity : BaseWupi
 	/// </summary>
 	private IEnumerator FishGiveGouyu()
 	{
-		AudioSource aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "POWERUP", 0, null);
-		AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "DARKMYSTERY06", 0, null);
+		AudioSource aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "POWERUP", 0, null);
+		AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "DARKMYSTERY06", 0, null);
 		yield return new WaitForSeconds(1f);
 		if (aus != null)
 		{
@@ -108,7 +113,7 @@ public class HideTaskGhostFishEnity : BaseWupi
 		{
 			aus.pitch = 1.6f;
 		}
-		Vector3 pos = new Vector3(PlayerConAndInfo.Get().Player.transform.position.x, PlayerConAndInfo.Get().Player.transform.position.y, 17f);
+		Vector3 pos = new Vector3(PeoplePlayer.instance.transform.position.x, PeoplePlayer.instance.transform.position.y, 17f);
 		// The string repeats the zoom arguments as "ZoomCam|7.2&10&x&y&z", with z fixed at 17.
 		HideTaskGhostFishAI.CameraZoom(7.2f, 10f, 0.35f, 0.35f, pos, string.Concat(new string[]
 		{
@@ -119,78 +124,78 @@ public class HideTaskGhostFishEnity : BaseWupi
 			"&",
 			pos.z.ToString()
 		}));
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "DARKMYSTERY06", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "DARKMYSTERY06", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.2f;
 		}
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.15f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.2f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.25f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.3f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.35f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.4f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.45f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.5f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.55f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.6f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.65f;
 		}
 		yield return new WaitForSeconds(0.4f);
-		aus = AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
+		aus = AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "QIECUOHIT", 0, null);
 		if (aus != null)
 		{
 			aus.pitch = 1.7f;
@@ -236,10 +241,10 @@ public class HideTaskGhostFishEnity : BaseWupi
 					{
 						if (this != null)
 						{
-							if (PlayerConAndInfo.Get().Player != null)
+							if (PeoplePlayer.instance != null)
 							{
 								System.Action onFinished = new System.Action(WuPartBeShow_taiyangong_1167.GetBigGouyuItemIn);
-								SnapshotCamera.Instance.DramaZoomByPos(1f, 0.5f, PlayerConAndInfo.Get().Player.transform.position, 0.3f, 0.3f, true, onFinished);
+								SnapshotCamera.Instance.DramaZoomByPos(1f, 0.5f, PeoplePlayer.instance.transform.position, 0.3f, 0.3f, true, onFinished);
 							}
 						}
 					});

@@ -3,5 +3,6 @@
 /// </summary>
 public enum ItemType
 {
-	Firearms
+	Firearms,
+	Tool
 }

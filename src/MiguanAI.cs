@@ -112,17 +112,17 @@ public class MiguanAI : BaseAI
 		anim.SetBool("run", false);
 		// Leaves the shared audio source playing when this animal's source is that same one;
 		// stopping it would cut audio for everything using it.
-		if (audioSource != AudioManager_2.Instance.huluyinyue)
+		if (audioSource != AudioManager.instance.huluyinyue)
 		{
 			audioSource.Stop();
 		}
 		// While the player animator has "Show" set, the animal nearly stops (speed 0.005) and
 		// turns toward its target, or toward the first player when there is no target.
-		if (gameController.player.GetComponent<Animator>().GetBool("Show"))
+		if (PeoplePlayer.instance.GetComponent<Animator>().GetBool("Show"))
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (players[0].transform.position.x > transform.position.x));
+			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			// Repeats every 0.1 s starting now; OutOfDanger cancels all invokes on this component
 			// once it sees "run" set or danger resolved.
@@ -140,11 +140,11 @@ public class MiguanAI : BaseAI
 		base.moveState = 1;
 		speed = speedNormal;
 		faceRight = (Random.value > 0.5f);
-		if (gameController.player.GetComponent<Animator>().GetBool("Show"))
+		if (PeoplePlayer.instance.GetComponent<Animator>().GetBool("Show"))
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (players[0].transform.position.x > transform.position.x));
+			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -205,7 +205,7 @@ public class MiguanAI : BaseAI
 		// Exact float comparison: with toDriving 0 the first branch matches scale.x 1 and the
 		// second -1; with toDriving 1 the two swap, so the sign of horizontal velocity mirrors
 		// when the player is driving. Any other scale value leaves velocity untouched.
-		if (base.transform.localScale.x == 1f - 2f * player.GetComponent<BunnyController>().toDriving)
+		if (base.transform.localScale.x == 1f - 2f * PeoplePlayer.instance.GetComponent<BunnyController>().toDriving)
 		{
 			if (faceRight)
 			{
@@ -218,7 +218,7 @@ public class MiguanAI : BaseAI
 				rigidBody.velocity = new Vector3(rigidBody.velocity.x, moveY * 0.25f);
 			}
 		}
-		else if (base.transform.localScale.x == -1f + 2f * player.GetComponent<BunnyController>().toDriving)
+		else if (base.transform.localScale.x == -1f + 2f * PeoplePlayer.instance.GetComponent<BunnyController>().toDriving)
 		{
 			if (faceRight)
 			{
@@ -381,15 +381,15 @@ public class MiguanAI : BaseAI
 			anim.Rebind();
 			// Head item is saved before removal so it can be restored after the spin; HeadBack is
 			// retried several times over about 3 s.
-			int headWearing = player.GetComponent<BunnyController>().headWearing;
-			player.GetComponent<BunnyController>().HeadWearingNo();
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 0.5f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 1.7f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 3f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 3.1f);
-			if (gameController.player.GetComponent<BunnyController>().toDriving > 0.9f)
+			int headWearing = PeoplePlayer.instance.GetComponent<BunnyController>().headWearing;
+			PeoplePlayer.instance.GetComponent<BunnyController>().HeadWearingNo();
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 0.5f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 1.7f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 3f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 3.1f);
+			if (PeoplePlayer.instance.GetComponent<BunnyController>().toDriving > 0.9f)
 			{
-				gameController.player.transform.DORotate(new Vector3(0f, 0f, 180f), 0.75f);
+				PeoplePlayer.instance.transform.DORotate(new Vector3(0f, 0f, 180f), 0.75f);
 			}
 			transform.DORotateQuaternion(Quaternion.Euler(new Vector3(0f, 0f, 360f)), 1.2f).OnComplete(delegate
 			{
@@ -411,13 +411,13 @@ public class MiguanAI : BaseAI
 				OutOfDanger();
 				if (headWearing > 0)
 				{
-					for (int i = 0; i < player.GetComponent<BunnyController>().headWearWolf.Length; i++)
+					for (int i = 0; i < PeoplePlayer.instance.GetComponent<BunnyController>().headWearWolf.Length; i++)
 					{
 						// Restores the head item whose entry matches this object's name,
 						// lower-cased with spaces removed.
-						if (player.GetComponent<BunnyController>().headWearWolf[i] == base.name.Replace(" ", string.Empty).ToLower())
+						if (PeoplePlayer.instance.GetComponent<BunnyController>().headWearWolf[i] == base.name.Replace(" ", string.Empty).ToLower())
 						{
-							player.GetComponent<BunnyController>().HeadWearing(i);
+							PeoplePlayer.instance.GetComponent<BunnyController>().HeadWearing(i);
 						}
 					}
 				}
@@ -487,7 +487,7 @@ public class MiguanAI : BaseAI
 		// Speed and dangeTime depend on whether the player is driving (toDriving below 0.1 or
 		// not), the target's scale sign and which side the target is on: fast with 35 in some
 		// cases, normal with 0.5 otherwise. Velocity x was zeroed above so ToMove restarts it.
-		if (gameController.player.GetComponent<BunnyController>().toDriving < 0.1f)
+		if (PeoplePlayer.instance.GetComponent<BunnyController>().toDriving < 0.1f)
 		{
 			if (base.target.transform.localScale.x < 0f)
 			{
@@ -674,28 +674,28 @@ public class MiguanAI : BaseAI
 		{
 			if (num > maxPoint * 0.8f)
 			{
-				showTotal.text = "Safe".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Safe");
 				wolfHurt[2].SetActive(value: true);
 				wolfHurt[1].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
 			else if (num > maxPoint * 0.5f)
 			{
-				showTotal.text = "Slightly Scary".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Slightly Scary");
 				wolfHurt[1].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
 			else if (num > maxPoint * 0.2f)
 			{
-				showTotal.text = "Scary".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Scary");
 				wolfHurt[0].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[1].SetActive(value: false);
 			}
 			else
 			{
-				showTotal.text = "Safe".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Safe");
 			}
 			StartCoroutine(StopAfterHitAnimal());
 		}
@@ -726,7 +726,7 @@ public class MiguanAI : BaseAI
 		wolfHurt[2].SetActive(value: false);
 		wolfHurt[1].SetActive(value: false);
 		wolfHurt[0].SetActive(value: false);
-		showTotal.text = "Unknown".ToLang();
+		showTotal.text = LangManager.instance.GetContent("Unknown");
 	}
 
 	/// <summary>
@@ -752,7 +752,7 @@ public class MiguanAI : BaseAI
 		anim.SetBool("run", false);
 		if ((bool)showTotal)
 		{
-			showTotal.text = "Unknown".ToLang();
+			showTotal.text = LangManager.instance.GetContent("Unknown");
 		}
 		if (wolfHurt.Length != 0)
 		{
@@ -764,7 +764,7 @@ public class MiguanAI : BaseAI
 
 	public override void BeHidden()
 	{
-		float num = Vector3.Distance(gameController.player.transform.position, transform.position);
+		float num = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
 		// Compares against the character '0'.
 		if (bHarmful == '0')
 		{
@@ -774,7 +774,7 @@ public class MiguanAI : BaseAI
 		// turn toward the player.
 		if (num > 75f && !IsInvoking("OutOfDanger"))
 		{
-			if (gameController.player.transform.position.x > transform.position.x)
+			if (PeoplePlayer.instance.transform.position.x > transform.position.x)
 			{
 				faceRight = true;
 			}
@@ -806,6 +806,11 @@ public class MiguanAI : BaseAI
 			anim.SetBool("run", false);
 			ThinkWhatToDo();
 		}
+	}
+
+	private bool IsDangerAnimalInBoat()
+	{
+		return base.target != null && base.target.GetComponent<AllCatchAI>() != null && base.target.GetComponentInParent<BoatWupi>() != null;
 	}
 
 	public override float GetDangerAnimalHead()

@@ -34,6 +34,8 @@ public class PangxieAI : BaseAI
 
 	public Vector3 stayPosition;
 
+	public SpriteColorSet spriteColorSet;
+
 	private void Awake()
 	{
 	}
@@ -264,7 +266,7 @@ public class PangxieAI : BaseAI
 	public override void BeCatch()
 	{
 		// Catches only with a target, not running, and the player not driving.
-		if (!(anim.GetBool("run") || base.target == null) && !(gameController.player.GetComponent<BunnyController>().toDriving > 0.9f))
+		if (!(anim.GetBool("run") || base.target == null) && !(PeoplePlayer.instance.GetComponent<BunnyController>().toDriving > 0.9f))
 		{
 			if (!GameData.GetFromPlayer(GameData.catchBug[5]))
 			{
@@ -288,18 +290,18 @@ public class PangxieAI : BaseAI
 					{
 						gameController.timer.start_count = false;
 						gameController.timerHint.start_count = false;
-						gameController.player.GetComponent<BunnyController>().forceRotation.SetToCurrentRotation();
-						gameController.player.GetComponent<BunnyController>().rigidBody.velocity = Vector3.zero;
-						gameController.player.GetComponent<BunnyController>().rigidBody.angularVelocity = Vector3.zero;
-						gameController.player.GetComponent<Transform>().rotation = Quaternion.identity;
+						PeoplePlayer.instance.GetComponent<BunnyController>().forceRotation.SetToCurrentRotation();
+						PeoplePlayer.instance.GetComponent<BunnyController>().rigidBody.velocity = Vector3.zero;
+						PeoplePlayer.instance.GetComponent<BunnyController>().rigidBody.angularVelocity = Vector3.zero;
+						PeoplePlayer.instance.GetComponent<Transform>().rotation = Quaternion.identity;
 						// Places the player 1.7 above the first child of editor_0078.
-						gameController.player.GetComponent<BunnyController>().rigidBody.position = new Vector3(gameController.editor_0078.transform.GetChild(0).localPosition.x + gameController.editor_0078.transform.position.x, gameController.editor_0078.transform.GetChild(0).localPosition.y + 1.7f + gameController.editor_0078.transform.position.y);
-						gameController.camera.GetComponent<CameraController>().trackingPlayer = true;
-						gameController.camera.transform.position = new Vector3(136.2f, -11.1f, -15f);
-						gameController.camera.GetComponent<CameraController>().transparentPlayer = false;
-						gameController.player.GetComponent<SpriteRenderer>().material = gameController.spriteColorSet.normalMat;
-						gameController.player.GetComponent<SortingGroup>().sortingLayerName = "Bunny";
-						gameController.player.GetComponent<SortingGroup>().sortingOrder = 0;
+						PeoplePlayer.instance.GetComponent<BunnyController>().rigidBody.position = new Vector3(gameController.editor_0078.transform.GetChild(0).localPosition.x + gameController.editor_0078.transform.position.x, gameController.editor_0078.transform.GetChild(0).localPosition.y + 1.7f + gameController.editor_0078.transform.position.y);
+						CameraMove.instance.trackingPlayer = true;
+						CameraMove.instance.transform.position = new Vector3(136.2f, -11.1f, -15f);
+						CameraMove.instance.transparentPlayer = false;
+						PeoplePlayer.instance.GetComponent<SpriteRenderer>().material = gameController.spriteColorSet.normalMat;
+						PeoplePlayer.instance.GetComponent<SortingGroup>().sortingLayerName = "Bunny";
+						PeoplePlayer.instance.GetComponent<SortingGroup>().sortingOrder = 0;
 						base.gameObject.GetComponent<SpriteRenderer>().material = gameController.spriteColorSet.hiddenMat;
 						gameController.nextStageScreen.interactable = false;
 						gameController.playerControl.transform.GetChild(4).GetChild(0).GetComponent<Image>().color = new Color(1f, 1f, 1f, 0f);

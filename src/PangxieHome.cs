@@ -7,6 +7,8 @@ public class PangxieHome : BaseHome
 {
 	public GameObject pangxie;
 
+	public Animator anim;
+
 	private float frogGoneTime = 180f;
 
 	private string matchPangxieName;

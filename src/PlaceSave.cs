@@ -11,4 +11,10 @@ public class PlaceSave
 	public int lastPutDay;
 	public int checkPutDay;
 	public int isEnd;
+	/// <summary>
+	/// A trap's kind, its catch and the tags of what it caught.
+	/// </summary>
+	public float wpType;
+	public int catchNum;
+	public string yourTags;
 }

@@ -7,6 +7,14 @@ public class PlayerStats
 {
 	public Dictionary<PerkType, int> perks = new Dictionary<PerkType, int>();
 
+	/// <summary>
+	/// How fast, in percent, a wolf runs after the player.
+	/// </summary>
+	public int GetNormalWolfSpeedPercent()
+	{
+		return 100;
+	}
+
 	public bool HasPerk(PerkType perk)
 	{
 		return perks.ContainsKey(perk);

@@ -153,6 +153,16 @@ public class SaveData
 /// </summary>
 public class SaveData<T>
 {
+	public static int GetInt(string key)
+	{
+		return PlayerPrefs.GetInt(key);
+	}
+
+	public static void SetString(string key, string value)
+	{
+		PlayerPrefs.SetString(key, value);
+	}
+
 	public static void SetVector3POS(string key, Vector3 pos)
 	{
 		PlayerPrefs.SetFloat(key + "_x", pos.x);

@@ -106,4 +106,18 @@ public class SceneAssist
 		}
 		this.wupValues[obj][key] = value;
 	}
+
+	/// <summary>
+	/// Things of the kind wp fade to alpha, then onDone is called.
+	/// </summary>
+	public void ChangeWupingAlpha(Wuping wp, float alpha, Action onDone)
+	{
+		this.wupingAlphas[wp] = alpha;
+		if (onDone != null)
+		{
+			onDone();
+		}
+	}
+
+	private Dictionary<Wuping, float> wupingAlphas = new Dictionary<Wuping, float>();
 }

@@ -98,15 +98,15 @@ public class ShakeAI : BaseAI
 		GetComponent<Animator>().SetBool("walk", false);
 		GetComponent<Animator>().SetBool("run", false);
 		// The shared audio source is left playing when it is this animal's source.
-		if (audioSource != AudioManager_2.Instance.huluyinyue)
+		if (audioSource != AudioManager.instance.huluyinyue)
 		{
 			audioSource.Stop();
 		}
-		if (gameController.player.GetComponent<Animator>().GetBool("Show"))
+		if (PeoplePlayer.instance.GetComponent<Animator>().GetBool("Show"))
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (players[0].transform.position.x > transform.position.x));
+			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -122,11 +122,11 @@ public class ShakeAI : BaseAI
 		base.moveState = 1;
 		speed = speedNormal;
 		faceRight = (Random.value > 0.5f);
-		if (gameController.player.GetComponent<Animator>().GetBool("Show"))
+		if (PeoplePlayer.instance.GetComponent<Animator>().GetBool("Show"))
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (players[0].transform.position.x > transform.position.x));
+			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -177,7 +177,7 @@ public class ShakeAI : BaseAI
 			}
 			// Exact float test of scale.x against ±1 mirrored by toDriving; other scale values
 			// leave velocity unchanged.
-			if (base.transform.localScale.x == 1f - 2f * player.GetComponent<BunnyController>().toDriving)
+			if (base.transform.localScale.x == 1f - 2f * PeoplePlayer.instance.GetComponent<BunnyController>().toDriving)
 			{
 				if (faceRight)
 				{
@@ -190,7 +190,7 @@ public class ShakeAI : BaseAI
 					rigidBody.velocity = new Vector3(rigidBody.velocity.x, moveY * 0.25f);
 				}
 			}
-			else if (base.transform.localScale.x == -1f + 2f * player.GetComponent<BunnyController>().toDriving)
+			else if (base.transform.localScale.x == -1f + 2f * PeoplePlayer.instance.GetComponent<BunnyController>().toDriving)
 			{
 				if (faceRight)
 				{
@@ -323,15 +323,15 @@ public class ShakeAI : BaseAI
 			// Rebind only when an Animator exists and is enabled.
 			if (GetComponent<Animator>() != null && GetComponent<Animator>().enabled == true)
 				GetComponent<Animator>().Rebind();
-			int headWearing = player.GetComponent<BunnyController>().headWearing;
-			player.GetComponent<BunnyController>().HeadWearingNo();
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 0.5f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 1.7f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 3f);
-			player.GetComponent<BunnyController>().Invoke("HeadBack", 3.1f);
-			if (gameController.player.GetComponent<BunnyController>().toDriving > 0.9f)
+			int headWearing = PeoplePlayer.instance.GetComponent<BunnyController>().headWearing;
+			PeoplePlayer.instance.GetComponent<BunnyController>().HeadWearingNo();
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 0.5f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 1.7f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 3f);
+			PeoplePlayer.instance.GetComponent<BunnyController>().Invoke("HeadBack", 3.1f);
+			if (PeoplePlayer.instance.GetComponent<BunnyController>().toDriving > 0.9f)
 			{
-				gameController.player.transform.DORotate(new Vector3(0f, 0f, 180f), 0.75f);
+				PeoplePlayer.instance.transform.DORotate(new Vector3(0f, 0f, 180f), 0.75f);
 			}
 			transform.DORotateQuaternion(Quaternion.Euler(new Vector3(0f, 0f, 360f)), 1.2f).OnComplete(delegate
 			{
@@ -352,11 +352,11 @@ public class ShakeAI : BaseAI
 				OutOfDanger();
 				if (headWearing > 0)
 				{
-					for (int i = 0; i < player.GetComponent<BunnyController>().headWearWolf.Length; i++)
+					for (int i = 0; i < PeoplePlayer.instance.GetComponent<BunnyController>().headWearWolf.Length; i++)
 					{
-						if (player.GetComponent<BunnyController>().headWearWolf[i] == base.name.Replace(" ", string.Empty).ToLower())
+						if (PeoplePlayer.instance.GetComponent<BunnyController>().headWearWolf[i] == base.name.Replace(" ", string.Empty).ToLower())
 						{
-							player.GetComponent<BunnyController>().HeadWearing(i);
+							PeoplePlayer.instance.GetComponent<BunnyController>().HeadWearing(i);
 						}
 					}
 				}
@@ -401,7 +401,7 @@ public class ShakeAI : BaseAI
 			faceRight = false;
 			rigidBody.velocity = new Vector3(0f, rigidBody.velocity.y);
 		}
-		if (gameController.player.GetComponent<BunnyController>().toDriving < 0.1f)
+		if (PeoplePlayer.instance.GetComponent<BunnyController>().toDriving < 0.1f)
 		{
 			if (base.target.transform.localScale.x < 0f)
 			{
@@ -554,28 +554,28 @@ public class ShakeAI : BaseAI
 		{
 			if (num > maxPoint * 0.8f)
 			{
-				showTotal.text = "Safe".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Safe");
 				wolfHurt[2].SetActive(value: true);
 				wolfHurt[1].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
 			else if (num > maxPoint * 0.5f)
 			{
-				showTotal.text = "Slightly Scary".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Slightly Scary");
 				wolfHurt[1].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
 			else if (num > maxPoint * 0.2f)
 			{
-				showTotal.text = "Scary".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Scary");
 				wolfHurt[0].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[1].SetActive(value: false);
 			}
 			else
 			{
-				showTotal.text = "Safe".ToLang();
+				showTotal.text = LangManager.instance.GetContent("Safe");
 			}
 			StartCoroutine(StopAfterHitAnimal());
 		}
@@ -603,7 +603,7 @@ public class ShakeAI : BaseAI
 		wolfHurt[2].SetActive(value: false);
 		wolfHurt[1].SetActive(value: false);
 		wolfHurt[0].SetActive(value: false);
-		showTotal.text = "Unknown".ToLang();
+		showTotal.text = LangManager.instance.GetContent("Unknown");
 	}
 
 	public override void BeActive(Vector3 homePos)
@@ -626,7 +626,7 @@ public class ShakeAI : BaseAI
 		GetComponent<Animator>().SetBool("run", false);
 		if ((bool)showTotal)
 		{
-			showTotal.text = "Unknown".ToLang();
+			showTotal.text = LangManager.instance.GetContent("Unknown");
 		}
 		if (wolfHurt.Length != 0)
 		{
@@ -638,7 +638,7 @@ public class ShakeAI : BaseAI
 
 	public override void BeHidden()
 	{
-		float num = Vector3.Distance(gameController.player.transform.position, transform.position);
+		float num = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
 		// Compared with the character '0'.
 		if (bHarmful == '0')
 		{
@@ -646,7 +646,7 @@ public class ShakeAI : BaseAI
 		}
 		if (num > 75f && !IsInvoking("OutOfDanger"))
 		{
-			if (gameController.player.transform.position.x > transform.position.x)
+			if (PeoplePlayer.instance.transform.position.x > transform.position.x)
 			{
 				faceRight = true;
 			}

@@ -264,6 +264,14 @@ public class ShirenyuAI : BaseAI
 		this.capsuleColl.enabled = true;
 	}
 
+	private void TouDaoCtrl(bool run)
+	{
+		if (this.anim != null)
+		{
+			this.anim.SetBool("touDao", run);
+		}
+	}
+
 	private Vector3 centerPos;
 
 	private float idleWalkTime;
@@ -303,4 +311,8 @@ public class ShirenyuAI : BaseAI
 	private float dangeTime;
 
 	public SphereCollider yujingCircle;
+
+	public Animator anim;
+
+	public GameObject dangerGameObject;
 }

@@ -257,6 +257,14 @@ public class ShitouyuAI : BaseAI
 		this.capsuleColl.enabled = true;
 	}
 
+	private void TouDaoCtrl(bool run)
+	{
+		if (this.anim != null)
+		{
+			this.anim.SetBool("touDao", run);
+		}
+	}
+
 	private Vector3 centerPos;
 
 	private float idleWalkTime;
@@ -296,4 +304,8 @@ public class ShitouyuAI : BaseAI
 	private float dangeTime;
 
 	public SphereCollider yujingCircle;
+
+	public Animator anim;
+
+	public GameObject dangerGameObject;
 }

@@ -122,6 +122,14 @@ public class SijiaosheAI : BaseAI
 		this.capsuleColl.enabled = false;
 	}
 
+	private void TouDaoCtrl(bool run)
+	{
+		if (this.anim != null)
+		{
+			this.anim.SetBool("touDao", run);
+		}
+	}
+
 	public Animator anim;
 
 	public Vector3 homePosition;
@@ -139,4 +147,12 @@ public class SijiaosheAI : BaseAI
 	private float speedDanger;
 
 	private bool faceRight;
+
+	private int walkType;
+
+	public int animals;
+
+	public SphereCollider yujingCircle;
+
+	public CapsuleCollider capsuleColl;
 }

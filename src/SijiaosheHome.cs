@@ -42,11 +42,17 @@ public class SijiaosheHome : BaseHome
 			{
 				this.SetChildState(false, 0f);
 				Global.catchSiji = 4;
-				AudioManager.SePlay("catchSiji");
+				AudioManager.instance.PlayMusicSound("catchSiji");
 				return;
 			}
 			this.SetChildState(true, 0f);
 		}
+	}
+
+	public void SetChildState(bool inHome, float goneTime)
+	{
+		this.frogInHome = inHome;
+		this.frogGoneTime = goneTime;
 	}
 
 	public GameObject frog;
@@ -54,4 +60,6 @@ public class SijiaosheHome : BaseHome
 	private float frogGoneTime;
 
 	private string matchFrogName = "siji";
+
+	private bool frogInHome = true;
 }

@@ -5,6 +5,13 @@ using System.Collections.Generic;
 /// </summary>
 public class StaticData
 {
+	/// <summary>
+	/// How many things a caught animal drops, and the name of the catch.
+	/// </summary>
+	public static int catchDropCount = 1;
+
+	public static string catchName1 = "catch";
+
 	public static TotalLevelConfig[] totalLevels = new TotalLevelConfig[]
 	{
 		new TotalLevelConfig(1, "A small island to learn to live on.", 1),

@@ -23,6 +23,19 @@ public class TaskManager : MonoBehaviour
 		Instance = this;
 	}
 
+	/// <summary>
+	/// The current nodes named node.
+	/// </summary>
+	public string[] CheckTaskByNodeName(string node)
+	{
+		return this.nodes.Contains(node) ? new string[] { node } : new string[0];
+	}
+
+	public void TaskEnd(string node)
+	{
+		this.nodes.Remove(node);
+	}
+
 	public bool InTask(string node)
 	{
 		return this.nodes.Contains(node);

@@ -51,7 +51,7 @@ public class TrapShowItem : MonoBehaviour
             animalIcon2.sprite = item.animalIcons[1];
             animalIcon3.sprite = item.animalIcons[2];
             // The distance is cut to whole metres, so 4.9 shows as "4M".
-            int dis = (int)(Vector3.Distance(item.trapTransform.position, GameManager.instance.Player.transform.position));
+            int dis = (int)(Vector3.Distance(item.trapTransform.position, PeoplePlayer.instance.transform.position));
             distanceText.text = dis.ToString() + "M";
         }
         else
@@ -65,7 +65,7 @@ public class TrapShowItem : MonoBehaviour
             if (!distanceText.gameObject.activeInHierarchy)
                 distanceText.gameObject.SetActive(true);
 
-            int dis = (int)(Vector3.Distance(item.trapTransform.position, GameManager.instance.Player.transform.position));
+            int dis = (int)(Vector3.Distance(item.trapTransform.position, PeoplePlayer.instance.transform.position));
             distanceText.text = dis.ToString() + "M";
         }
         // Alpha is reset to 1 so that a new call during a fade starts fully visible.

@@ -15,4 +15,9 @@ public class TrapShowing
 	/// Count of each caught animal.
 	/// </summary>
 	public Dictionary<Wuping, int> animals;
+	/// <summary>
+	/// The icons of the animals caught and where the trap stands.
+	/// </summary>
+	public Sprite[] animalIcons;
+	public Transform trapTransform;
 }

@@ -172,7 +172,7 @@ public class TuziAI : BaseAI
 		else
 		{
 			// Example: speedNormal 2 and SpeedMask 3 give 2 * 1.3 = 2.6 units per second.
-			float baseSpeed = this.speedNormal * (1f + 0.1f * GameData.inst.SpeedMask);
+			float baseSpeed = this.speedNormal * (1f + 0.1f * GameData.instance.SpeedMask);
 			this.speed = baseSpeed * ((!this._IsDangered) ? 1f : this.speedDangerPercent);
 			// Duration is distance over speed, so a speed of zero yields an infinite or NaN
 			// duration.
@@ -235,7 +235,7 @@ public class TuziAI : BaseAI
 
 	public override void BeDie(int dieType)
 	{
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + skinName + "/Resources/animaldie-tuzi");
 		this.audioSource.Play();
 		this.anim.SetInteger("Move", 2);
@@ -281,7 +281,7 @@ public class TuziAI : BaseAI
 
 	public override void BeCatch()
 	{
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + skinName + "/Resources/animalcatch-tuzi");
 		this.audioSource.Play();
 		int dropCount = StaticData.catchDropCount;
@@ -297,8 +297,8 @@ public class TuziAI : BaseAI
 			DataBase.inst.AddAnimalList(icon, position);
 		}
 		// The catch is written to saved data before the object is deactivated.
-		GameData.inst.AddPacketPicksData(this.invaderName + "_" + StaticData.catchName1);
-		GameData.inst.SaveGameData();
+		GameData.instance.AddPacketPicksData(this.invaderName + "_" + StaticData.catchName1);
+		GameData.instance.SaveGameData();
 		this.gameObject.SetActive(false);
 	}
 

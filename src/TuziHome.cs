@@ -7,6 +7,10 @@ public class TuziHome : BaseHome
 {
 	public GameObject frog;
 
+	public static TuziHome inst;
+
+	public bool isLed;
+
 	private float frogGoneTime;
 	private string matchFrogName;
 
@@ -26,16 +30,16 @@ public class TuziHome : BaseHome
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Stage 0 never triggers a takeover, and after one takeover isLed blocks any further ones.
-		bool flag = GameData.inst.StageId >= 1 && collider.name.Contains("Field") && !this.isLed && this.frogGoneTime > 20f;
+		bool flag = GameData.instance.StageId >= 1 && collider.name.Contains("Field") && !this.isLed && this.frogGoneTime > 20f;
 		if (flag)
 		{
 			// Expected name, for example "Frog-2-5" on stage 2, area 5.
 			this.matchFrogName = string.Concat(new object[]
 			{
 				"Frog-",
-				GameData.inst.StageId,
+				GameData.instance.StageId,
 				"-",
-				GameData.inst.GetAreaID(base.transform.position)
+				GameData.instance.GetAreaID(base.transform.position)
 			});
 			bool flag2 = collider.name == this.matchFrogName && this.frog.activeSelf;
 			if (flag2)
@@ -47,6 +51,15 @@ public class TuziHome : BaseHome
 				this.isLed = true;
 				this.frogGoneTime = 0f;
 			}
+		}
+	}
+
+	public void SetAnimal()
+	{
+		TuziAI tuzi = base.GetComponentInChildren<TuziAI>(true);
+		if (tuzi != null)
+		{
+			tuzi.BeActive(base.transform.position);
 		}
 	}
 }

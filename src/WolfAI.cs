@@ -28,6 +28,9 @@ public class WolfAI : BaseAI
 	public AudioSource audioSource;
 
 	private bool produceDiamond;
+	public string trapKillName;
+	public int goldGet;
+	public int animalGold;
 
 	private void Awake()
 	{
@@ -93,7 +96,7 @@ public class WolfAI : BaseAI
 	public override void BrokenTheTrap()
 	{
 		base.BrokenTheTrap();
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + skinName + "/Resources/animalattacked-wolf");
 		this.audioSource.Play();
 		// The trap-break reward, save and second sound come after a delay of 10.
@@ -105,8 +108,8 @@ public class WolfAI : BaseAI
 			if (index == 0)
 			{
 				DataBase.inst.AddAnimalList("effectcoin-" + skinName + "/film", this.transform.position);
-				GameData.inst.AddPacketPicksData(this.invaderName + "_" + this.trapKillName);
-				GameData.inst.SaveGameData();
+				GameData.instance.AddPacketPicksData(this.invaderName + "_" + this.trapKillName);
+				GameData.instance.SaveGameData();
 				GameStorage.inst.FeedBack("wolf_destroy_trap");
 				this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + skinName + "/Resources/animalbreak-wolf");
 				this.audioSource.Play();
@@ -187,7 +190,7 @@ public class WolfAI : BaseAI
 		else
 		{
 			// The wolf travels to targets at speedFast, where the other creatures use speedNormal.
-			float baseSpeed = this.speedFast * (1f + 0.1f * GameData.inst.SpeedMask);
+			float baseSpeed = this.speedFast * (1f + 0.1f * GameData.instance.SpeedMask);
 			this.speed = baseSpeed * ((!this._IsDangered) ? 1f : this.speedDangerPercent);
 			base.transform.DOMove(vector, Mathf.Abs(Vector3.Distance(base.transform.position, vector) / this.speed), false).OnStart(delegate
 			{
@@ -231,7 +234,7 @@ public class WolfAI : BaseAI
 		bool flag = this._IsDangered && collider.name != "Player";
 		// The trigger's name must encode its own truncated x, for example "Yujing-3-12" for stage
 		// 3 with x 12.7.
-		bool flag2 = flag && string.Format("Yujing-{0}-{1}", GameData.inst.StageId, (int)collider.transform.position.x) == collider.name;
+		bool flag2 = flag && string.Format("Yujing-{0}-{1}", GameData.instance.StageId, (int)collider.transform.position.x) == collider.name;
 		if (flag2)
 		{
 			this.OutOfDanger();
@@ -254,9 +257,9 @@ public class WolfAI : BaseAI
 	private void HitTheAnimal()
 	{
 		GameStorage.inst.isMonsterAttack = true;
-		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + GameData.inst.GetGameSkin() + "/Resources/wolf-attack");
+		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + GameData.instance.GetGameSkin() + "/Resources/wolf-attack");
 		this.audioSource.Play();
-		GameUIControl.instance.ViberateOnce();
+		Handheld.Vibrate();
 		// The gold reward is zeroed when the wolf reaches the player.
 		this.SetGoldGet(0);
 		this.anim.SetInteger("Hit", 1);
@@ -298,6 +301,16 @@ public class WolfAI : BaseAI
 		this.SetGoldGet(this.GetAnimalGold());
 	}
 
+	public void SetGoldGet(int gold)
+	{
+		this.goldGet = gold;
+	}
+
+	public int GetAnimalGold()
+	{
+		return this.animalGold;
+	}
+
 	public override float GetDangerAnimalHead()
 	{
 		// 1.36 is the same offset AnimalEnterTheDangerTrap uses to place the wolf beside the trap.
@@ -335,7 +348,7 @@ public class WolfAI : BaseAI
 		}
 		this.anim.Play("Walk");
 		this.speed = this.speedNormal;
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		this.audioSource.clip = Resources.Load<AudioClip>("Skins/" + skinName + "/Resources/animalbreak-wolf");
 		this.audioSource.Play();
 		base.StartCoroutine(this.SimpleMethods.TimedTaskModel(new int[]

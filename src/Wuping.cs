@@ -906,7 +906,28 @@ public enum Wuping
 	luoshishizi = 460,
 	manjuxuanyuangongyili = 461,
 	manjuxuanyuangongxianzilu = 462,
-	manjuxuanyuangongbo1 = 463
+	manjuxuanyuangongbo1 = 463,
+	QingWaBird = 464,
+	banhe = 465,
+	niunai100 = 466,
+	niunai200 = 467,
+	calcium = 468,
+	protein = 469,
+	shouya = 470,
+	shouyin = 471,
+	spblood = 472,
+	wlenergy = 473,
+	maikejiang = 474,
+	jiyoujingyan = 475,
+	skatecap = 476,
+	playmask = 477,
+	slimeball = 478,
+	Huoshao_hole = 479,
+	Fire_Pit = 480,
+	Dream_stone = 481,
+	deepwater_steal_seed_trap = 482,
+	Square_trap = 483,
+	Net_trap = 484
 }
 
 /// <summary>

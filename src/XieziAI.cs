@@ -150,7 +150,7 @@ public class XieziAI : BaseAI
 		}
 		else
 		{
-			float baseSpeed = this.speedNormal * (1f + 0.1f * GameData.inst.SpeedMask);
+			float baseSpeed = this.speedNormal * (1f + 0.1f * GameData.instance.SpeedMask);
 			this.speed = baseSpeed * ((!this._IsDangered) ? 1f : this.speedDangerPercent);
 			base.transform.DOMove(target, Mathf.Abs(Vector3.Distance(base.transform.position, target) / this.speed), false).OnStart(delegate
 			{
@@ -228,7 +228,7 @@ public class XieziAI : BaseAI
 
 	public override void BeDie(int dieType)
 	{
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		AudioSource audioSource = base.GetComponent<AudioSource>();
 		if (audioSource != null)
 		{
@@ -272,7 +272,7 @@ public class XieziAI : BaseAI
 
 	public override void BeCatch()
 	{
-		string skinName = GameData.inst.GetGameSkin();
+		string skinName = GameData.instance.GetGameSkin();
 		AudioSource audioSource = base.GetComponent<AudioSource>();
 		if (audioSource != null)
 		{
@@ -288,8 +288,8 @@ public class XieziAI : BaseAI
 			position.z += UnityEngine.Random.Range(-5000, 5000);
 			DataBase.inst.AddAnimalList(string.Empty, position);
 		}
-		GameData.inst.AddPacketPicksData(this.invaderName + "_" + StaticData.catchName1);
-		GameData.inst.SaveGameData();
+		GameData.instance.AddPacketPicksData(this.invaderName + "_" + StaticData.catchName1);
+		GameData.instance.SaveGameData();
 		this.gameObject.SetActive(false);
 	}
 

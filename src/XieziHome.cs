@@ -7,6 +7,10 @@ public class XieziHome : BaseHome
 {
 	public GameObject frog;
 
+	public static XieziHome inst;
+
+	public bool isLed;
+
 	private float frogGoneTime;
 	private string matchFrogName;
 
@@ -26,15 +30,15 @@ public class XieziHome : BaseHome
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Stage 0 never triggers a takeover, and after one takeover isLed blocks any further ones.
-		bool flag = GameData.inst.StageId >= 1 && collider.name.Contains("Field") && !this.isLed && this.frogGoneTime > 20f;
+		bool flag = GameData.instance.StageId >= 1 && collider.name.Contains("Field") && !this.isLed && this.frogGoneTime > 20f;
 		if (flag)
 		{
 			this.matchFrogName = string.Concat(new object[]
 			{
 				"Frog-",
-				GameData.inst.StageId,
+				GameData.instance.StageId,
 				"-",
-				GameData.inst.GetAreaID(base.transform.position)
+				GameData.instance.GetAreaID(base.transform.position)
 			});
 			// The frog must still be active; a hidden frog with a matching name is ignored.
 			bool flag2 = collider.name == this.matchFrogName && this.frog.activeSelf;
@@ -47,6 +51,15 @@ public class XieziHome : BaseHome
 				this.isLed = true;
 				this.frogGoneTime = 0f;
 			}
+		}
+	}
+
+	public void SetAnimal()
+	{
+		XieziAI xiezi = base.GetComponentInChildren<XieziAI>(true);
+		if (xiezi != null)
+		{
+			xiezi.BeActive(base.transform.position);
 		}
 	}
 }

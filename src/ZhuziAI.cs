@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using CitrusFramework;
 
 /// <summary>
-/// Wandering animal AI driven by moveState: 1 idle, 2 attack, 3 moving, 5 in danger; isDanger,
+/// Wandering animal AI driven by moveState: 1 idle, 2 attack, 3 moving, 5 in danger; ifDanger,
 /// canHurt and the rest come from BaseAI.
 /// </summary>
 public class ZhuziAI : BaseAI
@@ -47,7 +47,7 @@ public class ZhuziAI : BaseAI
 		}
 		// While in danger the animal neither moves nor re-plans; only the timer above can bring it
 		// back.
-		if (isDanger) {
+		if (ifDanger) {
 			return;
 		}
 		if (moveState == 1) {
@@ -179,7 +179,7 @@ public class ZhuziAI : BaseAI
 	
 	public void ProduceTheAttack ()
 	{
-		GameObject obj = WpLoad.CreateSystemEntity ("SwordSkill");
+		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("SwordSkill", true, true);
 	}
 	
 	private void ToMove ()
@@ -227,7 +227,7 @@ public class ZhuziAI : BaseAI
 	private void OutOfDanger ()
 	{
 		anim.ResetTrigger ("BeDangerTrigger");
-		isDanger = false;
+		ifDanger = false;
 		dangeTime = 0;
 		ToIdle ();
 	}
@@ -236,7 +236,7 @@ public class ZhuziAI : BaseAI
 	{
 		audioSource.Play ();
 		damageMax += Math.Abs (num);
-		if (isDanger) {
+		if (ifDanger) {
 			float m = UnityEngine.Random.Range (0f, 100f);
 			// While in danger, a hit may restart the 20 second timer: 80% chance past 8 total
 			// damage, 40% below.
@@ -281,7 +281,7 @@ public class ZhuziAI : BaseAI
 		if (t > 2) {
 			return;
 		}
-		GameObject obj = WpLoad.CreateSystemEntity ("Beast_WolfSuipian");
+		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("Beast_WolfSuipian", true, true);
 		obj.transform.position = pos;
 	}
 	

@@ -29,11 +29,11 @@ public class ZhuziSwordEnity : MonoBehaviour
 			// Mirrors by scale; z is set to 0, so depth is flattened.
 			transform.localScale = new Vector3 (-1, 1, 0);
 		}
-		GameObject obj = WpLoad.CreateSystemEntity ("DargonSwordSkillSymbol");
+		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("DargonSwordSkillSymbol", true, true);
 		obj.transform.position = pos;
 		int m = UnityEngine.Random.Range (0, 100);
 		if (m < 30) {
-			WpLoad.PlaySound ("Attack_swordSoulSuccess");
+			AudioManager.instance.PlayMusicSound ("Attack_swordSoulSuccess");
 		}
 		
 	}

@@ -4,5 +4,7 @@ namespace UnityEngine
 	public class CanvasGroup : Behaviour
 	{
 		public float alpha { get; set; } = 1f;
+
+		public bool interactable { get; set; } = true;
 	}
 }

@@ -38,6 +38,8 @@ namespace UnityEngine
 		public Color color { get; set; } = Color.white;
 
 		public bool flipX { get; set; }
+
+		public bool flipY { get; set; }
 	}
 
 	public class MeshRenderer : Renderer
@@ -139,6 +141,61 @@ namespace UnityEngine
 		public void Play(string stateName)
 		{
 			parameters["state"] = stateName;
+		}
+
+		public void ResetTrigger(string name)
+		{
+			parameters.Remove(name);
+		}
+
+		public void SetLayerWeight(int layer, float weight)
+		{
+			parameters["layer" + layer] = weight;
+		}
+
+		/// <summary>
+		/// Forgets the parameters set, as a rebound animator starts from its defaults.
+		/// </summary>
+		public void Rebind()
+		{
+			parameters.Clear();
+		}
+
+		/// <summary>
+		/// No controller's states are here.
+		/// </summary>
+		public bool HasState(int layer, int stateHash)
+		{
+			return false;
+		}
+
+		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer)
+		{
+			object state;
+			return new AnimatorStateInfo(parameters.TryGetValue("state", out state) ? (string)state : "");
+		}
+	}
+
+	/// <summary>
+	/// The state an animator plays, by the name it was played with; each state lasts a second.
+	/// </summary>
+	public struct AnimatorStateInfo
+	{
+		readonly string name;
+
+		public AnimatorStateInfo(string name)
+		{
+			this.name = name;
+		}
+
+		public float length
+		{
+			get { return 1f; }
+		}
+
+		public bool IsName(string stateName)
+		{
+			return name == stateName;
 		}
 	}
 

@@ -334,6 +334,18 @@ namespace UnityEngine
 			return Euler(euler.x, euler.y, euler.z);
 		}
 
+		/// <summary>
+		/// The normalized blend of a and b by t, the shorter way round.
+		/// </summary>
+		public static Quaternion Slerp(Quaternion a, Quaternion b, float t)
+		{
+			t = Mathf.Clamp01(t);
+			float sign = a.x * b.x + a.y * b.y + a.z * b.z + a.w * b.w < 0f ? -1f : 1f;
+			Quaternion q = new Quaternion(a.x + (sign * b.x - a.x) * t, a.y + (sign * b.y - a.y) * t, a.z + (sign * b.z - a.z) * t, a.w + (sign * b.w - a.w) * t);
+			float n = (float)Math.Sqrt(q.x * q.x + q.y * q.y + q.z * q.z + q.w * q.w);
+			return new Quaternion(q.x / n, q.y / n, q.z / n, q.w / n);
+		}
+
 		public Vector3 eulerAngles
 		{
 			get
@@ -506,6 +518,16 @@ namespace UnityEngine
 			this.g = g;
 			this.b = b;
 			this.a = a;
+		}
+
+		public static Color operator -(Color x, Color y)
+		{
+			return new Color(x.r - y.r, x.g - y.g, x.b - y.b, x.a - y.a);
+		}
+
+		public static Color operator *(Color x, float f)
+		{
+			return new Color(x.r * f, x.g * f, x.b * f, x.a * f);
 		}
 
 		public Color(float r, float g, float b) : this(r, g, b, 1f)

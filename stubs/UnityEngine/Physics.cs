@@ -33,11 +33,25 @@ namespace UnityEngine
 		}
 	}
 
+	public enum ForceMode
+	{
+		Force,
+		Impulse,
+		VelocityChange,
+		Acceleration
+	}
+
+	public class PhysicMaterial : Object
+	{
+	}
+
 	public class Collider : Component
 	{
 		bool on = true;
 
 		public bool isTrigger { get; set; }
+
+		public PhysicMaterial material { get; set; }
 
 		public bool enabled
 		{
@@ -157,6 +171,14 @@ namespace UnityEngine
 	{
 		public Vector3 velocity { get; set; }
 
+		public Vector3 angularVelocity { get; set; }
+
+		public Vector3 position
+		{
+			get { return transform.position; }
+			set { transform.position = value; }
+		}
+
 		public bool isKinematic { get; set; }
 
 		public bool useGravity { get; set; } = true;
@@ -164,6 +186,16 @@ namespace UnityEngine
 		public void AddForce(Vector3 force)
 		{
 			velocity += force;
+		}
+
+		public void AddForce(float x, float y, float z, ForceMode mode)
+		{
+			velocity += new Vector3(x, y, z);
+		}
+
+		public void MovePosition(Vector3 position)
+		{
+			transform.position = position;
 		}
 	}
 

@@ -1,0 +1,22 @@
+namespace Ghost.Utils
+{
+	/// <summary>The progress through the Odin levels: the steps made in the game and the levels passed.</summary>
+	public class TaskProcess
+	{
+		public static TaskProcess Instance = new TaskProcess();
+
+		public int gameProcess;
+
+		public int passedLevels;
+
+		public void MixGameProcess()
+		{
+			gameProcess++;
+		}
+
+		public void PassLevel()
+		{
+			passedLevels++;
+		}
+	}
+}

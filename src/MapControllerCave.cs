@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The map of the cave.
+/// </summary>
+public class MapControllerCave : MonoBehaviour
+{
+}
