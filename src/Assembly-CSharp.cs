@@ -269,12 +269,27 @@ public class BaseHomeWupi : BaseWupi
 	{
 	}
 
+	/// <summary>
+	/// The home's animal comes out while it lives (status 0), and stays away once it died.
+	/// </summary>
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		baseAI.SetHomeTag(tag, wpType);
+		if (status == 0)
+		{
+			baseAI.BeActive(home.position);
+		}
+		else
+		{
+			baseAI.BeHidden();
+		}
 	}
 
 	public override void BeHidden()
 	{
+		base.BeHidden();
+		baseAI.BeHidden();
 	}
 
 	public void SetAnimalAttack()

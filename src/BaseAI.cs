@@ -133,6 +133,113 @@ public partial class BaseAI : MonoBehaviour
         Destroy(gameObject, 1f);
     }
 
+    /// <summary>
+    /// How far the animal sees the player, how fast it walks and runs, whether it bites the player
+    /// or runs from it, and what it leaves when it dies.
+    /// </summary>
+    public float seeDistance = 4f;
+
+    public float walkSpeed = 1f;
+
+    public float runSpeed = 2.5f;
+
+    public bool biteWhenSee;
+
+    public int life = 3;
+
+    public Wuping dropWuping = Wuping.LittleMeatFresh;
+
+    public BaseHomeWupi myHome;
+
+    protected Vector3 homePosition;
+
+    private Vector3 walkTo;
+
+    private float biteTime;
+
+    /// <summary>
+    /// One step of the animal's life: at no life left it dies; near the player it runs at it and
+    /// bites, or runs away from it; else it wanders around its home.
+    /// </summary>
+    protected void LiveStep()
+    {
+        if (isDie)
+        {
+            return;
+        }
+        if (GetComponent<HpColliderHelper>().hp <= 0)
+        {
+            BeDie(1);
+            return;
+        }
+        Vector3 pos = transform.position;
+        Vector3 player = PeoplePlayer.instance.transform.position;
+        Vector3 away = new Vector3(pos.x - player.x, 0f, pos.z - player.z);
+        biteTime -= Time.fixedDeltaTime;
+        ifDanger = away.magnitude < seeDistance;
+        if (ifDanger && biteWhenSee)
+        {
+            if (away.magnitude > 1f)
+            {
+                StepTo(player, runSpeed);
+            }
+            else if (biteTime <= 0f)
+            {
+                biteTime = 2f;
+                GameManager.instance.MapCtrl.PlayerHitDanger(pos, name, false);
+            }
+            return;
+        }
+        if (ifDanger)
+        {
+            StepTo(pos + away.normalized, runSpeed);
+            return;
+        }
+        if (new Vector2(walkTo.x - pos.x, walkTo.z - pos.z).magnitude < 0.1f)
+        {
+            walkTo = homePosition + new Vector3(Random.Range(-3f, 3f), 0f, Random.Range(-3f, 3f));
+        }
+        StepTo(walkTo, walkSpeed);
+    }
+
+    private void StepTo(Vector3 to, float speed)
+    {
+        Vector3 pos = transform.position;
+        transform.position = Vector3.MoveTowards(pos, new Vector3(to.x, pos.y, to.z), speed * Time.fixedDeltaTime);
+    }
+
+    /// <summary>
+    /// The animal comes out at its home with its life, and starts from there.
+    /// </summary>
+    protected void ComeOut(Vector3 homePos)
+    {
+        homePosition = homePos;
+        walkTo = homePos;
+        transform.position = homePos;
+        isDie = false;
+        isActive = true;
+        GetComponent<HpColliderHelper>().hp = life;
+        gameObject.SetActive(true);
+    }
+
+    /// <summary>
+    /// The animal dies: what it leaves lies where it fell, to be picked, and its home stays empty
+    /// until the place brings it back.
+    /// </summary>
+    protected void DieAndDrop()
+    {
+        isDie = true;
+        isActive = false;
+        BaseFloorWupi drop = Instantiate(Resources.Load<GameObject>("Place/stone")).GetComponent<BaseFloorWupi>();
+        drop.name = dropWuping.ToString();
+        drop.nameTag = homeTag + "_drop";
+        drop.wupingName = dropWuping;
+        drop.transform.position = transform.position;
+        drop.gameObject.SetActive(true);
+        PlaceManager.instance.AddChangeObj(homeTag, 1, wpType);
+        gameObject.SetActive(false);
+    }
+
     public void OutOfTheDanger()
     {
         _IsDangered = false;
@@ -166,6 +273,7 @@ public partial class BaseAI : MonoBehaviour
 
     public virtual void BeDie(int dieType)
 	{
+		DieAndDrop();
 	}
 
 

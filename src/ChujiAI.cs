@@ -8,6 +8,7 @@ public class ChujiAI : BaseAI
 {
 	private void Awake()
 	{
+		biteWhenSee = false;
 	}
 
 	/// <summary>
@@ -16,6 +17,7 @@ public class ChujiAI : BaseAI
 	/// </summary>
 	private void FixedUpdate()
 	{
+		LiveStep();
 	}
 
 	private void ToMove()
@@ -48,6 +50,7 @@ public class ChujiAI : BaseAI
 
 	public override void BeDie(int dieType)
 	{
+		DieAndDrop();
 	}
 
 	public override void BeCatch()
@@ -59,10 +62,12 @@ public class ChujiAI : BaseAI
 	/// </summary>
 	public override void BeActive(Vector3 homePos)
 	{
+		ComeOut(homePos);
 	}
 
 	public override void BeHidden()
 	{
+		gameObject.SetActive(false);
 	}
 
 	public ChujiAI()

@@ -9,10 +9,12 @@ public class EmoAI : BaseAI
 {
 	private void Awake()
 	{
+		biteWhenSee = true;
 	}
 
 	private void FixedUpdate()
 	{
+		LiveStep();
 	}
 
 	private void ThinkWhatToDo()
@@ -84,10 +86,12 @@ public class EmoAI : BaseAI
 
 	public override void BeActive(Vector3 homePos)
 	{
+		ComeOut(homePos);
 	}
 
 	public override void BeHidden()
 	{
+		gameObject.SetActive(false);
 	}
 
 	public override void EnterWater()

@@ -682,6 +682,17 @@ public class Main : MonoBehaviour
 		AddButton(caiji.caijiBtn, caiji.StartCaiji);
 	}
 
+	/// <summary>
+	/// An animal's home with its animal, which has life and can be hit.
+	/// </summary>
+	private static void AddHome(Transform place, string name, Type ai, Animals animal)
+	{
+		BaseHomeWupi home = Add(name, place, typeof(BaseHomeWupi)).GetComponent<BaseHomeWupi>();
+		home.animal = animal;
+		home.home = home.transform;
+		home.baseAI = Add(animal.ToString(), home.transform, ai, typeof(HpColliderHelper), typeof(BoxCollider)).GetComponent<BaseAI>();
+	}
+
 	private static Transform Corner(string name, Transform area, float x, float z)
 	{
 		Transform corner = Add(name, area).transform;
@@ -741,6 +752,8 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "berry", Wuping.GrassYecaomei, 3);
 		AddCaiji(place, "rock", Wuping.SharpStone, 1);
 		AddCaiji(place, "yezi", Wuping.YeziGuoshi, 1);
+		AddHome(place, "emo", typeof(EmoAI), Animals.Emo);
+		AddHome(place, "chuji", typeof(ChujiAI), Animals.Chuji);
 		FireWupi fire = Add("fire", place, typeof(FireWupi), typeof(BuildEnity)).GetComponent<FireWupi>();
 		AddButton("feedBtn", fire.transform, fire.Feed);
 		GuolvqiWupi guolvqi = Add("guolvqi", place, typeof(GuolvqiWupi), typeof(BuildEnity)).GetComponent<GuolvqiWupi>();

@@ -1,0 +1,58 @@
+using UnityEngine;
+using Xunit;
+
+public class AnimalTests : Playing
+{
+	private void EnterMap()
+	{
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+	}
+
+	[Fact]
+	public void AnAnimalThatSeesThePlayerRunsAtItAndBitesItsLife()
+	{
+		EnterMap();
+		BaseAI emo = GameObject.Find("emo_1/Emo").GetComponent<BaseAI>();
+		emo.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 3f);
+		Play("wait 2");
+		Assert.True(Vector3.Distance(emo.transform.position, PeoplePlayer.instance.transform.position) <= 1f);
+		Assert.True(HealthManager.instance.myHealthNum <= 50);
+		Assert.True(BloodManager.instance.bloodObjs.activeSelf);
+	}
+
+	[Fact]
+	public void AShyAnimalRunsFromThePlayerAndWandersNearItsHomeOtherwise()
+	{
+		EnterMap();
+		BaseAI chuji = GameObject.Find("chuji_1/Chuji").GetComponent<BaseAI>();
+		Play("wait 10");
+		Assert.True(Vector3.Distance(chuji.transform.position, new Vector3(-6f, -3.36f, -2f)) <= 4.3f);
+		chuji.transform.position = PeoplePlayer.instance.transform.position + new Vector3(-2f, 0f, 0f);
+		Play("wait 1");
+		Assert.True(Vector3.Distance(chuji.transform.position, PeoplePlayer.instance.transform.position) > 4f);
+	}
+
+	[Fact]
+	public void AnAnimalHitUntilItDiesLeavesItsMeatToPickAndComesBackTheNextDay()
+	{
+		PlayerPrefs.SetInt("hasStoneTool", 1);
+		PlayerPrefs.SetInt("stoneToolNum", 5);
+		EnterMap();
+		BaseAI chuji = GameObject.Find("chuji_1/Chuji").GetComponent<BaseAI>();
+		chuji.walkSpeed = 0f;
+		chuji.seeDistance = 0f;
+		Play("click Canvas/ToolBar/ToolStone");
+		for (int i = 0; i < 3; i++)
+		{
+			Assert.True(chuji.gameObject.activeSelf);
+			Play("press Canvas/ShootBtn 400 300", "wait 0.2");
+			chuji.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 5f);
+			Play("release Canvas/ShootBtn", "wait 1.5");
+		}
+		Assert.False(chuji.gameObject.activeSelf);
+		Play("click LittleMeatFresh/pickBtn");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.LittleMeatFresh));
+		Play("wait 120");
+		Assert.NotNull(GameObject.Find("chuji_1/Chuji"));
+	}
+}
