@@ -20,6 +20,14 @@ public class FireManager : MonoBehaviour
     }
 
     /// <summary>
+    /// Whether a fire burns within 3 of pos.
+    /// </summary>
+    public bool IsNearFire(Vector3 pos)
+    {
+        return fires.Exists(fire => fire != null && fire.leftTime > 0f && Vector3.Distance(fire.transform.position, pos) <= 3f);
+    }
+
+    /// <summary>
     /// Every fire in the list shares the same scene lookups, which throw if the "火焰(Clone)"
     /// hierarchy under fireParent is missing.
     /// </summary>

@@ -1064,6 +1064,7 @@ public class HandWupingManager : MonoBehaviour
                         }
                         break;
                     default:
+                        CookAtFire(lastSelectItem.itemWp);
                         break;
                 }
                 //插入
@@ -1081,6 +1082,24 @@ public class HandWupingManager : MonoBehaviour
                 // The sound plays even when the cook call fails.
                 PlayAddThingSound(lastSelectItem.itemWp);
             }
+        }
+    }
+
+    /// <summary>
+    /// Raw food is cooked at a fire burning near the player: it becomes the thing of its name that
+    /// ends in CanEat.
+    /// </summary>
+    private void CookAtFire(Wuping wp)
+    {
+        Wuping cooked;
+        if (!FireManager.instance.IsNearFire(PeoplePlayer.instance.transform.position))
+        {
+            TipCanvas.instance.AddTipText("附近没有火");
+        }
+        else if (System.Enum.TryParse(wp.name.Replace("Fresh", "CanEat"), out cooked) && cooked != wp)
+        {
+            RemoveHandThing(wp, 1);
+            AddHandThing(cooked, 1);
         }
     }
 

@@ -47,6 +47,24 @@ public class BuildTests : Playing
 	}
 
 	[Fact]
+	public void RawMeatIsCookedOnlyNearABurningFire()
+	{
+		HandWupingManager bag = EnterMap();
+		bag.AddHandThing(Wuping.FireWood, 2);
+		bag.AddHandThing(Wuping.SharpStone, 1);
+		Build("fire");
+		bag.AddHandThing(Wuping.LittleMeatFresh, 2);
+		string meat = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
+		string cook = "click Canvas/PlayerCanvas/HandThings/handWupingList/needFireBtn";
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", meat, cook);
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.LittleMeatCanEat));
+		PeoplePlayer.instance.transform.position = GameObject.Find("fire(Clone)").transform.position + new Vector3(1f, 0f, 0f);
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", meat, cook);
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.LittleMeatCanEat));
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.LittleMeatFresh));
+	}
+
+	[Fact]
 	public void TheFilterCleansTheFilledBoxForDrinkingUntilItIsWornOut()
 	{
 		HandWupingManager bag = EnterMap();
