@@ -157,9 +157,11 @@ public partial class BaseAI : MonoBehaviour
 
     private float biteTime;
 
+    private float idleTime;
+
     /// <summary>
     /// One step of the animal's life: at no life left it dies; near the player it runs at it and
-    /// bites, or runs away from it; else it wanders around its home.
+    /// bites, or runs away from it; else it wanders around its home, resting a while at each stop.
     /// </summary>
     protected void LiveStep()
     {
@@ -195,9 +197,16 @@ public partial class BaseAI : MonoBehaviour
             StepTo(pos + away.normalized, runSpeed);
             return;
         }
+        if (idleTime > 0f)
+        {
+            idleTime -= Time.fixedDeltaTime;
+            return;
+        }
         if (new Vector2(walkTo.x - pos.x, walkTo.z - pos.z).magnitude < 0.1f)
         {
+            idleTime = Random.Range(1f, 4f);
             walkTo = homePosition + new Vector3(Random.Range(-3f, 3f), 0f, Random.Range(-3f, 3f));
+            return;
         }
         StepTo(walkTo, walkSpeed);
     }
