@@ -237,14 +237,19 @@ public partial class BaseAI : MonoBehaviour
     /// </summary>
     protected void DieAndDrop()
     {
-        isDie = true;
-        isActive = false;
         BaseFloorWupi drop = Instantiate(Resources.Load<GameObject>("Place/stone")).GetComponent<BaseFloorWupi>();
         drop.name = dropWuping.ToString();
         drop.nameTag = homeTag + "_drop";
         drop.wupingName = dropWuping;
         drop.transform.position = transform.position;
         drop.gameObject.SetActive(true);
+        LeaveHome();
+    }
+
+    private void LeaveHome()
+    {
+        isDie = true;
+        isActive = false;
         PlaceManager.instance.AddChangeObj(homeTag, 1, wpType);
         gameObject.SetActive(false);
     }
@@ -286,8 +291,12 @@ public partial class BaseAI : MonoBehaviour
 	}
 
 
+    /// <summary>
+    /// The animal is caught and taken away; its home is empty until the place brings it back.
+    /// </summary>
     public virtual void BeCatch()
 	{
+		LeaveHome();
 	}
 
 

@@ -9,10 +9,13 @@ public class DaeyuAI : BaseAI
 {
 	private void Awake()
 	{
+		seeDistance = 0f;
+		dropWuping = Wuping.FishMeatFresh;
 	}
 
 	private void FixedUpdate()
 	{
+		LiveStep();
 	}
 
 	private void ThinkWhatToDo()
@@ -84,10 +87,12 @@ public class DaeyuAI : BaseAI
 
 	public override void BeActive(Vector3 homePos)
 	{
+		ComeOut(homePos);
 	}
 
 	public override void BeHidden()
 	{
+		gameObject.SetActive(false);
 	}
 
 	public override void EnterWater()

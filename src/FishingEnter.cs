@@ -8,34 +8,71 @@ public class FishingEnter : MonoBehaviour
 	// Token: 0x06000CF3 RID: 3315 RVA: 0x00844D14 File Offset: 0x00844D14
 	private void Awake()
 	{
+		lastWaterHashCode = new List<int>();
 	}
 
+	/// <summary>
+	/// The player can fish once it has come to the water, while it holds a fishing tool.
+	/// </summary>
 	// Token: 0x06000CF4 RID: 3316 RVA: 0x00844DD0 File Offset: 0x00844DD0
 	public bool CanFishing()
 	{
-		return default(bool);
+		return lastWaterHashCode.Count > 0 && SaveData.hasFishTool && SaveData.fishToolNum > 0;
 	}
 
+	/// <summary>
+	/// The hook goes in; a fish that swims near it bites.
+	/// </summary>
 	// Token: 0x06000CF5 RID: 3317 RVA: 0x00844E30 File Offset: 0x00844E30
 	public void StartFishing()
 	{
+		if (!CanFishing())
+		{
+			TipCanvas.instance.AddTipText("这里钓不了鱼");
+			return;
+		}
+		foreach (BaseAI fish in FindObjectsOfType<BaseAI>())
+		{
+			if (fish.dropWuping == Wuping.FishMeatFresh && !fish.isDie && Vector3.Distance(fish.transform.position, GetPositon()) <= 3f + addLucky)
+			{
+				StartCoroutine(FishingCatchIt(fish));
+				return;
+			}
+		}
+		addLucky++;
+		TipCanvas.instance.AddTipText("没有鱼上钩");
 	}
 
+	/// <summary>
+	/// Where the hook goes in: two ahead of the player, toward the water.
+	/// </summary>
 	// Token: 0x06000CF6 RID: 3318 RVA: 0x00844EE8 File Offset: 0x00844EE8
 	public Vector3 GetPositon()
 	{
-		return default(Vector3);
+		return transform.position + new Vector3(0f, 0f, 2f);
 	}
 
 	// Token: 0x06000CF7 RID: 3319 RVA: 0x00844F3C File Offset: 0x00844F3C
 	private void OnTriggerEnter(Collider collider)
 	{
+		if (collider.gameObject.layer == LayerMask.NameToLayer("LandBarrier") && !lastWaterHashCode.Contains(collider.GetHashCode()))
+		{
+			lastWaterHashCode.Add(collider.GetHashCode());
+		}
 	}
 
+	/// <summary>
+	/// The fish on the hook comes out after a while: its meat goes into the bag, and its home is
+	/// empty until the place brings it back. Each miss before makes the next catch luckier.
+	/// </summary>
 	// Token: 0x06000CF8 RID: 3320 RVA: 0x008450B4 File Offset: 0x008450B4
 	private IEnumerator FishingCatchIt(BaseAI fishAi)
 	{
-		return null;
+		fishAi.isDie = true;
+		yield return new WaitForSeconds(2f);
+		HandWupingManager.instance.AddHandThing(fishAi.dropWuping, 1);
+		fishAi.BeCatch();
+		addLucky = 0;
 	}
 
 	// Token: 0x04000D79 RID: 3449

@@ -454,6 +454,8 @@ public class Main : MonoBehaviour
 		tail.throwArrow = AddThrown("ThrowArrow", typeof(ThrowArrow), typeof(SeaEnter), typeof(BoxCollider)).GetComponent<ThrowArrow>();
 		tail.throwBaozhu = AddThrown("ThrowBaozhu", typeof(ThrowBaozhu), typeof(Rigidbody), typeof(BoxCollider)).GetComponent<ThrowBaozhu>();
 		obj.AddComponent<PlayerBeHidden>();
+		obj.AddComponent<FishingEnter>();
+		obj.AddComponent<BoxCollider>();
 		obj.SetActive(true);
 		return player;
 	}
@@ -488,6 +490,7 @@ public class Main : MonoBehaviour
 		AddButton("Baozhu", bar, () => ui.ChooseThrowThing((int)ThrowThing.ThrowBaozhu));
 		ToolFish toolFish = Add("ToolFish", bar, typeof(ToolFish)).GetComponent<ToolFish>();
 		toolFish.otherImages = LevelIcons(toolFish.transform, 4);
+		AddButton(toolFish.gameObject, () => PeoplePlayer.instance.GetComponent<FishingEnter>().StartFishing());
 		ToolHuoba toolHuoba = Add("ToolHuoba", bar, typeof(ToolHuoba)).GetComponent<ToolHuoba>();
 		toolHuoba.otherImages = LevelIcons(toolHuoba.transform, 2);
 		AddButton("LightBtn", toolHuoba.transform, toolHuoba.BuildNewFire);
@@ -754,6 +757,7 @@ public class Main : MonoBehaviour
 		AddCaiji(place, "yezi", Wuping.YeziGuoshi, 1);
 		AddHome(place, "emo", typeof(EmoAI), Animals.Emo);
 		AddHome(place, "chuji", typeof(ChujiAI), Animals.Chuji);
+		AddHome(place, "daeyu", typeof(DaeyuAI), Animals.Daeyu);
 		FireWupi fire = Add("fire", place, typeof(FireWupi), typeof(BuildEnity)).GetComponent<FireWupi>();
 		AddButton("feedBtn", fire.transform, fire.Feed);
 		GuolvqiWupi guolvqi = Add("guolvqi", place, typeof(GuolvqiWupi), typeof(BuildEnity)).GetComponent<GuolvqiWupi>();

@@ -55,4 +55,24 @@ public class AnimalTests : Playing
 		Play("wait 120");
 		Assert.NotNull(GameObject.Find("chuji_1/Chuji"));
 	}
+
+	[Fact]
+	public void AtTheWaterWithAFishingToolAFishNearTheHookIsCaught()
+	{
+		PlayerPrefs.SetInt("hasFishTool", 1);
+		PlayerPrefs.SetInt("fishToolNum", 2);
+		EnterMap();
+		BaseAI fish = GameObject.Find("daeyu_1/Daeyu").GetComponent<BaseAI>();
+		fish.walkSpeed = 0f;
+		Play("click Canvas/ToolBar/ToolFish", "wait 2.5");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FishMeatFresh));
+		Play("key W down", "wait 6", "key W up");
+		fish.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 6f);
+		Play("click Canvas/ToolBar/ToolFish", "wait 2.5");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FishMeatFresh));
+		fish.transform.position = PeoplePlayer.instance.transform.position + new Vector3(1f, 0f, 3f);
+		Play("click Canvas/ToolBar/ToolFish", "wait 2.5");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.FishMeatFresh));
+		Assert.Null(GameObject.Find("daeyu_1/Daeyu"));
+	}
 }
