@@ -26,6 +26,7 @@ public class AnimalAttackManager : MonoBehaviour
                                                                                 {Wuping.playmask,800},{Wuping.slimeball,800}};
     int animalAttackLevel;
     bool inTask;//是否正在做完成雪地大作战任务
+    int attackDay;
 
     public HideTaskOdinLevel5 level5;
     public int taskHurtNum;
@@ -169,15 +170,15 @@ public class AnimalAttackManager : MonoBehaviour
         // With nothing to take, an animal is still placed so the raid count moves on.
         if (canLostList.Count == 0)
         {
-            AnimalAttackView.instance.SetLoseAnimalPos(attackAnimalNum);
             attackAnimalNum++;
+            AnimalAttackView.instance.SetLoseAnimalPos(attackAnimalNum);
         }
         else
         {
             int i = Random.Range(0, canLostList.Count);
             HandWupingManager.instance.RemoveHandThing(canLostList[i],1);
-            AnimalAttackView.instance.SetLoseAnimalPos(attackAnimalNum,canLostList[i]);
             attackAnimalNum++;
+            AnimalAttackView.instance.SetLoseAnimalPos(attackAnimalNum,canLostList[i]);
         }
 
     }
@@ -198,8 +199,16 @@ public class AnimalAttackManager : MonoBehaviour
         attackStatus = 0;
     }
 
+    /// <summary>
+    /// Once the game has been played 8410 seconds, the raid comes each night after midnight.
+    /// </summary>
     private void CheckAnimalProduce()
     {
+        if (GameTimeManager.instance.clock < 6f && (int)GameManager.instance.GetTime() >= 8410 && attackDay != GameTimeManager.instance.day)
+        {
+            attackDay = GameTimeManager.instance.day;
+            CheckComeAnimalAttack();
+        }
     }
 
     public void CheckComeAnimalAttack()

@@ -20,6 +20,7 @@ public class AnimalAttackView : MonoBehaviour
 	private void Awake()
 	{
 		instance = this;
+		EndAttack();
 	}
 
 	public void StartAttachPreEvent()

@@ -139,11 +139,12 @@ public class GameManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The time of day in seconds.
+	/// The seconds the game has been played, by its days and its clock.
 	/// </summary>
 	public float GetTime()
 	{
-		return GameTimeManager.instance.clock * 3600f;
+		GameTimeManager time = GameTimeManager.instance;
+		return (time.day - 1 + time.clock / 24f) * time.dayLength;
 	}
 
 	public void AddExp(int num)

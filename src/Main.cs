@@ -411,6 +411,8 @@ public class Main : MonoBehaviour
 		AddLook(canvas.transform);
 		AddHealth(canvas.transform);
 		HideTaskManager tasks = AddHideTasks();
+		Add("AnimalAttackView", canvas.transform, typeof(AnimalAttackView));
+		Add("AnimalAttackManager", null, typeof(AnimalTimeManager), typeof(AnimalAttackManager));
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();

@@ -75,4 +75,24 @@ public class AnimalTests : Playing
 		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.FishMeatFresh));
 		Assert.Null(GameObject.Find("daeyu_1/Daeyu"));
 	}
+
+	[Fact]
+	public void ANightRaidOnceTheGameIsOldTakesOnlyWhatItsCodeChooses()
+	{
+		EnterMap();
+		HandWupingManager bag = HandWupingManager.instance;
+		bag.AddHandThing(Wuping.niunai100, 1);
+		bag.AddHandThing(Wuping.Apple, 1);
+		GameTimeManager.instance.clock = 0.5f;
+		Play("wait 3");
+		Assert.False(AnimalAttackView.instance.totalMask.activeSelf);
+		GameTimeManager.instance.day = 72;
+		Play("wait 3");
+		Assert.True(AnimalAttackView.instance.totalMask.activeSelf);
+		Play("wait 60");
+		Assert.False(AnimalAttackView.instance.totalMask.activeSelf);
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.niunai100));
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.Apple));
+		Assert.Equal(Wuping.niunai100, AnimalAttackView.instance.loseAnimals[0]);
+	}
 }
