@@ -88,7 +88,7 @@ public class CreateXiangziManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Fills the chosen empty bamboo box with water, not yet clean.
+	/// Fills the chosen empty bamboo box with water, not yet clean: sea water in the sea.
 	/// </summary>
 	public void PutWater()
 	{
@@ -96,7 +96,8 @@ public class CreateXiangziManager : MonoBehaviour
 		if (bag.lastSelectItem.itemWp == Wuping.BambooBox)
 		{
 			bag.RemoveHandThing(Wuping.BambooBox, 1);
-			bag.AddHandThing(Wuping.BambooBoxWithDirtyWater, 1);
+			bool inSea = Physics.OverlapSphere(PeoplePlayer.instance.transform.position, 0.5f, 1 << LayerMask.NameToLayer("LandBarrier")).Length > 0;
+			bag.AddHandThing(inSea ? Wuping.BambooBoxWithSeaWater : Wuping.BambooBoxWithDirtyWater, 1);
 		}
 	}
 

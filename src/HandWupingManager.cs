@@ -1064,7 +1064,7 @@ public class HandWupingManager : MonoBehaviour
                         }
                         break;
                     default:
-                        CookAtFire(lastSelectItem.itemWp);
+                        CookAtFire(lastSelectItem.itemWp, lastSelectItem.itemWp.name.Replace("Fresh", "CanEat"));
                         break;
                 }
                 //插入
@@ -1086,17 +1086,18 @@ public class HandWupingManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Raw food is cooked at a fire burning near the player: it becomes the thing of its name that
-    /// ends in CanEat.
+    /// Raw food or sea water is cooked or boiled at a fire burning near the player into the thing
+    /// named cookedName: raw food into the thing of its name that ends in CanEat, sea water into
+    /// water to drink.
     /// </summary>
-    private void CookAtFire(Wuping wp)
+    private void CookAtFire(Wuping wp, string cookedName)
     {
         Wuping cooked;
         if (!FireManager.instance.IsNearFire(PeoplePlayer.instance.transform.position))
         {
             TipCanvas.instance.AddTipText("附近没有火");
         }
-        else if (System.Enum.TryParse(wp.name.Replace("Fresh", "CanEat"), out cooked) && cooked != wp)
+        else if (System.Enum.TryParse(cookedName, out cooked) && cooked != wp)
         {
             RemoveHandThing(wp, 1);
             AddHandThing(cooked, 1);
@@ -1855,6 +1856,7 @@ public class HandWupingManager : MonoBehaviour
                     }
                     break;
                 default:
+                    CookAtFire(lastSelectItem.itemWp, "BambooBoxWithWater");
                     break;
             }
         }

@@ -65,6 +65,25 @@ public class BuildTests : Playing
 	}
 
 	[Fact]
+	public void SeaWaterFilledInTheSeaIsBoiledAtAFireForDrinking()
+	{
+		HandWupingManager bag = EnterMap();
+		bag.AddHandThing(Wuping.FireWood, 2);
+		bag.AddHandThing(Wuping.SharpStone, 1);
+		Build("fire");
+		bag.AddHandThing(Wuping.BambooBox, 1);
+		string box = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
+		PeoplePlayer.instance.transform.position = new Vector3(1.37f, -3.36f, 16f);
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", box, "click Canvas/PlayerCanvas/HandThings/handWupingList/putWaterBtn");
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithSeaWater));
+		PeoplePlayer.instance.transform.position = GameObject.Find("fire(Clone)").transform.position + new Vector3(1f, 0f, 0f);
+		string sea = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", sea, "click Canvas/PlayerCanvas/HandThings/handWupingList/jinghuaBtn");
+		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithSeaWater));
+	}
+
+	[Fact]
 	public void TheFilterCleansTheFilledBoxForDrinkingUntilItIsWornOut()
 	{
 		HandWupingManager bag = EnterMap();
