@@ -14,6 +14,11 @@ public class AudioManager : MonoBehaviour
 	/// </summary>
 	public AudioSource huluyinyue;
 
+	/// <summary>
+	/// The background music's source: the dig map's music loops on it.
+	/// </summary>
+	public AudioSource bgAudioSource;
+
 	private void Awake()
 	{
 		instance = this;
@@ -63,6 +68,29 @@ public class AudioManager : MonoBehaviour
 	public void PlayAuido(int index)
 	{
 		PlayMusicSound(index.ToString());
+	}
+
+	public void StartWajueMap()
+	{
+		PlayOneShot("wajueMap", bgAudioSource, 0, true);
+	}
+
+	public void StopWajueMap()
+	{
+		bgAudioSource.Stop();
+	}
+
+	/// <summary>
+	/// The hammer's sound, for a second.
+	/// </summary>
+	public void PlayChuizi()
+	{
+		PlayMusicSound("chuizi");
+	}
+
+	public void StopChuizi()
+	{
+		audioSource.Stop();
 	}
 
 	public void PlayMusicSound(string name)

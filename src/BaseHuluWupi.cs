@@ -161,6 +161,18 @@ public class BaseHuluWupi : BaseWupi {
     #endregion
 
     public int audioIndex;
+
+    /// <summary>
+    /// The gourd's animator, and the volume its sounds play at.
+    /// </summary>
+    public Animator huluAnim;
+
+    public float nowVolume = 1f;
+
+    protected void SetAnimationWithKey(string key)
+    {
+        huluAnim.SetTrigger(key);
+    }
     public GameObject greenButton;
     public bool peopleNearBaoshi;
     public Collider button;

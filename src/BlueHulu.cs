@@ -13,6 +13,14 @@ public class BlueHulu : BaseHuluWupi {
     private bool ifHide;
     private string hideObj;
 
+    //说话时对话框所指的点
+    public Transform[] dHulu;
+
+    private Vector3 ConvertPos(Transform target) {
+        Transform panelParent = AiFriendPanelController.instance.transform.parent;
+        return panelParent == null ? target.position : panelParent.InverseTransformPoint(target.position);
+    }
+
     public override void ExtraHuluEndShake() {
         huluObj.transform.Find("shuiBlue").localScale = new Vector3(1, 1, 1);
 
@@ -22,11 +30,11 @@ public class BlueHulu : BaseHuluWupi {
     }
 
     private void SpeakMyWords() {
-        Vector3 pos = AiFriendPanelController.instance.friendPanel.transform.localPosition;
+        Vector3 pos = AiFriendPanelController.instance.transform.localPosition;
         // The panel is moved only while the line is spoken, then put back to its earlier position.
-        AiFriendPanelController.instance.friendPanel.transform.localPosition = ConvertPos(dHulu[0]) + new Vector3(-1.69f, 2.31f, 0);
-        AiFriendPanelController.instance.AiFriendSpeak(Config.GetInstance().GetLanguageWord("task_state_9"));
-        AiFriendPanelController.instance.friendPanel.transform.localPosition = pos;
+        AiFriendPanelController.instance.transform.localPosition = ConvertPos(dHulu[0]) + new Vector3(-1.69f, 2.31f, 0);
+        AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_9"));
+        AiFriendPanelController.instance.transform.localPosition = pos;
     }
 
     IEnumerator WaitHide() {
@@ -85,7 +93,7 @@ public class BlueHulu : BaseHuluWupi {
         if (HideTaskController.huluBaoshiGetState == 8) {
             huluObj.transform.Find("shuiBlue").localScale = new Vector3(1, 1, 1);
         } else if (HideTaskController.huluBaoshiGetState == 9) {
-            GameTimerManager.SetTimeout(1.5f, SpeakMyWords);
+            Invoke(nameof(SpeakMyWords), 1.5f);
         }
     }
 }

@@ -70,6 +70,14 @@ public class CameraMove : MonoBehaviour
 	public bool transparentPlayer;
 
 	/// <summary>
+	/// The camera turns to look at target from its own height.
+	/// </summary>
+	public void SmoothLookAtOther(Vector3 target, float size, float time, float delay)
+	{
+		transform.position = new Vector3(target.x, transform.position.y, target.z);
+	}
+
+	/// <summary>
 	/// The camera's own transform.
 	/// </summary>
 	public Transform tran;

@@ -15,14 +15,20 @@ public class HideTaskBigCaomei : BaseWupi
   private bool peopleIn, hurtHealth;
   public GameObject jieduBtn, caijiBtn, wajueBtn;
   public CapsuleCollider capsuleColl;
+  public HandlingBuilding parentBuilder;
+
+  private int GetObjGridIndex()
+  {
+    return parentBuilder.GetIndex(gameObject);
+  }
 
   private void Update()
   {
-    if (isObjShow)
+    if (isShow)
     {
       // dayPassTime is never increased in this class, so the daily refresh below only fires if it
       // already holds a full day.
-      if (isObjShow)
+      if (isShow)
       {
         if (dayPassTime >= YunyingManager.DAY_TIME)
         {
@@ -196,7 +202,7 @@ public class HideTaskBigCaomei : BaseWupi
   public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
   {
     Init(false);
-    SetObjShow(pos, scal, tag, status);
+    base.BeShow(pos, scal, tag, status, isFirstBuild);
     // Puts the capsule centre at the object's local height so the trigger follows the placed
     // plant.
     capsuleColl.center = new Vector3(0, this.transform.localPosition.y, 0);

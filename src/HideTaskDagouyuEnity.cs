@@ -10,11 +10,11 @@ public class HideTaskDagouyuEnity : MonoBehaviour
 	{
 		base.GetComponent<Collider>().enabled = false;
 		this.buttons.SetActive(false);
-		AudioManager.Instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "SpinachPick", 0, null);
+		AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, "SpinachPick", 0, null);
 		Singleton<LeanTweenManager>.Instance.FadeTo(0.2f, 0.85f, 0f, base.gameObject, GlobalValue.GetStr(21593), null);
 		// Both delayed actions fire at 0.65 s, after most of the 0.85 s fade.
-		Singleton<CoroutineManager>.Instance.DelayAction(0.65f, new System.Action(WuPartBeShow_taiyangong_1167.GetBigGouyuItemIn));
-		Singleton<CoroutineManager>.Instance.DelayAction(0.65f, delegate()
+		Singleton<CoroutineManager>.Instance.DelayAction(0.65f, done => WuPartBeShow_taiyangong_1167.GetBigGouyuItemIn());
+		Singleton<CoroutineManager>.Instance.DelayAction(0.65f, delegate(bool done)
 		{
 			TaskManager.Instance.AddTaskFootstep("dgyCaught", 0.35f, new Vector3(700f, 0f, 0f), Rect.zero);
 		});

@@ -10,6 +10,7 @@ public class HideTaskDahanStone : BaseWupi
 {
   public GameObject wuyaColorObj, dacaomeiColorObj, moguColorObj, fishColorObj, gutouColorObj, tishiImage1, tishiImage2, tishiImage3, tishiImage4;
   public GameObject wuyaGongp, dacaomeiGongp, moguGongp, fishGongp, gutouGongp, gongPStone, dahanGhost;
+  private int lv;
 
   private void Init()
   {
@@ -144,7 +145,7 @@ public class HideTaskDahanStone : BaseWupi
       return;
     }
     gongPStone.SetActive(true);
-    AudioManager.GetInstance().HasTriggerAudio("solveStoneProblem");
+    AudioManager.GetInstance().PlayMusicSound("solveStoneProblem");
     StartCoroutine(EndPutGongping(1));
   }
 

@@ -13,10 +13,27 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
   public GameObject fireObj;
   private float status2Time;
   private bool isFire;
+  private int status;
+  public HandlingBuilding parentBuilder;
+
+  private int GetObjGridIndex()
+  {
+    return parentBuilder.GetIndex(gameObject);
+  }
+
+  public string GetId()
+  {
+    return parentBuilder.GetIdByIndex(GetObjGridIndex());
+  }
+
+  private int GetStatus()
+  {
+    return status;
+  }
 
   private void Update()
   {
-    if (isObjShow)
+    if (isShow)
     {
       if (status2Time > 0)
       {
@@ -36,7 +53,8 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
 
   public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
   {
-    SetObjShow(pos, scal, tag, status);
+    base.BeShow(pos, scal, tag, status, isFirstBuild);
+    this.status = status;
     status2Time = YunyingManager.YUNYING_LAJIAO_2WATER_TIME;
     lajiaoTop.SetActive(true);
     var lajiaoGre = MapStack.GetInstance().hideHard.lajiaoGreaterPlantState;
@@ -88,7 +106,7 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
 
   private void OnTriggerEnter(Collider collider)
   {
-    if (isObjShow)
+    if (isShow)
     {
       if (collider.tag == GameTag.PLAYER)
       {
@@ -112,7 +130,7 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
 
   private void OnTriggerExit(Collider collider)
   {
-    if (isObjShow)
+    if (isShow)
     {
       if (collider.tag == GameTag.PLAYER)
       {

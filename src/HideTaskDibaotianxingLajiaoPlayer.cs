@@ -44,7 +44,7 @@ public class HideTaskDibaotianxingLajiaoPlayer : MonoBehaviour
   private IEnumerator StartBrokenNow()
   {
     yield return new WaitForSeconds(1.5f);
-    var pos = Player.Instance.transform.position;
+    var pos = PeoplePlayer.instance.transform.position;
     // Placed one unit ahead of the player on z before the walk starts.
     pos += new Vector3(0, 0, 1f);
     transform.position = pos;

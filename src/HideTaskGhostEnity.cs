@@ -13,7 +13,7 @@ public class HideTaskGhostEnity : MonoBehaviour
 
   public void SayWord()
   {
-    AudioManager.GetInstance().HasTriggerAudio("ghostappear");
+    AudioManager.GetInstance().PlayMusicSound("ghostappear");
     StartCoroutine(EndSayWord());
   }
 

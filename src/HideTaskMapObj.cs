@@ -13,7 +13,7 @@ public class HideTaskMapObj : BaseWupi
   private void OnTriggerEnter(Collider collider)
   {
     // Triggers are ignored until the prop is shown, so entering before BeShow changes nothing.
-    if (isObjShow)
+    if (isShow)
     {
       if (collider.tag == GameTag.PLAYER)
       {
@@ -39,7 +39,7 @@ public class HideTaskMapObj : BaseWupi
 
   private void OnTriggerExit(Collider collider)
   {
-    if (isObjShow)
+    if (isShow)
     {
       if (collider.tag == GameTag.PLAYER)
       {
@@ -98,8 +98,7 @@ public class HideTaskMapObj : BaseWupi
         var path = paths[i];
         path.gameObject.SetActive(true);
       }
-      // Uses SetObjShow directly, so the base BeShow logic is skipped on this branch.
-      SetObjShow(pos, scal, tag, status);
+      base.BeShow(pos, scal, tag, status, isFirstBuild);
     }
     else
     {

@@ -56,7 +56,7 @@ public class HuluShanWupi : BaseWupi
 			// after collecting.
 			if (caijiBtn.activeSelf)
 			{
-				GameManager.Instance.NormalInstruction(StringManager.Wupi_HuluShanCaiji);
+				TipCanvas.instance.AddTipText(StringManager.Wupi_HuluShanCaiji);
 			}
 		}
 	}
@@ -85,8 +85,8 @@ public class HuluShanWupi : BaseWupi
 		caijiBtn.GetComponent<CircleCollider2D>().enabled = false;
 		// Clears the rainbow-gourd record for the player's current showEnd; Remove does nothing
 		// when the key is absent.
-		QicaihuluInfo.Instance.haveQicaihulu.Remove(PlayerManager.Instance.showEnd);
-		GameManager.Instance.PlayAudio(StringManager.Sound_PutBack, false, true);
+		QicaihuluInfo.Instance.haveQicaihulu.Remove(PlayerManager.instance.showEnd);
+		AudioManager.instance.PlayMusicSound(StringManager.Sound_PutBack);
 		StartCoroutine(EndPutAllHulu());
 	}
 
@@ -108,7 +108,7 @@ public class HuluShanWupi : BaseWupi
 		// Raises the front gourd by 4 sorting layers so it draws over the mountain while it is
 		// being picked.
 		huluFront.GetComponent<SpriteRenderer>().sortingOrder = huluFront.GetComponent<SpriteRenderer>().sortingOrder + 4;
-		GameManager.Instance.PlayAudio(StringManager.Sound_Pick, false, true);
+		AudioManager.instance.PlayMusicSound(StringManager.Sound_Pick);
 		StartCoroutine(EndGetQicaiHulu());
 	}
 

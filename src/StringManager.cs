@@ -1,9 +1,21 @@
 /// <summary>
-/// The game's tag and sound names.
+/// The game's tag, sound, animation and instruction names.
 /// </summary>
 public static class StringManager
 {
 	public const string Person_Tag = "player";
 
 	public const string Sound_PutBack = "putBack";
+
+	public const string Sound_Pick = "pick";
+
+	public const string Wupi_HuluShanCaiji = "Wupi_HuluShanCaiji";
+
+	public const string Wupi_HuluTryDo = "HuluTryDo";
+
+	public const string Wupi_HuluShakeEnd = "HuluShakeEnd";
+
+	public const string Wupi_PauseAnimation = "Pause";
+
+	public const string Wupi_BarUse1 = "BarUse1";
 }

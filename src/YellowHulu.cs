@@ -29,4 +29,12 @@ public class YellowHulu : BaseHuluWupi
 		// Each try adds 2 to the hurt count.
 		hurtNum += 2;
 	}
+
+	/// <summary>
+	/// A player touching the gourd loses as much life as the tries have stored up.
+	/// </summary>
+	public void HurtObject()
+	{
+		HealthManager.instance.CostTineng(3, hurtNum, true);
+	}
 }

@@ -1,0 +1,19 @@
+/// <summary>
+/// Adds things to the bag or takes them out by item number.
+/// </summary>
+public static class HandlePackage
+{
+	public static void PackItemChange(int itemId, int change, string from)
+	{
+		var things = HandWupingManager.instance.handThings;
+		int count = Player.Instance.BagInfo.GetItemCount(itemId) + change;
+		if (count > 0)
+		{
+			things[(Wuping)itemId] = count;
+		}
+		else
+		{
+			things.Remove((Wuping)itemId);
+		}
+	}
+}
