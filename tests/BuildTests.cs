@@ -46,20 +46,40 @@ public class BuildTests : Playing
 		Assert.Null(GameObject.Find("fire(Clone)/fireObj"));
 	}
 
-	[Fact]
-	public void RawMeatIsCookedOnlyNearABurningFire()
+	/// <summary>
+	/// A fire built beside the camp from things put in the bag.
+	/// </summary>
+	private HandWupingManager EnterMapWithAFire()
 	{
 		HandWupingManager bag = EnterMap();
 		bag.AddHandThing(Wuping.FireWood, 2);
 		bag.AddHandThing(Wuping.SharpStone, 1);
 		Build("fire");
-		bag.AddHandThing(Wuping.LittleMeatFresh, 2);
-		string meat = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
-		string cook = "click Canvas/PlayerCanvas/HandThings/handWupingList/needFireBtn";
-		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", meat, cook);
-		Assert.Equal(0, bag.GetHandThingNum(Wuping.LittleMeatCanEat));
+		return bag;
+	}
+
+	/// <summary>
+	/// Opens the bag, chooses its first entry and clicks the entry's action.
+	/// </summary>
+	private void UseFirstEntry(HandWupingManager bag, string action)
+	{
+		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name, "click Canvas/PlayerCanvas/HandThings/handWupingList/" + action);
+	}
+
+	private void StandByTheFire()
+	{
 		PeoplePlayer.instance.transform.position = GameObject.Find("fire(Clone)").transform.position + new Vector3(1f, 0f, 0f);
-		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", meat, cook);
+	}
+
+	[Fact]
+	public void RawMeatIsCookedOnlyNearABurningFire()
+	{
+		HandWupingManager bag = EnterMapWithAFire();
+		bag.AddHandThing(Wuping.LittleMeatFresh, 2);
+		UseFirstEntry(bag, "needFireBtn");
+		Assert.Equal(0, bag.GetHandThingNum(Wuping.LittleMeatCanEat));
+		StandByTheFire();
+		UseFirstEntry(bag, "needFireBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.LittleMeatCanEat));
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.LittleMeatFresh));
 	}
@@ -67,18 +87,13 @@ public class BuildTests : Playing
 	[Fact]
 	public void SeaWaterFilledInTheSeaIsBoiledAtAFireForDrinking()
 	{
-		HandWupingManager bag = EnterMap();
-		bag.AddHandThing(Wuping.FireWood, 2);
-		bag.AddHandThing(Wuping.SharpStone, 1);
-		Build("fire");
+		HandWupingManager bag = EnterMapWithAFire();
 		bag.AddHandThing(Wuping.BambooBox, 1);
-		string box = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
 		PeoplePlayer.instance.transform.position = new Vector3(1.37f, -3.36f, 16f);
-		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", box, "click Canvas/PlayerCanvas/HandThings/handWupingList/putWaterBtn");
+		UseFirstEntry(bag, "putWaterBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithSeaWater));
-		PeoplePlayer.instance.transform.position = GameObject.Find("fire(Clone)").transform.position + new Vector3(1f, 0f, 0f);
-		string sea = "click Canvas/PlayerCanvas/HandThings/handWupingList/gridParent/" + bag.gridParent.GetChild(0).name;
-		Play("click Canvas/PlayerCanvas/HandThings/BagBtn", sea, "click Canvas/PlayerCanvas/HandThings/handWupingList/jinghuaBtn");
+		StandByTheFire();
+		UseFirstEntry(bag, "jinghuaBtn");
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.BambooBoxWithWater));
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.BambooBoxWithSeaWater));
 	}
