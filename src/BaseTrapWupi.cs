@@ -73,7 +73,7 @@ public class BaseTrapWupi : BaseWupi
 		// not finished, not in the editor and not active.
 		if (!putFinish && !boxInput.isInEditor && !boxInput.isActive)
 		{
-			bool flag = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
+			bool flag = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
 			// checkPutDay is set to today, so Update repeats the check only after the day counter
 			// moves on.
 			checkPutDay = GameTimeManager.instance.day;
@@ -101,7 +101,7 @@ public class BaseTrapWupi : BaseWupi
             // off.
             if (checkPutDay >= 0 && checkPutDay < GameTimeManager.instance.day)
             {
-                bool num = CheckTrapInWrongZone((BuildThing)trapType, transform.position);
+                bool num = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
                 checkPutDay = GameTimeManager.instance.day;
                 if (num && checkPutDay - lastPutDay >= 3)
                 {
@@ -245,8 +245,17 @@ public class BaseTrapWupi : BaseWupi
         yield break;
     }
 
+    /// <summary>
+    /// A broken trap lets its catch go. It is finished, and shows its buttons to be taken back.
+    /// </summary>
     private void BrokenTheTrap()
     {
+		catchThings.Clear();
+		ShowThingsInTrap();
+		trapBefore.SetActive(false);
+		trapBroken.SetActive(true);
+		putFinish = true;
+		buttons.SetActive(true);
     }
 
     /// <summary>
@@ -287,8 +296,36 @@ public class BaseTrapWupi : BaseWupi
 		}
     }
 
+    /// <summary>
+    /// Each thing caught shows in a slot of the trap with its icon; the trap is sprung while it
+    /// holds any.
+    /// </summary>
     private void ShowThingsInTrap()
     {
+		int slot = 0;
+		foreach (KeyValuePair<Wuping, int> thing in catchThings)
+		{
+			for (int n = 0; n < thing.Value && slot < catchInWupings.Length; n++, slot++)
+			{
+				catchInWupings[slot].sprite = thing.Key.icon;
+				catchInWupings[slot].enabled = true;
+			}
+		}
+		for (; slot < catchInWupings.Length; slot++)
+		{
+			catchInWupings[slot].enabled = false;
+		}
+		trapAfter.SetActive(catchThings.Count > 0);
+    }
+
+    private int CatchNum()
+    {
+		int num = 0;
+		foreach (int n in catchThings.Values)
+		{
+			num += n;
+		}
+		return num;
     }
 
     public override void ReadyToPut()
@@ -455,6 +492,7 @@ public class BaseTrapWupi : BaseWupi
 		{
 			PlayerGameData.playerGameData.gotWuziHand = true;
 		}
+		ClearCatchThing();
     }
 
     public void GiveUpTrap()
@@ -468,21 +506,63 @@ public class BaseTrapWupi : BaseWupi
         Destroy(base.gameObject);
     }
 
+    /// <summary>
+    /// The catch goes into the bag, all of it, or none while the bag has no room.
+    /// </summary>
     private void ClearCatchThing()
     {
+		if (CatchNum() == 0)
+		{
+			TipCanvas.instance.AddTipText(GameManager_Build.GetLocalStr((int)LangKey.NothingInTrap));
+			return;
+		}
+		if (!HandWupingManager.instance.CheckPagIsEnough(CatchNum()))
+		{
+			return;
+		}
+		foreach (KeyValuePair<Wuping, int> thing in catchThings)
+		{
+			HandWupingManager.instance.AddHandThing(thing.Key, thing.Value);
+		}
+		catchThings.Clear();
+		ShowThingsInTrap();
     }
 
+    /// <summary>
+    /// An animal of a home that walks into a set trap is caught, while the trap has room for it.
+    /// </summary>
     private void OnTriggerEnter(Collider collider)
     {
+		BaseAI animal = collider.GetComponent<BaseAI>();
+		if (animal == null || animal.isDie || animal.myHome == null || putFinish || CatchNum() >= catchMax)
+		{
+			return;
+		}
+		Wuping thing = System.Enum.Parse<Wuping>(animal.myHome.animal + "Obj");
+		catchThings.TryGetValue(thing, out int num);
+		catchThings[thing] = num + 1;
+		animal.BeCatch();
+		ShowThingsInTrap();
     }
 
     private void OnTriggerExit(Collider collider)
     {
     }
 
+    /// <summary>
+    /// The trap is kept with the map: its kind, spot, tag and days.
+    /// </summary>
     public override PlaceSave GetPlaceSave()
     {
-		return null;
+		PlaceSave save = new PlaceSave();
+		save.wpName = trapType.ToString();
+		save.x = transform.position.x;
+		save.y = transform.position.y;
+		save.z = transform.position.z;
+		save.saveData = nameTag;
+		save.lastPutDay = lastPutDay;
+		save.checkPutDay = checkPutDay;
+		return save;
     }
 
     /// <summary>
@@ -492,6 +572,7 @@ public class BaseTrapWupi : BaseWupi
     public override void RebuildSaveData(PlaceSave data)
     {
 		putFinish = true;
+		nameTag = data.saveData;
         lastPutDay = data.lastPutDay;
         checkPutDay = data.checkPutDay;
 		// wpType 0 restores the trap in its broken look, without the shadow.

@@ -149,6 +149,13 @@ public class BaseYingdiWupi : BaseWupi
 	/// </summary>
 	public void AddStructureLogic(GameObject structure)
 	{
+		// A trap is made into the bag, to be put where it may stand.
+		BaseTrapWupi trap = structure.GetComponent<BaseTrapWupi>();
+		if (trap != null)
+		{
+			HandWupingManager.instance.AddHandThing(trap.trapType, 1);
+			return;
+		}
 		GameObject built = Instantiate(structure);
 		structures.Add(built);
 		built.transform.position = transform.position + new Vector3(1.5f * structures.Count, 0f, 0f);

@@ -55,6 +55,7 @@ public class ChujiAI : BaseAI
 
 	public override void BeCatch()
 	{
+		base.BeCatch();
 	}
 
 	/// <summary>

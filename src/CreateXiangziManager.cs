@@ -27,9 +27,27 @@ public class CreateXiangziManager : MonoBehaviour
 		return drop;
 	}
 
+	/// <summary>
+	/// Sets the trap at the player's feet where its rules let it stand, and keeps it with the map;
+	/// elsewhere it stays in the bag.
+	/// </summary>
 	public void PuttedTrapThing(Wuping wp)
 	{
-		DroppingItems(wp);
+		GameUIController.instance.controllingWupingType = wp;
+		BaseWupi trap = DroppingItems(Resources.Load<GameObject>("Place/" + wp)).GetComponent<BaseWupi>();
+		if (trap.CheckIfCanPut())
+		{
+			trap.nameTag = wp + "_" + trap.transform.position;
+			trap.SureToPut();
+			HandWupingManager.instance.RemoveHandThing(wp, 1);
+			PlaceManager.instance.AddMoveData(trap);
+		}
+		else
+		{
+			Destroy(trap.gameObject);
+			TipCanvas.instance.AddTipText(GameManager_Build.GetLocalStr((int)LangKey.ThisTrapIsNotGoodHere));
+		}
+		GameUIController.instance.controllingWupingType = 0;
 	}
 
 	/// <summary>

@@ -1299,6 +1299,11 @@ public class HandWupingManager : MonoBehaviour
                     }
                     break;
                 default:
+                    // A trap is put by its own call.
+                    if (wp.wupingType == WupingType.trap)
+                    {
+                        PutTrapThing();
+                    }
                     break;
             }
         }

@@ -696,6 +696,7 @@ public class Main : MonoBehaviour
 		home.animal = animal;
 		home.home = home.transform;
 		home.baseAI = Add(animal.ToString(), home.transform, ai, typeof(HpColliderHelper), typeof(BoxCollider)).GetComponent<BaseAI>();
+		home.baseAI.myHome = home;
 	}
 
 	private static Transform Corner(string name, Transform area, float x, float z)
@@ -767,6 +768,20 @@ public class Main : MonoBehaviour
 		BoatWupi boat = Add("boat", place, typeof(BoatWupi), typeof(BuildEnity)).GetComponent<BoatWupi>();
 		AddButton(boat.boatIdleBtn, boat.StartMoveBoat);
 		AddButton(boat.boatFlyBtn, boat.EndMoveBoat);
+		// A trap: set, sprung with its catch, or broken, with its buttons.
+		BaseTrapWupi trap = Add("Square_trap", place, typeof(BaseTrapWupi), typeof(BuildEnity), typeof(BoxingManager), typeof(BoxInput), typeof(BoxCollider)).GetComponent<BaseTrapWupi>();
+		trap.trapType = Wuping.Square_trap;
+		trap.catchMax = 1;
+		trap.boxInput = trap.GetComponent<BoxInput>();
+		trap.GetComponent<BoxCollider>().isTrigger = true;
+		trap.trapAfter.SetActive(false);
+		trap.trapBroken.SetActive(false);
+		trap.catchInWupings = new SpriteRenderer[] { Add("catch0", trap.transform, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>() };
+		trap.catchInWupings[0].enabled = false;
+		AddButton(trap.giveUpBtn, trap.GiveUpTrap);
+		AddButton(trap.brokenBtn, trap.HuishouBrokenTrap);
+		trap.brokenBtn.SetActive(false);
+		AddButton("getBtn", trap.transform, trap.GetCatchThing);
 		BaseYingdiWupi camp = Add("yingdi", place, typeof(BaseYingdiWupi), typeof(BuildIcon)).GetComponent<BaseYingdiWupi>();
 		// A camp is a building of the map board, placed there against the corners of the place.
 		camp.tag = "building";

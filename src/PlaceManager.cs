@@ -309,6 +309,7 @@ public class PlaceManager : MonoBehaviour
 		{
 			GameObject prefab = Resources.Load<GameObject>("Place/" + save.wpName);
 			BaseWupi wupi = Instantiate(prefab).GetComponent<BaseWupi>();
+			wupi.transform.position = new Vector3(save.x, save.y, save.z);
 			wupi.RebuildSaveData(save);
 			mySaveData.Add(wupi);
 		}

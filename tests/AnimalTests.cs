@@ -95,4 +95,65 @@ public class AnimalTests : Playing
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.Apple));
 		Assert.Equal(Wuping.niunai100, AnimalAttackView.instance.loseAnimals[0]);
 	}
+
+	/// <summary>
+	/// Builds a trap at the camp, into the bag.
+	/// </summary>
+	private void BuildATrap()
+	{
+		Play("click tree_1/caijiBtn", "wait 1.5", "click baoxiang_1/openBtn", "click Canvas/Baoxiang/totalObj/item0");
+		Play("click yingdi_1/build/Square_trap/buildBtn", "click Canvas/BagManagers/decisionBox/Sure");
+	}
+
+	/// <summary>
+	/// Puts the bag's trap at the player's feet.
+	/// </summary>
+	private GameObject PutTheTrap()
+	{
+		const string bag = "Canvas/PlayerCanvas/HandThings";
+		Play("click " + bag + "/BagBtn", "click " + bag + "/handWupingList/gridParent/3", "click " + bag + "/handWupingList/putBtn");
+		return GameObject.Find("Square_trap(Clone)");
+	}
+
+	[Fact]
+	public void ATrapPutWhereItMayStandCatchesTheAnimalThatWalksInAndGivesItUp()
+	{
+		EnterMap();
+		BuildATrap();
+		GameObject trap = PutTheTrap();
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.Square_trap));
+		BaseAI chuji = GameObject.Find("chuji_1/Chuji").GetComponent<BaseAI>();
+		BaseAI emo = GameObject.Find("emo_1/Emo").GetComponent<BaseAI>();
+		chuji.transform.position = trap.transform.position + new Vector3(0.5f, 0f, 0f);
+		Play("wait 0.1");
+		Assert.False(chuji.gameObject.activeSelf);
+		emo.transform.position = trap.transform.position;
+		Play("wait 0.1");
+		Assert.True(emo.gameObject.activeSelf);
+		Play("click Square_trap(Clone)/getBtn");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.ChujiObj));
+		Play("click Square_trap(Clone)/getBtn");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.ChujiObj));
+	}
+
+	[Fact]
+	public void ATrapIsRefusedUnderGroundAndOneLeftThereBreaksAfterThreeDaysToBeTakenBack()
+	{
+		EnterMap();
+		GameObject zone = new GameObject("underGround");
+		zone.AddComponent<BoxCollider>().size = new Vector3(4f, 4f, 4f);
+		zone.transform.position = PeoplePlayer.instance.transform.position;
+		BuildATrap();
+		Assert.Null(PutTheTrap());
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.Square_trap));
+		zone.transform.position += new Vector3(0f, 0f, 100f);
+		GameObject trap = PutTheTrap();
+		zone.transform.position = trap.transform.position;
+		Play("wait 270");
+		Assert.False(GameObject.Find("Square_trap(Clone)/brokenBtn"));
+		Play("wait 130");
+		Assert.True(GameObject.Find("Square_trap(Clone)/trapBroken"));
+		Play("click Square_trap(Clone)/brokenBtn", "wait 0.1");
+		Assert.Null(GameObject.Find("Square_trap(Clone)"));
+	}
 }
