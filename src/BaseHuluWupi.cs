@@ -43,7 +43,7 @@ public class BaseHuluWupi : BaseWupi {
             // name, or a hint plays and mydps2 is sent back to its root spot.
             if (collider.transform.gameObject.Equals(DpsController.GetInstance().GetDanglingDps().gameObject)) {
                 SFSCodec.DebugDog("已经撞到 ");
-                WupiTypeInfo wpInfo = DpsController.mywps.GetComponent<WupiTypeInfo>();
+                WupiTypeInfo wpInfo = DpsController.mywps ? DpsController.mywps.GetComponent<WupiTypeInfo>() : null;
                 if (wpInfo) {
                     if (wpInfo.baoshiEnity != null) {
                         SFSCodec.DebugDog("舀到了 ");
@@ -71,6 +71,9 @@ public class BaseHuluWupi : BaseWupi {
     }
 
     private void Init() {
+        DpsController.mydps2 = PeoplePlayer.instance.gameObject;
+        dRootPos[DpsController.mydps2.name] = DpsController.mydps2.transform.localPosition;
+        baoshiEnity.Init(myEnd, this);
         if (IsControlObj()) {
             if (HideTaskController.huluBaoshiGetState == 0) {
                 AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_3"));
@@ -92,6 +95,8 @@ public class BaseHuluWupi : BaseWupi {
     public void PutBaoshiOn()
     {
         BesideSelectPanel.instance.SuccessToDo();
+        HandWupingManager.instance.RemoveHandThing(baoshiEnity.needBaoshiType, 1);
+        HideTaskController.huluBaoshiGetState = 1;
         ExtraHuluPutOne();
     }
     #endregion

@@ -8,6 +8,7 @@ public class GreenHulu : BaseHuluWupi
 	/// </summary>
 	public override void ExtraHuluEndShake()
 	{
+		base.ExtraHuluEndShake();
 	}
 
 	private void SpeakMyWords() { }
@@ -17,7 +18,10 @@ public class GreenHulu : BaseHuluWupi
 		return null;
 	}
 
-	private void OnTriggerEnter(Collider collider) { }
+	private void OnTriggerEnter(Collider collider)
+	{
+		BaseTriggerEnter(collider);
+	}
 
 	private void OnTriggerExit(Collider collider) { }
 
@@ -32,6 +36,7 @@ public class GreenHulu : BaseHuluWupi
 
 	private IEnumerator WaitSaySuccess()
 	{
-		return null;
+		yield return null;
+		HideTaskManager.instance.HuluTryDoing();
 	}
 }

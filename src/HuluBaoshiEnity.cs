@@ -65,7 +65,9 @@ public class HuluBaoshiEnity : MonoBehaviour
 
 	private IEnumerator EndPutBaoshi()
 	{
-		return null;
+		yield return null;
+		DpsController.mywps = base.gameObject;
+		base.gameObject.SetActive(false);
 	}
 
 	public string huluName;

@@ -628,6 +628,7 @@ public class Main : MonoBehaviour
 		tasks.gaoshanBigTurtle.firstTurtle = Add("firstTurtle", parent, typeof(GaoshanBigTurtle)).GetComponent<GaoshanBigTurtle>();
 		tasks.sevenBaoshi = Add("sevenBaoshi", parent, typeof(HideTaskSevenBaoshi)).GetComponent<HideTaskSevenBaoshi>();
 		tasks.lastHulu = Add("lastHulu", parent, typeof(BaseHuluWupi)).GetComponent<BaseHuluWupi>();
+		tasks.lastHulu.gameObject.SetActive(false);
 		tasks.oldmanFenmu = Add("oldmanFenmu", parent, typeof(HideTaskOldmanFengmuWupi)).GetComponent<HideTaskOldmanFengmuWupi>();
 		tasks.chibaTree = Add("chibaTree", parent, typeof(HideTaskChibaOnTreeWupi)).GetComponent<HideTaskChibaOnTreeWupi>();
 		return tasks;
@@ -829,5 +830,34 @@ public class Main : MonoBehaviour
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
+		AddHuluQuest(place);
+	}
+
+	/// <summary>
+	/// The gourd of the map with its camp and the AI friend's and choices' panels, and the gems to put
+	/// in it, each picked with its button.
+	/// </summary>
+	private static void AddHuluQuest(Transform place)
+	{
+		GreenHulu hulu = Add("huluGreen", place, typeof(GreenHulu), typeof(BoxCollider), typeof(Camp_2_2)).GetComponent<GreenHulu>();
+		hulu.GetComponent<BoxCollider>().isTrigger = true;
+		hulu.GetComponent<Camp_2_2>().huluWups.Add(hulu);
+		hulu.baoshiEnity = Add("baoshi", hulu.transform, typeof(HuluBaoshiEnity), typeof(CircleCollider2D)).GetComponent<HuluBaoshiEnity>();
+		hulu.baoshiEnity.huluName = "GreenHulu";
+		hulu.baoshiEnity.needBaoshiType = Wuping.GreenBaoshi;
+		hulu.baoshiEnity.baoshiObj.SetActive(false);
+		hulu.huluEye.SetActive(false);
+		hulu.guideArrow.SetActive(false);
+		AddButton("tryBtn", hulu.huluEye.transform, hulu.TryDoing);
+		Add("aiFriend", hulu.transform, typeof(AiFriendPanelController));
+		Add("beside", hulu.transform, typeof(BesideSelectPanel));
+		foreach (Wuping gem in new Wuping[] { Wuping.GreenBaoshi, Wuping.RedBaoshi })
+		{
+			HuluBaoshiEnity baoshi = Add("hulu" + gem, place, typeof(BaseStayWupi), typeof(HuluBaoshiEnity), typeof(WupiTypeInfo), typeof(CircleCollider2D)).GetComponent<HuluBaoshiEnity>();
+			baoshi.GetComponent<WupiTypeInfo>().baoshiEnity = baoshi;
+			baoshi.huluName = gem.ToString().Replace("Baoshi", "Hulu");
+			baoshi.needBaoshiType = gem;
+			AddButton(baoshi.buttonObj, baoshi.PutTheBaoshiOn);
+		}
 	}
 }
