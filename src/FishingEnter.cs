@@ -31,6 +31,12 @@ public class FishingEnter : MonoBehaviour
 			TipCanvas.instance.AddTipText("这里钓不了鱼");
 			return;
 		}
+		if (HideTaskManager.instance.GetTaskEnd(HideTask.fishBaoshi) == 1 && HideTaskManager.instance.CheckCanFishBaoshi(GetPositon()))
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.fishBaoshi, 2);
+			HideTaskManager.instance.FishOutBaoshi(2);
+			return;
+		}
 		foreach (BaseAI fish in FindObjectsOfType<BaseAI>())
 		{
 			if (fish.dropWuping == Wuping.FishMeatFresh && !fish.isDie && Vector3.Distance(fish.transform.position, GetPositon()) <= 3f + addLucky)

@@ -481,6 +481,13 @@ public partial class GaoshanBigTurtle : BaseWupi
 
 	public bool dialogPlayed;
 
+	public void PlayDialog()
+	{
+		this.dialogPlayed = true;
+		HideTaskManager.instance.SetTaskToEnd(HideTask.fishBaoshi, 1);
+		HideTaskManager.instance.SetBigTurtleFirstCome();
+	}
+
 	public GaoshanBigTurtle firstTurtle;
 
 	public BigTurtleObj bigTurtleObj;

@@ -13,4 +13,9 @@ public class HideTaskGaoshanFloorStone2 : BaseWupi
 	{
 		base.gameObject.SetActive(true);
 	}
+
+	public void PutOnPos()
+	{
+		base.transform.position = this.pos.position;
+	}
 }

@@ -26,6 +26,39 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		base.StartCoroutine(this.LazyLoadShowThings());
 	}
 
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		HideTaskManager.instance.gaoshanWujiaoxin = this;
+		HideTaskManager.instance.gaoshanWujiaoStone = this.stoneTarget.GetComponent<HideTaskGaoshanFloorStone1>();
+		if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] >= 1)
+		{
+			foreach (HideTaskGaoshanFloorStone2 stone in base.GetComponentsInChildren<HideTaskGaoshanFloorStone2>())
+			{
+				stone.PutOnPos();
+			}
+		}
+		HideTaskManager.instance.CheckGaoshanStonePut1();
+		HideTaskManager.instance.CheckOnlyPutThing1();
+	}
+
+	public void PutFire()
+	{
+		HideTaskManager.instance.CheckGaoshanFirePut1(base.transform);
+	}
+
+	public void PutMuliu()
+	{
+		HideTaskManager.instance.SetTaskToEnd(HideTask.putMuliuOnGaoshanWuJiao, 1);
+		HideTaskManager.instance.CheckOnlyPutThing1();
+	}
+
+	public void PutFruit()
+	{
+		HideTaskManager.instance.SetTaskToEnd(HideTask.putFruitOnGaoshanWuJiao, 1);
+		HideTaskManager.instance.CheckOnlyPutThing1();
+	}
+
 	private IEnumerator LazyLoadShowThings()
 	{
 		if (!this.barrObj.activeInHierarchy)

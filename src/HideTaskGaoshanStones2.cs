@@ -25,6 +25,40 @@ public class HideTaskGaoshanStones2 : BaseWupi
 		base.StartCoroutine(this.LazyLoadShowThings());
 	}
 
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		HideTaskManager.instance.gaoshanSanjiaoxin = this;
+		HideTaskManager.instance.sanjiaoStones.Clear();
+		foreach (HideTaskGaoshanFloorStone2 stone in base.GetComponentsInChildren<HideTaskGaoshanFloorStone2>())
+		{
+			HideTaskManager.instance.sanjiaoStones[stone.name] = stone;
+			if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] >= 2)
+			{
+				stone.PutOnPos();
+			}
+		}
+		HideTaskManager.instance.CheckGaoshanStonePut2();
+		HideTaskManager.instance.CheckOnlyPutThing2();
+	}
+
+	public void PutFire()
+	{
+		HideTaskManager.instance.CheckGaoshanFirePut2(base.transform);
+	}
+
+	public void PutZhiZhu()
+	{
+		HideTaskManager.instance.SetTaskToEnd(HideTask.putZhiZhuOnGaoshanWuJiao, 1);
+		HideTaskManager.instance.CheckOnlyPutThing2();
+	}
+
+	public void PutBigWood()
+	{
+		HideTaskManager.instance.SetTaskToEnd(HideTask.putBigWoodOnGaoshanWuJiao, 1);
+		HideTaskManager.instance.CheckOnlyPutThing2();
+	}
+
 	private IEnumerator LazyLoadShowThings()
 	{
 		if (!this.barrObj.activeInHierarchy)

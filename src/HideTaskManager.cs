@@ -184,7 +184,7 @@ public class HideTaskManager : MonoBehaviour
 
     /// <summary>
     /// Triangle step: when every stone is on its point the stage moves from 1 to 2, and otherwise
-    /// it falls back to 1. Saves happen only on change.
+    /// a stage of 2 falls back to 1. Saves happen only on change.
     /// </summary>
     public void CheckGaoshanFirePut2(Transform target)
     {
@@ -212,7 +212,7 @@ public class HideTaskManager : MonoBehaviour
                 }
                 else
                 {
-                    if (hideTaskEnd[HideTask.gaoshanPutFire] != 1)
+                    if (hideTaskEnd[HideTask.gaoshanPutFire] == 2)
                     {
                         hideTaskEnd[HideTask.gaoshanPutFire] = 1;
                         GameManager.instance.SavingData();
@@ -229,6 +229,10 @@ public class HideTaskManager : MonoBehaviour
     /// </summary>
     public void SetBigTurtleFirstCome()
     {
+        if (hideTaskEnd[HideTask.fishBaoshi] >= 1)
+        {
+            gaoshanBigTurtle.dialogPlayed = true;
+        }
         if (gaoshanBigTurtle.dialogPlayed)
         {
             gaoshanBigTurtle.firstTurtle.dialogPlayed = true;

@@ -627,6 +627,20 @@ public class Main : MonoBehaviour
 		tasks.gaoshanBigTurtle = Add("gaoshanBigTurtle", parent, typeof(GaoshanBigTurtle)).GetComponent<GaoshanBigTurtle>();
 		tasks.gaoshanBigTurtle.firstTurtle = Add("firstTurtle", parent, typeof(GaoshanBigTurtle)).GetComponent<GaoshanBigTurtle>();
 		tasks.sevenBaoshi = Add("sevenBaoshi", parent, typeof(HideTaskSevenBaoshi)).GetComponent<HideTaskSevenBaoshi>();
+		tasks.gaoshanBigTurtle.transform.position = new Vector3(-10f, -3.36f, 19f);
+		AddButton("talkBtn", tasks.gaoshanBigTurtle.transform, tasks.gaoshanBigTurtle.PlayDialog);
+		Transform gems = tasks.sevenBaoshi.transform;
+		foreach (Transform other in new Transform[] { tasks.sevenBaoshi.xuanwoRender.transform, tasks.sevenBaoshi.oriPoint, tasks.sevenBaoshi.buttons.transform, tasks.sevenBaoshi.randomComeObj.transform })
+		{
+			other.SetParent(parent, false);
+		}
+		tasks.sevenBaoshi.oriPoint.position = new Vector3(-8f, -3.36f, 16.5f);
+		for (int i = 0; i < 7; i++)
+		{
+			Transform gem = Add("baoshi" + i, gems, typeof(SpriteRenderer)).transform;
+			gem.position = new Vector3(-13f + i, -3.36f, 19f);
+			Add("fished", gem).SetActive(false);
+		}
 		tasks.lastHulu = Add("lastHulu", parent, typeof(BaseHuluWupi)).GetComponent<BaseHuluWupi>();
 		tasks.oldmanFenmu = Add("oldmanFenmu", parent, typeof(HideTaskOldmanFengmuWupi)).GetComponent<HideTaskOldmanFengmuWupi>();
 		tasks.chibaTree = Add("chibaTree", parent, typeof(HideTaskChibaOnTreeWupi)).GetComponent<HideTaskChibaOnTreeWupi>();
@@ -829,5 +843,45 @@ public class Main : MonoBehaviour
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
+		AddGaoshanQuest(place);
+	}
+
+	/// <summary>
+	/// The high mountain's six shining stones, and its pentagon and triangle of stones, each stone
+	/// lying beside its point, with their fire and offerings.
+	/// </summary>
+	private static void AddGaoshanQuest(Transform place)
+	{
+		GaoshanJingyao jingyao = Add("gaoshanJingyao", place, typeof(GaoshanJingyao)).GetComponent<GaoshanJingyao>();
+		AddButton(jingyao.findBtn, jingyao.Find);
+		HideTaskGaoshanStones1 wujiao = Add("gaoshanWujiao", place, typeof(HideTaskGaoshanStones1)).GetComponent<HideTaskGaoshanStones1>();
+		wujiao.stoneTarget.gameObject.AddComponent<HideTaskGaoshanFloorStone1>();
+		Transform[] stones = { wujiao.stoneObj1, wujiao.stoneObj2, wujiao.stoneObj3, wujiao.stoneObj4, wujiao.stoneObj5, wujiao.stoneObj6, wujiao.stoneObj7, wujiao.stoneObj8 };
+		Transform[] points = { wujiao.posPoint1, wujiao.posPoint2, wujiao.posPoint3, wujiao.posPoint4, wujiao.posPoint5, wujiao.posPoint6, wujiao.posPoint7, wujiao.posPoint8 };
+		for (int i = 0; i < stones.Length; i++)
+		{
+			AddGaoshanStone(stones[i], points[i], i * 45f);
+		}
+		AddButton("fireBtn", wujiao.transform, wujiao.PutFire);
+		AddButton("muliuBtn", wujiao.transform, wujiao.PutMuliu);
+		AddButton("fruitBtn", wujiao.transform, wujiao.PutFruit);
+		HideTaskGaoshanStones2 sanjiao = Add("gaoshanSanjiao", place, typeof(HideTaskGaoshanStones2)).GetComponent<HideTaskGaoshanStones2>();
+		for (int i = 1; i <= 3; i++)
+		{
+			AddGaoshanStone(Add("stone" + i, sanjiao.transform).transform, Add("point" + i, sanjiao.transform).transform, i * 120f);
+		}
+		AddButton("fireBtn", sanjiao.transform, sanjiao.PutFire);
+		AddButton("zhizhuBtn", sanjiao.transform, sanjiao.PutZhiZhu);
+		AddButton("bigWoodBtn", sanjiao.transform, sanjiao.PutBigWood);
+	}
+
+	private static void AddGaoshanStone(Transform stone, Transform point, float angle)
+	{
+		Vector3 dir = Quaternion.Euler(0f, angle, 0f) * Vector3.forward;
+		point.localPosition = dir * 2f;
+		stone.localPosition = dir * 3f;
+		HideTaskGaoshanFloorStone2 floor = stone.gameObject.AddComponent<HideTaskGaoshanFloorStone2>();
+		floor.pos = point;
+		AddButton(stone.gameObject, floor.PutOnPos);
 	}
 }
