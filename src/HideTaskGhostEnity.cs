@@ -21,7 +21,7 @@ public class HideTaskGhostEnity : MonoBehaviour
   {
     // The 0.6 second wait lets the appear sound lead the camera move.
     yield return new WaitForSeconds(0.6f);
-    GlobalMethod.GetInstance().moveCamera.SmoothLookAtOther(mousePoint.localPosition, 6, 0.3f, 0);
+    GlobalMethod.GetInstance().moveCamera.SmoothLookAtOther(mousePoint.position, 6, 0.3f, 0);
     _ = StartCoroutine(GlobalMethod.GetInstance().EndFish(1));
     MapStack.GetInstance().LongLine(156);
     // Task 156 is reported only after its line has played for 4 seconds.

@@ -7,6 +7,11 @@ using GameWork;
 /// </summary>
 public class HideTaskGhostFishAI : BaseAI
 {
+	private void Start()
+	{
+		this.centerPos = base.transform.position;
+	}
+
 	private void FixedUpdate()
 	{
 		this.ToMove();
@@ -152,6 +157,7 @@ public class HideTaskGhostFishAI : BaseAI
 			fish.isLove = 2;
 		}
 		TaskManager.Instance.TaskEnd("clickGhostFish");
+		component.StartCoroutine("FishGiveGouyu");
 		TaskManager.Instance.AddTaskFootstep("catchpientouyu", 0.35f, new Vector3(base.transform.position.x + 3.6f, base.transform.position.y + 4f, 0f), Rect.zero);
 	}
 

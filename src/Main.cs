@@ -413,6 +413,11 @@ public class Main : MonoBehaviour
 		HideTaskManager tasks = AddHideTasks();
 		Add("AnimalAttackView", canvas.transform, typeof(AnimalAttackView));
 		Add("AnimalAttackManager", null, typeof(AnimalTimeManager), typeof(AnimalAttackManager));
+		Add("TaskManager", null, typeof(TaskManager));
+		Transform snapshots = Add("panels", Add("SnapshotCamera", null, typeof(SnapshotCamera)).transform).transform;
+		Add("panel0", snapshots);
+		Add("panel1", snapshots);
+		Add("panel2", snapshots).SetActive(false);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();
@@ -829,5 +834,27 @@ public class Main : MonoBehaviour
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
+		AddGhostQuest(place);
+	}
+
+	/// <summary>
+	/// The ghost, who speaks when clicked, and the ghost fish of the sea, which gives the big
+	/// magatama once fished.
+	/// </summary>
+	private static void AddGhostQuest(Transform place)
+	{
+		HideTaskGhostEnity ghost = Add("ghost", place, typeof(BaseStayWupi), typeof(HideTaskGhostEnity)).GetComponent<HideTaskGhostEnity>();
+		AddButton("sayBtn", ghost.transform, ghost.SayWord);
+		HideTaskGhostFishEnity fish = Add("ghostFish", place, typeof(HideTaskGhostFishEnity)).GetComponent<HideTaskGhostFishEnity>();
+		fish.buttons.SetActive(false);
+		fish.ghostFishAI = Add("ghostFishAI", fish.transform, typeof(HideTaskGhostFishAI)).GetComponent<HideTaskGhostFishAI>();
+		fish.ghostFishAI.spineAnimator = Add("body", fish.ghostFishAI.transform, typeof(SpineAnimator)).GetComponent<SpineAnimator>();
+		fish.ghostFishAI.luaEntity = fish.transform;
+		fish.ghostFishAI.dropWuping = Wuping.FishMeatFresh;
+		HideTaskDagouyuEnity gouyu = fish.bigGouyu.AddComponent<HideTaskDagouyuEnity>();
+		fish.bigGouyu.AddComponent<BoxCollider>().isTrigger = true;
+		gouyu.buttons.SetActive(false);
+		AddButton("getBtn", gouyu.buttons.transform, gouyu.GetBigGouyuUp);
+		fish.bigGouyu.SetActive(false);
 	}
 }
