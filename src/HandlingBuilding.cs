@@ -2,13 +2,11 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The grid of a built place: which object and building id stand at each index, and their saved status.
+/// The grid of a built place: a thing's index is its cell (x * 100 + z), with the building id and saved status at each index.
 /// </summary>
 public class HandlingBuilding : MonoBehaviour
 {
 	public const string OBJ_STATUS_KEY = "status";
-
-	public Dictionary<int, GameObject> objs = new Dictionary<int, GameObject>();
 
 	public Dictionary<int, string> ids = new Dictionary<int, string>();
 
@@ -16,14 +14,7 @@ public class HandlingBuilding : MonoBehaviour
 
 	public int GetIndex(GameObject obj)
 	{
-		foreach (var pair in objs)
-		{
-			if (pair.Value == obj)
-			{
-				return pair.Key;
-			}
-		}
-		return -1;
+		return Mathf.RoundToInt(obj.transform.position.x) * 100 + Mathf.RoundToInt(obj.transform.position.z);
 	}
 
 	public string GetIdByIndex(int index)

@@ -26,8 +26,7 @@ public class HideTaskBigCaomei : BaseWupi
   {
     if (isShow)
     {
-      // dayPassTime is never increased in this class, so the daily refresh below only fires if it
-      // already holds a full day.
+      dayPassTime += Time.deltaTime;
       if (isShow)
       {
         if (dayPassTime >= YunyingManager.DAY_TIME)
@@ -286,8 +285,7 @@ public class HideTaskBigCaomei : BaseWupi
   private IEnumerator EndCaijiDacaimei()
   {
     yield return new WaitForSeconds(YunyingManager.YUNYING_CAIJIDACAOMEI_TIME);
-    // Removes 10 of the harvest item, as set by the shown call.
-    HandlePackage.PackItemChange(YunyingManager.YUNYING_CAIJIDACAOMEI_ITEM, -10, "Hide");
+    HandlePackage.PackItemChange(YunyingManager.YUNYING_CAIJIDACAOMEI_ITEM, 10, "Hide");
     if (MapStack.GetInstance().HangtaskGet("hideHard", 116 + ""))
     {
       if (MapStack.GetInstance().hideHard.ifJiGetVillege2)

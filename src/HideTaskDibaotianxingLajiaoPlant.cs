@@ -28,7 +28,8 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
 
   private int GetStatus()
   {
-    return status;
+    Dictionary<string, string> saved;
+    return parentBuilder.objStatus.TryGetValue(GetObjGridIndex(), out saved) ? int.Parse(saved[HandlingBuilding.OBJ_STATUS_KEY]) : status;
   }
 
   private void Update()

@@ -436,6 +436,7 @@ public class Main : MonoBehaviour
 	private static PeoplePlayer AddPlayer()
 	{
 		GameObject obj = Add("Player", null);
+		obj.tag = GameTag.PLAYER;
 		obj.SetActive(false);
 		foreach (string part in new string[] { "shadow", "hand", "body" })
 		{
@@ -829,5 +830,40 @@ public class Main : MonoBehaviour
 		stone.wupingName = Wuping.FloorStone;
 		AddButton(stone.pickBtn, stone.StartPick);
 		Add("LittleMapItemShowIcon", Add("GameUiElement", Add("Prefab", place.parent).transform).transform, typeof(Image), typeof(ItemShowIcon));
+		AddPlantQuest(place);
+	}
+
+	/// <summary>
+	/// The giant strawberry with its dig, harvest and cure buttons, and the chili plant with its
+	/// question board that waters it, the board that tells what is needed and its walker, on one
+	/// grid of the place. The dig map and the yunying lines are open.
+	/// </summary>
+	private static void AddPlantQuest(Transform place)
+	{
+		HandlingBuilding grid = Add("HandlingBuilding", place.parent, typeof(HandlingBuilding)).GetComponent<HandlingBuilding>();
+		HideTaskBigCaomei caomei = Add("bigCaomei", place, typeof(CapsuleCollider), typeof(HideTaskBigCaomei)).GetComponent<HideTaskBigCaomei>();
+		caomei.parentBuilder = grid;
+		caomei.capsuleColl = caomei.GetComponent<CapsuleCollider>();
+		caomei.capsuleColl.isTrigger = true;
+		caomei.capsuleColl.radius = 1.5f;
+		caomei.capsuleColl.height = 10f;
+		caomei.caomeiHua.SetActive(false);
+		caomei.caomeiGuoshi.SetActive(false);
+		caomei.duqiObj.SetActive(false);
+		AddButton(caomei.wajueBtn, caomei.StartWajue);
+		AddButton(caomei.caijiBtn, caomei.StartCaijiDacaimei);
+		AddButton(caomei.jieduBtn, caomei.StartJiedu);
+		caomei.wajueBtn.SetActive(false);
+		caomei.caijiBtn.SetActive(false);
+		caomei.jieduBtn.SetActive(false);
+		HideTaskDibaotianxingLajiaoPlant lajiao = Add("lajiao", place, typeof(BoxCollider), typeof(HideTaskDibaotianxingLajiaoPlant)).GetComponent<HideTaskDibaotianxingLajiaoPlant>();
+		lajiao.parentBuilder = grid;
+		lajiao.GetComponent<BoxCollider>().isTrigger = true;
+		lajiao.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
+		AddButton("waterBtn", Add("question", lajiao.transform, typeof(UIWajueTaskQuestion)).transform, lajiao.GiveTheWater);
+		Add("getEquip", lajiao.transform, typeof(UIGetEquip));
+		Add("lajiaoPlayer", lajiao.transform, typeof(HideTaskDibaotianxingLajiaoPlayer));
+		YunyingManager.ifOpen = true;
+		MapStack.GetInstance().ifOpenWajueMap = true;
 	}
 }

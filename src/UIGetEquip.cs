@@ -13,6 +13,7 @@ public class UIGetEquip : MonoBehaviour
 	private void Awake()
 	{
 		instance = this;
+		gameObject.SetActive(false);
 	}
 
 	public static UIGetEquip GetInstance()

@@ -16,6 +16,7 @@ public class UIWajueTaskQuestion : MonoBehaviour
 	private void Awake()
 	{
 		instance = this;
+		ClosePanel();
 	}
 
 	public static UIWajueTaskQuestion GetInstance()
