@@ -337,7 +337,7 @@ public class HideTaskManager : MonoBehaviour
         {
             foreach (Transform item in sevenBaoshi.transform)
             {
-                GaoshanSmallBaoshi samllBao = item.gameObject.AddComponent<GaoshanSmallBaoshi>();
+                GaoshanSmallBaoshi samllBao = item.gameObject.GetComponent<GaoshanSmallBaoshi>();
                 if (samllBao.CheckCanFish(fishPos))
                 {
                     someoneClose = true;
@@ -512,6 +512,7 @@ public class HideTaskManager : MonoBehaviour
         CheckGaoshanStonePut2();
         CheckOnlyPutThing2();
         SetBigTurtleFirstCome();
+        FishOutBaoshi(hideTaskEnd[HideTask.fishBaoshi]);
         CheckGetWaterBesideFenmu(new Vector3(0,0,0));
 
         // The list is rebuilt each start from the names in getMusicSignList. Every sign starts

@@ -21,7 +21,7 @@ public class GaoshanTests : Playing
 	}
 
 	[Fact]
-	public void TheStonesFiresAndOfferingsThenTheTurtleBringTheGemsThatAreFishedOut()
+	public void TheStonesFiresAndOfferingsThenTheTurtleBringTheGemsThatAreFishedOutAndStaySoOverARestart()
 	{
 		PlayerPrefs.SetInt("hasFishTool", 1);
 		PlayerPrefs.SetInt("fishToolNum", 2);
@@ -39,6 +39,9 @@ public class GaoshanTests : Playing
 		Play("click HideTaskManager/gaoshanBigTurtle/talkBtn", "wait 4", "click Canvas/ToolBar/ToolFish", "wait 1");
 		Assert.Equal(2, End(HideTask.fishBaoshi));
 		Assert.True(GameObject.Find("HideTaskManager/sevenBaoshi/baoshi0/fished").activeSelf);
+		Restart();
+		WalkToTheStones(0);
+		Assert.True(GameObject.Find("HideTaskManager/sevenBaoshi/baoshi0").transform.Find("fished").gameObject.activeSelf);
 	}
 
 	[Fact]
