@@ -27,7 +27,7 @@ public class HuluBaoshiEnity : MonoBehaviour
 	{
 		// Lifting the gem by 0.3 here has to be undone by the matching exit; an enter without an
 		// exit leaves it raised.
-		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
+		if (collider.CompareTag(GameTag.PLAYER) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
 		{
 			baoshiObj.GetComponent<SpriteRenderer>().sortingOrder = PlayerManager.instance.NowSortingOrder;
 			baoshiObj.transform.localPosition = baoshiObj.transform.localPosition + new Vector3(0f, 0.3f, 0f);
@@ -40,7 +40,7 @@ public class HuluBaoshiEnity : MonoBehaviour
 
 	private void OnTriggerExit(Collider collider)
 	{
-		if (collider.CompareTag(StringManager.Person_Tag) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
+		if (collider.CompareTag(GameTag.PLAYER) && (showEnd == 0 || showEnd == PlayerManager.instance.showEnd))
 		{
 			// The enter set the order to the player's order, but this only subtracts 10, so the
 			// order after leaving depends on that player value.

@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 
 public class HuluShanWupi : BaseWupi
@@ -48,7 +49,7 @@ public class HuluShanWupi : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		if (collider.CompareTag(StringManager.Person_Tag))
+		if (collider.CompareTag(GameTag.PLAYER))
 		{
 			putBtn.GetComponent<CircleCollider2D>().enabled = true;
 			caijiBtn.GetComponent<CircleCollider2D>().enabled = true;
@@ -63,7 +64,7 @@ public class HuluShanWupi : BaseWupi
 
 	private void OnTriggerExit(Collider collider)
 	{
-		if (collider.CompareTag(StringManager.Person_Tag))
+		if (collider.CompareTag(GameTag.PLAYER))
 		{
 			putBtn.GetComponent<CircleCollider2D>().enabled = false;
 			caijiBtn.GetComponent<CircleCollider2D>().enabled = false;
@@ -92,7 +93,10 @@ public class HuluShanWupi : BaseWupi
 
 	private IEnumerator EndPutAllHulu()
 	{
-		return null;
+		yield return null;
+		Camp_2_2.huluPutCount = HideTaskController.huluBaoshiState.Sum();
+		hideTime = 5f;
+		startHide = true;
 	}
 
 	public void CaijiEndHulu()
@@ -114,6 +118,7 @@ public class HuluShanWupi : BaseWupi
 
 	private IEnumerator EndGetQicaiHulu()
 	{
-		return null;
+		yield return null;
+		QicaihuluInfo.Instance.haveQicaihulu[PlayerManager.instance.showEnd] = true;
 	}
 }

@@ -391,6 +391,8 @@ public class Main : MonoBehaviour
 		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager), typeof(FireManager), typeof(GuideManager), typeof(FingerGuideManager), typeof(TimeManager), typeof(GameSceneIconManager));
 		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
 		PeoplePlayer player = AddPlayer();
+		PlayerManager.instance.showEnd = GameData.gameLevel;
+		HideTaskController.huluBaoshiGetState = 0;
 		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
 		camera.transform.position = new Vector3(0f, 10f, 0f);
 		managers.GetComponent<WorldManager>().myCamera = camera;
@@ -404,6 +406,8 @@ public class Main : MonoBehaviour
 		ToolHuoba toolHuoba = AddToolBar(canvas.transform, canvas.GetComponent<UIManager>());
 		Add("ShootBtn", canvas.transform, typeof(Image), typeof(OnShootStayPressed));
 		Add("LittleMap", canvas.transform, typeof(MapManager));
+		Add("AiFriend", canvas.transform, typeof(AiFriendPanelController));
+		Add("Beside", canvas.transform, typeof(BesideSelectPanel));
 		AddDitu(canvas.transform);
 		AddBag(canvas.transform);
 		AddBaoxiang(canvas.transform);
@@ -896,31 +900,55 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The gourd of the map with its camp and the AI friend's and choices' panels, and the gems to put
-	/// in it, each picked with its button.
+	/// The gourds of each colour, one for each map's end (the green one with its camp), and the gourd
+	/// mountain whose rainbow gourd is picked or on which all the gourds are put.
 	/// </summary>
 	private static void AddHuluQuest(Transform place)
 	{
-		GreenHulu hulu = Add("huluGreen", place, typeof(GreenHulu), typeof(BoxCollider), typeof(Camp_2_2)).GetComponent<GreenHulu>();
+		GreenHulu hulu = (GreenHulu)AddHulu(place, typeof(GreenHulu), Wuping.GreenBaoshi, 1);
+		hulu.gameObject.AddComponent<Camp_2_2>().huluWups.Add(hulu);
+		AddHulu(place, typeof(RedHulu), Wuping.RedBaoshi, 2);
+		AddHulu(place, typeof(OrangeHulu), Wuping.OrangeBaoshi, 3);
+		YellowHulu yellow = (YellowHulu)AddHulu(place, typeof(YellowHulu), Wuping.YellowBaoshi, 4);
+		GameObject hurt = Add("hurt", yellow.transform, typeof(YellowHuluHurtEnity), typeof(BoxCollider));
+		hurt.GetComponent<BoxCollider>().isTrigger = true;
+		hurt.GetComponent<YellowHuluHurtEnity>().hulu = yellow;
+		AddHulu(place, typeof(QingHulu), Wuping.QingBaoshi, 5);
+		AddHulu(place, typeof(ZiHulu), Wuping.ZiBaoshi, 7);
+		HuluShanWupi shan = Add("huluShanWupi", place, typeof(HuluShanWupi), typeof(WangZaiLiliAi), typeof(BoxCollider), typeof(BoxCollider2D)).GetComponent<HuluShanWupi>();
+		shan.GetComponent<BoxCollider>().isTrigger = true;
+		shan.huluShan.SetActive(false);
+		shan.huluFront.SetActive(false);
+		shan.huluFront.AddComponent<SpriteRenderer>();
+		shan.putBtn.AddComponent<CircleCollider2D>().enabled = false;
+		shan.caijiBtn.AddComponent<CircleCollider2D>().enabled = false;
+		AddButton(shan.putBtn, shan.PutAllHuluOn);
+		AddButton(shan.caijiBtn, shan.CaijiEndHulu);
+	}
+
+	/// <summary>
+	/// A gourd of one colour for the map of its end, its gem slot, and the ground gem of its colour,
+	/// picked with its button.
+	/// </summary>
+	private static BaseHuluWupi AddHulu(Transform place, Type type, Wuping gem, int end)
+	{
+		string colour = gem.ToString().Replace("Baoshi", "");
+		BaseHuluWupi hulu = (BaseHuluWupi)Add("hulu" + colour, place, type, typeof(BoxCollider)).GetComponent(type);
+		hulu.myEnd = end;
 		hulu.GetComponent<BoxCollider>().isTrigger = true;
-		hulu.GetComponent<Camp_2_2>().huluWups.Add(hulu);
 		hulu.baoshiEnity = Add("baoshi", hulu.transform, typeof(HuluBaoshiEnity), typeof(CircleCollider2D)).GetComponent<HuluBaoshiEnity>();
-		hulu.baoshiEnity.huluName = "GreenHulu";
-		hulu.baoshiEnity.needBaoshiType = Wuping.GreenBaoshi;
+		hulu.baoshiEnity.huluName = colour + "Hulu";
+		hulu.baoshiEnity.needBaoshiType = gem;
 		hulu.baoshiEnity.baoshiObj.SetActive(false);
 		hulu.huluEye.SetActive(false);
 		hulu.guideArrow.SetActive(false);
 		AddButton("tryBtn", hulu.huluEye.transform, hulu.TryDoing);
-		Add("aiFriend", hulu.transform, typeof(AiFriendPanelController));
-		Add("beside", hulu.transform, typeof(BesideSelectPanel));
-		foreach (Wuping gem in new Wuping[] { Wuping.GreenBaoshi, Wuping.RedBaoshi })
-		{
-			HuluBaoshiEnity baoshi = Add("hulu" + gem, place, typeof(BaseStayWupi), typeof(HuluBaoshiEnity), typeof(WupiTypeInfo), typeof(CircleCollider2D)).GetComponent<HuluBaoshiEnity>();
-			baoshi.GetComponent<WupiTypeInfo>().baoshiEnity = baoshi;
-			baoshi.huluName = gem.ToString().Replace("Baoshi", "Hulu");
-			baoshi.needBaoshiType = gem;
-			AddButton(baoshi.buttonObj, baoshi.PutTheBaoshiOn);
-		}
+		HuluBaoshiEnity baoshi = Add("hulu" + gem, place, typeof(BaseStayWupi), typeof(HuluBaoshiEnity), typeof(WupiTypeInfo), typeof(CircleCollider2D)).GetComponent<HuluBaoshiEnity>();
+		baoshi.GetComponent<WupiTypeInfo>().baoshiEnity = baoshi;
+		baoshi.huluName = colour + "Hulu";
+		baoshi.needBaoshiType = gem;
+		AddButton(baoshi.buttonObj, baoshi.PutTheBaoshiOn);
+		return hulu;
 	}
 
 	/// <summary>

@@ -5,6 +5,7 @@ public class OrangeHulu : BaseHuluWupi
 {
 	public override void ExtraHuluEndShake()
 	{
+		base.ExtraHuluEndShake();
 	}
 
 	private void SpeakMyWords() { }
@@ -14,7 +15,10 @@ public class OrangeHulu : BaseHuluWupi
 		return null;
 	}
 
-	private void OnTriggerEnter(Collider collider) { }
+	private void OnTriggerEnter(Collider collider)
+	{
+		BaseTriggerEnter(collider);
+	}
 
 	private void OnTriggerExit(Collider collider) { }
 

@@ -12,6 +12,7 @@ public class QingHulu : BaseHuluWupi
 	{
 		SpeakMyWords();
 		SetAnimationWithKey(StringManager.Wupi_HuluShakeEnd);
+		base.ExtraHuluEndShake();
 	}
 
 	private void SpeakMyWords() { }
@@ -26,7 +27,10 @@ public class QingHulu : BaseHuluWupi
 		return null;
 	}
 
-	private void OnTriggerEnter(Collider collider) { }
+	private void OnTriggerEnter(Collider collider)
+	{
+		BaseTriggerEnter(collider);
+	}
 
 	private void OnTriggerExit(Collider collider) { }
 }

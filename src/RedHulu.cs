@@ -74,6 +74,7 @@ public class RedHulu : BaseHuluWupi
 
 	public override void ExtraHuluEndShake()
 	{
+		base.ExtraHuluEndShake();
 	}
 
 	private void SpeakMyWords() { }
@@ -83,7 +84,10 @@ public class RedHulu : BaseHuluWupi
 		return null;
 	}
 
-	private void OnTriggerEnter(Collider collider) { }
+	private void OnTriggerEnter(Collider collider)
+	{
+		BaseTriggerEnter(collider);
+	}
 
 	private void OnTriggerExit(Collider collider) { }
 

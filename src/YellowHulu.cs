@@ -10,6 +10,7 @@ public class YellowHulu : BaseHuluWupi
 
 	public override void ExtraHuluEndShake()
 	{
+		base.ExtraHuluEndShake();
 	}
 
 	private void SpeakMyWords() { }
@@ -19,7 +20,10 @@ public class YellowHulu : BaseHuluWupi
 		return null;
 	}
 
-	private void OnTriggerEnter(Collider collider) { }
+	private void OnTriggerEnter(Collider collider)
+	{
+		BaseTriggerEnter(collider);
+	}
 
 	private void OnTriggerExit(Collider collider) { }
 

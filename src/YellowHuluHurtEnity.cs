@@ -9,7 +9,7 @@ public class YellowHuluHurtEnity : MonoBehaviour
 	/// </summary>
 	private void OnTriggerEnter(Collider collider)
 	{
-		if (collider.CompareTag(StringManager.Person_Tag))
+		if (collider.CompareTag(GameTag.PLAYER))
 		{
 			hulu.HurtObject();
 		}

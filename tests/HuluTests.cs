@@ -8,11 +8,12 @@ public class HuluTests : Playing
 		HideTaskController.huluBaoshiGetState = 0;
 		HideTaskController.huluBaoshiState = new int[10];
 		DpsController.mywps = null;
+		Camp_2_2.huluPutCount = 0;
 	}
 
-	private void ToGem()
+	private void ToGem(string map = "Map1")
 	{
-		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1",
+		Play("click Canvas/Home/" + map, "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1",
 			"key D down", "wait 7.3", "key D up", "key S down", "wait 4", "key S up");
 	}
 
@@ -45,9 +46,39 @@ public class HuluTests : Playing
 		ToGem();
 		Play("click hulu_gem_red/buttonObj", "wait 1");
 		IntoGourd();
-		Assert.Contains("task_state_5", Play("show hulu_green/aiFriend"));
+		Assert.Contains("task_state_5", Play("show Canvas/AiFriend"));
 		Assert.DoesNotContain("baoshiObj", Play("show hulu_green/baoshi"));
 		Assert.True(PeoplePlayer.instance.transform.position.x < 19f);
 		Assert.Equal(0, HideTaskController.huluBaoshiGetState);
+	}
+
+	[Fact]
+	public void TheYellowGourdOfMap4HurtsAfterItsTriesAndTheMountainTakesTheGourdsGot()
+	{
+		ToGem("Map4");
+		Play("click hulu_gem_yellow/buttonObj", "wait 1", "key S down", "wait 3", "key S up", "key D down", "wait 1", "key D up", "wait 0.5");
+		Assert.Contains("baoshiObj", Play("show hulu_yellow/baoshi"));
+		Play("key A down", "wait 1.5", "key A up", "key D down", "wait 1.5", "key D up", "wait 3");
+		Assert.Equal(1, HideTaskController.huluBaoshiState[4]);
+		string life = Play("show Canvas/HealthManager/healthTineng/showNum");
+		Play("click hulu_yellow/huluEye/tryBtn", "key A down", "wait 1.5", "key A up", "key D down", "wait 1.5", "key D up", "wait 0.5");
+		Assert.NotEqual(life, Play("show Canvas/HealthManager/healthTineng/showNum"));
+		Play("key W down", "wait 4", "key W up", "key D down", "wait 2.5", "key D up", "click hulu_shan/putBtn", "wait 1");
+		Assert.Equal(1, Camp_2_2.huluPutCount);
+		Play("wait 5");
+		Assert.Contains("not found", Play("show hulu_shan"));
+	}
+
+	[Fact]
+	public void TheGemPutOnMap1LeavesTheGourdOfMap4AskingForItsOwn()
+	{
+		ToGem();
+		Play("click hulu_gem_green/buttonObj", "wait 1");
+		IntoGourd();
+		Play("click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2");
+		ToGem("Map4");
+		Play("key S down", "wait 3", "key S up", "key D down", "wait 1", "key D up", "wait 4");
+		Assert.Equal(0, HideTaskController.huluBaoshiState[4]);
+		Assert.DoesNotContain("huluEye", Play("show hulu_yellow"));
 	}
 }
