@@ -11,7 +11,8 @@ public abstract class BaseWupi : MonoBehaviour
     public enum WupiTaskType
     {
         None,
-        SelectTask
+        SelectTask,
+        StillTask
     }
 
     public string nameTag;
@@ -56,6 +57,31 @@ public abstract class BaseWupi : MonoBehaviour
     public Sprite spriteTexture;
 
     public string typeFind;
+
+    public float bingHp;
+
+    public bool canHongzha;
+
+    public WupiHj hj;
+
+    public Transform effectPos;
+
+    public bool beCatch;
+
+    public Wupinglei havingWupinType;
+
+    public bool isWhite;
+
+    /// <summary>
+    /// The label's pictures under the transform are wiped clean.
+    /// </summary>
+    public void SetLabelColorClean(Transform label)
+    {
+        foreach (SpriteRenderer render in label.GetComponentsInChildren<SpriteRenderer>())
+        {
+            render.color = new Color(1f, 1f, 1f, 0f);
+        }
+    }
 
     public PlaceParam GetPlaceParam()
     {

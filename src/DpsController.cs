@@ -11,6 +11,8 @@ public class DpsController
 
 	public static GameObject mywps;
 
+	public static GameObject mydps3;
+
 	public static DpsController GetInstance()
 	{
 		return instance;
@@ -24,5 +26,25 @@ public class DpsController
 	public void InitDpsPos(Vector3 pos)
 	{
 		mydps2.transform.localPosition = pos;
+	}
+
+	public void DestoryDps(GameObject dps)
+	{
+		Object.Destroy(dps);
+	}
+
+	/// <summary>
+	/// Whether a companion is on the move.
+	/// </summary>
+	public bool HasMovingDps()
+	{
+		foreach (GameObject dps in new GameObject[] { mydps2, mydps3 })
+		{
+			if (dps != null && dps.GetComponent<Rigidbody>() != null && dps.GetComponent<Rigidbody>().velocity.magnitude > 0f)
+			{
+				return true;
+			}
+		}
+		return false;
 	}
 }

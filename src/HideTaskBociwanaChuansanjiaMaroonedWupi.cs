@@ -55,7 +55,7 @@ public class HideTaskBociwanaChuansanjiaMaroonedWupi : BaseWupi {
         yield return new WaitForSeconds(2);
         AiFriendChuansanjaMaroone.instance.ButtonClickFunc();
         yield return new WaitForSeconds(3.75f);
-        AiFriendPanelController.instance.AddText(Config.GetInstance().GetLanguageWord("task_state_4"));
+        AiFriendPanelController.instance.AddText(LangManager.instance.GetContent("task_state_4"));
     }
 
     void OnTriggerEnter(Collider collider) {
@@ -65,7 +65,7 @@ public class HideTaskBociwanaChuansanjiaMaroonedWupi : BaseWupi {
 
         if (collider.gameObject.name == "chuansanjiaCol") {
             taskStart = false;
-            AiFriendPanelController.instance.AiFriendSpeak(Config.GetInstance().GetLanguageWord("task_state_6"));
+            AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_6"));
             StartCoroutine(SpeakNextWord());
         }
     }
@@ -80,5 +80,13 @@ public class HideTaskBociwanaChuansanjiaMaroonedWupi : BaseWupi {
         button.enabled = false;
         BesideSelectPanel.instance.SuccessToDo();
 		TrackEvent.SavePositionTaskFinish();
+    }
+
+    public Collider button;
+    public GameObject guideArrow;
+
+    private void ArrowShowFunc() {
+        guideArrow.SetActive(true);
+        guideArrow.transform.position = transform.position + new Vector3(0f, 1f, 0f);
     }
 }

@@ -53,7 +53,7 @@ public class HideTaskBociwanaCsjMiguanStoneWupi : BaseWupi {
         // The wall opens only when both companions are inside the box. Otherwise the companion
         // just speaks a hint.
         if (!csjInBox || !miguanInBox) {
-            AiFriendPanelController.instance.AiFriendSpeak(Config.GetInstance().GetLanguageWord("策三夹米馆后隐御"));
+            AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("策三夹米馆后隐御"));
             return;
         }
 
@@ -86,14 +86,14 @@ public class HideTaskBociwanaCsjMiguanStoneWupi : BaseWupi {
             // The active balloon collider doubles as a "done once" flag, so each branch sets its
             // state and speaks only once.
             if (gameObject.transform.Find("BalloonCollier").gameObject.activeSelf == false) {
-                AiFriendPanelController.instance.AddText(Config.GetInstance().GetLanguageWord("task_state_1"));
+                AiFriendPanelController.instance.AddText(LangManager.instance.GetContent("task_state_1"));
                 // Both companions are in the box: state 4, and quest progress id 16 is added.
                 HideTaskController.bociwanaCsjMiguanStoneState = 4;
                 QuestPanel.instance.AddTaskProcess(16);
                 gameObject.transform.Find("BalloonCollier").gameObject.SetActive(true);
             }
         } else if (GuideController.instance.taskList.Contains(5) && gameObject.transform.Find("BalloonCollier").gameObject.activeSelf == false) {
-            AiFriendPanelController.instance.AiFriendSpeak(Config.GetInstance().GetLanguageWord("task_state_2"));
+            AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_2"));
             HideTaskController.bociwanaCsjMiguanStoneState = 2;
             gameObject.transform.Find("BalloonCollier").gameObject.SetActive(true);
         }
@@ -158,5 +158,28 @@ public class HideTaskBociwanaCsjMiguanStoneWupi : BaseWupi {
             if (csjInBox && miguanInBox) break;
             yield return new WaitForSeconds(0.5f);
         }
+    }
+
+    public GameObject dCsj, dMiguan;
+
+    private bool IsActive {
+        get { return gameObject.activeInHierarchy; }
+    }
+
+    private Vector3 MapPos(int x, int y) {
+        return new Vector3(x, 0f, y);
+    }
+
+    private Vector3 ConvertPos(GameObject dps) {
+        return dps.transform.position;
+    }
+
+    private Vector3 ConvertEuler(GameObject dps) {
+        return dps.transform.localEulerAngles;
+    }
+
+    private void OpenBoxTriggerEnter(Collider collider) {
+        if (collider.transform == csjTran) csjInBox = true;
+        if (collider.transform == miguanTran) miguanInBox = true;
     }
 }

@@ -12,9 +12,9 @@ public class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
 	{
 		// Breaks the stone only when an item of attack type touches it; GetComponent returns null
 		// for Wupi-tagged objects without a Wupi.
-		if (collider.CompareTag(StringManager.Wupi_Tag) && collider.GetComponent<Wupi>().havingWupinType == Wupinglei.Gongjixing)
+		if (collider.CompareTag(StringManager.Wupi_Tag) && collider.GetComponent<BaseWupi>().havingWupinType == Wupinglei.Gongjixing)
 		{
-			GameManager.Instance.PlayAudio(StringManager.Sound_LightsaberHit1, false, true);
+			AudioManager.instance.PlaySoundNotRandom(StringManager.Sound_LightsaberHit1, false);
 			StartCoroutine(TheStoneBroken());
 		}
 	}

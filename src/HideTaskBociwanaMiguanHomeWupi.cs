@@ -42,7 +42,7 @@ public class HideTaskBociwanaMiguanHomeWupi : BaseWupi {
         } else if (collider.gameObject.name == "bociwanaStoneForBarrier_9" && !CoreDataCacheController.GetPlayerInBigScene() && DpsController.mydps2.tag == "bociwanaChuansanjiaMaroone1") {
             SFSCodec.DebugDog("naizhe collider", gameObject.name);
             isTriggerCsjCome = true;
-            AiFriendPanelController.instance.AddText(Config.GetInstance().GetLanguageWord("task_state_1"));
+            AiFriendPanelController.instance.AddText(LangManager.instance.GetContent("task_state_1"));
             StartCoroutine(ChuansanjiaMustTarget());
         }
     }
@@ -79,5 +79,11 @@ public class HideTaskBociwanaMiguanHomeWupi : BaseWupi {
             wupi.mustArrive = true;
             wupi.arriveTime = 1f;
         }
+    }
+
+    public GameObject dMg;
+
+    private Vector3 ConvertPos(GameObject dps) {
+        return dps.transform.position;
     }
 }

@@ -19,4 +19,10 @@ public static class HideTaskController
 	/// The number of the gem fished out, 0 before one is.
 	/// </summary>
 	public static int sevenBaoshiState;
+
+	public static int bociwanaChuansanjiaMaroonedState;
+
+	public static int bociwanaCsjMiguanStoneState;
+
+	public static int wangbinguluChuansanjiaMonkeyState;
 }

@@ -49,4 +49,14 @@ public class HideTaskMonkeyHelpChuansanjiaWupi : BaseWupi {
         // it again.
         Destroy(monkeyObj);
     }
+
+    public int myEnd;
+
+    private bool IsControlObj() {
+        return myEnd == 0 || myEnd == PlayerManager.instance.showEnd;
+    }
+
+    private void MonkeyHelpChuansanjiaState() {
+        HideTaskController.wangbinguluChuansanjiaMonkeyState = 1;
+    }
 }

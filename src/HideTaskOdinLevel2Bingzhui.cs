@@ -11,7 +11,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	private void Awake()
 	{
 		this.rigid = base.GetComponent<Rigidbody>();
-		SoundPlayer.Instance.PlaySound("1080-toolLaunch_1", false);
+		AudioManager.instance.PlaySoundNotRandom("1080-toolLaunch_1", false);
 	}
 	private void FixedUpdate()
 	{
@@ -67,7 +67,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	{
 		if (other.tag == "wupi")
 		{
-			WupiScripts component = other.gameObject.GetComponent<WupiScripts>();
+			BaseWupi component = other.gameObject.GetComponent<BaseWupi>();
 			ShuangXueJinLingItem componentInChildren = component.GetComponentInChildren<ShuangXueJinLingItem>();
 			if (componentInChildren != null)
 			{
@@ -79,7 +79,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 		{
 			this.rigid.velocity = Vector2.zero;
 			this.rigid.isKinematic = true;
-			SoundPlayer.Instance.PlayHoleSound(other.gameObject);
+			AudioManager.instance.PlayOneShot("hole", other.gameObject, 0, false);
 			// The hole component sits two levels above the HolePos trigger; the hierarchy must
 			// keep that depth.
 			HideTaskOdinLevel2Hole component2 = other.transform.parent.parent.GetComponent<HideTaskOdinLevel2Hole>();

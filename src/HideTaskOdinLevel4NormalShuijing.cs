@@ -64,7 +64,7 @@ public class HideTaskOdinLevel4NormalShuijing : BaseWupi
 		}
 		component.sourceBingqiu.canHongzha = true;
 		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
-		SoundPlayer.Instance.PlaySound("level4NormalShuijingSnowClean", false);
+		AudioManager.instance.PlaySoundNotRandom("level4NormalShuijingSnowClean", false);
 		this.SetLabelColorClean(this.snowObj.transform);
 		this.snowClean = true;
 	}

@@ -102,7 +102,7 @@ public class HideTaskOdinLevel4SignEnity : BaseWupi
 		component.sourceBingqiu.hj.spineLevel.HongzhaDecorationOn();
 		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
 		component.sourceBingqiu.canHongzha = true;
-		SoundPlayer.Instance.PlaySound("level4Part2SnowClean", false);
+		AudioManager.instance.PlaySoundNotRandom("level4Part2SnowClean", false);
 		this.CleanShuijingSnow();
 	}
 	private void OnTriggerExit(Collider collider)

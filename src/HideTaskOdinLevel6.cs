@@ -18,7 +18,7 @@ public class HideTaskOdinLevel6 : BaseWupi
 		}
 		if (collider.tag == "ring1" && collider.gameObject.name == "game-item1")
 		{
-			SoundPlayer.Instance.PlaySound("5000-Chouya_growl_1", false);
+			AudioManager.instance.PlaySoundNotRandom("5000-Chouya_growl_1", false);
 			int childCount = base.transform.Find("maskObj").childCount;
 			// Finds the first inactive mask child; if none is inactive, doingNum does not grow.
 			for (int i = 0; i < childCount; i++)

@@ -145,4 +145,14 @@ public class PeoplePlayer : MonoBehaviour
 	/// True while the player may turn after finishing a training stage.
 	/// </summary>
 	public bool isCanRotateFinishTrain;
+
+	/// <summary>
+	/// Where a demon's blow sends the player back to.
+	/// </summary>
+	public Vector3 teleportPos;
+
+	public void OniTeleport()
+	{
+		transform.position = teleportPos;
+	}
 }

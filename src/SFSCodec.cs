@@ -9,4 +9,9 @@ public static class SFSCodec
 	{
 		Debug.Log(message);
 	}
+
+	public static void DebugDog(string message, object value)
+	{
+		Debug.Log(message + " " + value);
+	}
 }

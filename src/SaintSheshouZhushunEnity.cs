@@ -43,7 +43,7 @@ public class SaintSheshouZhushunEnity : MonoBehaviour
         {
             if (collision.gameObject.tag == "player")
             {
-                collision.gameObject.GetComponent<PlayerController>().OniTeleport();
+                collision.gameObject.GetComponent<PeoplePlayer>().OniTeleport();
 
 
                 //播放声音

@@ -13,7 +13,7 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
     public SpriteRenderer bingjingRender;
     public SpriteRenderer bingjingShadowRender;
     public SpriteRenderer frozenRender;
-    private Wuping bingjingWp;
+    private BaseWupi bingjingWp;
     private bool beFrozen;
     private float frozenTime;
     private AudioSource frozenAudio;
@@ -95,11 +95,11 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
                 this.bingjingObj.transform.SetParent(GameObject.Find("Player").transform);
                 this.bingjingObj.transform.localPosition = new Vector3(0,17,7f);
                 this.bingjingObj.transform.localEulerAngles = new Vector3(0,0,0);
-                CameraController.ResumeFollowWithoutRelocate();
+                CameraMove.instance.trackingPlayer = true;
                 DrawingCamera.isOn = true;
                 DrawingCamera.ZoomFrozen();
                 this.GetComponent<CapsuleCollider>().enabled = true;
-                CameraController.ResumeFollowWithoutRelocate();
+                CameraMove.instance.trackingPlayer = true;
                 DrawingCamera.isOn = true;
                 this.bingjingRender.enabled = false;
                 this.bingjingShadowRender.enabled = false;
@@ -112,7 +112,7 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
     /// The crystal must be assigned here before the freeze timer or a stage trigger runs, because
     /// both use bingjingWp.
     /// </summary>
-    public void SetBingjing(Wuping bj,Vector3 pos)
+    public void SetBingjing(BaseWupi bj,Vector3 pos)
     {
         this.bingjingWp = bj;
         this.bingjingObj.transform.localPosition = pos;

@@ -40,4 +40,9 @@ public class SaintShuipingTask : BaseWupi
 
         }
     }
+
+    private void SnowTransfer()
+    {
+        this.betweenTime += Time.deltaTime;
+    }
 }

@@ -124,4 +124,13 @@ public class SaintTianchengTask : BaseWupi
         this.buttonRight.SetActive(true);//注意这个按钮先落下
         this.entity.SetActive(true);
     }
+
+    public GameObject entity;
+    private bool rightComeThing;
+
+    IEnumerator TianchengAutoBanlance()
+    {
+        this.topTran.localEulerAngles = Vector3.zero;
+        yield return null;
+    }
 }

@@ -4,4 +4,6 @@ public class ShuijingWupi : BaseWupi
 	public BaseWupi bingqiu2;
 
 	public BaseWupi sourceBingqiu;
+
+	public int shuijingLevel;
 }

@@ -18,4 +18,10 @@ public static class StringManager
 	public const string Wupi_PauseAnimation = "Pause";
 
 	public const string Wupi_BarUse1 = "BarUse1";
+
+	public const string Wupi_Tag = "wupi";
+
+	public const string Sound_LightsaberHit1 = "LightsaberHit1";
+
+	public const string Wupi_HideAnimation = "Hide";
 }

@@ -57,6 +57,14 @@ public class TaskManager : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The node of the hint person with the thing becomes current.
+	/// </summary>
+	public void AddTaskSpriteNpc(string node, float delay, int wuping, Rect area)
+	{
+		this.nodes.Add(node);
+	}
+
+	/// <summary>
 	/// A current node is finished; any other becomes current.
 	/// </summary>
 	public void TaskNodeInbag(string node, bool save, bool show, GameObject target, Rect area, Action onDone)

@@ -16,4 +16,9 @@ public static class TrackEvent
 	{
 		events.Add("BaoStoreFishCeremonyShow");
 	}
+
+	public static void SavePositionTaskFinish()
+	{
+		events.Add("SavePositionTaskFinish");
+	}
 }

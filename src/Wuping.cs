@@ -927,7 +927,8 @@ public enum Wuping
 	Dream_stone = 481,
 	deepwater_steal_seed_trap = 482,
 	Square_trap = 483,
-	Net_trap = 484
+	Net_trap = 484,
+	haizeieasy_shang = 485
 }
 
 /// <summary>

@@ -19,6 +19,8 @@ public static class WupingIndex
 
 	public const int INDEX_Wuping_manjuxuanyuangongbo1 = (int)Wuping.manjuxuanyuangongbo1;
 
+	public const int INDEX_Wuping_haizeieasy_shang = (int)Wuping.haizeieasy_shang;
+
 	/// <summary>
 	/// A line a thing drops along.
 	/// </summary>

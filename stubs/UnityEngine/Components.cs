@@ -143,6 +143,11 @@ namespace UnityEngine
 			parameters["state"] = stateName;
 		}
 
+		public void Play(string stateName, int layer, float normalizedTime)
+		{
+			Play(stateName);
+		}
+
 		public void ResetTrigger(string name)
 		{
 			parameters.Remove(name);

@@ -10,6 +10,8 @@ namespace Ghost.Utils
 
 		public PrefabTable tempPrefabs = new PrefabTable();
 
+		public PrefabTable mixedPrefabs = new PrefabTable();
+
 		public class PrefabTable : Dictionary<string, GameObject>
 		{
 			public new GameObject this[string name]

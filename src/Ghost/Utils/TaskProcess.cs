@@ -9,6 +9,8 @@ namespace Ghost.Utils
 
 		public int passedLevels;
 
+		public string currentLevelSence;
+
 		public void MixGameProcess()
 		{
 			gameProcess++;
@@ -17,6 +19,12 @@ namespace Ghost.Utils
 		public void PassLevel()
 		{
 			passedLevels++;
+		}
+
+		public System.Collections.IEnumerator LoadNextGame()
+		{
+			yield return null;
+			PassLevel();
 		}
 	}
 }

@@ -1,0 +1,8 @@
+/// <summary>
+/// The kinds of thing a wupi holds.
+/// </summary>
+public enum Wupinglei
+{
+	None,
+	Gongjixing
+}
