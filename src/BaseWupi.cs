@@ -64,8 +64,6 @@ public abstract class BaseWupi : MonoBehaviour
 
     public WupiHj hj;
 
-    public Transform effectPos;
-
     public bool beCatch;
 
     public Wupinglei havingWupinType;

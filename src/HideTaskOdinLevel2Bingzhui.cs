@@ -67,7 +67,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	{
 		if (other.tag == "wupi")
 		{
-			BaseWupi component = other.gameObject.GetComponent<BaseWupi>();
+			WupiScripts component = other.gameObject.GetComponent<WupiScripts>();
 			ShuangXueJinLingItem componentInChildren = component.GetComponentInChildren<ShuangXueJinLingItem>();
 			if (componentInChildren != null)
 			{
