@@ -620,6 +620,7 @@ namespace UnityEngine
 			awoken.Clear();
 			started.Clear();
 			Time.Reset();
+			Random.Reset();
 			Input.EndFrame();
 		}
 	}

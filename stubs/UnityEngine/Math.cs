@@ -606,6 +606,11 @@ namespace UnityEngine
 	{
 		static System.Random rng = new System.Random(0);
 
+		internal static void Reset()
+		{
+			rng = new System.Random(0);
+		}
+
 		public static float value
 		{
 			get { return (float)rng.NextDouble(); }
