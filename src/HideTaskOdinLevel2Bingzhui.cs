@@ -11,6 +11,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	private void Awake()
 	{
 		this.rigid = base.GetComponent<Rigidbody>();
+		this.speedMax = 5f;
 		AudioManager.instance.PlaySoundNotRandom("1080-toolLaunch_1", false);
 	}
 	private void FixedUpdate()
@@ -55,6 +56,7 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	{
 		// Direction points from the hit source toward target, so the icicle flies away from
 		// whatever pushed it.
+		this.target = base.transform.position;
 		Vector3 vector = (this.target - powerFrom).normalized;
 		this.moveing = true;
 		this.speed = this.speedMax;

@@ -10,6 +10,7 @@ public class HideTaskOdinLevel4 : BaseWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		this.taskType = BaseWupi.WupiTaskType.SelectTask;
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		// First build always shows the undone state regardless of status.
 		if (isFirstBuild)
 		{

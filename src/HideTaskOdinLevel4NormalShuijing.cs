@@ -13,6 +13,7 @@ public class HideTaskOdinLevel4NormalShuijing : BaseWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		this.taskType = BaseWupi.WupiTaskType.StillTask;
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		if (isFirstBuild)
 		{
 			this.snowClean = false;

@@ -43,6 +43,7 @@ public class HideTaskOdinLevel5 : BaseWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		this.taskType = BaseWupi.WupiTaskType.SelectTask;
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		if (isFirstBuild)
 		{
 			this.InitUndoState();

@@ -41,6 +41,7 @@ public class HideTaskOdinLevel6 : BaseWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		this.taskType = BaseWupi.WupiTaskType.SelectTask;
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
 		if (isFirstBuild)
 		{
 			this.InitUndoState();

@@ -858,6 +858,7 @@ public class Main : MonoBehaviour
 		AddGaoshanQuest(place);
 		AddGhostQuest(place);
 		AddPlantQuest(place);
+		AddOdinQuest(place);
 	}
 
 	/// <summary>
@@ -1004,5 +1005,89 @@ public class Main : MonoBehaviour
 		Add("lajiaoPlayer", lajiao.transform, typeof(HideTaskDibaotianxingLajiaoPlayer));
 		YunyingManager.ifOpen = true;
 		MapStack.GetInstance().ifOpenWajueMap = true;
+	}
+
+	/// <summary>
+	/// The Odin levels 2 to 6, and the crystal with its ring that the player carries into them.
+	/// </summary>
+	private static void AddOdinQuest(Transform place)
+	{
+		GameObject shuijing = Add("OdinShuijing", place.parent, typeof(ShuijingWupi), typeof(WupiScripts), typeof(ShuangXueJinLingItem), typeof(BoxCollider));
+		shuijing.tag = "wupi";
+		shuijing.GetComponent<BoxCollider>().isTrigger = true;
+		ShuijingWupi crystal = shuijing.GetComponent<ShuijingWupi>();
+		crystal.shuijingLevel = 4;
+		crystal.bingqiu2 = Add("wolf", shuijing.transform, typeof(Wuquan)).GetComponent<Wuquan>();
+		crystal.bingqiu2.wupiType = "wolf";
+		crystal.sourceBingqiu = Add("source", shuijing.transform, typeof(BaseStayWupi)).GetComponent<BaseStayWupi>();
+		crystal.sourceBingqiu.bingHp = 1f;
+		crystal.sourceBingqiu.hj = Add("hj", crystal.sourceBingqiu.transform, typeof(WupiHj)).GetComponent<WupiHj>();
+		crystal.sourceBingqiu.hj.spineLevel = Add("spineLevel", crystal.sourceBingqiu.hj.transform, typeof(SpineLevel)).GetComponent<SpineLevel>();
+		shuijing.GetComponent<ShuangXueJinLingItem>().flashObj.SetActive(false);
+		GameObject ring = Add("game-item1", shuijing.transform, typeof(BoxCollider));
+		ring.tag = "ring1";
+		ring.GetComponent<BoxCollider>().isTrigger = true;
+		SceneManager.sceneLoaded += (scene, mode) =>
+		{
+			GameObject player = GameObject.Find("Player");
+			if (shuijing != null && player != null && player.transform.Find("OdinShuijing") == null)
+			{
+				Instantiate(shuijing, player.transform).name = "OdinShuijing";
+			}
+		};
+		HideTaskOdinLevel2 level2 = Add("odinLevel2", place, typeof(BaseStayWupi), typeof(HideTaskOdinLevel2)).GetComponent<HideTaskOdinLevel2>();
+		HideTaskOdinLevel2Hole hole = Add("hole", level2.transform, typeof(HideTaskOdinLevel2Hole), typeof(BoxCollider)).GetComponent<HideTaskOdinLevel2Hole>();
+		hole.GetComponent<BoxCollider>().isTrigger = true;
+		hole.GetComponent<BoxCollider>().size = new Vector3(2f, 2f, 2f);
+		hole.level2 = level2;
+		level2.holes = new HideTaskOdinLevel2Hole[] { hole };
+		GameObject holePos = Add("HolePos", Add("pit", hole.transform).transform, typeof(BoxCollider));
+		holePos.tag = "FullScreenUI";
+		holePos.GetComponent<BoxCollider>().isTrigger = true;
+		holePos.GetComponent<BoxCollider>().size = new Vector3(0.5f, 0.5f, 0.5f);
+		GameObject bingzhui = Add("bingzhui", level2.transform, typeof(Rigidbody), typeof(BoxCollider), typeof(HideTaskOdinLevel2Bingzhui));
+		bingzhui.tag = "level2-bingzhui";
+		bingzhui.GetComponent<BoxCollider>().isTrigger = true;
+		bingzhui.transform.localPosition = new Vector3(4f, 0f, 0f);
+		HideTaskOdinLevel3 level3 = Add("odinLevel3", place, typeof(HideTaskOdinLevel3)).GetComponent<HideTaskOdinLevel3>();
+		GameObject trigger = Add("trigger", level3.transform, typeof(HideTaskOdinLevel3Trigger), typeof(BoxCollider));
+		trigger.GetComponent<BoxCollider>().isTrigger = true;
+		trigger.GetComponent<HideTaskOdinLevel3Trigger>().level3 = level3;
+		trigger.transform.localPosition = new Vector3(3f, 0f, 0f);
+		level3.kushus = new HideTaskOdinLevel3Kushu[2];
+		level3.taskObjs = new GameObject[2];
+		for (int i = 0; i < 2; i++)
+		{
+			level3.kushus[i] = Add("kushu" + i, level3.transform, typeof(AudioSource), typeof(BoxCollider), typeof(HideTaskOdinLevel3Kushu)).GetComponent<HideTaskOdinLevel3Kushu>();
+			level3.kushus[i].GetComponent<BoxCollider>().isTrigger = true;
+			level3.kushus[i].transform.localPosition = new Vector3(-2f * i, 0f, 0f);
+			level3.kushus[i].kushuTopObj.SetActive(false);
+			level3.taskObjs[i] = level3.kushus[i].gameObject;
+		}
+		level3.futouObj.AddComponent<HideTaskOdinLevel3FutouEnity>();
+		level3.futouObj.AddComponent<BoxCollider>().isTrigger = true;
+		level3.futouObj.transform.localPosition = new Vector3(0f, 3f, 0f);
+		Add("odinLevel4", place, typeof(HideTaskOdinLevel4)).GetComponent<HideTaskOdinLevel4>().doingNumMax = 1;
+		Add("odinLevel4Normal", place, typeof(HideTaskOdinLevel4NormalShuijing), typeof(BoxCollider)).GetComponent<BoxCollider>().isTrigger = true;
+		HideTaskOdinLevel4SignEnity sign = Add("odinLevel4Sign", place, typeof(HideTaskOdinLevel4SignEnity), typeof(BoxCollider)).GetComponent<HideTaskOdinLevel4SignEnity>();
+		sign.GetComponent<BoxCollider>().isTrigger = true;
+		sign.doingNum = 1;
+		Add("sign", sign.snowObj.transform, typeof(SpriteRenderer));
+		foreach (string part in new string[] { "LoadLevel4Part1", "LoadLevel4Part2" })
+		{
+			HideTaskOdinLevel4Sign signs = Add(part, place.parent, typeof(HideTaskOdinLevel4Sign)).GetComponent<HideTaskOdinLevel4Sign>();
+			signs.sign1.AddComponent<SpriteRenderer>();
+			signs.sign2.AddComponent<SpriteRenderer>();
+		}
+		Add("odinLevel5", place, typeof(HideTaskOdinLevel5), typeof(BoxCollider)).GetComponent<BoxCollider>().isTrigger = true;
+		HideTaskOdinLevel6 level6 = Add("odinLevel6", place, typeof(HideTaskOdinLevel6), typeof(BoxCollider)).GetComponent<HideTaskOdinLevel6>();
+		level6.GetComponent<BoxCollider>().isTrigger = true;
+		level6.doingNumMax = 6;
+		Transform masks = Add("maskObj", level6.transform).transform;
+		for (int i = 0; i < 6; i++)
+		{
+			Add("mask" + i, masks).SetActive(false);
+		}
+		Add("canvasItem0", level6.transform, typeof(HideTaskOdinLevel6CanvasItem0));
 	}
 }

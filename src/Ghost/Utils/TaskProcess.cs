@@ -9,7 +9,7 @@ namespace Ghost.Utils
 
 		public int passedLevels;
 
-		public string currentLevelSence;
+		public string currentLevelSence = "HideTaskOdinLevel2";
 
 		public void MixGameProcess()
 		{
@@ -19,6 +19,7 @@ namespace Ghost.Utils
 		public void PassLevel()
 		{
 			passedLevels++;
+			currentLevelSence = "HideTaskOdinLevel" + (passedLevels + 2);
 		}
 
 		public System.Collections.IEnumerator LoadNextGame()
