@@ -12,7 +12,7 @@ public static class GlobalVariable
 
 	public static int yishangBingji;
 
-	public static int playerHp;
+	public static int playerHp = 3;
 
 	public static bool isDead1;
 

@@ -858,6 +858,7 @@ public class Main : MonoBehaviour
 		AddGaoshanQuest(place);
 		AddGhostQuest(place);
 		AddPlantQuest(place);
+		AddSaintQuest(place);
 	}
 
 	/// <summary>
@@ -1004,5 +1005,28 @@ public class Main : MonoBehaviour
 		Add("lajiaoPlayer", lajiao.transform, typeof(HideTaskDibaotianxingLajiaoPlayer));
 		YunyingManager.ifOpen = true;
 		MapStack.GetInstance().ifOpenWajueMap = true;
+	}
+
+	/// <summary>
+	/// The zodiac trials: the holes of Tianxie, three right and three wrong, Yadianna's shield, the
+	/// spike of Sheshou.
+	/// </summary>
+	private static void AddSaintQuest(Transform place)
+	{
+		SaintTianxieTask tianxie = Add("saintTianxie", place, typeof(SaintTianxieTask)).GetComponent<SaintTianxieTask>();
+		tianxie.rightHoles = new SaintTianxieDugouEnity[3];
+		tianxie.wrongHoles = new SaintTianxieDugouEnity[3];
+		for (int i = 0; i < 6; i++)
+		{
+			SaintTianxieDugouEnity hole = Add((i < 3 ? "right" : "wrong") + i % 3, tianxie.transform, typeof(SaintTianxieDugouEnity), typeof(BoxCollider)).GetComponent<SaintTianxieDugouEnity>();
+			hole.transform.localPosition = new Vector3(i % 3 * 3f - 3f, 0f, i < 3 ? 0f : -3f);
+			hole.GetComponent<BoxCollider>().isTrigger = true;
+			hole.dugou.SetActive(false);
+			(i < 3 ? tianxie.rightHoles : tianxie.wrongHoles)[i % 3] = hole;
+		}
+		SaintYadianna yadianna = Add("saintYadianna", place, typeof(SaintYadianna), typeof(BoxCollider)).GetComponent<SaintYadianna>();
+		yadianna.GetComponent<BoxCollider>().isTrigger = true;
+		yadianna.dunpai.SetActive(false);
+		Add("saintZhushun", place, typeof(BaseStayWupi), typeof(CapsuleCollider), typeof(AudioSource), typeof(SaintSheshouZhushunEnity));
 	}
 }

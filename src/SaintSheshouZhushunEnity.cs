@@ -28,6 +28,8 @@ public class SaintSheshouZhushunEnity : MonoBehaviour
         this.growTime = 0.1f;
         this.stayTime = 5f;
         this.downTime = 3f;
+        this.hitBody = this.GetComponent<CapsuleCollider>();
+        this.zhushunAudio = this.GetComponent<AudioSource>();
 
     }
     private void Update()
@@ -41,7 +43,7 @@ public class SaintSheshouZhushunEnity : MonoBehaviour
         // teleport, no sound and no damage.
         if (!GlobalVariable.task20or21IsFinish)
         {
-            if (collision.gameObject.tag == "player")
+            if (collision.gameObject.tag == GameTag.PLAYER)
             {
                 collision.gameObject.GetComponent<PeoplePlayer>().OniTeleport();
 

@@ -87,7 +87,7 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
         //圈中
         if (Physics.Raycast(mainPos,targetPos - mainPos,out RaycastHit hit))
         {
-            if (hit.collider.gameObject.tag == "player")
+            if (hit.collider.gameObject.tag == GameTag.PLAYER)
             {
                 beFrozen = true;
                 // The crystal is parented to the player at a fixed local offset, so it moves with

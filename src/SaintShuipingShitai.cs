@@ -55,7 +55,7 @@ public class SaintShuipingShitai : MonoBehaviour
             if (GlobalVariable.yishangBingji > i)
             {
                 numShitaiCorrectingTemp++;
-                StartCoroutine(this.EndPutBingjing());
+                StartCoroutine(this.EndPutBingjing(i));
 
             }else
             {
@@ -79,16 +79,16 @@ public class SaintShuipingShitai : MonoBehaviour
         
     }
 
-    IEnumerator EndPutBingjing()
+    IEnumerator EndPutBingjing(int i)
     {
-        // The tower animation only replays when slot 0 is still translucent, so it is not
+        // The tower animation only replays when the slot is still translucent, so it is not
         // restarted once that slot is fully lit.
-        if (this.bingjings[0].color.a<1f)
+        if (this.bingjings[i].color.a<1f)
         {
             //动态按钮是否退回地下
             this.buttons.GetComponent<Animator>().Play("DynamiceTowerUnderGround",0,0);
         }
-        this.bingjings[0].color = new Color(1,1,1,1f);
+        this.bingjings[i].color = new Color(1,1,1,1f);
         yield return null;
     }
     IEnumerator EndPutSword()

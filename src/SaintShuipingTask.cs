@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public class SaintShuipingTask : BaseWupi
 {
     private bool produceSnow;
-    private List<Wuping> snowList;
+    private List<Wuping> snowList = new List<Wuping>();
     private string bjPrefabName;
     private float betweenTime;
     public AudioSource iceRingAudio;
@@ -23,7 +23,7 @@ public class SaintShuipingTask : BaseWupi
     }
     private void OnTriggerEnter(Collider collider)
     {
-        if (collider.gameObject.tag == "player")
+        if (collider.gameObject.tag == GameTag.PLAYER)
         {
             this.produceSnow = true;
             //无尽雪(冰魄之冰的替身)
@@ -32,7 +32,7 @@ public class SaintShuipingTask : BaseWupi
     }
     private void OnTriggerExit(Collider collider)
     {
-        if (collider.gameObject.tag == "player")
+        if (collider.gameObject.tag == GameTag.PLAYER)
         {
             this.produceSnow = false;
             // Leaving the trigger stops production and clears the collected snow.

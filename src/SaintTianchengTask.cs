@@ -39,7 +39,7 @@ public class SaintTianchengTask : BaseWupi
 
     private void OnTriggerEnter(Collider collider)
     {
-        if (collider.gameObject.tag == "player")
+        if (collider.gameObject.tag == GameTag.PLAYER)
         {
             //播放指引
             GlobalManager.GlobaliDialog.GetComponent<GlobalDialog>().ShowDialogText(3);
@@ -47,7 +47,7 @@ public class SaintTianchengTask : BaseWupi
     }
     private void OnTriggerExit(Collider collider)
     {
-        if (collider.gameObject.tag == "player")
+        if (collider.gameObject.tag == GameTag.PLAYER)
         {
             // When an item from the right side is pending, leaving the trigger hides the left
             // button.

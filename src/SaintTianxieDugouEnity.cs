@@ -41,7 +41,7 @@ public class SaintTianxieDugouEnity : MonoBehaviour
     {
         if(!GlobalVariable.task13or14IsFinish)
         {
-            if (collider.gameObject.tag == "player")
+            if (collider.gameObject.tag == GameTag.PLAYER)
             {
                 //排除重复检测错误
                 if(!this.dugouShow)

@@ -38,7 +38,7 @@ public class SaintYadianna : BaseWupi
     {
         if (!GlobalVariable.task20or21IsFinish)
         {
-            if(collider.gameObject.tag == "player")
+            if(collider.gameObject.tag == GameTag.PLAYER)
             {
                 this.GetYadiannaDunpai();
             }
@@ -48,7 +48,7 @@ public class SaintYadianna : BaseWupi
     {
         if (!GlobalVariable.task20or21IsFinish)
         {
-            if (collider.gameObject.tag == "player")
+            if (collider.gameObject.tag == GameTag.PLAYER)
             {
                 this.dunpai.SetActive(false);
             }
