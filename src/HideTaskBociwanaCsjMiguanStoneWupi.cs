@@ -81,7 +81,7 @@ public class HideTaskBociwanaCsjMiguanStoneWupi : BaseWupi {
     }
 
     private void CheckAllInBox() {
-        if (!IsActive) return;
+        if (!IsActive || HideTaskController.bociwanaCsjMiguanStoneState == 1) return;
         if (csjInBox && miguanInBox) {
             // The active balloon collider doubles as a "done once" flag, so each branch sets its
             // state and speaks only once.

@@ -1,9 +1,6 @@
 using System.Collections;
 using UnityEngine;
 
-/// <summary>
-/// Has no fields or callbacks, so attaching it changes no behaviour by itself.
-/// </summary>
 public class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
 {
 	public GameObject liehengObj;
@@ -21,6 +18,8 @@ public class HideTaskBociwanaHuangjingMonkeyBroken : MonoBehaviour
 
 	private IEnumerator TheStoneBroken()
 	{
-		return null;
+		this.liehengObj.SetActive(true);
+		yield return new WaitForSeconds(1f);
+		base.gameObject.SetActive(false);
 	}
 }

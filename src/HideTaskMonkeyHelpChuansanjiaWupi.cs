@@ -45,9 +45,7 @@ public class HideTaskMonkeyHelpChuansanjiaWupi : BaseWupi {
 
     public override void BeHidden() {
         base.BeHidden();
-        // The monkey is destroyed, not just hidden, so later reshows rely on the scene to provide
-        // it again.
-        Destroy(monkeyObj);
+        monkeyObj.SetActive(false);
     }
 
     public int myEnd;

@@ -858,6 +858,7 @@ public class Main : MonoBehaviour
 		AddGaoshanQuest(place);
 		AddGhostQuest(place);
 		AddPlantQuest(place);
+		AddBociwanaQuest(place);
 	}
 
 	/// <summary>
@@ -1004,5 +1005,58 @@ public class Main : MonoBehaviour
 		Add("lajiaoPlayer", lajiao.transform, typeof(HideTaskDibaotianxingLajiaoPlayer));
 		YunyingManager.ifOpen = true;
 		MapStack.GetInstance().ifOpenWajueMap = true;
+	}
+
+	/// <summary>
+	/// The Bociwana companions: the boat guide who follows the player to the stranded boat, the
+	/// bad boys' trigger, and the boat and miguan who follow the player into the box that opens
+	/// the wall, with the monkey who follows the player to the tree it climbs.
+	/// </summary>
+	private static void AddBociwanaQuest(Transform place)
+	{
+		Add("bociwanaStatue", place, typeof(HideTaskBociwanaStatueWupi)).GetComponent<HideTaskBociwanaStatueWupi>().guideArrow.SetActive(false);
+		HideTaskBociwanaChuansanjiaMaroonedWupi marooned = Add("bociwanaMarooned", place, typeof(HideTaskBociwanaChuansanjiaMaroonedWupi), typeof(AiFriendChuansanjaMaroone), typeof(BoxCollider)).GetComponent<HideTaskBociwanaChuansanjiaMaroonedWupi>();
+		marooned.GetComponent<BoxCollider>().isTrigger = true;
+		marooned.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
+		marooned.tengtiaoObj.SetActive(false);
+		marooned.chuansanjiaObj.SetActive(false);
+		marooned.guideArrow.SetActive(false);
+		AddButton(marooned.button.gameObject, marooned.SaveTheChuansanjia);
+		GameObject csj = AddCompanion(place, "bociwanaChuansanjia", typeof(Animator), typeof(HideTaskBociwanaChuansanjiaFollow));
+		csj.GetComponent<HideTaskBociwanaChuansanjiaFollow>().anim = csj.GetComponent<Animator>();
+		Add("chuansanjiaCol", csj.transform, typeof(BoxCollider));
+		GameObject badboy = Add("bociwanaBadboy", place, typeof(BaseStayWupi), typeof(HideTaskBociwanaBadboyMoveTrigger), typeof(BoxCollider));
+		badboy.GetComponent<BoxCollider>().isTrigger = true;
+		badboy.GetComponent<BoxCollider>().size = new Vector3(8f, 4f, 1f);
+		HideTaskBociwanaCsjMiguanStoneWupi stone = Add("bociwanaCsjMiguanStone", place, typeof(HideTaskBociwanaCsjMiguanStoneWupi), typeof(GuideController), typeof(QuestPanel), typeof(BoxCollider)).GetComponent<HideTaskBociwanaCsjMiguanStoneWupi>();
+		stone.GetComponent<BoxCollider>().isTrigger = true;
+		stone.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
+		Add("BalloonCollier", stone.transform).SetActive(false);
+		AddButton("openBtn", stone.transform, stone.ClickBtnOpenTheWall);
+		foreach (string name in new string[] { "bociwanaChuansanjiaA1_0", "bociwanaSeaMiguanA1_1" })
+		{
+			WupiMarang marang = Add(name, stone.csjMiguanEnterObj.transform, typeof(WupiMarang), typeof(BoxCollider)).GetComponent<WupiMarang>();
+			marang.transform.localPosition = new Vector3(3f, 0f, 6f);
+			marang.targetFollow = true;
+			marang.mustTarget = null;
+		}
+		Add("WupiMustTarget", stone.csjMiguanEnterObj.transform);
+		HideTaskMonkeyHelpChuansanjiaWupi tree = Add("bociwanaMonkeyTree", place, typeof(HideTaskMonkeyHelpChuansanjiaWupi), typeof(BoxCollider)).GetComponent<HideTaskMonkeyHelpChuansanjiaWupi>();
+		tree.GetComponent<BoxCollider>().isTrigger = true;
+		tree.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
+		tree.monkeyObj.SetActive(false);
+		AddCompanion(place, "bociwanaMonkey", typeof(HideTaskMonkeyAction), typeof(BoxCollider)).tag = "monkey";
+	}
+
+	private static GameObject AddCompanion(Transform place, string name, params Type[] components)
+	{
+		GameObject obj = Add(name, place, typeof(BaseStayWupi), typeof(WupiMarang));
+		obj.GetComponent<WupiMarang>().targetFollow = true;
+		obj.GetComponent<WupiMarang>().mustTarget = null;
+		foreach (Type type in components)
+		{
+			obj.AddComponent(type);
+		}
+		return obj;
 	}
 }
