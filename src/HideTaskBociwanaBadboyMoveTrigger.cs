@@ -7,7 +7,7 @@ public class HideTaskBociwanaBadboyMoveTrigger : MonoBehaviour
     public Transform startPoint;
     void OnTriggerEnter(Collider collider)//坏孩子群组被触发
 	{
-		if (collider.gameObject.tag == "player")
+		if (collider.gameObject.tag == GameTag.PLAYER)
 		{
             //不可走回头路
             this.gameObject.SetActive(false);

@@ -3,7 +3,7 @@
 /// </summary>
 public static class StringManager
 {
-	public const string Person_Tag = "player";
+	public const string Person_Tag = GameTag.PLAYER;
 
 	public const string Sound_PutBack = "putBack";
 
