@@ -7,6 +7,11 @@ using UnityEngine;
 /// </summary>
 public class BaseYingdiWupi : BaseWupi
 {
+	public bool CanUse()
+	{
+		return gameObject.activeInHierarchy;
+	}
+
 	/// <summary>
 	/// Unity runs only this class's own Awake, Start and FixedUpdate; subclasses that declare their
 	/// own do not get these run as well.

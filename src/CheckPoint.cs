@@ -6,4 +6,11 @@ public class CheckPoint
 	public static CheckPoint instance = new CheckPoint();
 
 	public float nowBloodBoxOffsetY = 80f;
+
+	public CheckPointItem[] checkPoints = new CheckPointItem[] { new CheckPointItem(), new CheckPointItem(), new CheckPointItem() };
+
+	public class CheckPointItem
+	{
+		public bool played;
+	}
 }

@@ -8,6 +8,8 @@ public class FarmFrontManager : MonoBehaviour
 {
 	public static FarmFrontManager _farmFront;
 
+	public Transform playerStartPoint;
+
 	public Button fightBtn;
 
 	private void Awake()

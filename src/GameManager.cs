@@ -9,6 +9,8 @@ public class GameManager : MonoBehaviour
 {
 	public static GameManager Instance;
 
+	public static int curenScriptId;
+
 	public NatureObjCtrl NatureObjCtrl = new NatureObjCtrl();
 
 	public MapCtrl MapCtrl = new MapCtrl();

@@ -24,7 +24,7 @@ public partial class LaolaPlayer : MonoBehaviour
 
 	public int lastFireHashCode;
 
-	private bool followEd;
+	public bool followEd;
 
 	/// <summary>
 	/// Action state as used in this file: -1 stops FixedUpdate driving velocity, 0 idle, 1 asleep,
@@ -333,7 +333,7 @@ public partial class LaolaPlayer : MonoBehaviour
 				Vector3 position = this.walkTargetPosition;
 				if (LaolaPlayer.instance.followEd)
 				{
-					position = MonsterPlayer.instance.transform.position;
+					position = PeoplePlayer.instance.transform.position;
 				}
 				Vector3 vector = position - LaolaPlayer.instance.transform.position;
 				// Dividing by the absolute value leaves only the sign, -1 or 1. Each axis then
@@ -346,7 +346,7 @@ public partial class LaolaPlayer : MonoBehaviour
 				if (LaolaPlayer.instance.followEd)
 				{
 					distance = PeopleUI.instance.followNearRange;
-					this.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
+					this.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
 				}
 				Vector3 vector2 = position - base.transform.position;
 				if (vector2.x < 0f)
@@ -362,7 +362,7 @@ public partial class LaolaPlayer : MonoBehaviour
 				// MonsterPlayer, and it is also within followRange or HuDunPunish is on.
 				if (vector2.x < distance && vector2.y < distance)
 				{
-					if ((this.willShowBirdEyes || Vector3.Distance(base.transform.position, MonsterPlayer.instance.transform.position) < 1.2f) && (Vector3.Distance(base.transform.position, MonsterPlayer.instance.transform.position) < PeopleUI.instance.followRange || MonsterProps.HuDunPunish))
+					if ((this.willShowBirdEyes || Vector3.Distance(base.transform.position, PeoplePlayer.instance.transform.position) < 1.2f) && (Vector3.Distance(base.transform.position, PeoplePlayer.instance.transform.position) < PeopleUI.instance.followRange || MonsterProps.HuDunPunish))
 					{
 						this.ToIdle();
 					}
@@ -396,28 +396,28 @@ public partial class LaolaPlayer : MonoBehaviour
 					}
 					else if (distance * 2f <= 1.3f)
 					{
-						this.walkSpeed = distance * 2f + MonsterPlayer.instance.baseSpeed;
+						this.walkSpeed = distance * 2f + PeoplePlayer.instance.baseSpeed;
 					}
 					else
 					{
-						this.walkSpeed = Mathf.Lerp(this.walkSpeed, 2f + MonsterPlayer.instance.baseSpeed, 3f * Time.deltaTime);
+						this.walkSpeed = Mathf.Lerp(this.walkSpeed, 2f + PeoplePlayer.instance.baseSpeed, 3f * Time.deltaTime);
 					}
 					// With the bird-eye flag, MonsterPlayer's shadow is shown and eased toward
 					// local origin, scale (1.8, 1.2) and half-transparent black. Without the flag
 					// it is hidden.
 					if (LaolaPlayer.instance.willShowBirdEyes)
 					{
-						MonsterPlayer.instance.shadow.gameObject.SetActive(true);
+						PeoplePlayer.instance.shadow.gameObject.SetActive(true);
 						if (!LaolaPlayer.instance.GetComponent<Rigidbody>().isKinematic)
 						{
-							MonsterPlayer.instance.shadow.transform.localPosition = Vector3.Lerp(MonsterPlayer.instance.shadow.transform.localPosition, new Vector3(0f, 0f, 0f), 5f * Time.deltaTime);
-							MonsterPlayer.instance.shadow.transform.localScale = Vector3.Lerp(MonsterPlayer.instance.shadow.transform.localScale, new Vector3(1.8f, 1.2f, 1f), 5f * Time.deltaTime);
-							MonsterPlayer.instance.shadow.color = Color.Lerp(MonsterPlayer.instance.shadow.color, new Color(0f, 0f, 0f, 0.5f), 5f * Time.deltaTime);
+							PeoplePlayer.instance.shadow.transform.localPosition = Vector3.Lerp(PeoplePlayer.instance.shadow.transform.localPosition, new Vector3(0f, 0f, 0f), 5f * Time.deltaTime);
+							PeoplePlayer.instance.shadow.transform.localScale = Vector3.Lerp(PeoplePlayer.instance.shadow.transform.localScale, new Vector3(1.8f, 1.2f, 1f), 5f * Time.deltaTime);
+							PeoplePlayer.instance.shadow.color = Color.Lerp(PeoplePlayer.instance.shadow.color, new Color(0f, 0f, 0f, 0.5f), 5f * Time.deltaTime);
 						}
 					}
 					else
 					{
-						MonsterPlayer.instance.shadow.gameObject.SetActive(false);
+						PeoplePlayer.instance.shadow.gameObject.SetActive(false);
 					}
 				}
 			}
@@ -688,10 +688,10 @@ public partial class LaolaPlayer : MonoBehaviour
 		if (this.actionType == 1 || this.actionType == -1)
 		{
 			this.actionType = 0;
-			this.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
-			PeoplePlayer.instance.walkSpeed = 2f + MonsterPlayer.instance.baseSpeed;
+			this.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
+			PeoplePlayer.instance.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
 			this.walkFollowTarget = true;
-			this.walkTargetPosition = MonsterPlayer.instance.transform.position;
+			this.walkTargetPosition = PeoplePlayer.instance.transform.position;
 			UnityEngine.Object.FindObjectOfType<FadeOverlay>().FadeToTransparent(0.5f);
 			Animator[] array = this.buttons.GetComponentsInChildren<Animator>();
 			for (int i = 0; i < array.Length; i++)
@@ -810,17 +810,13 @@ public partial class LaolaPlayer : MonoBehaviour
 		this.shiwuWuping(shiwu, type);
 		this.waterWuping(water, type);
 		LaolaPlayer.instance.peopleSound.BabyEatSound();
-		if (Wuping.CanEat(wp.gameObject, LaolaPlayer.instance.gameObject))
+		if (shiwu > 0f)
 		{
 			this.LaolaTalk(DeyeTalkType.EatDriveFood);
 		}
-		else if (Wuping.CanDrink(wp.gameObject, LaolaPlayer.instance.gameObject))
+		else if (water > 0f)
 		{
 			this.LaolaTalk(DeyeTalkType.DrinkDriveFood);
-		}
-		if (Wuping.CanFire(wp.gameObject, this.gameObject))
-		{
-			this.LaolaTalk(DeyeTalkType.HotDriveFood);
 		}
 	}
 
@@ -860,8 +856,8 @@ public partial class LaolaPlayer : MonoBehaviour
 		}
 		this.LaolaTalk(DeyeTalkType.Drink);
 		AudioControl.instance.GuzhuGetSome();
-		MonsterPlayer.instance.Drink();
-		MonsterPlayer.instance.peopleSound.BabyEatSound();
+		PeoplePlayer.instance.Drink();
+		PeoplePlayer.instance.peopleSound.BabyEatSound();
 		LaolaPlayer.instance.peopleSound.BabyEatSound();
 	}
 
@@ -931,5 +927,46 @@ public partial class LaolaPlayer : MonoBehaviour
 		int newVoice = list[UnityEngine.Random.Range(0, list.Count)];
 		this.peopleSound.SwitchAudio(newVoice);
 		this.peopleSound.PlayAudio();
+	}
+
+	public void LaolaTalk(DeyeTalkType talkType)
+	{
+		LaolaManager.instance.laolaTalkEnity.LaolaTalk(talkType);
+	}
+
+	private void shiwuWuping(float shiwu, int type)
+	{
+		if (type == 0)
+		{
+			this.currentLaolaShiwu = Mathf.Min(this.currentLaolaShiwu + shiwu, this.laolaShiwuMax);
+		}
+		else
+		{
+			this.currentRanShiwu = Mathf.Min(this.currentRanShiwu + shiwu, this.ranShiwuMax);
+		}
+	}
+
+	private void waterWuping(float water, int type)
+	{
+		if (type == 0)
+		{
+			this.currentLaolaWater = Mathf.Min(this.currentLaolaWater + water, this.laolaWaterMax);
+		}
+		else
+		{
+			this.currentRanWater = Mathf.Min(this.currentRanWater + water, this.ranWaterMax);
+		}
+	}
+
+	private IEnumerator GoToObject(object target, GameObject obj, bool follow)
+	{
+		yield return null;
+		this.walkFollowTarget = follow;
+		this.walkTargetPosition = target is Vector2 ? (Vector3)(Vector2)target : base.transform.position;
+		this.actionType = 3;
+	}
+
+	private void CheckFollowTip()
+	{
 	}
 }

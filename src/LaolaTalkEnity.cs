@@ -777,16 +777,11 @@ public class LaolaTalkEnity : MonoBehaviour
 		}
 		string[] array = this.laolaTalks[talkType][UnityEngine.Random.Range(0, this.laolaTalks[talkType].Length)];
 		string text;
-		// For English, a line keyed by lastFireHashCode wins. Next comes a random ENGLISH_OTHER
-		// line, except for the follow and collect types. Only otherwise is the line picked from
-		// this table used.
-		if (Language.type == LanguageType.english && Language.ENGLISH.ContainsKey(LaolaPlayer.instance.lastFireHashCode) && Language.ENGLISH[LaolaPlayer.instance.lastFireHashCode].ContainsKey(talkType))
+		// For English, the Lang table's line of the talk type, except for the follow and collect
+		// types. Only otherwise is the line picked from this table used.
+		if (LangManager.instance.GetCurrentLang() == Language.English && talkType != DeyeTalkType.Follow && talkType != DeyeTalkType.GetSuixing && talkType != DeyeTalkType.ZiYuanCollect && talkType != DeyeTalkType.ZiYuanEnough && talkType != DeyeTalkType.ZiYuanEnough2)
 		{
-			text = Language.ENGLISH[LaolaPlayer.instance.lastFireHashCode][talkType];
-		}
-		else if (Language.type == LanguageType.english && talkType != DeyeTalkType.Follow && talkType != DeyeTalkType.GetSuixing && talkType != DeyeTalkType.ZiYuanCollect && talkType != DeyeTalkType.ZiYuanEnough && talkType != DeyeTalkType.ZiYuanEnough2)
-		{
-			text = Language.ENGLISH_OTHER[talkType][UnityEngine.Random.Range(0, Language.ENGLISH_OTHER[talkType].Length)];
+			text = LangManager.instance.GetContent(talkType.ToString());
 		}
 		else
 		{

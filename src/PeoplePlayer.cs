@@ -48,6 +48,32 @@ public class PeoplePlayer : MonoBehaviour
 
 	public bool ifCanDrink;
 
+	public float baseSpeed;
+
+	public SpriteRenderer shadow;
+
+	public PeopleSound peopleSound;
+
+	public bool followEd;
+
+	public int followVisible = 1;
+
+	public int followCount;
+
+	public int maxFollowCount = 1;
+
+	public LaolaCheckpoint checkpoint;
+
+	public void EnableLowMoveMode(float speed, bool low)
+	{
+		walkSlow = low;
+	}
+
+	public void Drink()
+	{
+		peopleSound.PlayDrinkAudio();
+	}
+
 	private void Awake()
 	{
 		instance = this;

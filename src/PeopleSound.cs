@@ -31,6 +31,22 @@ public class PeopleSound : MonoBehaviour
 
     public AudioClip taskDoingClip;
 
+    public int voice;
+
+    public void BabyEatSound()
+    {
+        PlayEatAudio();
+    }
+
+    public void SwitchAudio(int voice)
+    {
+        this.voice = voice;
+    }
+
+    public void PlayAudio()
+    {
+    }
+
     private void Awake()
     {
         // Assumes an AudioSource on the same GameObject; every Play method throws if none is

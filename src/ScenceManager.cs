@@ -9,6 +9,10 @@ public class ScenceManager
 
 	public static ScenceManager instance = new ScenceManager();
 
+	public void OpenEntrance()
+	{
+	}
+
 	/// <summary>
 	/// The sea map of the scene, if it has one.
 	/// </summary>

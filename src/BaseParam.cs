@@ -1,0 +1,7 @@
+/// <summary>
+/// Play settings.
+/// </summary>
+public static class BaseParam
+{
+	public static bool isEasyPlay;
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// The fishing game, while it runs.
+/// </summary>
+public class FishPugong
+{
+	public static FishPugong instance = new FishPugong();
+
+	public bool onGame;
+}

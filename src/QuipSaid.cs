@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// The companion's speech bubble.
+/// </summary>
+public class QuipSaid : MonoBehaviour
+{
+	public static QuipSaid instance;
+
+	public UnityEngine.UI.Text text;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
+	public void ShowText(string text, int count, float speed, GameObject target, bool wait, float time, string tags)
+	{
+		this.text.text = text;
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// Kinds of talking tip.
+/// </summary>
+public enum TalkingTipsType
+{
+	HasHungRan
+}
