@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Gold and diamonds, kept in PlayerPrefs.
+/// Gold, the player's own (PlayerManager's), and diamonds, kept in PlayerPrefs.
 /// </summary>
 public class MoneyManager
 {
@@ -9,7 +9,8 @@ public class MoneyManager
 
 	public void AddMoney(int num, bool show)
 	{
-		PlayerPrefs.SetInt("GOLD", PlayerPrefs.GetInt("GOLD", 0) + num);
+		PlayerManager.instance.lasData.GOLD += num;
+		PlayerManager.instance.SaveGold();
 	}
 
 	public void AddDiamond(int num, bool show, bool record, bool save)
