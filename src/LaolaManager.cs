@@ -17,17 +17,17 @@ public class LaolaManager : MonoBehaviour
 
 	private void Awake()
 	{
-
+		LaolaManager.instance = this;
 	}
 
 	public void SetLaolaTasking(bool talking)
 	{
-
+		this.laolaPlayer.SetTalking(talking);
 	}
 
 	public void LaolaSelfTalk(DeyeTalkType talkType)
 	{
-
+		this.laolaTalkEnity.LaolaTalk(talkType);
 	}
 
 	//显示拉拉的喷血
@@ -60,24 +60,27 @@ public class LaolaManager : MonoBehaviour
 
 	private bool FamilyActive()
 	{
-		// This always reports the family as inactive, so any check that depends on it takes the
-		// inactive path.
-		return false;
+		return this.laolaPlayer != null && this.laolaPlayer.gameObject.activeInHierarchy;
 	}
 
     public void SystemRanSleep(Vector3 pos, bool face)
     {
-
+		this.ranPlayer.transform.position = pos;
+		this.ranPlayer.transform.localScale = new Vector3(face ? 1f : -1f, 1f, 1f);
 	}
 
 	public void GoToSleep(Vector3 target, bool faceRight)
 	{
-
+		if (this.FamilyActive())
+		{
+			base.StartCoroutine(this.WalkToSleep(target, faceRight));
+		}
 	}
 
 	public void LaolaSpeekTextWait(string text, bool showBirdEyes)
 	{
-
+		this.laolaPlayer.willShowBirdEyes = showBirdEyes;
+		this.LaolaSpeekText(text, 1.8f);
 	}
     
 	/// <summary>
@@ -85,43 +88,51 @@ public class LaolaManager : MonoBehaviour
 	/// </summary>
 	public void LaolaSpeekTextWait(string text)
 	{
-
+		this.LaolaSpeekTextWait(text, false);
 	}
 
 	public void LaolaSpeekText(string text, float time)
 	{
-
+		QuipSaid.instance.ShowText(text, 1, 0.1f, null, true, time, "npc");
 	}
 
 	public float GetEdToLaolaDistance()
 	{
-		// This always gives zero, so any distance threshold compared against it is always met.
-		return 0f;
+		return Vector3.Distance(PeoplePlayer.instance.transform.position, this.laolaPlayer.transform.position);
 	}
 
 	public void LetLaolaFollow()
 	{
-
+		this.laolaPlayer.ToFollowEd();
 	}
 
 	public void ClearAutoEatFail(BaseYingdiWupi yingdi)
 	{
-
+		this.laolaPlayer.ClearAutoEatDrinkFail();
 	}
 
 	public void RemoveLaolaLastFire(int hashcode)
 	{
-
+		if (this.laolaPlayer.lastFireHashCode == hashcode)
+		{
+			this.laolaPlayer.lastFire = null;
+		}
 	}
 
 	public void RemoveLaolaLastYingdi(int hashcode)
 	{
-
+		if (this.laolaPlayer.lastYingdiHashCode == hashcode)
+		{
+			this.laolaPlayer.lastYingdi = null;
+		}
 	}
 
 	public void LoseRanByDanger(Vector3 losePos)
 	{
-
+		this.loseRan = true;
+		this.laolaPlayer.ToLoseRan();
+		this.ranPlayer.transform.position = losePos;
+		this.ranPlayer.gameObject.SetActive(true);
 	}
 
 	public void HungRanInDanger(float distance)
@@ -131,43 +142,59 @@ public class LaolaManager : MonoBehaviour
 
 	public void HungBabyByMother()
 	{
-
+		this.loseRan = false;
+		this.familyTogether = true;
+		FamilyData.instance.isInFam = true;
+		this.laolaPlayer.ToHungRan(this.ranSprite);
+		this.ranPlayer.gameObject.SetActive(false);
 	}
 
 	public void HungBabyByFather()
 	{
+		this.HungBabyByMother();
+	}
 
+	private System.Collections.IEnumerator WalkToSleep(Vector3 target, bool faceRight)
+	{
+		while (!this.laolaPlayer.GoToSleep(target, faceRight))
+		{
+			yield return new WaitForSeconds(0.2f);
+		}
+		if (this.laolaPlayer.hungRan)
+		{
+			this.SystemRanSleep(target, faceRight);
+		}
 	}
 
 	public bool GetLaolaCanMove()
 	{
-		// This always returns false, so anything gated on it treats Laola as unable to move.
-		return false;
+		return this.laolaPlayer.canMove;
 	}
 
 	public void CheckFollowBtnShow()
 	{
-
+		this.laolaPlayer.CheckFollowBtnShow();
 	}
 
 	public void DrinkWaterEnd()
 	{
-
+		this.laolaPlayer.DrinkWaterEnd();
 	}
 
 	public void CheckLaolaEnterFire(Vector3 firePos, FireWupi fire)
 	{
-
+		this.laolaPlayer.lastFire = fire;
+		this.laolaPlayer.lastFireHashCode = fire.GetHashCode();
 	}
 
 	public void AutoEatWuping(float shiwu, float water, int type)
 	{
-
+		this.laolaPlayer.AutoEatWuping(shiwu, water, type);
 	}
 
 	public void EatWuping(float shiwu, float water, int type, Wuping wp)
 	{
-
+		this.laolaPlayer.EatWuping(shiwu, water, type, wp);
 	}
     
     /// <summary>
@@ -177,24 +204,34 @@ public class LaolaManager : MonoBehaviour
     /// <param name="type">Type.</param>
     public float GetShiwuBili(int type)
     {
-        return 0f;
+        return type == 0 ? this.laolaPlayer.GetShiwuBili() : this.laolaPlayer.GetRanShiwuBili();
     }
     
     public float GetWaterBili(int type)
     {
-        return 0f;
+        return type == 0 ? this.laolaPlayer.GetWaterBili() : this.laolaPlayer.GetRanWaterBili();
     }
 
     public void SetFamilyData(string familyData)
     {
-
+		string[] values = familyData.Split('_');
+		LaolaPlayer laola = this.laolaPlayer;
+		laola.currentLaolaShiwu = float.Parse(values[0]);
+		laola.currentLaolaWater = float.Parse(values[1]);
+		laola.currentRanShiwu = float.Parse(values[2]);
+		laola.currentRanWater = float.Parse(values[3]);
+		laola.transform.position = new Vector3(float.Parse(values[4]), float.Parse(values[5]), float.Parse(values[6]));
+		if (values[7] == "1")
+		{
+			this.HungBabyByMother();
+		}
     }
 
     public string GetFamilySaveData()
     {
-        // This always returns null, so any caller that stores or parses the save string has to
-        // handle null rather than an empty string.
-        return null;
+        LaolaPlayer laola = this.laolaPlayer;
+        Vector3 pos = laola.transform.position;
+        return laola.currentLaolaShiwu + "_" + laola.currentLaolaWater + "_" + laola.currentRanShiwu + "_" + laola.currentRanWater + "_" + pos.x + "_" + pos.y + "_" + pos.z + "_" + (laola.hungRan ? 1 : 0);
     }
 
 	public string GetLoseRanFangxiang()

@@ -14,7 +14,7 @@ public partial class LaolaPlayer : MonoBehaviour
 
 	private Animator anim;
 
-	private bool initEnd;
+	public bool initEnd;
 
 	public BaseYingdiWupi lastYingdi;
 
@@ -149,11 +149,43 @@ public partial class LaolaPlayer : MonoBehaviour
 	{
 		Debug.Log("laola is awake");
 		yield return null;
+		this.edPlayer = PeoplePlayer.instance;
+		this.anim = base.GetComponent<Animator>();
+		this.InitShiwuWater(150f, 120f, 150f, 120f);
+		this.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
+		this.canMove = true;
+		base.transform.position = this.edPlayer.transform.position + new Vector3(-1f, 0f, 0f);
+		this.walkFollowTarget = true;
+		this.initEnd = true;
+		this.ToFollowEd();
+		base.InvokeRepeating("CountNPCShiwuAndWater", 1f, 1f);
 		yield break;
 	}
 
 	private void CountNPCShiwuAndWater()
 	{
+		this.countShiwuTime += 1f;
+		this.currentLaolaShiwu = Mathf.Max(this.currentLaolaShiwu - 1f, 0f);
+		this.currentLaolaWater = Mathf.Max(this.currentLaolaWater - 1f, 0f);
+		if (this.hungRan)
+		{
+			this.currentRanShiwu = Mathf.Max(this.currentRanShiwu - 1f, 0f);
+			this.currentRanWater = Mathf.Max(this.currentRanWater - 1f, 0f);
+		}
+		this.AutoEatSomeThing();
+		if (GameTimeManager.instance.isNight)
+		{
+			this.AutoAddFireWood();
+			if (this.actionType == 0 || this.actionType == 2)
+			{
+				LaolaManager.instance.GoToSleep(base.transform.position, this.faceRight);
+			}
+		}
+		else if (this.actionType == 1)
+		{
+			this.ToWakeUp();
+			this.ToFollowEd();
+		}
 	}
 
 	/// <summary>
@@ -184,10 +216,29 @@ public partial class LaolaPlayer : MonoBehaviour
 
 	private void AutoEatSomeThing()
 	{
+		if (!this.autoEatLaolaFail && this.GetShiwuBili() < 0.5f)
+		{
+			this.autoEatLaolaFail = this.lastYingdi == null || !this.lastYingdi.LaolaAutoEatShiwu(0);
+			this.LaolaTalk(this.autoEatLaolaFail ? DeyeTalkType.DieEat0 : DeyeTalkType.Eat);
+		}
+		if (this.hungRan && !this.autoEatRanFail && this.GetRanShiwuBili() < 0.5f)
+		{
+			this.autoEatRanFail = this.lastYingdi == null || !this.lastYingdi.LaolaAutoEatShiwu(1);
+			this.LaolaTalk(this.autoEatRanFail ? DeyeTalkType.RanEat0 : DeyeTalkType.Eat);
+		}
+		if (!this.autoDrinkFail && this.GetWaterBili() < 0.5f)
+		{
+			this.autoDrinkFail = this.lastYingdi == null || !this.lastYingdi.LaolaAutoEatWater(0);
+			this.LaolaTalk(this.autoDrinkFail ? DeyeTalkType.DieWater0 : DeyeTalkType.Drink);
+		}
 	}
 
 	private void AutoAddFireWood()
 	{
+		if (!this.autoGiveFireWordFail && this.lastYingdi != null)
+		{
+			this.autoGiveFireWordFail = !this.lastYingdi.LaolaAutoGiveFireWood();
+		}
 	}
 
 	/// <summary>
@@ -336,10 +387,10 @@ public partial class LaolaPlayer : MonoBehaviour
 					position = PeoplePlayer.instance.transform.position;
 				}
 				Vector3 vector = position - LaolaPlayer.instance.transform.position;
-				// Dividing by the absolute value leaves only the sign, -1 or 1. Each axis then
+				// Dividing by the absolute value leaves only the sign, -1 or 1 (0 when level). Each axis then
 				// moves at full walkSpeed, so travel is diagonal until the target is reached.
-				this.moveX = vector.x / Mathf.Abs(vector.x);
-				this.moveY = vector.y / Mathf.Abs(vector.y);
+				this.moveX = vector.x == 0f ? 0f : vector.x / Mathf.Abs(vector.x);
+				this.moveY = vector.y == 0f ? 0f : vector.y / Mathf.Abs(vector.y);
 				// The stop radius is half of followRange. When following the player character it
 				// is followNearRange instead, and the speed is reset to 2 plus baseSpeed.
 				float distance = PeopleUI.instance.followRange * 0.5f;
@@ -432,8 +483,8 @@ public partial class LaolaPlayer : MonoBehaviour
 		{
 			this.walkSpeed = PeoplePlayer.instance.walkSpeed;
 			Vector3 vector3 = this.walkTargetPosition - LaolaPlayer.instance.transform.position;
-			this.moveX = vector3.x / Mathf.Abs(vector3.x);
-			this.moveY = vector3.y / Mathf.Abs(vector3.y);
+			this.moveX = vector3.x == 0f ? 0f : vector3.x / Mathf.Abs(vector3.x);
+			this.moveY = vector3.y == 0f ? 0f : vector3.y / Mathf.Abs(vector3.y);
 			if (!this.walkFollowTarget && Vector3.Distance(this.walkTargetPosition, LaolaPlayer.instance.transform.position) < 0.03f)
 			{
 				this.ToIdle();

@@ -422,6 +422,7 @@ public class Main : MonoBehaviour
 		Add("panel0", snapshots);
 		Add("panel1", snapshots);
 		Add("panel2", snapshots).SetActive(false);
+		AddLaola(canvas.transform, player);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
 		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();
@@ -470,6 +471,24 @@ public class Main : MonoBehaviour
 		obj.AddComponent<BoxCollider>();
 		obj.SetActive(true);
 		return player;
+	}
+
+	/// <summary>
+	/// The companion Laola, who follows the player, with her talk bubble, her follow button and the baby Ran.
+	/// </summary>
+	private static void AddLaola(Transform canvas, PeoplePlayer player)
+	{
+		player.checkpoint = Add("checkpoint", player.transform, typeof(LaolaCheckpoint)).GetComponent<LaolaCheckpoint>();
+		Add("QuipSaid", canvas, typeof(QuipSaid));
+		Add("SetResultBoard", canvas, typeof(SetResultBoard));
+		Add("NewTask", canvas, typeof(NewTask));
+		LaolaManager manager = Add("LaolaManager", null, typeof(LaolaManager), typeof(LaolaTalkEnity)).GetComponent<LaolaManager>();
+		manager.laolaTalkEnity = manager.GetComponent<LaolaTalkEnity>();
+		GameObject laola = Add("Laola", null, typeof(Rigidbody), typeof(BoxCollider));
+		manager.laolaPlayer = laola.AddComponent<LaolaPlayer>();
+		Add("FollowBtn", manager.laolaPlayer.buttons.transform, typeof(Animator));
+		manager.ranPlayer = Add("Ran", null, typeof(RanPlayer)).GetComponent<RanPlayer>();
+		manager.hidePoints = new List<Vector3>();
 	}
 
 	private static GameObject AddThrown(string name, params Type[] components)

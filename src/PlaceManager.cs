@@ -248,6 +248,10 @@ public class PlaceManager : MonoBehaviour
 			{
 				HealthManager.instance.ReloadSaveData(float.Parse(values[0]), float.Parse(values[1]), float.Parse(values[2]), float.Parse(values[3]));
 			}
+			else if (row[0] == "family")
+			{
+				StartCoroutine(InitFamilyState(row[1]));
+			}
 		}
 		HealthManager.instance.ReloadDayData(GameTimeManager.instance.day);
 		PeoplePlayer.instance.transform.position = pos;
@@ -258,7 +262,11 @@ public class PlaceManager : MonoBehaviour
 	/// </summary>
 	private IEnumerator InitFamilyState(string familyData)
 	{
-		yield break;
+		while (!LaolaPlayer.instance.initEnd)
+		{
+			yield return null;
+		}
+		LaolaManager.instance.SetFamilyData(familyData);
 	}
 
 	private void AfterSaveReBuildData()
@@ -470,7 +478,8 @@ public class PlaceManager : MonoBehaviour
 		{
 			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.clock },
 			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z },
-			new string[] { "health", health.myShiwuNum + "_" + health.myWaterNum + "_" + health.myTiliNum + "_" + health.myHealthNum }
+			new string[] { "health", health.myShiwuNum + "_" + health.myWaterNum + "_" + health.myTiliNum + "_" + health.myHealthNum },
+			new string[] { "family", LaolaManager.instance.GetFamilySaveData() }
 		});
 	}
 
