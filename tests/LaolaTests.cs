@@ -3,40 +3,55 @@ using Xunit;
 
 public class LaolaTests : Playing
 {
-	private LaolaPlayer MakeLaola()
+	private LaolaPlayer EnterMap()
 	{
-		LaolaManager manager = new GameObject("LaolaManager").AddComponent<LaolaManager>();
-		LaolaManager.instance = manager;
-		manager.laolaTalkEnity = new GameObject("LaolaTalk").AddComponent<LaolaTalkEnity>();
-		new GameObject("QuipSaid").AddComponent<QuipSaid>();
-		PeoplePlayer.instance = new GameObject("People").AddComponent<PeoplePlayer>();
-		PeoplePlayer.instance.checkpoint = new GameObject("Checkpoint").AddComponent<LaolaCheckpoint>();
-		return new GameObject("Laola").AddComponent<LaolaPlayer>();
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		return LaolaPlayer.instance;
+	}
+
+	[Fact]
+	public void LaolaIsInTheMapAndHerStateIsSavedWithIt()
+	{
+		LaolaPlayer laola = EnterMap();
+		laola.currentLaolaShiwu = 42f;
+		Play("click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 1");
+		Restart();
+		laola = EnterMap();
+		Assert.InRange(laola.currentLaolaShiwu, 40f, 42f);
 	}
 
 	[Fact]
 	public void LaolaCountsHerFoodAndWaterAsFractionsOfTheMaximumAndNeverAboveIt()
 	{
-		LaolaPlayer laola = MakeLaola();
+		LaolaPlayer laola = EnterMap();
 		laola.InitShiwuWater(60f, 40f, 20f, 10f);
 		laola.currentLaolaShiwu = 30f;
-		Assert.Equal(0.5f, laola.GetShiwuBili());
+		Assert.Equal(0.5f, LaolaManager.instance.GetShiwuBili(0));
 		laola.AutoEatWuping(10f, 0f, 0);
 		Assert.Equal(40f / 60f, laola.GetShiwuBili(), 3);
 		laola.AutoEatWuping(100f, 100f, 0);
 		Assert.Equal(1f, laola.GetShiwuBili());
-		Assert.Equal(1f, laola.GetWaterBili());
+		Assert.Equal(1f, LaolaManager.instance.GetWaterBili(0));
 		laola.currentRanShiwu = 5f;
 		laola.AutoEatWuping(2f, 0f, 1);
-		Assert.Equal(0.35f, laola.GetRanShiwuBili(), 3);
+		Assert.Equal(0.35f, LaolaManager.instance.GetShiwuBili(1), 3);
+	}
+
+	[Fact]
+	public void LaolaGetsHungryOneUnitASecond()
+	{
+		LaolaPlayer laola = EnterMap();
+		float before = laola.currentLaolaShiwu;
+		Play("wait 10");
+		Assert.InRange(before - laola.currentLaolaShiwu, 9f, 11f);
 	}
 
 	[Fact]
 	public void TheTalkBubbleIsInTheChosenLanguage()
 	{
 		Play("click Canvas/Home/SettingsBtn", "click Canvas/Settings/LangEn", "click Canvas/Settings/CloseBtn");
-		MakeLaola();
-		LaolaPlayer.instance.LaolaTalk(DeyeTalkType.Eat);
+		EnterMap();
+		LaolaManager.instance.LaolaSelfTalk(DeyeTalkType.Eat);
 		Play("wait 1");
 		Assert.NotEqual("Yummy!", QuipSaid.instance.text.text);
 		Play("wait 1");
