@@ -486,7 +486,7 @@ public class Main : MonoBehaviour
 		manager.laolaTalkEnity = manager.GetComponent<LaolaTalkEnity>();
 		GameObject laola = Add("Laola", null, typeof(Rigidbody), typeof(BoxCollider));
 		manager.laolaPlayer = laola.AddComponent<LaolaPlayer>();
-		Add("FollowBtn", manager.laolaPlayer.buttons.transform, typeof(Animator));
+		AddButton("FollowBtn", manager.laolaPlayer.buttons.transform, manager.LetLaolaFollow).gameObject.AddComponent<Animator>();
 		manager.ranPlayer = Add("Ran", null, typeof(RanPlayer)).GetComponent<RanPlayer>();
 		manager.hidePoints = new List<Vector3>();
 	}

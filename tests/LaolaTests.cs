@@ -21,6 +21,16 @@ public class LaolaTests : Playing
 	}
 
 	[Fact]
+	public void LaolaStaysWhereSheStoodUntilHerFollowButtonBringsHerToThePlayer()
+	{
+		LaolaPlayer laola = EnterMap();
+		Play("key D down", "wait 3", "key D up", "wait 3");
+		Assert.True(Vector3.Distance(laola.transform.position, PeoplePlayer.instance.transform.position) > 5f);
+		Play("click Laola/buttons/FollowBtn", "wait 4");
+		Assert.InRange(Vector3.Distance(laola.transform.position, PeoplePlayer.instance.transform.position), 0.5f, 1.3f);
+	}
+
+	[Fact]
 	public void LaolaCountsHerFoodAndWaterAsFractionsOfTheMaximumAndNeverAboveIt()
 	{
 		LaolaPlayer laola = EnterMap();
