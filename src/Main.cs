@@ -391,6 +391,8 @@ public class Main : MonoBehaviour
 		GameObject managers = Add("GameTimeManager", null, typeof(GameTimeManager), typeof(PlantsManager), typeof(FrozenLakeManager), typeof(OpenManager), typeof(AudioManager), typeof(GameUIController), typeof(GameControl), typeof(InputController), typeof(CitySceneRoot), typeof(WorldManager), typeof(PrefabsMana), typeof(GameManager), typeof(FireManager), typeof(GuideManager), typeof(FingerGuideManager), typeof(TimeManager), typeof(GameSceneIconManager));
 		managers.GetComponent<PrefabsMana>().missText = Resources.Load<GameObject>("MissText");
 		PeoplePlayer player = AddPlayer();
+		// The Odin levels' crystal and ring, which the player carries into them.
+		Instantiate(Resources.Load<GameObject>("OdinShuijing"), player.transform).name = "OdinShuijing";
 		PlayerManager.instance.showEnd = GameData.gameLevel;
 		HideTaskController.huluBaoshiGetState = 0;
 		CameraMove camera = Add("Main Camera", null, typeof(Camera), typeof(CameraMove), typeof(MyColliderHelper)).GetComponent<CameraMove>();
@@ -1029,7 +1031,7 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The Odin levels 2 to 6, and the crystal with its ring that the player carries into them.
+	/// The Odin levels 2 to 6, and the crystal with its ring that AddGamePlay gives the player to carry into them.
 	/// </summary>
 	private static void AddOdinQuest(Transform place)
 	{
@@ -1048,14 +1050,6 @@ public class Main : MonoBehaviour
 		GameObject ring = Add("game-item1", shuijing.transform, typeof(BoxCollider));
 		ring.tag = "ring1";
 		ring.GetComponent<BoxCollider>().isTrigger = true;
-		SceneManager.sceneLoaded += (scene, mode) =>
-		{
-			GameObject player = GameObject.Find("Player");
-			if (shuijing != null && player != null && player.transform.Find("OdinShuijing") == null)
-			{
-				Instantiate(shuijing, player.transform).name = "OdinShuijing";
-			}
-		};
 		HideTaskOdinLevel2 level2 = Add("odinLevel2", place, typeof(BaseStayWupi), typeof(HideTaskOdinLevel2)).GetComponent<HideTaskOdinLevel2>();
 		HideTaskOdinLevel2Hole hole = Add("hole", level2.transform, typeof(HideTaskOdinLevel2Hole), typeof(BoxCollider)).GetComponent<HideTaskOdinLevel2Hole>();
 		hole.GetComponent<BoxCollider>().isTrigger = true;
