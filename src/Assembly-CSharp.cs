@@ -349,14 +349,22 @@ public class BaseStayHurtWupi : BaseWupi
 
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		beforeObj.SetActive(status == 0);
+		afterObj.SetActive(status != 0);
 	}
 
 	public override void BeHidden()
 	{
+		base.BeHidden();
 	}
 
 	private void OnTriggerEnter(Collider collider)
 	{
+		if (collider.CompareTag(GameTag.PLAYER))
+		{
+			HealthManager.instance.CostTineng(3, hurtNum, true);
+		}
 	}
 
 	/// <summary>
@@ -365,10 +373,14 @@ public class BaseStayHurtWupi : BaseWupi
 	/// </summary>
 	public virtual void SetDestory(bool isBig, bool collTrigger)
 	{
+		SetStoneBroken();
 	}
 
 	public virtual void SetStoneBroken()
 	{
+		beforeObj.SetActive(false);
+		afterObj.SetActive(true);
+		PlaceManager.instance.AddChangeObj(nameTag, 1, wpType);
 	}
 }
 

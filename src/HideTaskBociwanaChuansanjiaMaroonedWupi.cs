@@ -77,6 +77,7 @@ public class HideTaskBociwanaChuansanjiaMaroonedWupi : BaseWupi {
         HideTaskController.bociwanaChuansanjiaMaroonedState = 3;
         tengtiaoObj.SetActive(false);
         chuansanjiaObj.SetActive(true);
+        DpsController.mydps2 = chuansanjiaObj;
         button.enabled = false;
         BesideSelectPanel.instance.SuccessToDo();
 		TrackEvent.SavePositionTaskFinish();

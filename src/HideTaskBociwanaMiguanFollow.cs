@@ -20,6 +20,7 @@ public class HideTaskBociwanaMiguanFollow : MonoBehaviour {
 	}
 
     private void Start() {
+        DpsController.mydps3 = gameObject;
         ResetMustTarget();
     }
 

@@ -54,10 +54,10 @@ public class HideTaskBociwanaMiguanHomeWupi : BaseWupi {
 
         GameObject mustObj;
         mustObj = new GameObject();
-        // The home target is 1 unit right of and 1.5 units above dMg. The follower below is sent
+        // The home target is 1 unit right of and 1.5 units north of dMg. The follower below is sent
         // to x = dMg.x + 1 at a fixed y of 2.
-        mustObj.transform.position = new Vector2(ConvertPos(dMg).x+1f,
-                                             ConvertPos(dMg).y+1.5f);
+        mustObj.transform.position = new Vector3(ConvertPos(dMg).x+1f, ConvertPos(dMg).y,
+                                             ConvertPos(dMg).z+1.5f);
         mustObj.AddComponent<WupiMustTarget>();
 
         WupiMarang miguanWupi = DpsController.mydps3.GetComponent<WupiMarang>();

@@ -882,6 +882,7 @@ public class Main : MonoBehaviour
 		AddOdinQuest(place);
 		AddSaintQuest(place);
 		AddBociwanaQuest(place);
+		AddBociwanaHome(place);
 	}
 
 	/// <summary>
@@ -1168,6 +1169,28 @@ public class Main : MonoBehaviour
 		tree.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
 		tree.monkeyObj.SetActive(false);
 		AddCompanion(place, "bociwanaMonkey", typeof(HideTaskMonkeyAction), typeof(BoxCollider)).tag = "monkey";
+	}
+
+	/// <summary>
+	/// The miguan's home, where the saved chuansanjia and the miguan stop following the player once
+	/// the barrier stone that follows the player is brought in, and the huanjing that hurts the
+	/// player walking into it, with its back that hides it.
+	/// </summary>
+	private static void AddBociwanaHome(Transform place)
+	{
+		GameObject saved = place.Find("bociwanaMarooned").GetComponent<HideTaskBociwanaChuansanjiaMaroonedWupi>().chuansanjiaObj;
+		saved.tag = "bociwanaChuansanjiaMaroone1";
+		saved.AddComponent<WupiMarang>().targetFollow = true;
+		place.Find("bociwanaCsjMiguanStone/csjMiguanEnterObj/bociwanaSeaMiguanA1_1").gameObject.AddComponent<HideTaskBociwanaMiguanFollow>();
+		GameObject home = Add("bociwanaMiguanHome", place, typeof(HideTaskBociwanaMiguanHomeWupi), typeof(BoxCollider));
+		home.GetComponent<BoxCollider>().isTrigger = true;
+		home.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
+		AddCompanion(place, "bociwanaStoneForBarrier", typeof(BoxCollider));
+		GameObject huanjing = Add("bociwanaHuanjing", place, typeof(HideTaskBociwanaHuanjingWupi), typeof(Animator), typeof(BoxCollider));
+		huanjing.GetComponent<BoxCollider>().isTrigger = true;
+		GameObject back = Add("back", huanjing.transform, typeof(HideTaskBociwanaHuanjingBack), typeof(BoxCollider));
+		back.GetComponent<BoxCollider>().isTrigger = true;
+		back.transform.localPosition = new Vector3(0f, 0f, -3f);
 	}
 
 	private static GameObject AddCompanion(Transform place, string name, params Type[] components)
