@@ -12,5 +12,9 @@ public class HideTaskSaintOpenDoorEnity : MonoBehaviour
     // Methods
     private void OnTriggerEnter(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.stones.SetActive(false);
+        }
     }
 }

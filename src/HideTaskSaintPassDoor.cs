@@ -15,6 +15,11 @@ public class HideTaskSaintPassDoor : BaseWupi
     // Methods
     private void OnTriggerEnter(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            PlayerPrefs.SetInt(this.finishHome.ToString() + PlayerManager.instance.showEnd, 1);
+            AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)this.speakKey));
+        }
     }
     public HideTaskSaintPassDoor()
     {

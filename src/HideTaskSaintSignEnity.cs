@@ -12,8 +12,10 @@ public class HideTaskSaintSignEnity : MonoBehaviour
     // Methods
     private void Awake()
     {
+        this.render = this.GetComponent<SpriteRenderer>();
     }
     public void CheckShowColor(int end)
     {
+        this.render.color = PlayerPrefs.GetInt(this.saintHome.ToString() + end) == 1 ? Color.white : Color.gray;
     }
 }

@@ -881,6 +881,7 @@ public class Main : MonoBehaviour
 		AddPlantQuest(place);
 		AddOdinQuest(place);
 		AddSaintQuest(place);
+		AddSaintTrials(place);
 		AddBociwanaQuest(place);
 	}
 
@@ -1127,6 +1128,29 @@ public class Main : MonoBehaviour
 		yadianna.GetComponent<BoxCollider>().isTrigger = true;
 		yadianna.dunpai.SetActive(false);
 		Add("saintZhushun", place, typeof(BaseStayWupi), typeof(CapsuleCollider), typeof(AudioSource), typeof(SaintSheshouZhushunEnity));
+	}
+
+	/// <summary>
+	/// The Saint trials' door with the stones it opens, and the star-sign dial whose twelve signs
+	/// light up for the homes passed.
+	/// </summary>
+	private static void AddSaintTrials(Transform place)
+	{
+		HideTaskSaintPassDoor door = Add("saintPassDoor", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();
+		door.GetComponent<BoxCollider>().isTrigger = true;
+		door.finishHome = SaintHome.Tianxie;
+		door.speakKey = LangKey.SaintTianxieFinish;
+		GameObject openDoor = Add("openDoor", door.transform, typeof(HideTaskSaintOpenDoorEnity), typeof(BoxCollider));
+		openDoor.GetComponent<BoxCollider>().isTrigger = true;
+		openDoor.transform.localPosition = new Vector3(-2f, 0f, 0f);
+		HideTaskSaintYuanpan yuanpan = Add("saintYuanpan", place, typeof(HideTaskSaintYuanpan), typeof(BoxCollider)).GetComponent<HideTaskSaintYuanpan>();
+		yuanpan.GetComponent<BoxCollider>().isTrigger = true;
+		yuanpan.signEnitys = new HideTaskSaintSignEnity[12];
+		for (int i = 0; i < 12; i++)
+		{
+			yuanpan.signEnitys[i] = Add(((SaintHome)i).ToString(), yuanpan.transform, typeof(SpriteRenderer), typeof(HideTaskSaintSignEnity)).GetComponent<HideTaskSaintSignEnity>();
+			yuanpan.signEnitys[i].saintHome = (SaintHome)i;
+		}
 	}
 
 	/// <summary>

@@ -73,4 +73,16 @@ public class SaintTests : Playing
 		Assert.Equal(2, GlobalVariable.playerHp);
 		Assert.False(GlobalVariable.isDead1);
 	}
+
+	[Fact]
+	public void PassingTheDoorOpensItsStonesAndLightsItsHomeOnTheDial()
+	{
+		Walk("S", "5.4", "D", "3.6");
+		Assert.Equal("SaintTianxieFinish", GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text);
+		Walk("D", "2");
+		Assert.False(GameObject.Find("saint_pass_door/openDoor").transform.Find("stones").gameObject.activeSelf);
+		Transform dial = GameObject.Find("saint_yuanpan").transform;
+		Assert.Equal(Color.white, dial.Find("Tianxie").GetComponent<SpriteRenderer>().color);
+		Assert.Equal(Color.gray, dial.Find("Baiyang").GetComponent<SpriteRenderer>().color);
+	}
 }
