@@ -409,6 +409,7 @@ public class Main : MonoBehaviour
 		Add("ShootBtn", canvas.transform, typeof(Image), typeof(OnShootStayPressed));
 		Add("LittleMap", canvas.transform, typeof(MapManager));
 		Add("AiFriend", canvas.transform, typeof(AiFriendPanelController));
+		GlobalManager.GlobaliDialog = Add("GlobaliDialog", canvas.transform, typeof(GlobalDialog));
 		Add("Beside", canvas.transform, typeof(BesideSelectPanel));
 		AddDitu(canvas.transform);
 		AddBag(canvas.transform);
@@ -1131,8 +1132,8 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The Saint trials' door with the stones it opens, and the star-sign dial whose twelve signs
-	/// light up for the homes passed.
+	/// The Saint trials' door with the stones it opens, the star-sign dial whose twelve signs light
+	/// up for the homes passed, and Libra's scale with its two things and their buttons.
 	/// </summary>
 	private static void AddSaintTrials(Transform place)
 	{
@@ -1151,6 +1152,17 @@ public class Main : MonoBehaviour
 			yuanpan.signEnitys[i] = Add(((SaintHome)i).ToString(), yuanpan.transform, typeof(SpriteRenderer), typeof(HideTaskSaintSignEnity)).GetComponent<HideTaskSaintSignEnity>();
 			yuanpan.signEnitys[i].saintHome = (SaintHome)i;
 		}
+		SaintTianchengTask tiancheng = Add("saintTiancheng", place, typeof(SaintTianchengTask), typeof(BoxCollider)).GetComponent<SaintTianchengTask>();
+		tiancheng.GetComponent<BoxCollider>().isTrigger = true;
+		foreach (GameObject thing in new GameObject[] { tiancheng.secondWord, tiancheng.firstThing, tiancheng.secondThing, tiancheng.buttonRight })
+		{
+			thing.AddComponent<MachineThing>();
+			thing.SetActive(false);
+		}
+		tiancheng.secondWord.AddComponent<Rigidbody>().isKinematic = true;
+		tiancheng.buttonLeft.SetActive(false);
+		AddButton(tiancheng.buttonLeft, tiancheng.TianchengPutLeft);
+		AddButton(tiancheng.buttonRight, tiancheng.TianchengPutRight);
 	}
 
 	/// <summary>

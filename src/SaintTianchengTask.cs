@@ -22,7 +22,7 @@ public class SaintTianchengTask : BaseWupi
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
         base.BeShow(pos,scal,tag,status,isFirstBuild);
-       
+        this.CheckShowThing();
     }
 
     private void CheckShowThing()
@@ -131,6 +131,16 @@ public class SaintTianchengTask : BaseWupi
     IEnumerator TianchengAutoBanlance()
     {
         this.topTran.localEulerAngles = Vector3.zero;
+        if (this.firstThing.transform.parent != this.leftPan)
+        {
+            this.rightComeThing = true;
+            this.buttonLeft.SetActive(true);
+            AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintTianchengNeedRightThing));
+        }
+        else if (this.secondThing.transform.parent == this.rightPan)
+        {
+            PlayerPrefs.SetInt(SaintHome.Tiancheng.ToString() + PlayerManager.instance.showEnd, 1);
+        }
         yield return null;
     }
 }

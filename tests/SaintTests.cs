@@ -85,4 +85,24 @@ public class SaintTests : Playing
 		Assert.Equal(Color.white, dial.Find("Tianxie").GetComponent<SpriteRenderer>().color);
 		Assert.Equal(Color.gray, dial.Find("Baiyang").GetComponent<SpriteRenderer>().color);
 	}
+
+	[Fact]
+	public void LibraEndsWhenTheRightThingThenTheLeftThingAreOnTheirPans()
+	{
+		Walk("S", "3.4", "D", "3.7");
+		Play("wait 17", "click saint_tiancheng/buttonRight", "wait 1");
+		Assert.Equal("SaintTianchengNeedRightThing", GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text);
+		Play("click saint_tiancheng/buttonLeft", "wait 1");
+		Assert.Equal(1, PlayerPrefs.GetInt("Tiancheng1"));
+	}
+
+	[Fact]
+	public void LibraTakesTheLeftButtonAwayWhenThePlayerLeavesWithOnlyTheRightThingOn()
+	{
+		Walk("S", "3.4", "D", "3.7");
+		Play("wait 17", "click saint_tiancheng/buttonRight", "wait 1");
+		Walk("W", "2");
+		Assert.False(GameObject.Find("saint_tiancheng").transform.Find("buttonLeft").gameObject.activeSelf);
+		Assert.Equal(0, PlayerPrefs.GetInt("Tiancheng1"));
+	}
 }
