@@ -137,7 +137,7 @@ public class SaintTianchengTask : BaseWupi
             this.buttonLeft.SetActive(true);
             AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintTianchengNeedRightThing));
         }
-        else if (this.secondThing.transform.parent == this.rightPan)
+        else
         {
             PlayerPrefs.SetInt(SaintHome.Tiancheng.ToString() + PlayerManager.instance.showEnd, 1);
         }
