@@ -409,6 +409,7 @@ public class Main : MonoBehaviour
 		Add("ShootBtn", canvas.transform, typeof(Image), typeof(OnShootStayPressed));
 		Add("LittleMap", canvas.transform, typeof(MapManager));
 		Add("AiFriend", canvas.transform, typeof(AiFriendPanelController));
+		GlobalManager.GlobaliDialog = Add("GlobaliDialog", canvas.transform, typeof(GlobalDialog));
 		Add("Beside", canvas.transform, typeof(BesideSelectPanel));
 		AddDitu(canvas.transform);
 		AddBag(canvas.transform);
@@ -881,6 +882,7 @@ public class Main : MonoBehaviour
 		AddPlantQuest(place);
 		AddOdinQuest(place);
 		AddSaintQuest(place);
+		AddSaintTrials(place);
 		AddBociwanaQuest(place);
 		AddBociwanaHome(place);
 	}
@@ -1128,6 +1130,40 @@ public class Main : MonoBehaviour
 		yadianna.GetComponent<BoxCollider>().isTrigger = true;
 		yadianna.dunpai.SetActive(false);
 		Add("saintZhushun", place, typeof(BaseStayWupi), typeof(CapsuleCollider), typeof(AudioSource), typeof(SaintSheshouZhushunEnity));
+	}
+
+	/// <summary>
+	/// The Saint trials' door with the stones it opens, the star-sign dial whose twelve signs light
+	/// up for the homes passed, and Libra's scale with its two things and their buttons.
+	/// </summary>
+	private static void AddSaintTrials(Transform place)
+	{
+		HideTaskSaintPassDoor door = Add("saintPassDoor", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();
+		door.GetComponent<BoxCollider>().isTrigger = true;
+		door.finishHome = SaintHome.Tianxie;
+		door.speakKey = LangKey.SaintTianxieFinish;
+		GameObject openDoor = Add("openDoor", door.transform, typeof(HideTaskSaintOpenDoorEnity), typeof(BoxCollider));
+		openDoor.GetComponent<BoxCollider>().isTrigger = true;
+		openDoor.transform.localPosition = new Vector3(-2f, 0f, 0f);
+		HideTaskSaintYuanpan yuanpan = Add("saintYuanpan", place, typeof(HideTaskSaintYuanpan), typeof(BoxCollider)).GetComponent<HideTaskSaintYuanpan>();
+		yuanpan.GetComponent<BoxCollider>().isTrigger = true;
+		yuanpan.signEnitys = new HideTaskSaintSignEnity[12];
+		for (int i = 0; i < 12; i++)
+		{
+			yuanpan.signEnitys[i] = Add(((SaintHome)i).ToString(), yuanpan.transform, typeof(SpriteRenderer), typeof(HideTaskSaintSignEnity)).GetComponent<HideTaskSaintSignEnity>();
+			yuanpan.signEnitys[i].saintHome = (SaintHome)i;
+		}
+		SaintTianchengTask tiancheng = Add("saintTiancheng", place, typeof(SaintTianchengTask), typeof(BoxCollider)).GetComponent<SaintTianchengTask>();
+		tiancheng.GetComponent<BoxCollider>().isTrigger = true;
+		foreach (GameObject thing in new GameObject[] { tiancheng.secondWord, tiancheng.firstThing, tiancheng.secondThing, tiancheng.buttonRight })
+		{
+			thing.AddComponent<MachineThing>();
+			thing.SetActive(false);
+		}
+		tiancheng.secondWord.AddComponent<Rigidbody>().isKinematic = true;
+		tiancheng.buttonLeft.SetActive(false);
+		AddButton(tiancheng.buttonLeft, tiancheng.TianchengPutLeft);
+		AddButton(tiancheng.buttonRight, tiancheng.TianchengPutRight);
 	}
 
 	/// <summary>
