@@ -100,4 +100,13 @@ public class Account
 		}
 		tasksDone[TaskOrGold.MapProcessResetTimes]++;
 	}
+
+	public string GetOrderNum()
+	{
+		return PlayerPrefs.GetString("selfOrder", "");
+	}
+
+	public void AddGold(int gold)
+	{
+	}
 }

@@ -72,7 +72,7 @@ public partial class AccountLoginManager : MonoBehaviour
         // is shown, and nothing is posted.
         if (this.needYinsiAgree && !this.agreeYinsiImage.gameObject.activeInHierarchy)
         {
-            ChoseTipManager.instance.ShowText(Localization.instance.GetText(62), 2f);
+            ChoseTipManager.instance.ShowText(LangManager.instance.GetContent(62), 2f);
             return;
         }
         // Set before the request starts so that every other button on this board ignores taps
@@ -200,7 +200,7 @@ public partial class AccountLoginManager : MonoBehaviour
         this.agreeYinsiImage.gameObject.SetActive(!this.agreeYinsiImage.gameObject.activeInHierarchy);
         if (this.agreeYinsiImage.gameObject.activeInHierarchy)
         {
-            LogicScheduler.instance.PlayOtherSourceAudio(this.pageSource);
+            this.pageSource.Play();
         }
     }
 
@@ -287,22 +287,22 @@ public partial class AccountLoginManager : MonoBehaviour
         // terms, then name 6-24, password 6-16, nickname 2-16 characters.
         if (this.needYinsiAgree && !this.agreeYinsiImage.gameObject.activeInHierarchy)
         {
-            this.ShowErrorText(Localization.instance.GetText(62));
+            this.ShowErrorText(LangManager.instance.GetContent(62));
             return;
         }
         if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 24)
         {
-            this.ShowErrorText(Localization.instance.GetText(42));
+            this.ShowErrorText(LangManager.instance.GetContent(42));
             return;
         }
         if (string.IsNullOrEmpty(text2) || text2.Length < 6 || text2.Length > 16)
         {
-            this.ShowErrorText(Localization.instance.GetText(44));
+            this.ShowErrorText(LangManager.instance.GetContent(44));
             return;
         }
         if (string.IsNullOrEmpty(text3) || text3.Length < 2 || text3.Length > 16)
         {
-            this.ShowErrorText(Localization.instance.GetText(46));
+            this.ShowErrorText(LangManager.instance.GetContent(46));
             return;
         }
         this.newLoadingImage.SetActive(true);
@@ -335,17 +335,17 @@ public partial class AccountLoginManager : MonoBehaviour
         string text2 = this.loginInputPassWord.text;
         if (this.needYinsiAgree && !this.agreeYinsiImage.gameObject.activeInHierarchy)
         {
-            this.ShowLoginErrorText(Localization.instance.GetText(62));
+            this.ShowLoginErrorText(LangManager.instance.GetContent(62));
             return;
         }
         if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 24)
         {
-            this.ShowLoginErrorText(Localization.instance.GetText(42));
+            this.ShowLoginErrorText(LangManager.instance.GetContent(42));
             return;
         }
         if (string.IsNullOrEmpty(text2) || text2.Length < 6 || text2.Length > 16)
         {
-            this.ShowLoginErrorText(Localization.instance.GetText(44));
+            this.ShowLoginErrorText(LangManager.instance.GetContent(44));
             return;
         }
         this.loginLoadingImage.SetActive(true);
@@ -382,7 +382,7 @@ public partial class AccountLoginManager : MonoBehaviour
         // rejected here.
         if (!text.Contains("@") || !text.EndsWith(".com"))
         {
-            this.ShowEmailErrorText(Localization.instance.GetText(96), false);
+            this.ShowEmailErrorText(LangManager.instance.GetContent(96), false);
             return;
         }
         this.emailLoadingImage.SetActive(true);
@@ -430,16 +430,16 @@ public partial class AccountLoginManager : MonoBehaviour
         this.lastLang = LangManager.instance.GetCurrentLang();
         for (int i = 0; i < this.langTexts.Length; i++)
         {
-            if (this.langTexts[i].langText != null)
+            if (this.langTexts[i].text != null)
             {
-                this.langTexts[i].langText.text = LangManager.instance.GetContent(this.langTexts[i].needResetSizeKey, this.langTexts[i].needAttachNum);
+                this.langTexts[i].text.text = LangManager.instance.GetContent(this.langTexts[i].needResetSizeKey, this.langTexts[i].needAttachNum);
             }
             if (this.langTexts[i].targetRect != null)
             {
                 // Reads langText even when only targetRect is set, so an entry with a rect needs a
                 // text too. The width is the text's preferred width plus extendWidth, for example
                 // 120 + 20 = 140.
-                this.langTexts[i].targetRect.sizeDelta = new Vector2(this.langTexts[i].langText.preferredWidth + this.langTexts[i].extendWidth, this.langTexts[i].targetRect.sizeDelta.y);
+                this.langTexts[i].targetRect.sizeDelta = new Vector2(this.langTexts[i].text.preferredWidth + this.langTexts[i].extendWidth, this.langTexts[i].targetRect.sizeDelta.y);
             }
         }
     }

@@ -447,7 +447,7 @@ public class AccountUtil : MonoBehaviour
 	{
 		// Throws on an unknown key.
 		string[] msgs = errorMsgMap [msgType];
-		if (WpApp.lan.Equals ("en")) {
+		if (StaticData.LangVersion.Equals ("EN")) {
 			return msgs [1];
 		} else {
 			return msgs [0];
@@ -600,9 +600,9 @@ public class AccountUtil : MonoBehaviour
 		submitMap.Add ("logindateD", today.ToString ("yyyy-MM-dd"));
 		submitMap.Add ("logindateD2", today.ToString ("yyyy-MM-dd"));
 		submitMap.Add ("deviceId", GetPhoneId ());
-		submitMap.Add ("userNameD", WpApp.username);
-		submitMap.Add ("userId", WpApp.userId.ToString ());
-		submitMap.Add ("coin", WpApp.coin.ToString ());
+		submitMap.Add ("userNameD", PlayerData.instance.accountName);
+		submitMap.Add ("userId", GameData.accountInfo.id.ToString ());
+		submitMap.Add ("coin", PlayerManager.instance.lasData.GOLD.ToString ());
 		submitMap.Add ("hunt", WpApp.hunt.ToString ());
 		submitMap.Add ("brick", WpApp.brick.ToString ());
 		submitMap.Add ("huntWhiteNum", rankingCatchNum [Wuping.White].ToString ());
@@ -672,7 +672,7 @@ public class AccountUtil : MonoBehaviour
 	public static Dictionary<string, string> GetSubmitBackupDetail (int bid, int level)
 	{
 		Dictionary<string, string> submitMap = new Dictionary<string, string> ();
-		submitMap.Add ("userId", WpApp.userId.ToString ());
+		submitMap.Add ("userId", GameData.accountInfo.id.ToString ());
 		submitMap.Add ("huntId", bid.ToString ());
 		AoLevel<StageData> info = new AoLevel<StageData> (ref WpApp.levelSaveMap);
 		AoStage<AoStage<StageData>> stageData = new AoStage<AoStage<StageData>> ();

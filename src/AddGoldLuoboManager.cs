@@ -55,7 +55,7 @@ public class AddGoldLuoboManager : MonoBehaviour
                     luoboIcon.rectTransform.anchoredPosition = new Vector2(0, startPosition.y);
                     // Restarts the show with the current gold, putting the state back to 0 for one
                     // more rise pass before the countdown.
-                    SetAddGoldShow(GoldManager.instance.GetNowGold());
+                    SetAddGoldShow(PlayerManager.instance.lasData.GOLD);
                 }
                 break;
             case 2://上升idle

@@ -30,7 +30,7 @@ public partial class AliWxPayBox : MonoBehaviour
         // not read here.
         this.goldNumText.text = needMoney.ToString() + "元";
         this.waitOrderId = orderId;
-        this.finishOrderTipText.text = Localization.instance.GetText(109);
+        this.finishOrderTipText.text = LangManager.instance.GetContent(109);
     }
 
     // CancelBoard
@@ -44,7 +44,7 @@ public partial class AliWxPayBox : MonoBehaviour
         // second cancel while a check is running just hides the box.
         if (!this.checking)
         {
-            MainUIManager.instance.ShowLittleChoseBoard(1,Localization.instance.GetText(107), new CallBack(this.CancelOrder), new CallBack(this.HasFinishOrder));
+            MainUIManager.instance.ShowLittleChoseBoard(1,LangManager.instance.GetContent(107), new CallBack(this.CancelOrder), new CallBack(this.HasFinishOrder));
             return;
         }
         this.checking = false;

@@ -61,13 +61,13 @@ public class AndroidTipManager : MonoBehaviour
         this.lastLang = LangManager.instance.GetCurrentLang();
         for (int i = 0; i < this.langTexts.Length; i++)
         {
-            if (this.langTexts[i].langText != null)
+            if (this.langTexts[i].text != null)
             {
-                this.langTexts[i].langText.text = LangManager.instance.GetContent(this.langTexts[i].needResetSizeKey, this.langTexts[i].needAttachNum);
+                this.langTexts[i].text.text = LangManager.instance.GetContent(this.langTexts[i].needResetSizeKey, this.langTexts[i].needAttachNum);
             }
             if (this.langTexts[i].targetRect != null)
             {
-                this.langTexts[i].targetRect.sizeDelta = new Vector2(this.langTexts[i].langText.preferredWidth + this.langTexts[i].extendWidth, this.langTexts[i].targetRect.sizeDelta.y);
+                this.langTexts[i].targetRect.sizeDelta = new Vector2(this.langTexts[i].text.preferredWidth + this.langTexts[i].extendWidth, this.langTexts[i].targetRect.sizeDelta.y);
             }
         }
     }

@@ -16,4 +16,15 @@ public class BadAction
     public int goldNum;
     public string shopThings;
     public string accountNickName;
+
+    public BadActionType actionType;
+    public int actionNum;
+    public string dataId;
+    public BaseWupi plant;
+
+    public BadAction(BadActionType actionType, int actionNum)
+    {
+        this.actionType = actionType;
+        this.actionNum = actionNum;
+    }
 }

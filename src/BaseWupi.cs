@@ -155,4 +155,15 @@ public abstract class BaseWupi : MonoBehaviour
     public virtual void BeShowPlant(PlacePlantParam plantParam)
     {
     }
+
+    public WupiPoint point;
+
+    public Category category;
+
+    public string tongji;
+
+    public int getId()
+    {
+        return GetInstanceID();
+    }
 }

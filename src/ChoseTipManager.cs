@@ -44,7 +44,7 @@ public partial class ChoseTipManager : MonoBehaviour
         {
             return;
         }
-        MusicSendManager.instance.PlayOtherAudio(this.audioSource);
+        this.audioSource.Play();
         this.time = nextTime;
         this.text.text = msg;
         this.isShow = true;
@@ -67,6 +67,6 @@ public partial class ChoseTipManager : MonoBehaviour
     public void PlayGoldSound()
     {
         // Plays through LogicScheduler, while ShowText plays through MusicSendManager.
-        LogicScheduler.instance.PlayOtherSourceAudio(this.audioSource);
+        this.audioSource.Play();
     }
 }

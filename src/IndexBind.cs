@@ -16,4 +16,9 @@ public class IndexBind : MonoBehaviour
 			indexes[i].SetActive(i == num);
 		}
 	}
+
+	public void CloseIndex()
+	{
+		ShowIndex(-1);
+	}
 }

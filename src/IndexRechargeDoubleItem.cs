@@ -19,4 +19,8 @@ public class IndexRechargeDoubleItem : MonoBehaviour
 	public Text doubleText;
 
 	public Text oneTimeText;
+
+	public void ResetLangContent()
+	{
+	}
 }

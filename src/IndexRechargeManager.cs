@@ -148,7 +148,7 @@ public partial class IndexRechargeManager : BaseIndex
 	{
 		if (this.isInHome)
 		{
-			this.hideObj.GetComponent<IndexHomePower>().HideHomePower();
+			this.hideObj.GetComponent<IndexHomePower>().HideHomePowerToBack(0);
 		}
 	}
 
@@ -176,7 +176,7 @@ public partial class IndexRechargeManager : BaseIndex
 		}
 		for (int k = 0; k < this.langTexts.Length; k++)
 		{
-			this.langTexts[k].lang.ResetTextLang(this.langTexts[k].text);
+			this.langTexts[k].langKey.ResetTextLang(this.langTexts[k].text);
 		}
 		this.RecountGoldNum();
 	}
@@ -184,9 +184,9 @@ public partial class IndexRechargeManager : BaseIndex
 	public void BuyGoldSuccess(int addGold)
 	{
 		Main.Instance.snsMgr.HideWaitPanel();
-		Main.Instance.snsMgr.ShowPayResultPanel(true, addGold, StaticData.goldNum, 2);
-		StaticData.goldNum += addGold;
-		Service.Instance.account.SaveGoldNum(StaticData.goldNum);
+		Main.Instance.snsMgr.ShowPayResultPanel(true, addGold, PlayerManager.instance.lasData.GOLD, 2);
+		PlayerManager.instance.lasData.GOLD += addGold;
+		PlayerManager.instance.SaveGold();
 	}
 
 	public void SyncNewOrderAddGold(int rmb)
@@ -208,7 +208,7 @@ public partial class IndexRechargeManager : BaseIndex
 		string url = string.Concat(new object[]
 		{
 			"?userID=",
-			StaticData.userID,
+			GameData.accountInfo.id,
 			"&goldNum=",
 			goldNum,
 			"&selfOrderNum=",
@@ -222,7 +222,7 @@ public partial class IndexRechargeManager : BaseIndex
 		{
 			PlayerPrefs.SetString("selfOrder", selfOrderNum);
 			int firstPayPrize = StaticData.firstPayPrize;
-			StaticData.goldNum = resultNode["goldNum"].AsInt;
+			PlayerManager.instance.lasData.GOLD = resultNode["goldNum"].AsInt;
 			StaticData.isBuyedGold = true;
 			string str;
 			if (StaticData.LangVersion == "CN")
@@ -256,14 +256,14 @@ public partial class IndexRechargeManager : BaseIndex
 			}
 			if (IndexRechargeManager.instance.isInHome)
 			{
-				Main.Instance.indexHome.indexBind.ShowConfirm(str + text, delegate
+				Main.Instance.snsMgr.ShowConfirmCancel(str + text, delegate
 				{
 					return;
 				}, null, false, false, 0.6f);
 			}
 			else
 			{
-				Main.Instance.level.indexLevel.indexBind.ShowConfirm(str + text, delegate
+				Main.Instance.snsMgr.ShowConfirmCancel(str + text, delegate
 				{
 					return;
 				}, null, false, false, 0.6f);
@@ -274,14 +274,14 @@ public partial class IndexRechargeManager : BaseIndex
 			string msg = resultNode["msg"];
 			if (IndexRechargeManager.instance.isInHome)
 			{
-				Main.Instance.indexHome.indexBind.ShowConfirm(msg, delegate
+				Main.Instance.snsMgr.ShowConfirmCancel(msg, delegate
 				{
 					return;
 				}, null, false, false, 0.6f);
 			}
 			else
 			{
-				Main.Instance.level.indexLevel.indexBind.ShowConfirm(msg, delegate
+				Main.Instance.snsMgr.ShowConfirmCancel(msg, delegate
 				{
 					return;
 				}, null, false, false, 0.6f);
@@ -293,7 +293,7 @@ public partial class IndexRechargeManager : BaseIndex
 	public void BuyGoldFail()
 	{
 		Main.Instance.snsMgr.HideWaitPanel();
-		Main.Instance.snsMgr.ShowPayResultPanel(false, 0, StaticData.goldNum, 2);
+		Main.Instance.snsMgr.ShowPayResultPanel(false, 0, PlayerManager.instance.lasData.GOLD, 2);
 	}
 
 	public void BuyGoldFailWithMsg(string msg)
@@ -303,7 +303,7 @@ public partial class IndexRechargeManager : BaseIndex
 		{
 			return;
 		}, null, false, false, 0.6f);
-		Main.Instance.snsMgr.ShowPayResultPanel(false, 0, StaticData.goldNum, 2);
+		Main.Instance.snsMgr.ShowPayResultPanel(false, 0, PlayerManager.instance.lasData.GOLD, 2);
 	}
 
 	private void InitCnAndroidSdk()
@@ -335,7 +335,7 @@ public partial class IndexRechargeManager : BaseIndex
 			url = string.Concat(new object[]
 			{
 				"?userid=",
-				StaticData.userID,
+				GameData.accountInfo.id,
 				"&orderId=",
 				orderId,
 				"&pay_status=1&needmoney=",
@@ -347,7 +347,7 @@ public partial class IndexRechargeManager : BaseIndex
 			url = string.Concat(new object[]
 			{
 				"?userid=",
-				StaticData.userID,
+				GameData.accountInfo.id,
 				"&orderId=",
 				orderId,
 				"&&needmoney=",
@@ -360,8 +360,8 @@ public partial class IndexRechargeManager : BaseIndex
 		{
 			string str = Service.Instance.account.GetOrderNum() + orderId;
 			PlayerPrefs.SetString("selfOrder", str);
-			StaticData.goldNum = resultNode["gold"].AsInt;
-			Service.Instance.account.SaveGoldNum(StaticData.goldNum);
+			PlayerManager.instance.lasData.GOLD = resultNode["gold"].AsInt;
+			PlayerManager.instance.SaveGold();
 			this.BuyGoldSuccess(resultNode["goldNum"].AsInt);
 		}
 		else
@@ -392,7 +392,7 @@ public partial class IndexRechargeManager : BaseIndex
 
 	public void NeedRelogin()
 	{
-		Main.Instance.snsMgr.ShowConfirm(Tag.wan.GetInnerText(), delegate
+		Main.Instance.snsMgr.ShowConfirmCancel(Tag.wan.GetInnerText(), delegate
 		{
 			if (this.isInHome)
 			{
@@ -402,7 +402,7 @@ public partial class IndexRechargeManager : BaseIndex
 			else
 			{
 				Service.Instance.account.AddGold(0);
-				Main.Instance.level.indexLevel.indexBind.ShowIndex(2);
+				Main.Instance.indexHome.indexBind.ShowIndex(2);
 			}
 		}, null, false, false, 0.6f);
 	}
@@ -419,7 +419,7 @@ public partial class IndexRechargeManager : BaseIndex
 		string url = string.Concat(new object[]
 		{
 			"?userid=",
-			StaticData.userID,
+			GameData.accountInfo.id,
 			"&goldNum=",
 			goldNum,
 			"&selfOrderNum=",
@@ -513,7 +513,7 @@ public partial class IndexRechargeManager : BaseIndex
 		string url = string.Concat(new object[]
 		{
 			"?userid=",
-			StaticData.userID,
+			GameData.accountInfo.id,
 			"&goldNum=",
 			goldNum,
 			"&selfOrderNum=",
@@ -581,4 +581,14 @@ public partial class IndexRechargeManager : BaseIndex
 	private float buyWaitTime;
 
 	private int buyWaitGold;
+
+	public IndexBind index;
+
+	public uint param;
+
+	public GameObject hideObj;
+
+	public int[] androidRmbs;
+
+	public int[] androidGolds;
 }

@@ -51,6 +51,11 @@ public class LangManager : MonoBehaviour
 	{
 		return contents.ContainsKey(index.ToString()) ? GetContent(index.ToString()) : GetContent(((LangKey)index).ToString());
 	}
+
+	public string GetContent(int index, int attachNum)
+	{
+		return GetContent(index).Replace("{0}", attachNum.ToString());
+	}
 }
 
 public static class LangKeyExtensions

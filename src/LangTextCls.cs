@@ -10,4 +10,9 @@ public class LangTextCls
 {
 	public LangKey langKey;
 	public Text text;
+
+	public int needResetSizeKey;
+	public int needAttachNum;
+	public RectTransform targetRect;
+	public float extendWidth;
 }

@@ -26,6 +26,10 @@ public class Main : MonoBehaviour
 
 	public IndexHomePower indexHomePower;
 
+	public AndroidPluginManager androidPluginMgr;
+
+	public TutorialManager tutorialMgr;
+
 	private IndexManager indexMgr;
 
 	private GameManager_Build gameManager;

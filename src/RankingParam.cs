@@ -8,5 +8,6 @@ public enum RankingParam
 	CatchRanking,
 	CookRanking,
 	PlantRanking,
-	DieRanking
+	DieRanking,
+	HuntWolf
 }

@@ -11,6 +11,10 @@ public class Service : MonoBehaviour
 
 	public HttpService httpService = new HttpService();
 
+	public LoginService loginService;
+
+	public BackData backData = new BackData();
+
 	private void Awake()
 	{
 		Instance = this;

@@ -56,4 +56,16 @@ public class SnsManager : MonoBehaviour
 			cancelAction();
 		}
 	}
+
+	public void ShowPayResultPanel(bool success, int addGold, int gold, int type)
+	{
+	}
+
+	public void ShowOpenWait(int gold)
+	{
+	}
+
+	public void ConstructAndroidPayInfo(string payInfo, string cpContext)
+	{
+	}
 }

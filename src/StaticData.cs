@@ -38,4 +38,14 @@ public class StaticData
 	{
 		get { return LangManager.instance.GetCurrentLang() == Language.English ? "EN" : "CN"; }
 	}
+
+	public static int diamond;
+
+	public static int flagRechargeGold;
+
+	public static int firstPayPrize;
+
+	public static int diaBaseOnAllWinDiff;
+
+	public static bool isBuyedGold;
 }

@@ -928,7 +928,15 @@ public enum Wuping
 	deepwater_steal_seed_trap = 482,
 	Square_trap = 483,
 	Net_trap = 484,
-	haizeieasy_shang = 485
+	haizeieasy_shang = 485,
+	Player = 486,
+	Boss = 487,
+	Owl = 488,
+	Frog = 489,
+	Gray = 490,
+	White = 491,
+	Orange = 492,
+	Dget = 493
 }
 
 /// <summary>

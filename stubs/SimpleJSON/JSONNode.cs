@@ -54,6 +54,16 @@ namespace SimpleJSON
 			}
 		}
 
+		public bool AsBool
+		{
+			get { return element.ValueKind == JsonValueKind.True || Value == "true"; }
+		}
+
+		public static implicit operator string(JSONNode node)
+		{
+			return node == null ? null : node.Value;
+		}
+
 		public override string ToString()
 		{
 			return element.GetRawText();

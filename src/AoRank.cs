@@ -1,0 +1,6 @@
+public class AoRank
+{
+	public string key;
+
+	public int level;
+}

@@ -1,0 +1,9 @@
+public class AoStage<T>
+{
+	public StageData value = new StageData();
+
+	public StageData getValue()
+	{
+		return value;
+	}
+}

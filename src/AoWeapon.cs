@@ -1,0 +1,6 @@
+public class AoWeapon
+{
+	public string key;
+
+	public bool hasWeapon;
+}

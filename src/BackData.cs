@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BackData
+{
+	public string ExchangeNumToWan(long num)
+	{
+		return num.ToString();
+	}
+}

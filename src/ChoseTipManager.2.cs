@@ -1,0 +1,10 @@
+using System.Collections;
+using UnityEngine;
+
+public partial class ChoseTipManager : MonoBehaviour
+{
+	private IEnumerator LazyShowText()
+	{
+		yield break;
+	}
+}

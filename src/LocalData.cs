@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class LocalData
+{
+	public static void SetIsHasPlayNews()
+	{
+		PlayerPrefs.SetInt("isHasPlayNews", 1);
+	}
+}

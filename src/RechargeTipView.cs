@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class RechargeTipView : MonoBehaviour
+{
+	public void ShowStart()
+	{
+	}
+
+	public void ShowStop()
+	{
+	}
+}

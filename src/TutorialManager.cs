@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class TutorialManager : MonoBehaviour
+{
+	public bool IsTutorialStart()
+	{
+		return false;
+	}
+}

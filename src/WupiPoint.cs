@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class WupiPoint
+{
+	public int wupiId;
+
+	public int getWupiId()
+	{
+		return wupiId;
+	}
+}
