@@ -14,7 +14,7 @@ using System.Threading.Tasks;
 
 namespace GameServer
 {
-	public static class GameServer
+	public static partial class GameServer
 	{
 		const int MaxHeader = 65536;
 		const int MaxBody = 1048576;
@@ -67,7 +67,7 @@ namespace GameServer
 			public long totalScore;
 		}
 
-		class Store
+		partial class Store
 		{
 			public List<Entry> rankings = new List<Entry>();
 		}
@@ -79,11 +79,12 @@ namespace GameServer
 			}
 		}
 
-		sealed class Server
+		sealed partial class Server
 		{
 			public string address;
 			TcpListener listener;
 			string file;
+			Store store;
 			List<Entry> entries;
 			bool stopped;
 
@@ -91,7 +92,8 @@ namespace GameServer
 			{
 				Directory.CreateDirectory(dataFolder);
 				file = Path.Combine(dataFolder, "server.json");
-				entries = File.Exists(file) ? JsonSerializer.Deserialize<Store>(File.ReadAllText(file), Options).rankings : new List<Entry>();
+				store = File.Exists(file) ? JsonSerializer.Deserialize<Store>(File.ReadAllText(file), Options) : new Store();
+				entries = store.rankings;
 				listener = new TcpListener(IPAddress.Loopback, 0);
 				listener.Start();
 				address = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port.ToString(CultureInfo.InvariantCulture);
@@ -406,8 +408,6 @@ namespace GameServer
 
 			void Save()
 			{
-				Store store = new Store();
-				store.rankings = entries;
 				string temp = file + ".tmp";
 				File.WriteAllText(temp, JsonSerializer.Serialize(store, Options));
 				File.Move(temp, file, true);
