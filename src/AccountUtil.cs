@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using CitrusFramework;
 
@@ -631,42 +632,7 @@ public class AccountUtil : MonoBehaviour
 
 	public static string GetBuyShopThings ()
 	{
-		string upw1r = "";
-		string upw2r = "";
-		string brickR = "";
-		string archiveS = "";
-		// Ids 1 to 6 give six weapon-level digits; the second string takes only the four levels 11
-		// to 14.
-		for (int i = 0; i < 6; i++) {
-			BaseWupi data = DataMgr.getDataById ((i + 1).ToString ());
-			upw1r += WpApp.GetUpWeaponLevel (i + 1).ToString ();
-			if (i < 4) {
-				upw2r += WpApp.GetUpWeaponLevel (11 + i).ToString ();
-			}
-			// A data id missing from DataMgr throws here.
-			if (data.tongji != null) {
-				brickR += data.tongji;
-			}
-		}
-		List<BaseWupi> datas = DataMgr.getDatasByActive (0);
-		foreach (BaseWupi wupi in datas) {
-			string writeInfo = PlayerPrefs.GetString ("WriteInfo" + wupi.getId ());
-			if (!writeInfo.IsNullOrWhiteSpace ()) {
-				archiveS += writeInfo;
-			}
-		}
-		List<string> thingList = new List<string> ();
-		thingList.Add (upw1r);
-		List<AoWeapon> weapons = StageMgr.getInst ().getWeaponList ();
-		foreach (AoWeapon weapon in weapons) {
-			thingList.Add (weapon.key + ":" + (weapon.hasWeapon ? "1" : "0"));
-		}
-		thingList.Add (upw2r);
-		thingList.Add (brickR);
-		thingList.Add (archiveS);
-		// Field order is positional: levels, weapon list, second levels, tongji, archive, so
-		// readers must split by position.
-		return string.Join (",", thingList.ToArray ());
+		return string.Join (",", PlayerManager.instance.lasData.BUY_itemIds);
 	}
 
 	public static Dictionary<string, string> GetSubmitBackupDetail (int bid, int level)
@@ -674,68 +640,42 @@ public class AccountUtil : MonoBehaviour
 		Dictionary<string, string> submitMap = new Dictionary<string, string> ();
 		submitMap.Add ("userId", GameData.accountInfo.id.ToString ());
 		submitMap.Add ("huntId", bid.ToString ());
-		AoLevel<StageData> info = new AoLevel<StageData> (ref WpApp.levelSaveMap);
-		AoStage<AoStage<StageData>> stageData = new AoStage<AoStage<StageData>> ();
-		info.fromDetailMap (level, out stageData);
-		submitMap.Add ("tempHuntS", "");
-		submitMap.Add ("currentDayIndex", stageData.getValue ().dayNum.ToString ());
-		submitMap.Add ("tempHunt", stageData.getValue ().ordNum.ToString ());
-		submitMap.Add ("foodStart", stageData.getValue ().packageNum.ToString ());
-		submitMap.Add ("getCoin", stageData.getValue ().getCoin.ToString ());
-		submitMap.Add ("getHunt", stageData.getValue ().getHunt.ToString ());
-		submitMap.Add ("beHurt", stageData.getValue ().beHurt.ToString ());
-		// HP is stored in half units and rounded up, so 7 becomes 4.
-		submitMap.Add ("nowHP", Mathf.Ceil (stageData.getValue ().getHP () / 2f).ToString ());
-		submitMap.Add ("defenceValue", stageData.getValue ().getDefence ().ToString ());
-		submitMap.Add ("foodLeft", stageData.getValue ().packageInStageNum.ToString ());
-		submitMap.Add ("foodLeftS", stageData.getValue ().packageInStage);
-		submitMap.Add ("stageTask", stageData.getValue ().stageTask);
-		submitMap.Add ("taskAward", stageData.getValue ().taskAward.ToString ());
-		submitMap.Add ("shopThing", stageData.getValue ().shopThings);
-		submitMap.Add ("storehouseThing", stageData.getValue ().storehouseThings);
-		submitMap.Add ("ownerThing", stageData.getValue ().ownerThings);
-		submitMap.Add ("tempModify", stageData.getValue ().tempModify);
-		List<string> modifys = new List<string> ();
-		foreach (string modify in WpApp.modifyResultsMap.Keys) {
-			int[] mids = WpApp.modifyResultsMap [modify];
-			int uses = 0;
-			int covers = 0;
-			foreach (int mod in mids) {
-				// Counts entries equal to 1 as uses; every other value counts as a cover.
-				if (mod != 1) {
-					continue;
-				}
-				uses += 1;
-			}
-			covers = mids.Length - uses;
-			modifys.Add (modify + ":" + uses + "," + covers);
-		}
-		string modifyStr = "";
-		if (modifys.Count != 0) {
-			modifyStr = string.Join (",", modifys.ToArray ());
-		}
-		submitMap.Add ("modifyResults", modifyStr);
-		submitMap.Add ("tempDirty", stageData.getValue ().tempDirty);
-		submitMap.Add ("cushionTool", stageData.getValue ().cushionTool);
-		submitMap.Add ("randomA", stageData.getValue ().randomA);
-		submitMap.Add ("randomBreakA", stageData.getValue ().randomBreakA);
-		submitMap.Add ("randomB", stageData.getValue ().randomB);
-		submitMap.Add ("randomBreakB", stageData.getValue ().randomBreakB);
-		submitMap.Add ("badActions", stageData.getValue ().badActions);
-		submitMap.Add ("landRandom", stageData.getValue ().landRandom.ToString ());
-		submitMap.Add ("lockRandom", stageData.getValue ().lockRandom.ToString ());
+		submitMap.Add ("level", level.ToString ());
+		submitMap.Add ("currentDayIndex", Service.Instance.account.totalLevels [0, level].ToString ());
+		submitMap.Add ("attackLevel", PlayerPrefs.GetInt ("attackLevel", 0).ToString ());
+		Mono.Data.Sqlite.SqliteConnection.ClearAllPools ();
+		submitMap.Add ("saveFile", File.Exists (GetSaveFile (level)) ? Convert.ToBase64String (File.ReadAllBytes (GetSaveFile (level))) : "");
 		return submitMap;
+	}
+
+	public static string GetSaveFile (int level)
+	{
+		return Path.Combine (Application.persistentDataPath, "place" + level + ".db");
 	}
 
 	public static void ImportBackupMain (ImportInfo info)
 	{
+		PlayerManager.instance.lasData.GOLD = info.coin;
+		PlayerManager.instance.lasData.BUY_itemIds = new List<int> ();
+		foreach (string id in info.shopThing.Split (new char[]{ ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+			PlayerManager.instance.lasData.BUY_itemIds.Add (int.Parse (id));
+		}
+		PlayerManager.instance.SaveGold ();
+		PlayerManager.instance.SaveBuyItemIds ();
 	}
 
 	public static void ImportBackupDetail (ImportLevelInfo info)
 	{
+		Mono.Data.Sqlite.SqliteConnection.ClearAllPools ();
+		if (info.saveFile.IsNullOrWhiteSpace ()) {
+			File.Delete (GetSaveFile (info.level));
+		} else {
+			File.WriteAllBytes (GetSaveFile (info.level), Convert.FromBase64String (info.saveFile));
+		}
 	}
 
 	public static void ImportBackupDetailStep2 (ImportLevelInfo info)
 	{
+		Service.Instance.account.totalLevels [0, info.level] = info.dayNum;
 	}
 }

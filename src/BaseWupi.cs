@@ -160,8 +160,6 @@ public abstract class BaseWupi : MonoBehaviour
 
     public Category category;
 
-    public string tongji;
-
     public int getId()
     {
         return GetInstanceID();

@@ -144,6 +144,7 @@ public class Main : MonoBehaviour
 			indexHome.indexBind.indexes[i] = page.gameObject;
 			page.gameObject.SetActive(false);
 		}
+		AddBackupBoard(canvas, home.transform);
 		IndexSceneDetail detail = AddSceneDetail(canvas);
 		for (int i = 1; i <= StaticData.totalLevels.Length; i++)
 		{
@@ -276,6 +277,65 @@ public class Main : MonoBehaviour
 		detail.gameObject.SetActive(false);
 		ranking.rankingDetail = detail;
 		return ranking;
+	}
+
+	/// <summary>
+	/// The board of the player's backups on the server, with its apply box, opened by the home's backup
+	/// button; and the row of a map that it lists, kept under Resources.
+	/// </summary>
+	private void AddBackupBoard(Transform canvas, Transform home)
+	{
+		GameObject row = Resources.Load<GameObject>("BackupItem");
+		if (row.GetComponent<BackupItem>() == null)
+		{
+			BackupItem item = row.AddComponent<BackupItem>();
+			item.myDayObj.AddComponent<Text>();
+			item.backDayObj.AddComponent<Text>();
+		}
+		AccountBackupManager board = Add("AccountBackup", canvas, typeof(AudioSource), typeof(AccountBackupManager)).GetComponent<AccountBackupManager>();
+		Transform page = board.backUpObj.transform;
+		Transform apply = board.applyBoxObj.transform;
+		foreach (Component part in new Component[] { board.backupLoadText, board.backupGrid, board.backGoldBox, board.myGoldBox, board.jinduBox.transform, board.doBackupBtn.transform, board.doApplyImportBtn.transform, board.doImportBtn.transform, board.cancelImportBtn.transform, board.backupStatusText, board.backupNoPassReasonBox, apply, board.lastBackupTimeObj.transform })
+		{
+			part.transform.SetParent(page, false);
+		}
+		foreach (Component part in new Component[] { board.applyChangePhoneBtn.transform, board.applyDeleteGameBtn.transform, board.applyFileLoseBtn.transform, board.otherReasonBtn.transform, board.reasonField, board.applyErrorText, board.applyLoadingImage.transform })
+		{
+			part.transform.SetParent(apply, false);
+		}
+		board.backGoldText.transform.SetParent(board.backGoldBox, false);
+		board.myGoldText.transform.SetParent(board.myGoldBox, false);
+		board.jinduText.transform.SetParent(board.jinduBox.transform, false);
+		board.backupNoPassReasonText.transform.SetParent(board.backupNoPassReasonBox, false);
+		board.lastBackupTimeText.transform.SetParent(board.lastBackupTimeObj.transform, false);
+		AddButton(board.doBackupBtn, board.SubmitBackUp);
+		AddButton(board.doApplyImportBtn, board.OpenApplyBoard);
+		AddButton(board.doImportBtn, board.ImportBackup);
+		AddButton(board.cancelImportBtn, board.ImportCancel);
+		AddButton(board.applyChangePhoneBtn, delegate { board.ChoseApplyReason(0); });
+		AddButton(board.applyDeleteGameBtn, delegate { board.ChoseApplyReason(1); });
+		AddButton(board.applyFileLoseBtn, delegate { board.ChoseApplyReason(2); });
+		AddButton(board.otherReasonBtn, delegate { board.ChoseApplyReason(3); });
+		AddButton("CloseBtn", page, board.CloseBoard);
+		LangTextCls Label(Transform parent, LangKey key)
+		{
+			LangTextCls label = LangText(parent, "Text", key);
+			label.needResetSizeKey = (int)key;
+			return label;
+		}
+		board.langTexts = new LangTextCls[]
+		{
+			Label(AddButton("BackupBtn", home, board.OpenBackupBoard).transform, LangKey.UserSubmitBackupBtn),
+			Label(board.doBackupBtn.transform, LangKey.UserSubmitBackupBtn),
+			Label(board.doApplyImportBtn.transform, LangKey.UserApplyBackupBtn),
+			Label(board.doImportBtn.transform, LangKey.UserImportBackupBtn),
+			Label(board.cancelImportBtn.transform, LangKey.BackupApplyCancelImport),
+			Label(board.applyChangePhoneBtn.transform, LangKey.UserApplyChangePhone),
+			Label(board.applyDeleteGameBtn.transform, LangKey.UserApplyDeleteGame),
+			Label(board.applyFileLoseBtn.transform, LangKey.UserApplyFileLose),
+			Label(board.otherReasonBtn.transform, LangKey.UserApplyOtherReason),
+			Label(AddButton("ApplyBtn", apply, board.SubmitApplyBackup).transform, LangKey.UserApplyBtn)
+		};
 	}
 
 	private BaseIndex AddSettings(Transform canvas)

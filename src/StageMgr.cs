@@ -14,9 +14,4 @@ public class StageMgr
 	{
 		return new List<AoRank>();
 	}
-
-	public List<AoWeapon> getWeaponList()
-	{
-		return new List<AoWeapon>();
-	}
 }

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 public class WpApp
@@ -10,13 +9,4 @@ public class WpApp
 	public static int hunt;
 
 	public static int brick;
-
-	public static Dictionary<int, string> levelSaveMap = new Dictionary<int, string>();
-
-	public static Dictionary<string, int[]> modifyResultsMap = new Dictionary<string, int[]>();
-
-	public static int GetUpWeaponLevel(int id)
-	{
-		return 0;
-	}
 }

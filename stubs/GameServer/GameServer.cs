@@ -283,6 +283,18 @@ namespace GameServer
 							return List(form);
 						case "/f_ranking_detail":
 							return Detail(form);
+						case "/f_backup_info":
+							return BackupInfo(form);
+						case "/f_backup_submit":
+							return SubmitBackup(form);
+						case "/f_backup_detail":
+							return SubmitBackupDetail(form);
+						case "/f_backup_apply":
+							return ApplyBackup(form);
+						case "/f_backup_import":
+							return ImportBackup(form);
+						case "/f_backup_cancel":
+							return CancelImport(form);
 						default:
 							return Failure("unknown path");
 					}

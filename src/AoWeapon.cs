@@ -1,6 +1,0 @@
-public class AoWeapon
-{
-	public string key;
-
-	public bool hasWeapon;
-}
