@@ -155,4 +155,13 @@ public abstract class BaseWupi : MonoBehaviour
     public virtual void BeShowPlant(PlacePlantParam plantParam)
     {
     }
+
+    public WupiPoint point;
+
+    public Category category;
+
+    public int getId()
+    {
+        return GetInstanceID();
+    }
 }
