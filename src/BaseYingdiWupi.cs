@@ -81,6 +81,13 @@ public class BaseYingdiWupi : BaseWupi
 
 	private void OnTriggerEnter(Collider collider)
 	{
+		LaolaPlayer laola = collider.GetComponent<LaolaPlayer>();
+		if (laola != null)
+		{
+			laola.lastYingdi = this;
+			laola.lastYingdiHashCode = GetHashCode();
+			LaolaManager.instance.ClearAutoEatFail(this);
+		}
 	}
 
 	private void OnTriggerExit(Collider collider)
@@ -180,12 +187,29 @@ public class BaseYingdiWupi : BaseWupi
 
 	public bool LaolaAutoEatShiwu(int type)
 	{
-		return false;
+		return LaolaAutoEat(type, 0);
 	}
 
 	public bool LaolaAutoEatWater(int type)
 	{
-		return false;
+		return LaolaAutoEat(type, 1);
+	}
+
+	/// <summary>
+	/// The first stored thing that gives food (part 0) or water (part 1) is eaten whole.
+	/// </summary>
+	private bool LaolaAutoEat(int type, int part)
+	{
+		int index = DayChest.instance.proflip.FindIndex(wp => wp.enery[part] > 0f);
+		if (index < 0)
+		{
+			return false;
+		}
+		float[] enery = DayChest.instance.proflip[index].enery;
+		DayChest.instance.proflip.RemoveAt(index);
+		DayChest.instance.RefreshChestList();
+		LaolaManager.instance.AutoEatWuping(enery[0], enery[1], type);
+		return true;
 	}
 
 	/// <summary>

@@ -155,6 +155,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		this.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
 		this.canMove = true;
 		base.transform.position = this.edPlayer.transform.position + new Vector3(-1f, 0f, 0f);
+		LaolaManager.instance.ranPlayer.transform.position = base.transform.position;
 		this.walkFollowTarget = true;
 		this.initEnd = true;
 		this.ToFollowEd();
@@ -184,6 +185,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		else if (this.actionType == 1)
 		{
 			this.ToWakeUp();
+			this.walkFollowTarget = true;
 			this.ToFollowEd();
 		}
 	}

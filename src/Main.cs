@@ -490,6 +490,11 @@ public class Main : MonoBehaviour
 		manager.laolaPlayer = laola.AddComponent<LaolaPlayer>();
 		AddButton("FollowBtn", manager.laolaPlayer.buttons.transform, manager.LetLaolaFollow).gameObject.AddComponent<Animator>();
 		manager.ranPlayer = Add("Ran", null, typeof(RanPlayer)).GetComponent<RanPlayer>();
+		LaolaHungBabyEnity hungBaby = Add("hungBabyTrigger", manager.ranPlayer.transform, typeof(LaolaHungBabyEnity), typeof(BoxCollider)).GetComponent<LaolaHungBabyEnity>();
+		hungBaby.GetComponent<BoxCollider>().isTrigger = true;
+		AddButton("HungBabyBtn", hungBaby.buttons.transform, manager.HungBabyByFather);
+		hungBaby.buttons.SetActive(false);
+		manager.laolaPlayer.hungBabyTrigger = hungBaby.gameObject;
 		manager.hidePoints = new List<Vector3>();
 	}
 
@@ -839,6 +844,10 @@ public class Main : MonoBehaviour
 		icon.topY = Corner("topY", area, 0f, 50f);
 		icon.downY = Corner("downY", area, 0f, -50f);
 		AddButton(camp.storeObj, () => HandWupingManager.instance.ShowHandThingList(true));
+		// The camp's ground, where Laola is at her camp.
+		BoxCollider ground = camp.gameObject.AddComponent<BoxCollider>();
+		ground.isTrigger = true;
+		ground.size = new Vector3(12f, 4f, 12f);
 		// What the camp builds, a row each: the things it needs, shaded while the bag lacks them.
 		Transform build = Add("build", camp.transform).transform;
 		BuildEnity enity;

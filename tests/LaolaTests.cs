@@ -3,6 +3,8 @@ using Xunit;
 
 public class LaolaTests : Playing
 {
+	private const string Bag = "Canvas/PlayerCanvas/HandThings/handWupingList";
+
 	private LaolaPlayer EnterMap()
 	{
 		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
@@ -66,5 +68,48 @@ public class LaolaTests : Playing
 		Assert.NotEqual("Yummy!", QuipSaid.instance.text.text);
 		Play("wait 1");
 		Assert.Equal("Yummy!", QuipSaid.instance.text.text);
+	}
+
+	[Fact]
+	public void LaolaEatsAndDrinksWhatIsStoredAtHerCampAndSaysSoWhenNothingIsLeft()
+	{
+		LaolaPlayer laola = EnterMap();
+		Play("click yezi_1/caijiBtn", "wait 1.5", "click yingdi_1/storeObj", "click " + Bag + "/gridParent/1", "click " + Bag + "/storeBtn");
+		laola.currentLaolaWater = 60f;
+		Play("wait 1");
+		Assert.Equal(79f, laola.currentLaolaWater);
+		Assert.Empty(DayChest.instance.proflip);
+		laola.currentLaolaShiwu = 70f;
+		Play("wait 2.5");
+		Assert.Equal(67f, laola.currentLaolaShiwu);
+		Assert.Equal("O.o", QuipSaid.instance.text.text);
+	}
+
+	[Fact]
+	public void LaolaCarriesRanFromTheButtonBesideHimAndOnlyThenIsRanHungry()
+	{
+		LaolaPlayer laola = EnterMap();
+		Play("wait 2");
+		Assert.Equal(150f, laola.currentRanShiwu);
+		Play("click Ran/hungBabyTrigger/buttons/HungBabyBtn", "wait 2");
+		Assert.True(laola.hungRan);
+		Assert.False(LaolaManager.instance.ranPlayer.gameObject.activeSelf);
+		Assert.InRange(laola.currentRanShiwu, 147f, 149f);
+	}
+
+	[Fact]
+	public void LaolaLiesDownAtNightAndWakesAndFollowsByDay()
+	{
+		LaolaPlayer laola = EnterMap();
+		GameTimeManager.instance.clock = 17.9f;
+		Play("wait 2");
+		Assert.False(laola.shadow.gameObject.activeSelf);
+		Vector3 bed = laola.transform.position;
+		Play("key D down", "wait 2", "key D up");
+		Assert.Equal(bed, laola.transform.position);
+		GameTimeManager.instance.clock = 6.5f;
+		Play("wait 5");
+		Assert.True(laola.shadow.gameObject.activeSelf);
+		Assert.InRange(Vector3.Distance(laola.transform.position, PeoplePlayer.instance.transform.position), 0.5f, 1.3f);
 	}
 }

@@ -71,7 +71,11 @@ namespace UnityEngine
 
 		public Bounds bounds
 		{
-			get { return new Bounds(transform.TransformPoint(Offset), Vector3.Scale(transform.lossyScale, Size)); }
+			get
+			{
+				Vector3 size = Vector3.Scale(transform.lossyScale, Size);
+				return new Bounds(transform.TransformPoint(Offset), new Vector3(Mathf.Abs(size.x), Mathf.Abs(size.y), Mathf.Abs(size.z)));
+			}
 		}
 	}
 
