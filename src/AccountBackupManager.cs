@@ -43,10 +43,28 @@ public class AccountBackupManager : MonoBehaviour
 
     public void OpenUpdateBoard()
     {
+        if (this.posting)
+        {
+            return;
+        }
+        this.updateUserName.text = PlayerData.instance.accountName;
+        this.updatePassword.text = "";
+        this.updateNickname.text = GameData.accountInfo.nickName;
+        this.updateAccountObj.SetActive(true);
     }
 
     public void SignOut()
     {
+        if (this.posting)
+        {
+            return;
+        }
+        AccountUtil.ClearAccountInfo();
+        PlayerData.instance.accountName = null;
+        GameData.accountInfo = Service.Instance.GuestAccount();
+        base.gameObject.SetActive(false);
+        AccountLoginManager.instance.gameObject.SetActive(true);
+        AccountLoginManager.instance.Init();
     }
 
     public void CloseBoard()
@@ -55,6 +73,25 @@ public class AccountBackupManager : MonoBehaviour
 
     public void UpdateAccount()
     {
+        if (this.posting)
+        {
+            return;
+        }
+        string text = this.updatePassword.text;
+        string text2 = this.updateNickname.text;
+        if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 16)
+        {
+            this.ShowErrorText(LangManager.instance.GetContent(44));
+            return;
+        }
+        if (string.IsNullOrEmpty(text2) || text2.Length < 2 || text2.Length > 16)
+        {
+            this.ShowErrorText(LangManager.instance.GetContent(46));
+            return;
+        }
+        this.updateLoadingImage.SetActive(true);
+        this.posting = true;
+        base.StartCoroutine(this.RequestUpdate(text, text2));
     }
 
     /// <summary>
@@ -63,11 +100,27 @@ public class AccountBackupManager : MonoBehaviour
     /// </summary>
     private IEnumerator RequestUpdate(string password, string nickname)
     {
-        return null;
+        string url = "?userId=" + GameData.accountInfo.id + "&sign=" + GameData.accountInfo.sign + "&password=" + System.Uri.EscapeDataString(password) + "&nickName=" + System.Uri.EscapeDataString(nickname);
+        yield return base.StartCoroutine(Service.Instance.httpService.RequestParams(url, "/f_update_account", false, false));
+        SimpleJSON.JSONNode resultNode = Service.Instance.httpService.resultNode;
+        this.updateLoadingImage.SetActive(false);
+        if (resultNode == null || resultNode["code"].AsInt != 0)
+        {
+            this.ShowErrorText(resultNode == null ? Tag.net_notconnect.GetInnerText() : AccountUtil.GetErrorMsg(resultNode["msg"]));
+            yield break;
+        }
+        GameData.accountInfo.nickName = nickname;
+        AccountUtil.SetAccountNickname(nickname);
+        this.posting = false;
+        this.updateAccountObj.SetActive(false);
     }
 
     private void ShowErrorText(string msg)
     {
+        this.errorTime = 3f;
+        this.updateInputErrorText.text = msg;
+        this.updateInputErrorText.gameObject.SetActive(true);
+        this.posting = false;
     }
 
     private IEnumerator RequestBackup()
@@ -77,19 +130,53 @@ public class AccountBackupManager : MonoBehaviour
 
     public void CancelBindMail()
     {
+        if (this.posting)
+        {
+            return;
+        }
+        this.bindMailObj.SetActive(false);
     }
 
     public void SubmitBindMail()
     {
+        if (this.posting)
+        {
+            return;
+        }
+        string text = this.inputMail.text;
+        if (!text.Contains("@") || !text.EndsWith(".com"))
+        {
+            this.ShowEmailErrorText(LangManager.instance.GetContent(96));
+            return;
+        }
+        this.emailLoadingImage.SetActive(true);
+        this.posting = true;
+        base.StartCoroutine(this.RequestMailBind(text));
     }
 
     private IEnumerator RequestMailBind(string mail)
     {
-        return null;
+        string url = "?userId=" + GameData.accountInfo.id + "&sign=" + GameData.accountInfo.sign + "&mail=" + System.Uri.EscapeDataString(mail);
+        yield return base.StartCoroutine(Service.Instance.httpService.RequestParams(url, "/f_mail_bind", false, false));
+        SimpleJSON.JSONNode resultNode = Service.Instance.httpService.resultNode;
+        this.emailLoadingImage.SetActive(false);
+        if (resultNode == null || resultNode["code"].AsInt != 0)
+        {
+            this.ShowEmailErrorText(resultNode == null ? Tag.net_notconnect.GetInnerText() : AccountUtil.GetErrorMsg(resultNode["msg"]));
+            yield break;
+        }
+        this.posting = false;
+        this.passBindMail = true;
+        this.mailStepObj1.SetActive(false);
+        this.mailStepObj2.SetActive(true);
     }
 
     private void ShowEmailErrorText(string msg)
     {
+        this.emailErrorTime = 5f;
+        this.errorMailText.text = msg;
+        this.errorMailText.gameObject.SetActive(true);
+        this.posting = false;
     }
 
     private void LoadMyBackupInfo(MyBackupInfo info)

@@ -86,6 +86,7 @@ public partial class AccountLoginManager : MonoBehaviour
     private void Awake()
     {
         AccountLoginManager.instance = this;
+        this.pageSource = base.GetComponent<AudioSource>();
     }
 
     // Update

@@ -15,11 +15,13 @@ public class AccountUtil : MonoBehaviour
 	private static List<string> prefStringKeys = new List<string>{
 		"accountNickname",
 		"tempUsername",
-		"tempPassword"
+		"tempPassword",
+		"accountSign"
 	};
 	private static List<string> prefIntegerKeys = new List<string>{
 		"lastBackupDay",
-		"guideStep"
+		"guideStep",
+		"accountId"
 	};
 	/// <summary>
 	/// Each entry holds two texts: index 0 is shown for any language except "en", index 1 for "en".
@@ -537,6 +539,9 @@ public class AccountUtil : MonoBehaviour
 	
 	public static void SetAccountInfo (AccountInfo info)
 	{
+		PlayerPrefs.SetInt ("accountId", info.id);
+		PlayerPrefs.SetString ("accountSign", info.sign);
+		SetAccountNickname (info.nickName);
 	}
 
 	public static void SetAccountHexNickname (string nickname)
@@ -545,11 +550,19 @@ public class AccountUtil : MonoBehaviour
 
 	public static void SetAccountNickname (string nickname)
 	{
+		PlayerPrefs.SetString ("accountNickname", nickname);
 	}
 
 	public static AccountInfo GetAccountInfo ()
 	{
-		return null;
+		if (PlayerPrefs.GetInt ("accountId") == 0) {
+			return null;
+		}
+		AccountInfo info = new AccountInfo ();
+		info.id = PlayerPrefs.GetInt ("accountId");
+		info.nickName = PlayerPrefs.GetString ("accountNickname");
+		info.sign = PlayerPrefs.GetString ("accountSign");
+		return info;
 	}
 
 	public static void SetTempUsername (string username)

@@ -5,6 +5,9 @@ public partial class ChoseTipManager : MonoBehaviour
 {
 	private IEnumerator LazyShowText()
 	{
-		yield break;
+		yield return null;
+		this.backRect.sizeDelta = new Vector2(Mathf.Max(210f, this.text.preferredWidth), 64f);
+		this.text.gameObject.SetActive(true);
+		this.backImage.gameObject.SetActive(true);
 	}
 }

@@ -21,6 +21,7 @@ public partial class ChoseTipManager : MonoBehaviour
     private void Awake()
     {
         ChoseTipManager.instance = this;
+        this.audioSource = base.GetComponent<AudioSource>();
     }
 
     // Update

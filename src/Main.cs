@@ -151,6 +151,7 @@ public class Main : MonoBehaviour
 			AddButton("Map" + map, home.transform, delegate { indexMgr.OpenIndex(detail, map); });
 		}
 		detail.gameObject.SetActive(false);
+		AddAccountBoards(canvas, home.transform);
 	}
 
 	/// <summary>
@@ -360,6 +361,58 @@ public class Main : MonoBehaviour
 		sns.confirmBox.SetActive(false);
 		sns.waitPanel.SetActive(false);
 		return sns;
+	}
+
+	/// <summary>
+	/// The account's boards, opened by the home's account button: the login board with its pages, and
+	/// the signed-in account's board with its update and e-mail pages. The tip shows their short notes.
+	/// </summary>
+	private void AddAccountBoards(Transform canvas, Transform home)
+	{
+		Add("ChoseTip", canvas, typeof(AudioSource), typeof(ChoseTipManager)).GetComponent<ChoseTipManager>().HideText();
+		MainUIManager ui = Add("MainUIManager", canvas, typeof(MainUIManager)).GetComponent<MainUIManager>();
+		AccountLoginManager login = Add("AccountLogin", canvas, typeof(AudioSource), typeof(AccountLoginManager)).GetComponent<AccountLoginManager>();
+		login.isHome = true;
+		ui.accountLoginMgr = login;
+		AddButton("LoginBtn", login.choseObj.transform, login.OpenLogin);
+		AddButton("NewBtn", login.choseObj.transform, login.OpenNew);
+		AddButton("CloseBtn", login.choseObj.transform, login.CloseBoard);
+		Into(login.loginObj, login.loginInputUserName.gameObject, login.loginInputPassWord.gameObject, login.loginInputErrorText.gameObject, login.loginLoadingImage);
+		AddButton("LoginBtn", login.loginObj.transform, login.LoginAccount);
+		AddButton("NewBtn", login.loginObj.transform, login.OpenNew);
+		AddButton("ForgetBtn", login.loginObj.transform, login.OpenResetBoard);
+		AddButton("CloseBtn", login.loginObj.transform, login.CloseBoard);
+		Into(login.newObj, login.newInputUserName.gameObject, login.newInputPassWord.gameObject, login.newInputNickName.gameObject, login.newInputErrorText.gameObject, login.newLoadingImage);
+		AddButton("RegisterBtn", login.newObj.transform, login.RegisterAccount);
+		AddButton("CloseBtn", login.newObj.transform, login.CloseBoard);
+		Into(login.resetPassObj, login.bindEmailInput.gameObject, login.emailErrorText.gameObject, login.emailLoadingImage);
+		AddButton("SubmitBtn", login.resetPassObj.transform, login.SubmitBindEmail);
+		AddButton("CloseBtn", login.resetPassObj.transform, login.CloseBoard);
+		Option(login.agreeYinsiImage.gameObject, "AgreeBtn", login.yinsiBoxObj.transform, login.ChoseYinsiAgree);
+		AccountBackupManager backup = Add("AccountBackup", canvas, typeof(AccountBackupManager)).GetComponent<AccountBackupManager>();
+		ui.accountBackupMgr = backup;
+		AddButton("UpdateBtn", backup.transform, backup.OpenUpdateBoard);
+		AddButton("BindMailBtn", backup.transform, delegate { backup.bindMailObj.SetActive(true); });
+		AddButton("SignOutBtn", backup.transform, backup.SignOut);
+		Into(backup.updateAccountObj, backup.updateUserName.gameObject, backup.updatePassword.gameObject, backup.updateNickname.gameObject, backup.updateInputErrorText.gameObject, backup.updateLoadingImage);
+		AddButton("SureBtn", backup.updateAccountObj.transform, backup.UpdateAccount);
+		Into(backup.bindMailObj, backup.mailStepObj1, backup.mailStepObj2, backup.errorMailText.gameObject, backup.emailLoadingImage);
+		Into(backup.mailStepObj1, backup.pleaseInputEmailText.gameObject, backup.inputMail.gameObject);
+		AddButton("SubmitBtn", backup.mailStepObj1.transform, backup.SubmitBindMail);
+		AddButton("CancelBtn", backup.bindMailObj.transform, backup.CancelBindMail);
+		foreach (GameObject hidden in new GameObject[] { login.agreeYinsiImage.gameObject, login.choseObj, login.loginObj, login.newObj, login.resetPassObj, login.loginInputErrorText.gameObject, login.loginLoadingImage, login.newInputErrorText.gameObject, login.newLoadingImage, login.emailErrorText.gameObject, login.emailLoadingImage, backup.updateAccountObj, backup.updateInputErrorText.gameObject, backup.updateLoadingImage, backup.bindMailObj, backup.mailStepObj2, backup.errorMailText.gameObject, backup.emailLoadingImage, login.gameObject, backup.gameObject })
+		{
+			hidden.SetActive(false);
+		}
+		AddButton("AccountBtn", home, delegate { login.gameObject.SetActive(true); login.Init(); });
+	}
+
+	private static void Into(GameObject page, params GameObject[] parts)
+	{
+		foreach (GameObject part in parts)
+		{
+			part.transform.SetParent(page.transform, false);
+		}
 	}
 
 	private void OnDestroy()

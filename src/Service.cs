@@ -22,14 +22,15 @@ public class Service : MonoBehaviour
 		account.LoadDB();
 		if (GameData.accountInfo == null)
 		{
-			GameData.accountInfo = GuestAccount();
+			GameData.accountInfo = AccountUtil.GetAccountInfo() ?? GuestAccount();
 		}
+		PlayerData.instance.accountName = AccountUtil.GetTempUsername();
 	}
 
 	/// <summary>
 	/// A player who has not signed in plays as a guest, whose number is drawn once and kept.
 	/// </summary>
-	private AccountInfo GuestAccount()
+	public AccountInfo GuestAccount()
 	{
 		if (PlayerPrefs.GetInt("guestId", 0) == 0)
 		{

@@ -283,6 +283,16 @@ namespace GameServer
 							return List(form);
 						case "/f_ranking_detail":
 							return Detail(form);
+						case "/f_register":
+							return Register(form);
+						case "/f_login":
+							return Login(form);
+						case "/f_mail_forget":
+							return MailForget(form);
+						case "/f_mail_bind":
+							return MailBind(form);
+						case "/f_update_account":
+							return UpdateAccount(form);
 						default:
 							return Failure("unknown path");
 					}
