@@ -141,6 +141,7 @@ public partial class AccountLoginManager : MonoBehaviour
         {
             this.loginObj.SetActive(false);
             this.newObj.SetActive(false);
+            this.resetPassObj.SetActive(false);
             this.choseObj.SetActive(true);
             return;
         }

@@ -78,6 +78,9 @@ public class AccountTests : Playing
 		Play("click " + Login + "loginObj/ForgetBtn", "type " + Login + "resetPassObj/bindEmailInput robin.example.com", "click " + Login + "resetPassObj/SubmitBtn");
 		Assert.Equal("邮箱格式不正确", TextOf(Login + "resetPassObj/emailErrorText"));
 		Assert.False(File.Exists(Path.Combine(saveFolder, "server", "server.json")));
+		Play("click " + Login + "resetPassObj/CloseBtn", "click Canvas/Home/AccountBtn");
+		Assert.NotNull(GameObject.Find(Login + "choseObj"));
+		Assert.Null(GameObject.Find(Login + "resetPassObj"));
 	}
 
 	[Fact]
