@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public class AndroidTipManager : MonoBehaviour
+public partial class AndroidTipManager : MonoBehaviour
 {
     public static AndroidTipManager instance;
 
@@ -28,7 +28,9 @@ public class AndroidTipManager : MonoBehaviour
         }
         this.hasOpen = true;
         this.lastLang = LangManager.instance.GetCurrentLang();
+        this.ResetLangContext();
         this.board.SetActive(true);
+        base.StartCoroutine(this.RequestNotice());
     }
 
     // CloseBoard

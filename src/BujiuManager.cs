@@ -64,7 +64,7 @@ public partial class BujiuManager : MonoBehaviour
     private void ShowSendingTip()
     {
         this.tipTime = 1f;
-        this.infoText.text = LangManager.instance.GetContent(180);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.SendingTip);
         this.infoText.color = new Color(255f/255f, 234f/255f, 72f/255f);
         this.infoText.gameObject.SetActive(true);
     }
@@ -73,7 +73,7 @@ public partial class BujiuManager : MonoBehaviour
     private void ShowSendedErrorTip()
     {
         this.tipTime = 3f;
-        this.infoText.text = LangManager.instance.GetContent(183);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.SendedError);
         this.infoText.color = new Color(255f / 255f, 108f / 255f, 72f / 255f);
         this.infoText.gameObject.SetActive(true);
         // Only this tip clears loading and the sending label. The success tips leave both as they
@@ -86,7 +86,7 @@ public partial class BujiuManager : MonoBehaviour
     private void ShowSendedSuccessTip()
     {
         this.tipTime = 3f;
-        this.infoText.text = LangManager.instance.GetContent(184);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.SendedSuccess);
         this.infoText.color = new Color(25f / 255f, 215f / 255f, 25f/255f);
         this.infoText.gameObject.SetActive(true);
     }
@@ -109,11 +109,11 @@ public partial class BujiuManager : MonoBehaviour
         // The tip is held for 10 seconds, long enough to cover the request. A reply tip replaces
         // it with its own 3 seconds.
         this.tipTime = 10f;
-        this.infoText.text = LangManager.instance.GetContent(180);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.SendingTip);
         this.infoText.color = new Color(255f / 255f, 234f / 255f, 72f/255f);
         this.infoText.gameObject.SetActive(true);
         this.loading = true;
-        this.sendingText.text = LangManager.instance.GetContent(0);
+        this.sendingText.text = LangManager.instance.GetContent((int)LangKey.PleaseWait);
         this.sendingText.gameObject.SetActive(true);
         base.StartCoroutine(this.RequestVerifyCode(text));
     }
@@ -131,7 +131,7 @@ public partial class BujiuManager : MonoBehaviour
     private void ShowCodeWrongErrorTip()
     {
         this.tipTime = 3f;
-        this.infoText.text = LangManager.instance.GetContent(185);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.CodeIsNotExist);
         this.infoText.color = new Color(2551f / 255f, 108f / 255f, 72f/255f);
         this.infoText.gameObject.SetActive(true);
     }
@@ -140,7 +140,7 @@ public partial class BujiuManager : MonoBehaviour
     private void ShowNoLineOrTimeErrorTip()
     {
         this.tipTime = 3f;
-        this.infoText.text = LangManager.instance.GetContent(186);
+        this.infoText.text = LangManager.instance.GetContent((int)LangKey.NoLineOrTimeError);
         this.infoText.color = new Color(2551f / 255f, 108f / 255f, 72f/255f);
         this.infoText.gameObject.SetActive(true);
     }

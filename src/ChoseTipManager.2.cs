@@ -3,8 +3,14 @@ using UnityEngine;
 
 public partial class ChoseTipManager : MonoBehaviour
 {
+	/// <summary>
+	/// Shows the text a frame later, with the back sized to it.
+	/// </summary>
 	private IEnumerator LazyShowText()
 	{
-		yield break;
+		yield return null;
+		this.backRect.sizeDelta = new Vector2(this.text.preferredWidth + 64f, 64f);
+		this.backImage.gameObject.SetActive(true);
+		this.text.gameObject.SetActive(true);
 	}
 }

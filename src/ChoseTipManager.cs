@@ -21,6 +21,7 @@ public partial class ChoseTipManager : MonoBehaviour
     private void Awake()
     {
         ChoseTipManager.instance = this;
+        this.audioSource = base.GetComponent<AudioSource>();
     }
 
     // Update
@@ -66,7 +67,6 @@ public partial class ChoseTipManager : MonoBehaviour
     // PlayGoldSound
     public void PlayGoldSound()
     {
-        // Plays through LogicScheduler, while ShowText plays through MusicSendManager.
         this.audioSource.Play();
     }
 }

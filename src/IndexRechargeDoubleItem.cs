@@ -8,10 +8,13 @@ public class IndexRechargeDoubleItem : MonoBehaviour
 {
 	public void Init()
 	{
+		this.InitText();
 	}
 
 	private void InitText()
 	{
+		this.doubleText.gameObject.SetActive(!StaticData.isBuyedGold);
+		this.oneTimeText.gameObject.SetActive(!StaticData.isBuyedGold);
 	}
 
 	public int goldNum;
@@ -22,5 +25,6 @@ public class IndexRechargeDoubleItem : MonoBehaviour
 
 	public void ResetLangContent()
 	{
+		this.InitText();
 	}
 }

@@ -144,6 +144,7 @@ public class Main : MonoBehaviour
 			indexHome.indexBind.indexes[i] = page.gameObject;
 			page.gameObject.SetActive(false);
 		}
+		AddRecharge(canvas, home.transform);
 		IndexSceneDetail detail = AddSceneDetail(canvas);
 		for (int i = 1; i <= StaticData.totalLevels.Length; i++)
 		{
@@ -345,6 +346,75 @@ public class Main : MonoBehaviour
 			detail.index.indexes[i] = Add("Map" + i, detail.index.transform);
 		}
 		return detail;
+	}
+
+	/// <summary>
+	/// The recharge panel with its amounts and WeChat/Alipay box, the code board, the notice board and
+	/// the gold-gain counter, with the home's buttons that open them; the payment SDK, started.
+	/// </summary>
+	private void AddRecharge(Transform canvas, Transform home)
+	{
+		Service.Instance.loginService = Add("LoginService", canvas, typeof(LoginService)).GetComponent<LoginService>();
+		GameData.cnAndroidPay = new Pay3839AndroidPay();
+		GameData.cnAndroidPay.InitSdk();
+		MainUIManager ui = Add("MainUIManager", canvas, typeof(MainUIManager)).GetComponent<MainUIManager>();
+		ui.littleChoseText.transform.SetParent(ui.littleChoseBoard.transform, false);
+		AddButton("Sure", ui.littleChoseBoard.transform, ui.SureLittleChose);
+		AddButton("Cancel", ui.littleChoseBoard.transform, ui.CancelLittleChose);
+		ui.littleChoseBoard.SetActive(false);
+		snsMgr.payResultText.transform.SetParent(snsMgr.payResultPanel.transform, false);
+		AddButton("CloseBtn", snsMgr.payResultPanel.transform, delegate { snsMgr.payResultPanel.SetActive(false); });
+		snsMgr.payResultPanel.SetActive(false);
+		IndexRechargeManager recharge = AddIndex<IndexRechargeManager>("Recharge", canvas);
+		recharge.isInHome = true;
+		recharge.hideObj = indexHomePower.gameObject;
+		recharge.index = Add("RechargeBind", canvas, typeof(IndexBind)).GetComponent<IndexBind>();
+		recharge.index.indexes = new GameObject[] { recharge.gameObject };
+		tutorialMgr = Add("TutorialManager", canvas, typeof(TutorialManager)).GetComponent<TutorialManager>();
+		recharge.androidRmbs = new int[] { 6, 30, 68, 128 };
+		recharge.androidGolds = new int[] { 60, 300, 680, 1280 };
+		recharge.cnDoubleItems = new IndexRechargeDoubleItem[recharge.androidGolds.Length];
+		for (int i = 0; i < recharge.cnDoubleItems.Length; i++)
+		{
+			IndexRechargeDoubleItem item = Add("Gold" + recharge.androidGolds[i], recharge.cnRechargeContent.transform, typeof(IndexRechargeDoubleItem)).GetComponent<IndexRechargeDoubleItem>();
+			item.goldNum = recharge.androidGolds[i];
+			item.Init();
+			AddButton(item.gameObject, delegate { recharge.CreateCnAndroidOrder(item.goldNum); });
+			recharge.cnDoubleItems[i] = item;
+		}
+		AddButton("WebPayBtn", recharge.transform, recharge.ToHykbUrl);
+		AliWxPayBox box = Add("wxAlipayBox", recharge.transform, typeof(AliWxPayBox)).GetComponent<AliWxPayBox>();
+		AddButton(box.wxBox, box.OpenWxPay);
+		AddButton(box.aliBox, box.OpenAliPay);
+		AddButton("CancelBtn", box.transform, box.CancelBoard);
+		box.finishOrderTipText.transform.SetParent(box.finishBox.transform, false);
+		AddButton("PaidBtn", box.finishBox.transform, box.HasFinishOrder);
+		box.finishBox.SetActive(false);
+		box.gameObject.SetActive(false);
+		recharge.wxAlipayBox = box;
+		recharge.gameObject.SetActive(false);
+		AddButton("RechargeBtn", home, delegate { indexMgr.OpenIndex(recharge, 0); });
+		BujiuManager bujiu = Add("Bujiu", canvas, typeof(BujiuManager)).GetComponent<BujiuManager>();
+		bujiu.inputText.transform.SetParent(bujiu.board.transform, false);
+		bujiu.sendingText.transform.SetParent(bujiu.board.transform, false);
+		bujiu.infoText.transform.SetParent(bujiu.board.transform, false);
+		bujiu.sendingText.gameObject.SetActive(false);
+		bujiu.infoText.gameObject.SetActive(false);
+		AddButton("SendBtn", bujiu.board.transform, bujiu.SendData);
+		AddButton("CloseBtn", bujiu.board.transform, bujiu.CloseBujiuBoard);
+		bujiu.board.SetActive(false);
+		AddButton("BujiuBtn", home, delegate { bujiu.board.SetActive(true); });
+		AndroidTipManager notice = Add("AndroidTip", canvas, typeof(AndroidTipManager)).GetComponent<AndroidTipManager>();
+		notice.noticeText.transform.SetParent(notice.board.transform, false);
+		LangTextCls know = LangText(AddButton("KnowBtn", notice.board.transform, notice.KnowItNow).transform, "Text", LangKey.RechargeTipIKnow);
+		know.needResetSizeKey = (int)LangKey.RechargeTipIKnow;
+		notice.langTexts = new LangTextCls[] { know };
+		AddButton("CloseBtn", notice.board.transform, notice.CloseBoard);
+		notice.board.SetActive(false);
+		AddButton("NoticeBtn", home, notice.OpenBoard);
+		Add("AddGoldLuobo", canvas, typeof(AddGoldLuoboManager));
+		ChoseTipManager tip = Add("ChoseTip", canvas, typeof(AudioSource), typeof(ChoseTipManager)).GetComponent<ChoseTipManager>();
+		tip.HideText();
 	}
 
 	private SnsManager AddSnsManager(Transform canvas)

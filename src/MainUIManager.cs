@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public delegate void CallBack();
 
@@ -6,15 +7,47 @@ public class MainUIManager : MonoBehaviour
 {
 	public static MainUIManager instance;
 
+	public GameObject littleChoseBoard;
+
+	public Text littleChoseText;
+
+	private CallBack sureCallBack;
+
+	private CallBack cancelCallBack;
+
+	private void Awake()
+	{
+		instance = this;
+	}
+
 	public void CloseAccountLogin(bool show)
 	{
 	}
 
+	/// <summary>
+	/// A small board with a question and two choices.
+	/// </summary>
 	public void ShowLittleChoseBoard(int type, string msg, CallBack sureCallBack, CallBack cancelCallBack)
 	{
+		this.sureCallBack = sureCallBack;
+		this.cancelCallBack = cancelCallBack;
+		littleChoseText.text = msg;
+		littleChoseBoard.SetActive(true);
 	}
 
 	public void Hide()
 	{
+		littleChoseBoard.SetActive(false);
+	}
+
+	public void SureLittleChose()
+	{
+		sureCallBack();
+	}
+
+	public void CancelLittleChose()
+	{
+		Hide();
+		cancelCallBack();
 	}
 }

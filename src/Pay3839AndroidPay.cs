@@ -22,6 +22,8 @@ public class Pay3839AndroidPay : BaseCnAndroidPay
 		// Debug mode is switched on for every init.
 		HykbHuosdk.muShouyou_YouliVer_0_0_9 ().setDebug (true);
 		HykbHuosdk.muShouyou_YouliVer_0_0_9 ().init ("landatec", "YOUR_APP_KEY", gameId, WpApp.I.price);
+		myPayListener = new MyPayListener ();
+		HykbHuosdk.muShouyou_YouliVer_0_0_9 ().setPayListener (myPayListener);
 	}
 	
 	public override void Login ()
@@ -42,8 +44,7 @@ public class Pay3839AndroidPay : BaseCnAndroidPay
 	}
 	
 	/// <summary>
-	/// These listener classes are declared but never instantiated or registered here, so SDK
-	/// callbacks reach none of them.
+	/// Only the pay listener is registered (at init), so SDK callbacks reach none of the others.
 	/// </summary>
 	private class MyInitListener : HykbInitListener
 	{
@@ -71,6 +72,12 @@ public class Pay3839AndroidPay : BaseCnAndroidPay
 	{
 		public override void OnPayResult (int code, string message, HykbPayInfo payInfo)
 		{
+			if (code == 1)
+			{
+				IndexRechargeManager.instance.SyncSuccessCnAndroidPay (code, payInfo.orderId, payInfo.money);
+				return;
+			}
+			IndexRechargeManager.instance.BuyGoldFail ();
 		}
 	}
 }

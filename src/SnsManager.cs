@@ -14,6 +14,8 @@ public class SnsManager : MonoBehaviour
 	public GameObject cancelBtn;
 	public GameObject closeBtn;
 	public GameObject waitPanel;
+	public GameObject payResultPanel;
+	public Text payResultText;
 
 	private UnityAction sureAction;
 	private UnityAction cancelAction;
@@ -59,13 +61,27 @@ public class SnsManager : MonoBehaviour
 
 	public void ShowPayResultPanel(bool success, int addGold, int gold, int type)
 	{
+		payResultText.text = success ? LangManager.instance.GetContent(LangKey.PaySuccessPleaseBackup.ToString()) + " +" + addGold : LangManager.instance.GetContent(LangKey.RechargeFailed.ToString());
+		payResultPanel.SetActive(true);
 	}
 
 	public void ShowOpenWait(int gold)
 	{
 	}
 
+	/// <summary>
+	/// payInfo is the order's "detailInfo|orderId|extraInfo", extraInfo its money. A player not signed
+	/// in to the payment SDK pays the order by WeChat or Alipay.
+	/// </summary>
 	public void ConstructAndroidPayInfo(string payInfo, string cpContext)
 	{
+		string[] info = payInfo.Split('|');
+		if (GameData.cnAndroidPay.IsLogin())
+		{
+			GameData.cnAndroidPay.Pay(info[0], int.Parse(info[2]), info[1], cpContext);
+			return;
+		}
+		IndexRechargeManager.instance.wxAlipayBox.InitOrder(info[1], int.Parse(info[2]), cpContext);
+		IndexRechargeManager.instance.wxAlipayBox.gameObject.SetActive(true);
 	}
 }

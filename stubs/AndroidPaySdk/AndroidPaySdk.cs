@@ -1,5 +1,6 @@
 // Stand-in for the Android sign-in and payment SDK that Pay3839AndroidPay calls: no one is ever
-// signed in and no payment is ever made.
+// signed in and no payment is ever made; a payment started is answered unpaid (code 0) to the pay
+// listener.
 namespace com.m3839.sdk.bean
 {
 	public class HykbUser
@@ -12,6 +13,9 @@ namespace com.m3839.sdk.bean
 
 	public class HykbPayInfo
 	{
+		public string orderId;
+
+		public int money;
 	}
 }
 
@@ -41,9 +45,14 @@ namespace com.m3839.sdk.listener
 
 namespace com.m3839.sdk
 {
+	using com.m3839.sdk.bean;
+	using com.m3839.sdk.listener;
+
 	public class HykbHuosdk
 	{
 		private static HykbHuosdk instance = new HykbHuosdk();
+
+		private HykbPayListener payListener;
 
 		public static HykbHuosdk muShouyou_YouliVer_0_0_9()
 		{
@@ -62,8 +71,17 @@ namespace com.m3839.sdk
 		{
 		}
 
+		public void setPayListener(HykbPayListener listener)
+		{
+			payListener = listener;
+		}
+
 		public void startPay(string goodName, int goodMoney, string orderId, string remark)
 		{
+			HykbPayInfo info = new HykbPayInfo();
+			info.orderId = orderId;
+			info.money = goodMoney;
+			payListener.OnPayResult(0, "unpaid", info);
 		}
 	}
 }

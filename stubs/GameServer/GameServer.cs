@@ -283,6 +283,17 @@ namespace GameServer
 							return List(form);
 						case "/f_ranking_detail":
 							return Detail(form);
+						case "/f_create_wait_order":
+						case "/f_create_new_wait_order":
+							return CreateOrder(form);
+						case "/f_update_wait_order_status":
+							return UpdateOrder(form);
+						case "/f_create_finish_order":
+							return FinishOrder(form);
+						case "/f_verify_code":
+							return VerifyCode(form);
+						case "/f_get_notice":
+							return Notice(form);
 						default:
 							return Failure("unknown path");
 					}
