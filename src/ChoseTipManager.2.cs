@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class ChoseTipManager : MonoBehaviour
 {
+	/// <summary>
+	/// Shows the text a frame later, with the back sized to it.
+	/// </summary>
 	private IEnumerator LazyShowText()
 	{
 		yield return null;

@@ -67,7 +67,6 @@ public partial class ChoseTipManager : MonoBehaviour
     // PlayGoldSound
     public void PlayGoldSound()
     {
-        // Plays through LogicScheduler, while ShowText plays through MusicSendManager.
         this.audioSource.Play();
     }
 }

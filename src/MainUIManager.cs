@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public delegate void CallBack();
 
@@ -9,6 +10,14 @@ public class MainUIManager : MonoBehaviour
 	public AccountLoginManager accountLoginMgr;
 
 	public AccountBackupManager accountBackupMgr;
+
+	public GameObject littleChoseBoard;
+
+	public Text littleChoseText;
+
+	private CallBack sureCallBack;
+
+	private CallBack cancelCallBack;
 
 	private void Awake()
 	{
@@ -28,11 +37,30 @@ public class MainUIManager : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// A small board with a question and two choices.
+	/// </summary>
 	public void ShowLittleChoseBoard(int type, string msg, CallBack sureCallBack, CallBack cancelCallBack)
 	{
+		this.sureCallBack = sureCallBack;
+		this.cancelCallBack = cancelCallBack;
+		littleChoseText.text = msg;
+		littleChoseBoard.SetActive(true);
 	}
 
 	public void Hide()
 	{
+		littleChoseBoard.SetActive(false);
+	}
+
+	public void SureLittleChose()
+	{
+		sureCallBack();
+	}
+
+	public void CancelLittleChose()
+	{
+		Hide();
+		cancelCallBack();
 	}
 }
