@@ -737,5 +737,6 @@ using Il2CppDummyDll;
         [Token(Token = "0x4000D0A")]
         BindEmailHasSend = 347,
         [Token(Token = "0x4000D0B")]
-        ShopThingTrapShowAnimal = 348
+        ShopThingTrapShowAnimal = 348,
+        SaintSheshouFinish = 349
     }

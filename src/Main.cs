@@ -1329,7 +1329,9 @@ public class Main : MonoBehaviour
 
 	/// <summary>
 	/// The Saint trials' door with the stones it opens, the star-sign dial whose twelve signs light
-	/// up for the homes passed, and Libra's scale with its two things and their buttons.
+	/// up for the homes passed, Libra's scale with its two things and their buttons, the archer's
+	/// tree with the board a throw hits and the ground that brings the spikes, and Capricorn's sword
+	/// stone that firecrackers crack, with the button that takes the sword.
 	/// </summary>
 	private static void AddSaintTrials(Transform place)
 	{
@@ -1359,6 +1361,17 @@ public class Main : MonoBehaviour
 		tiancheng.buttonLeft.SetActive(false);
 		AddButton(tiancheng.buttonLeft, tiancheng.TianchengPutLeft);
 		AddButton(tiancheng.buttonRight, tiancheng.TianchengPutRight);
+		SaintSheshouTree tree = Add("saintSheshouTree", place, typeof(SaintSheshouTree), typeof(AudioSource)).GetComponent<SaintSheshouTree>();
+		SaintSheshouTreeTrigger board = Add("board", tree.transform, typeof(SaintSheshouTreeTrigger), typeof(HpColliderHelper), typeof(BoxCollider)).GetComponent<SaintSheshouTreeTrigger>();
+		board.saintSheshouTree = tree;
+		board.GetComponent<HpColliderHelper>().hp = 1;
+		board.seeDistance = 0f;
+		board.walkSpeed = 0f;
+		BoxCollider produce = Add("saintSheshouProduce", place, typeof(SaintSheshouTaskProduce), typeof(BoxCollider)).GetComponent<BoxCollider>();
+		produce.isTrigger = true;
+		produce.size = new Vector3(6f, 4f, 6f);
+		SaintMojieTask mojie = Add("saintMojie", place, typeof(SaintMojieTask), typeof(CapsuleCollider)).GetComponent<SaintMojieTask>();
+		AddButton(mojie.buttons, mojie.GetTheSowrd);
 	}
 
 	/// <summary>

@@ -15,15 +15,36 @@ public class SaintSheshouTaskProduce : BaseWupi
     // Methods
     private void Update()
     {
+        if (this.produceLight)
+        {
+            this.produceTime2 += Time.deltaTime;
+            if (this.produceTime2 >= this.produceTime)
+            {
+                this.produceTime2 = 0f;
+                Instantiate(Resources.Load<GameObject>(this.zhushunPrefabName), PeoplePlayer.instance.transform.position, Quaternion.identity).SetActive(true);
+            }
+        }
     }
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
     {
+        base.BeShow(pos, scal, tag, status, isFirstBuild);
+        this.produceTime = 5f;
+        this.zhushunPrefabName = "Place/saintZhushun";
     }
     private void OnTriggerEnter(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.produceLight = true;
+        }
     }
     private void OnTriggerExit(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.produceLight = false;
+            this.produceTime2 = 0f;
+        }
     }
     public SaintSheshouTaskProduce()
     {

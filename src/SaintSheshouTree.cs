@@ -16,6 +16,7 @@ public class SaintSheshouTree : BaseWupi
     // Methods
     private void Awake()
     {
+        this.treeAudio = this.GetComponent<AudioSource>();
     }
     private void Update()
     {
@@ -25,16 +26,32 @@ public class SaintSheshouTree : BaseWupi
     /// </summary>
     private System.Collections.IEnumerator SpeakAiaoluosi()
     {
-        return null;
+        yield return new WaitForSeconds(1f);
+        AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintSheshouFinish));
     }
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
     {
+        base.BeShow(pos, scal, tag, status, isFirstBuild);
+        this.Init();
     }
     private void Init()
     {
+        this.shootHit = PlayerPrefs.GetInt(SaintHome.Sheshou.ToString() + PlayerManager.instance.showEnd) == 1;
+        this.arrowObj.SetActive(this.shootHit);
+        this.boardRenderer.color = this.shootHit ? Color.white : Color.gray;
     }
     public void ShootTheBoard()
     {
+        if (this.shootHit)
+        {
+            return;
+        }
+        this.shootHit = true;
+        this.arrowObj.SetActive(true);
+        this.boardRenderer.color = Color.white;
+        this.treeAudio.Play();
+        PlayerPrefs.SetInt(SaintHome.Sheshou.ToString() + PlayerManager.instance.showEnd, 1);
+        this.StartCoroutine(this.SpeakAiaoluosi());
     }
     public SaintSheshouTree()
     {

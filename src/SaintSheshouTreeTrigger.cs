@@ -10,8 +10,13 @@ public class SaintSheshouTreeTrigger : BaseAI
     public SaintSheshouTree saintSheshouTree;
 
     // Methods
+    private void FixedUpdate()
+    {
+        this.LiveStep();
+    }
     public override void BeDie(int dieType)
     {
+        this.saintSheshouTree.ShootTheBoard();
     }
     /// <summary>
     /// Always returns false here, the default value of bool.

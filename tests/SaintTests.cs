@@ -105,4 +105,62 @@ public class SaintTests : Playing
 		Assert.False(GameObject.Find("saint_tiancheng").transform.Find("buttonLeft").gameObject.activeSelf);
 		Assert.Equal(0, PlayerPrefs.GetInt("Tiancheng1"));
 	}
+
+	[Fact]
+	public void AStoneOnTheArchersBoardShowsTheArrowLightsTheBoardSpeaksAndRecordsSheshou()
+	{
+		PlayerPrefs.SetInt("hasStoneTool", 1);
+		PlayerPrefs.SetInt("stoneToolNum", 5);
+		Walk("D", "6.3", "S", "17.3");
+		Play("click Canvas/ToolBar/ToolStone", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 400 299", "release Canvas/ShootBtn", "wait 2.5");
+		Transform tree = GameObject.Find("saint_sheshou_tree").transform;
+		Assert.True(tree.Find("arrowObj").gameObject.activeSelf);
+		Assert.Equal(Color.white, tree.Find("boardRenderer").GetComponent<SpriteRenderer>().color);
+		Assert.Equal("SaintSheshouFinish", GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.Equal(1, PlayerPrefs.GetInt("Sheshou1"));
+	}
+
+	[Fact]
+	public void TheArchersGroundSendsASpikeAtThePlayerWhoStaysInsideWithoutHittingTheBoard()
+	{
+		Walk("D", "6.3", "S", "17.3");
+		Assert.Equal(3, GlobalVariable.playerHp);
+		Play("wait 4");
+		Assert.Equal(PeoplePlayer.instance.teleportPos, PeoplePlayer.instance.transform.position);
+		Assert.Equal(2, GlobalVariable.playerHp);
+		Assert.Equal(0, PlayerPrefs.GetInt("Sheshou1"));
+	}
+
+	private void BlastTheSwordStone(int times)
+	{
+		Walk("D", "13.3", "S", "6.2");
+		Play("click Canvas/ToolBar/Baozhu");
+		for (int i = 0; i < times; i++)
+		{
+			Play("press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 400 299", "release Canvas/ShootBtn", "wait 1");
+		}
+		Walk("S", "2.2");
+	}
+
+	[Fact]
+	public void ThreeBlastsCrackAndBreakTheSwordStoneAndItsSwordIsTakenOnce()
+	{
+		BlastTheSwordStone(3);
+		Transform stone = GameObject.Find("saint_mojie").transform;
+		Assert.True(stone.Find("lieheng3").gameObject.activeSelf && stone.Find("afterObj").gameObject.activeSelf);
+		Play("click saint_mojie/buttons");
+		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.StoneSword));
+		Assert.Equal(1, PlayerPrefs.GetInt("Mojie1"));
+		Walk("W", "1.5", "S", "1.5");
+		Assert.False(stone.Find("buttons").gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheSwordStoneOffersNoSwordBeforeItsThirdCrack()
+	{
+		BlastTheSwordStone(2);
+		Transform stone = GameObject.Find("saint_mojie").transform;
+		Assert.True(stone.Find("lieheng2").gameObject.activeSelf && stone.Find("beforeObj").gameObject.activeSelf);
+		Assert.False(stone.Find("buttons").gameObject.activeSelf);
+	}
 }
