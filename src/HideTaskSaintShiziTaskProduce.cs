@@ -18,15 +18,36 @@ public class HideTaskSaintShiziTaskProduce : BaseWupi
     // Methods
     private void Update()
     {
+        if (this.produceLight)
+        {
+            this.produceTime2 += Time.deltaTime;
+            if (this.produceTime2 >= this.produceTime)
+            {
+                this.produceTime2 = 0f;
+                Instantiate(Resources.Load<GameObject>(this.lightPrefabName), PeoplePlayer.instance.transform.position, Quaternion.identity).SetActive(true);
+            }
+        }
     }
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
     {
+        base.BeShow(pos, scal, tag, status, isFirstBuild);
+        this.produceTime = 2f;
+        this.lightPrefabName = "Place/saintShiziLine";
     }
     private void OnTriggerEnter(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.produceLight = true;
+        }
     }
     private void OnTriggerExit(Collider collider)
     {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.produceLight = false;
+            this.produceTime2 = 0f;
+        }
     }
     public HideTaskSaintShiziTaskProduce()
     {

@@ -1078,6 +1078,7 @@ public class Main : MonoBehaviour
 		AddOdinQuest(place);
 		AddSaintQuest(place);
 		AddSaintTrials(place);
+		AddSaintLionTrials(place);
 		AddBociwanaQuest(place);
 		AddBociwanaHome(place);
 	}
@@ -1372,6 +1373,30 @@ public class Main : MonoBehaviour
 		produce.size = new Vector3(6f, 4f, 6f);
 		SaintMojieTask mojie = Add("saintMojie", place, typeof(SaintMojieTask), typeof(CapsuleCollider)).GetComponent<SaintMojieTask>();
 		AddButton(mojie.buttons, mojie.GetTheSowrd);
+	}
+
+	/// <summary>
+	/// The lion's ground, whose lightning lines strike where the player stands, with its door at
+	/// the far end.
+	/// </summary>
+	private static void AddSaintLionTrials(Transform place)
+	{
+		BoxCollider shizi = Add("saintShiziProduce", place, typeof(HideTaskSaintShiziTaskProduce), typeof(BoxCollider)).GetComponent<BoxCollider>();
+		shizi.isTrigger = true;
+		shizi.size = new Vector3(6f, 4f, 12f);
+		BoxCollider line = Add("saintShiziLine", place, typeof(BoxCollider), typeof(AudioSource), typeof(HideTaskSaintShiziLineEnity)).GetComponent<BoxCollider>();
+		line.isTrigger = true;
+		line.size = new Vector3(6f, 4f, 1f);
+		SaintHome[] homes = { SaintHome.Shizi };
+		LangKey[] keys = { LangKey.SaintShiziFinish };
+		for (int i = 0; i < homes.Length; i++)
+		{
+			HideTaskSaintPassDoor door = Add("saint" + homes[i] + "Door", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();
+			door.GetComponent<BoxCollider>().isTrigger = true;
+			door.GetComponent<BoxCollider>().size = new Vector3(6f, 4f, 1f);
+			door.finishHome = homes[i];
+			door.speakKey = keys[i];
+		}
 	}
 
 	/// <summary>

@@ -1,0 +1,47 @@
+using UnityEngine;
+using Xunit;
+
+public class SaintLionTests : Playing
+{
+	public SaintLionTests()
+	{
+		GlobalVariable.playerHp = 3;
+		GlobalVariable.isDead1 = false;
+	}
+
+	private void Walk(params string[] moves)
+	{
+		if (PeoplePlayer.instance == null)
+		{
+			Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		}
+		for (int i = 0; i < moves.Length; i += 2)
+		{
+			Play("key " + moves[i] + " down", "wait " + moves[i + 1], "key " + moves[i] + " up");
+		}
+	}
+
+	private static string Friend()
+	{
+		return GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text;
+	}
+
+	[Fact]
+	public void WalkingThroughTheLionsGroundToItsDoorEscapesTheLinesAndRecordsShizi()
+	{
+		Walk("D", "16.3", "S", "19.5");
+		Assert.Equal("SaintShiziFinish", Friend());
+		Assert.Equal(1, PlayerPrefs.GetInt("Shizi1"));
+		Assert.Equal(3, GlobalVariable.playerHp);
+	}
+
+	[Fact]
+	public void ALionsLineStrikesThePlayerWhoStandsStillAfterItsWait()
+	{
+		Walk("D", "16.3", "S", "13.5");
+		Play("wait 1.5");
+		Assert.Equal(3, GlobalVariable.playerHp);
+		Play("wait 1");
+		Assert.Equal(2, GlobalVariable.playerHp);
+	}
+}
