@@ -1376,7 +1376,8 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The lion's ground, whose lightning lines strike where the player stands, with its door at
+	/// The lion's ground, whose lightning lines strike where the player stands, and the twins'
+	/// circle, which moves the player who stays in it to its twin circle; each with its door at
 	/// the far end.
 	/// </summary>
 	private static void AddSaintLionTrials(Transform place)
@@ -1387,8 +1388,12 @@ public class Main : MonoBehaviour
 		BoxCollider line = Add("saintShiziLine", place, typeof(BoxCollider), typeof(AudioSource), typeof(HideTaskSaintShiziLineEnity)).GetComponent<BoxCollider>();
 		line.isTrigger = true;
 		line.size = new Vector3(6f, 4f, 1f);
-		SaintHome[] homes = { SaintHome.Shizi };
-		LangKey[] keys = { LangKey.SaintShiziFinish };
+		HideTaskSaintShuangziShengyi shengyi = Add("saintShuangziShengyi", place, typeof(HideTaskSaintShuangziShengyi), typeof(AudioSource), typeof(BoxCollider)).GetComponent<HideTaskSaintShuangziShengyi>();
+		shengyi.GetComponent<BoxCollider>().isTrigger = true;
+		shengyi.GetComponent<BoxCollider>().size = new Vector3(2f, 4f, 2f);
+		shengyi.circleObj.transform.localPosition = new Vector3(0f, 0f, -10f);
+		SaintHome[] homes = { SaintHome.Shizi, SaintHome.Shuangzi };
+		LangKey[] keys = { LangKey.SaintShiziFinish, LangKey.SaintShuangziFinish };
 		for (int i = 0; i < homes.Length; i++)
 		{
 			HideTaskSaintPassDoor door = Add("saint" + homes[i] + "Door", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();

@@ -44,4 +44,33 @@ public class SaintLionTests : Playing
 		Play("wait 1");
 		Assert.Equal(2, GlobalVariable.playerHp);
 	}
+
+	[Fact]
+	public void TheTwinsCircleMovesThePlayerWhoStaysInItToItsTwinAndItsDoorRecordsShuangzi()
+	{
+		Walk("D", "19.3", "S", "13.2");
+		Play("wait 1.5");
+		Assert.Equal(-34f, PeoplePlayer.instance.transform.position.z);
+		Walk("S", "2.5");
+		Assert.Equal("SaintShuangziFinish", Friend());
+		Assert.Equal(1, PlayerPrefs.GetInt("Shuangzi1"));
+	}
+
+	[Fact]
+	public void TheTwinsCircleKeepsThePlayerWhoStepsOutBeforeTheMove()
+	{
+		Walk("D", "19.3", "S", "13.2", "W", "0.6");
+		Play("wait 1.5");
+		Assert.True(PeoplePlayer.instance.transform.position.z > -23f);
+	}
+
+	[Fact]
+	public void TheTwinsCircleDoesNotMoveThePlayerAgainBeforeItsCooldownRunsOut()
+	{
+		Walk("D", "19.3", "S", "13.2");
+		Play("wait 1.5");
+		Walk("W", "5.3");
+		Play("wait 1.5");
+		Assert.True(PeoplePlayer.instance.transform.position.z > -24f);
+	}
 }
