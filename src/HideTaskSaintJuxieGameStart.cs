@@ -5,4 +5,11 @@ using UnityEngine;
 /// </summary>
 public class HideTaskSaintJuxieGameStart : MonoBehaviour
 {
+    private void OnTriggerEnter(Collider collider)
+    {
+        if (collider.gameObject.tag == GameTag.PLAYER)
+        {
+            this.GetComponentInParent<HideTaskSaintJuxieTask>().GameStart();
+        }
+    }
 }

@@ -1377,8 +1377,9 @@ public class Main : MonoBehaviour
 
 	/// <summary>
 	/// The lion's ground, whose lightning lines strike where the player stands, and the twins'
-	/// circle, which moves the player who stays in it to its twin circle; each with its door at
-	/// the far end.
+	/// circle, which moves the player who stays in it to its twin circle, and the crab run, whose
+	/// start board sends crabs across the player's way in two lanes; each with its door at the far
+	/// end.
 	/// </summary>
 	private static void AddSaintLionTrials(Transform place)
 	{
@@ -1392,8 +1393,26 @@ public class Main : MonoBehaviour
 		shengyi.GetComponent<BoxCollider>().isTrigger = true;
 		shengyi.GetComponent<BoxCollider>().size = new Vector3(2f, 4f, 2f);
 		shengyi.circleObj.transform.localPosition = new Vector3(0f, 0f, -10f);
-		SaintHome[] homes = { SaintHome.Shizi, SaintHome.Shuangzi };
-		LangKey[] keys = { LangKey.SaintShiziFinish, LangKey.SaintShuangziFinish };
+		HideTaskSaintJuxieTask juxie = Add("saintJuxieTask", place, typeof(HideTaskSaintJuxieTask)).GetComponent<HideTaskSaintJuxieTask>();
+		juxie.gameStart = Add("gameStart", juxie.transform, typeof(HideTaskSaintJuxieGameStart), typeof(BoxCollider)).GetComponent<HideTaskSaintJuxieGameStart>();
+		juxie.gameStart.transform.localPosition = new Vector3(0f, 0f, 8f);
+		juxie.gameStart.GetComponent<BoxCollider>().isTrigger = true;
+		juxie.gameEnd = Add("gameEnd", juxie.transform, typeof(HideTaskSaintJuxieGameEnd)).GetComponent<HideTaskSaintJuxieGameEnd>();
+		juxie.gameEnd.transform.localPosition = new Vector3(0f, 0f, -8f);
+		juxie.startPoint.localPosition = new Vector3(4f, 0f, 0f);
+		juxie.endPoint.localPosition = new Vector3(-4f, 0f, 0f);
+		juxie.middle1List = new Transform[2];
+		juxie.middle2List = new Transform[2];
+		for (int i = 0; i < 2; i++)
+		{
+			juxie.middle1List[i] = Add("middle1" + i, juxie.transform).transform;
+			juxie.middle1List[i].localPosition = new Vector3(2f, 0f, 3f - i * 6f);
+			juxie.middle2List[i] = Add("middle2" + i, juxie.transform).transform;
+			juxie.middle2List[i].localPosition = new Vector3(-2f, 0f, 3f - i * 6f);
+		}
+		Add("saintJuxiePangxie", place);
+		SaintHome[] homes = { SaintHome.Shizi, SaintHome.Shuangzi, SaintHome.Juxie };
+		LangKey[] keys = { LangKey.SaintShiziFinish, LangKey.SaintShuangziFinish, LangKey.SaintJuxieFinish };
 		for (int i = 0; i < homes.Length; i++)
 		{
 			HideTaskSaintPassDoor door = Add("saint" + homes[i] + "Door", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();

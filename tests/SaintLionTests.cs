@@ -73,4 +73,36 @@ public class SaintLionTests : Playing
 		Play("wait 1.5");
 		Assert.True(PeoplePlayer.instance.transform.position.z > -24f);
 	}
+
+	private static int LeftNum()
+	{
+		return GameObject.Find("saint_juxie_task").GetComponent<HideTaskSaintJuxieTask>().leftNum;
+	}
+
+	[Fact]
+	public void TheCrabRunFromItsStartBoardToItsDoorRecordsJuxie()
+	{
+		Walk("D", "22.27", "S", "20.5");
+		Play("wait 2");
+		Assert.Equal("SaintJuxieFinish", Friend());
+		Assert.Equal(1, PlayerPrefs.GetInt("Juxie1"));
+	}
+
+	[Fact]
+	public void StandingInACrabLaneUsesUpTheLivesAndFailsTheRun()
+	{
+		Walk("D", "22.27", "S", "14.95");
+		Play("wait 10");
+		Assert.Equal(0, LeftNum());
+		Assert.Equal("SaintJuxieFail", Friend());
+	}
+
+	[Fact]
+	public void TheCrabRunFailsWhenItsTimeRunsOut()
+	{
+		Walk("D", "22.27", "S", "12.2");
+		Play("wait 21.5");
+		Assert.Equal(3, LeftNum());
+		Assert.Equal("SaintJuxieFail", Friend());
+	}
 }
