@@ -1078,6 +1078,7 @@ public class Main : MonoBehaviour
 		AddOdinQuest(place);
 		AddSaintQuest(place);
 		AddSaintTrials(place);
+		AddSaintIceTrial(place);
 		AddBociwanaQuest(place);
 		AddBociwanaHome(place);
 	}
@@ -1372,6 +1373,43 @@ public class Main : MonoBehaviour
 		produce.size = new Vector3(6f, 4f, 6f);
 		SaintMojieTask mojie = Add("saintMojie", place, typeof(SaintMojieTask), typeof(CapsuleCollider)).GetComponent<SaintMojieTask>();
 		AddButton(mojie.buttons, mojie.GetTheSowrd);
+	}
+
+	/// <summary>
+	/// The water-bearer's ice trial: the snow ground that turns the snow gathered into crystals, the
+	/// crystal that freezes the player who touches it and rides on the player, and the stage with the
+	/// puzzle stone whose four slots light up for the crystals brought onto it.
+	/// </summary>
+	private static void AddSaintIceTrial(Transform place)
+	{
+		BoxCollider snow = Add("saintShuiping", place, typeof(SaintShuipingTask), typeof(BoxCollider)).GetComponent<BoxCollider>();
+		snow.isTrigger = true;
+		snow.center = new Vector3(0f, -0.75f, 0f);
+		snow.size = new Vector3(8f, 1f, 8f);
+		SaintShuipingBingjingEnity bingjing = Add("saintBingjing", place, typeof(SaintShuipingBingjingEnity), typeof(CapsuleCollider), typeof(AudioSource)).GetComponent<SaintShuipingBingjingEnity>();
+		bingjing.tag = "bingjing";
+		bingjing.bingjingObj = bingjing.gameObject;
+		bingjing.bingjingTran.localPosition = new Vector3(0f, 1f, 0f);
+		CapsuleCollider capsule = bingjing.GetComponent<CapsuleCollider>();
+		capsule.isTrigger = true;
+		capsule.center = new Vector3(0f, -0.25f, 0f);
+		capsule.radius = 0.25f;
+		capsule.height = 0.5f;
+		GameObject butai = Add("saintShuipingButai", place, typeof(BaseStayWupi), typeof(BoxCollider));
+		butai.tag = "butai";
+		butai.GetComponent<BoxCollider>().isTrigger = true;
+		butai.GetComponent<BoxCollider>().size = new Vector3(4f, 40f, 4f);
+		SaintShuipingShitai shitai = Add("shitai", butai.transform, typeof(SaintShuipingShitai), typeof(BoxCollider)).GetComponent<SaintShuipingShitai>();
+		shitai.GetComponent<BoxCollider>().isTrigger = true;
+		shitai.GetComponent<BoxCollider>().size = new Vector3(4f, 40f, 4f);
+		shitai.bingjings = new SpriteRenderer[4];
+		for (int i = 0; i < 4; i++)
+		{
+			shitai.bingjings[i] = Add("bingjing" + i, shitai.transform, typeof(SpriteRenderer)).GetComponent<SpriteRenderer>();
+		}
+		shitai.buttons.AddComponent<Animator>();
+		shitai.gongEnd = Add("gongEnd", shitai.transform, typeof(HideTaskSaintGongEnd)).GetComponent<HideTaskSaintGongEnd>();
+		shitai.gongEnd.gameObject.SetActive(false);
 	}
 
 	/// <summary>

@@ -24,6 +24,7 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
         // Length of one freeze in seconds; the trigger handler sets it back to 5 when a crystal
         // reaches the stage.
         this.cutHealTime = 5f;
+        this.frozenAudio = this.GetComponent<AudioSource>();
         // The crystal and the frozen overlay start hidden; SetBingjing shows the crystal and
         // FrozenPeople shows the overlay.
         this.bingjingObj.SetActive(false);
@@ -133,6 +134,10 @@ public class SaintShuipingBingjingEnity : MonoBehaviour
                 GameObject.Destroy(this.bingjingObj);
 
                 this.bingjingWp.gameObject.SetActive(true);
+            }
+            else if (collider.gameObject.tag == GameTag.PLAYER)
+            {
+                this.FrozenPeople();
             }
         }
     }

@@ -14,10 +14,11 @@ public class SaintShuipingShitai : MonoBehaviour
     public HideTaskSaintGongEnd gongEnd;
     private void Start()
     {
-        
+        this.Init();
     }
     private void Init()
     {
+        this.PutTheShuipingShitai();
     }
     private void OnTriggerEnter(Collider collider)
     {
@@ -98,6 +99,8 @@ public class SaintShuipingShitai : MonoBehaviour
 
         //核心--达到要求时，触发收尾工作
         this.gongEnd.SwitchCutscene(true); //播放动画
+        GlobalVariable.task20or21IsFinish = true;
+        PlayerPrefs.SetInt(SaintHome.Shuiping.ToString() + PlayerManager.instance.showEnd, 1);
 
         yield return null;
     }

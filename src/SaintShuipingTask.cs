@@ -21,6 +21,11 @@ public class SaintShuipingTask : BaseWupi
             this.SnowTransfer();
         }
     }
+    public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+    {
+        base.BeShow(pos, scal, tag, status, isFirstBuild);
+        this.bjPrefabName = "Place/saintBingjing";
+    }
     private void OnTriggerEnter(Collider collider)
     {
         if (collider.gameObject.tag == GameTag.PLAYER)
@@ -44,5 +49,16 @@ public class SaintShuipingTask : BaseWupi
     private void SnowTransfer()
     {
         this.betweenTime += Time.deltaTime;
+        if (this.betweenTime >= 1f)
+        {
+            this.betweenTime = 0f;
+            this.snowList.Add(Wuping.FloorSnow);
+            if (this.snowList.Count == 3)
+            {
+                this.snowList.Clear();
+                this.iceRingAudio.Play();
+                Instantiate(Resources.Load<GameObject>(this.bjPrefabName), this.transform).GetComponent<SaintShuipingBingjingEnity>().SetBingjing(this, Vector3.zero);
+            }
+        }
     }
 }
