@@ -7,11 +7,6 @@ public class AccountTests : Playing
 {
 	private const string Login = "Canvas/AccountLogin/";
 
-	private static string TextOf(string path)
-	{
-		return GameObject.Find(path).GetComponent<Text>().text;
-	}
-
 	private string Register(string userName, string password, string nickName)
 	{
 		return Play("click Canvas/Home/AccountBtn", "click " + Login + "choseObj/NewBtn", "type " + Login + "newObj/newInputUserName " + userName, "type " + Login + "newObj/newInputPassWord " + password, "type " + Login + "newObj/newInputNickName " + nickName, "click " + Login + "newObj/RegisterBtn", "wait 1");
@@ -20,11 +15,6 @@ public class AccountTests : Playing
 	private string LogIn(string userName, string password)
 	{
 		return Play("type " + Login + "loginObj/loginInputUserName " + userName, "type " + Login + "loginObj/loginInputPassWord " + password, "click " + Login + "loginObj/LoginBtn", "wait 1");
-	}
-
-	private string ServerData()
-	{
-		return File.ReadAllText(Path.Combine(saveFolder, "server", "server.json"));
 	}
 
 	[Fact]

@@ -7,11 +7,6 @@ public class BackupTests : Playing
 {
 	private const string Board = "Canvas/AccountBackup/backUpObj/";
 
-	private static string TextOf(string path)
-	{
-		return GameObject.Find(path).GetComponent<Text>().text;
-	}
-
 	private void SetSaves(int gold, int days)
 	{
 		PlayerPrefs.SetInt("GOLD", gold);

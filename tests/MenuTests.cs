@@ -7,11 +7,6 @@ using Xunit;
 
 public class MenuTests : Playing
 {
-	private static string TextOf(string path)
-	{
-		return GameObject.Find(path).GetComponent<Text>().text;
-	}
-
 	private void SetGold(int gold)
 	{
 		PlayerPrefs.SetInt("GOLD", gold);

@@ -6,16 +6,6 @@ using Xunit;
 
 public class RechargeTests : Playing
 {
-	private static string TextOf(string path)
-	{
-		return GameObject.Find(path).GetComponent<Text>().text;
-	}
-
-	private string ServerData()
-	{
-		return File.ReadAllText(Path.Combine(saveFolder, "server", "server.json"));
-	}
-
 	/// <summary>
 	/// Starts the game again on a server whose data file holds the given codes and notice.
 	/// </summary>

@@ -9,18 +9,6 @@ public class SaintIceTests : Playing
 		GlobalVariable.yishangBingji = 0;
 	}
 
-	private void Walk(params string[] moves)
-	{
-		if (PeoplePlayer.instance == null)
-		{
-			Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
-		}
-		for (int i = 0; i < moves.Length; i += 2)
-		{
-			Play("key " + moves[i] + " down", "wait " + moves[i + 1], "key " + moves[i] + " up");
-		}
-	}
-
 	private static SaintShuipingShitai Shitai()
 	{
 		return GameObject.Find("saint_shuiping_butai/shitai").GetComponent<SaintShuipingShitai>();

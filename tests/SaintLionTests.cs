@@ -9,18 +9,6 @@ public class SaintLionTests : Playing
 		GlobalVariable.isDead1 = false;
 	}
 
-	private void Walk(params string[] moves)
-	{
-		if (PeoplePlayer.instance == null)
-		{
-			Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
-		}
-		for (int i = 0; i < moves.Length; i += 2)
-		{
-			Play("key " + moves[i] + " down", "wait " + moves[i + 1], "key " + moves[i] + " up");
-		}
-	}
-
 	private static string Friend()
 	{
 		return GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text;

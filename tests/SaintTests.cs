@@ -11,18 +11,6 @@ public class SaintTests : Playing
 		GlobalVariable.isDead1 = false;
 	}
 
-	private void Walk(params string[] moves)
-	{
-		if (PeoplePlayer.instance == null)
-		{
-			Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
-		}
-		for (int i = 0; i < moves.Length; i += 2)
-		{
-			Play("key " + moves[i] + " down", "wait " + moves[i + 1], "key " + moves[i] + " up");
-		}
-	}
-
 	private static bool Filled(string hole)
 	{
 		return GameObject.Find("saint_tianxie/" + hole).transform.Find("dugou").gameObject.activeSelf;

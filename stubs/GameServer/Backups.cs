@@ -43,8 +43,8 @@ namespace GameServer
 				backup.userId = Int(form, "userId");
 				backup.goldNum = Int(form, "coin");
 				backup.backupDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
-				backup.phoneId = BackupField(form, "deviceId");
-				backup.shopThing = BackupField(form, "shopThing");
+				backup.phoneId = form.GetValueOrDefault("deviceId", "");
+				backup.shopThing = form.GetValueOrDefault("shopThing", "");
 				lock (this)
 				{
 					backup.id = 1;
@@ -75,7 +75,7 @@ namespace GameServer
 				level.level = Int(form, "level");
 				level.dayNum = Int(form, "currentDayIndex");
 				level.attackLevel = Int(form, "attackLevel");
-				level.saveFile = BackupField(form, "saveFile");
+				level.saveFile = form.GetValueOrDefault("saveFile", "");
 				lock (this)
 				{
 					Backup backup = store.backups.Find(b => b.id == bid && b.userId == userId);
@@ -130,7 +130,7 @@ namespace GameServer
 			byte[] ApplyBackup(Dictionary<string, string> form)
 			{
 				int userId = Int(form, "userId");
-				string reason = BackupField(form, "reason");
+				string reason = form.GetValueOrDefault("reason", "");
 				lock (this)
 				{
 					Backup backup = store.backups.Find(b => b.userId == userId);
@@ -192,12 +192,6 @@ namespace GameServer
 					Save();
 				}
 				return Json(w => { });
-			}
-
-			static string BackupField(Dictionary<string, string> form, string name)
-			{
-				string text;
-				return form.TryGetValue(name, out text) ? text : "";
 			}
 		}
 	}
