@@ -17,7 +17,7 @@ public class HideTaskSaintPassDoor : BaseWupi
     {
         if (collider.gameObject.tag == GameTag.PLAYER)
         {
-            PlayerPrefs.SetInt(this.finishHome.ToString() + PlayerManager.instance.showEnd, 1);
+            this.finishHome.SetFinished();
             AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)this.speakKey));
         }
     }

@@ -16,6 +16,6 @@ public class HideTaskSaintSignEnity : MonoBehaviour
     }
     public void CheckShowColor(int end)
     {
-        this.render.color = PlayerPrefs.GetInt(this.saintHome.ToString() + end) == 1 ? Color.white : Color.gray;
+        this.render.color = this.saintHome.IsFinished(end) ? Color.white : Color.gray;
     }
 }

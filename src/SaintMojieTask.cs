@@ -38,7 +38,7 @@ public class SaintMojieTask : BaseStayHurtWupi, IFireStoneHurt
             return;
         }
         HandWupingManager.instance.AddHandThing(Wuping.StoneSword, 1);
-        PlayerPrefs.SetInt(SaintHome.Mojie.ToString() + PlayerManager.instance.showEnd, 1);
+        SaintHome.Mojie.SetFinished();
         this.buttons.SetActive(false);
     }
     private void OnTriggerExit(Collider collider)
@@ -50,7 +50,7 @@ public class SaintMojieTask : BaseStayHurtWupi, IFireStoneHurt
     }
     private void OnTriggerEnter(Collider collider)
     {
-        if (collider.gameObject.tag == GameTag.PLAYER && PlayerPrefs.GetInt(SaintHome.Mojie.ToString() + PlayerManager.instance.showEnd) == 0)
+        if (collider.gameObject.tag == GameTag.PLAYER && !SaintHome.Mojie.IsFinished(PlayerManager.instance.showEnd))
         {
             this.buttons.SetActive(true);
         }

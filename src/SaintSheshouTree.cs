@@ -36,7 +36,7 @@ public class SaintSheshouTree : BaseWupi
     }
     private void Init()
     {
-        this.shootHit = PlayerPrefs.GetInt(SaintHome.Sheshou.ToString() + PlayerManager.instance.showEnd) == 1;
+        this.shootHit = SaintHome.Sheshou.IsFinished(PlayerManager.instance.showEnd);
         this.arrowObj.SetActive(this.shootHit);
         this.boardRenderer.color = this.shootHit ? Color.white : Color.gray;
     }
@@ -50,7 +50,7 @@ public class SaintSheshouTree : BaseWupi
         this.arrowObj.SetActive(true);
         this.boardRenderer.color = Color.white;
         this.treeAudio.Play();
-        PlayerPrefs.SetInt(SaintHome.Sheshou.ToString() + PlayerManager.instance.showEnd, 1);
+        SaintHome.Sheshou.SetFinished();
         this.StartCoroutine(this.SpeakAiaoluosi());
     }
     public SaintSheshouTree()

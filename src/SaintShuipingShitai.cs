@@ -100,7 +100,7 @@ public class SaintShuipingShitai : MonoBehaviour
         //核心--达到要求时，触发收尾工作
         this.gongEnd.SwitchCutscene(true); //播放动画
         GlobalVariable.task20or21IsFinish = true;
-        PlayerPrefs.SetInt(SaintHome.Shuiping.ToString() + PlayerManager.instance.showEnd, 1);
+        SaintHome.Shuiping.SetFinished();
 
         yield return null;
     }

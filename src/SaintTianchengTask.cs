@@ -139,7 +139,7 @@ public class SaintTianchengTask : BaseWupi
         }
         else
         {
-            PlayerPrefs.SetInt(SaintHome.Tiancheng.ToString() + PlayerManager.instance.showEnd, 1);
+            SaintHome.Tiancheng.SetFinished();
         }
         yield return null;
     }
