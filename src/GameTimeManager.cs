@@ -35,6 +35,14 @@ public class GameTimeManager : MonoBehaviour
 	public bool isNight;
 
 	/// <summary>
+	/// Whether the clock is in the night's hours, from 18 to 6.
+	/// </summary>
+	public bool isNightHour
+	{
+		get { return clock < 6f || clock >= 18f; }
+	}
+
+	/// <summary>
 	/// 0 fine, 1 rain.
 	/// </summary>
 	public float weather;
@@ -61,7 +69,7 @@ public class GameTimeManager : MonoBehaviour
 			weather = (rain != null && Random.value < rain[0]) ? 1f : 0f;
 			PlantsManager.instance.CheckWeatherChange(weather);
 		}
-		if (isNight != (clock < 6f || clock >= 18f))
+		if (isNight != isNightHour)
 		{
 			isNight = !isNight;
 			PlantsManager.instance.CheckDayNightChange();

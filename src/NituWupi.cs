@@ -4,7 +4,7 @@ using UnityEngine;
 /// A plot of soil with its plant. The plant's status is its level: it grows a level each morning
 /// while the soil holds water, each night dries the soil by a day, rain waters it again, and a ripe
 /// plant can be picked, which takes it back to level 0. Each change of level is kept as a change of
-/// the place.
+/// the place, and the plant itself by PlantsManager, so that a plot built again shows it as it was.
 /// </summary>
 public class NituWupi : BaseWupi
 {
@@ -22,14 +22,29 @@ public class NituWupi : BaseWupi
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{
 		base.BeShow(pos, scal, tag, status, isFirstBuild);
-		plantParam.wpTag = tag;
-		plantParam.wpType = wpType;
-		plantParam.status = status;
-		plantParam.nextLevelDay = 1;
-		plantParam.needWaterCd = 2;
-		plantParam.waterDay = plantParam.needWaterCd;
-		ShowLevel();
+		PlacePlantParam kept;
+		if (!PlantsManager.instance.plantParams.TryGetValue(tag, out kept))
+		{
+			kept = new PlacePlantParam();
+			kept.wpTag = tag;
+			kept.wpType = wpType;
+			kept.status = status;
+			kept.nextLevelDay = 1;
+			kept.needWaterCd = 2;
+			kept.waterDay = kept.needWaterCd;
+			PlantsManager.instance.plantParams[tag] = kept;
+		}
+		BeShowPlant(kept);
 		PlantsManager.instance.nituWupis.Add(this);
+	}
+
+	/// <summary>
+	/// The plot shows its plant as it was kept.
+	/// </summary>
+	public override void BeShowPlant(PlacePlantParam plantParam)
+	{
+		this.plantParam = plantParam;
+		ShowLevel();
 	}
 
 	public override void BeHidden()

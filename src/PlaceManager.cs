@@ -203,7 +203,7 @@ public class PlaceManager : MonoBehaviour
 
 	private void LoadMyPlaceData()
 	{
-		// The place's changes, the player's own things and the player's day and position, as last saved.
+		// The place's changes, the player's own things and the player's day, position and bag, as last saved.
 		sqlUtil.CreateTable("placechange", "nameTag", "wpType", "status", "beChangeDay", "beRelifeNextDay", "x", "y", "z");
 		sqlUtil.CreateTable("placesave", "wpName", "x", "y", "z", "saveData", "lastPutDay", "checkPutDay", "isEnd");
 		sqlUtil.CreateTable("personal", "key", "value");
@@ -230,6 +230,7 @@ public class PlaceManager : MonoBehaviour
 			save.isEnd = int.Parse(row[7]);
 			myPlaceDatas.Add(save);
 		}
+		PlantsManager.instance.LoadPlantsData();
 		Vector3 pos = placeData.GetPeoplePos();
 		HealthManager.instance.FastPlayHealth(0);
 		foreach (string[] row in sqlUtil.LoadTable("personal", 2))
@@ -239,6 +240,8 @@ public class PlaceManager : MonoBehaviour
 			{
 				GameTimeManager.instance.day = int.Parse(values[0]);
 				GameTimeManager.instance.clock = float.Parse(values[1]);
+				// A night that began before the save has already passed over the place.
+				GameTimeManager.instance.isNight = GameTimeManager.instance.isNightHour;
 			}
 			else if (row[0] == "pos")
 			{
@@ -251,6 +254,13 @@ public class PlaceManager : MonoBehaviour
 			else if (row[0] == "family")
 			{
 				StartCoroutine(InitFamilyState(row[1]));
+			}
+			else if (row[0] == PrefsPlayerInfo.PlayerHandThings.ToString())
+			{
+				for (int i = 1; i < values.Length; i += 2)
+				{
+					HandWupingManager.instance.AddHandThing((Wuping)int.Parse(values[i - 1]), int.Parse(values[i]));
+				}
 			}
 		}
 		HealthManager.instance.ReloadDayData(GameTimeManager.instance.day);
@@ -474,12 +484,18 @@ public class PlaceManager : MonoBehaviour
 	{
 		Vector3 pos = PeoplePlayer.instance.transform.position;
 		HealthManager health = HealthManager.instance;
+		List<string> handThings = new List<string>();
+		foreach (KeyValuePair<Wuping, int> thing in HandWupingManager.instance.handThings)
+		{
+			handThings.Add((int)thing.Key + "_" + thing.Value);
+		}
 		sqlUtil.SaveTable("personal", new List<string[]>
 		{
 			new string[] { "day", GameTimeManager.instance.day + "_" + GameTimeManager.instance.clock },
 			new string[] { "pos", pos.x + "_" + pos.y + "_" + pos.z },
 			new string[] { "health", health.myShiwuNum + "_" + health.myWaterNum + "_" + health.myTiliNum + "_" + health.myHealthNum },
-			new string[] { "family", LaolaManager.instance.GetFamilySaveData() }
+			new string[] { "family", LaolaManager.instance.GetFamilySaveData() },
+			new string[] { PrefsPlayerInfo.PlayerHandThings.ToString(), string.Join("_", handThings) }
 		});
 	}
 
@@ -493,6 +509,7 @@ public class PlaceManager : MonoBehaviour
 			if (change.beRelifeNextDay > 0 && change.beRelifeNextDay <= GameTimeManager.instance.day)
 			{
 				changeObjs.Remove(tag);
+				PlantsManager.instance.plantParams.Remove(tag);
 				if (gameObjs.ContainsKey(tag))
 				{
 					BaseWupi wupi = gameObjs[tag][0];

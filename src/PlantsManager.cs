@@ -10,6 +10,11 @@ public class PlantsManager : MonoBehaviour
 	/// </summary>
 	public List<NituWupi> nituWupis;
 
+	/// <summary>
+	/// Each plot's plant by its tag, shown or not, as it is saved with the map.
+	/// </summary>
+	public Dictionary<string, PlacePlantParam> plantParams = new Dictionary<string, PlacePlantParam>();
+
 	private void Awake()
 	{
 		instance = this;
@@ -43,6 +48,31 @@ public class PlantsManager : MonoBehaviour
 		foreach (NituWupi nitu in nituWupis)
 		{
 			PlaceManager.instance.AddChangeObj(nitu.nameTag, nitu.plantParam.status, nitu.wpType);
+		}
+		List<string[]> rows = new List<string[]>();
+		foreach (PlacePlantParam p in plantParams.Values)
+		{
+			rows.Add(new string[] { p.wpTag, p.wpType.ToString(), p.status.ToString(), p.isDead.ToString(), p.pickNum.ToString(), p.serviceDay.ToString(), p.nextLevelDay.ToString(), p.waterDay.ToString(), p.needWaterCd.ToString() });
+		}
+		PlaceManager.instance.sqlUtil.SaveTable("plantsave", rows);
+	}
+
+	public void LoadPlantsData()
+	{
+		PlaceManager.instance.sqlUtil.CreateTable("plantsave", "wpTag", "wpType", "status", "isDead", "pickNum", "serviceDay", "nextLevelDay", "waterDay", "needWaterCd");
+		foreach (string[] row in PlaceManager.instance.sqlUtil.LoadTable("plantsave", 9))
+		{
+			PlacePlantParam p = new PlacePlantParam();
+			p.wpTag = row[0];
+			p.wpType = float.Parse(row[1]);
+			p.status = int.Parse(row[2]);
+			p.isDead = int.Parse(row[3]);
+			p.pickNum = int.Parse(row[4]);
+			p.serviceDay = int.Parse(row[5]);
+			p.nextLevelDay = int.Parse(row[6]);
+			p.waterDay = int.Parse(row[7]);
+			p.needWaterCd = int.Parse(row[8]);
+			plantParams[p.wpTag] = p;
 		}
 	}
 }

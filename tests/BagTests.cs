@@ -27,6 +27,22 @@ public class BagTests : Playing
 	}
 
 	[Fact]
+	public void TheBagIsKeptWithTheMapOverASaveAndARestartAndAGameThatEndsStartsItEmpty()
+	{
+		EnterMap();
+		Play("click tree_1/caijiBtn", "wait 1.5", "click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2");
+		EnterMap();
+		Assert.Equal(2, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood));
+		Restart();
+		EnterMap();
+		Assert.Equal(2, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood));
+		Assert.Equal("2", TextOf(Bag + "/wupingNumText"));
+		HealthManager.instance.myHealthNum = 0;
+		Play("wait 0.1", "click Canvas/ExitManager/gameOverObj/ReloadBtn", "wait 1");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood));
+	}
+
+	[Fact]
 	public void AFullBagRefusesWhatDoesNotFit()
 	{
 		EnterMap();
