@@ -6,7 +6,7 @@ using UnityEngine;
 /// </summary>
 public struct AnimalMap
 {
-    public BaseWupi animal;
+    public BaseAI animal;
     public Vector3 pos;
     public string attackHome;
     public RectTransform animalIcon;

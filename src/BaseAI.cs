@@ -229,6 +229,7 @@ public partial class BaseAI : MonoBehaviour
         isActive = true;
         GetComponent<HpColliderHelper>().hp = life;
         gameObject.SetActive(true);
+        MapManager.instance.SetAnimalMap(homeTag, this, homePos);
     }
 
     /// <summary>
@@ -251,6 +252,7 @@ public partial class BaseAI : MonoBehaviour
         isDie = true;
         isActive = false;
         PlaceManager.instance.AddChangeObj(homeTag, 1, wpType);
+        MapManager.instance.RemoveAnimalMap(homeTag);
         gameObject.SetActive(false);
     }
 

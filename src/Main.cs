@@ -614,6 +614,7 @@ public class Main : MonoBehaviour
 		AddLaola(canvas.transform, player);
 		Add("PlaceManager", null, typeof(PlaceManager));
 		canvas.SetActive(true);
+		DituManager.instance.CloseDitu();
 		GameUIController.instance.uiCamera = camera.GetComponent<Camera>();
 		GameUIController.instance.isSetResultBoardShowed = true;
 		// The key 9 opens the bag's list.
@@ -624,7 +625,8 @@ public class Main : MonoBehaviour
 		{
 			tasks.SetTaskToEndNoTip(HideTask.hasFinishStoryBoot, 2);
 		}
-		// The torch as it was saved: burning or out.
+		// The torch as it was saved: burning, with its light, or out.
+		camera.huo.SetActive(false);
 		toolHuoba.SetSaveDataEnable(SaveData.huobaFire ? 0 : 1);
 	}
 
@@ -926,14 +928,15 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// An animal's home with its animal, which has life and can be hit.
+	/// An animal's home with its animal, which has life and can be hit, and its name for the minimap.
 	/// </summary>
 	private static void AddHome(Transform place, string name, Type ai, Animals animal)
 	{
 		BaseHomeWupi home = Add(name, place, typeof(BaseHomeWupi)).GetComponent<BaseHomeWupi>();
 		home.animal = animal;
 		home.home = home.transform;
-		home.baseAI = Add(animal.ToString(), home.transform, ai, typeof(HpColliderHelper), typeof(BoxCollider)).GetComponent<BaseAI>();
+		home.baseAI = Add(animal.ToString(), home.transform, ai, typeof(HpColliderHelper), typeof(BoxCollider), typeof(Goodtip)).GetComponent<BaseAI>();
+		home.baseAI.GetComponent<Goodtip>().goodName = animal.ToString();
 		home.baseAI.myHome = home;
 	}
 
@@ -955,14 +958,15 @@ public class Main : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The map board, out of sight until it opens at stayPoint, with its buttons.
+	/// The map board, at stayPoint while it measures its edges, with its icons on it and its buttons;
+	/// it closes once the play scene is made.
 	/// </summary>
 	private static void AddDitu(Transform canvas)
 	{
 		DituManager ditu = Add("Ditu", canvas, typeof(DituManager)).GetComponent<DituManager>();
 		ditu.stayPoint.position = Vector3.zero;
 		ditu.dituOut.position = new Vector3(0f, -2000f, 0f);
-		ditu.ditu.position = ditu.dituOut.position;
+		ditu.iconParent.SetParent(ditu.ditu, false);
 		AddButton("DituBtn", ditu.transform, ditu.OpenDitu);
 		AddButton("CloseBtn", ditu.ditu, ditu.CloseDitu);
 		AddButton("TempBuyBtn", ditu.transform, ditu.TempBuyDitu);

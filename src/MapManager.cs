@@ -370,7 +370,7 @@ public class MapManager : MonoBehaviour
 	/// There is one icon per home. Giving a home a different animal destroys the old icon and
 	/// builds a new one with that animal's sprite.
 	/// </summary>
-	public void SetAnimalMap(string homeTag, BaseWupi animal, Vector3 pos)
+	public void SetAnimalMap(string homeTag, BaseAI animal, Vector3 pos)
 	{
 		if (!this.animalList.ContainsKey(homeTag))
 		{
@@ -408,10 +408,14 @@ public class MapManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Removes the entry but does not destroy its icon object.
+	/// Removes the entry and its icon.
 	/// </summary>
 	public void RemoveAnimalMap(string homeTag)
 	{
+		if (this.animalList.ContainsKey(homeTag))
+		{
+			UnityEngine.Object.Destroy(this.animalList[homeTag].animalIcon.gameObject);
+		}
 		this.animalList.Remove(homeTag);
 	}
 

@@ -41,6 +41,8 @@ public class AnimalTests : Playing
 		BaseAI chuji = GameObject.Find("chuji_1/Chuji").GetComponent<BaseAI>();
 		chuji.walkSpeed = 0f;
 		chuji.seeDistance = 0f;
+		Transform icons = GameObject.Find("Canvas/LittleMap/findItemParent").transform;
+		int iconCount = icons.childCount;
 		Play("click Canvas/ToolBar/ToolStone");
 		for (int i = 0; i < 3; i++)
 		{
@@ -50,10 +52,12 @@ public class AnimalTests : Playing
 			Play("release Canvas/ShootBtn", "wait 1.5");
 		}
 		Assert.False(chuji.gameObject.activeSelf);
+		Assert.Equal(iconCount - 1, icons.childCount);
 		Play("click LittleMeatFresh/pickBtn");
 		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.LittleMeatFresh));
 		Play("wait 120");
 		Assert.NotNull(GameObject.Find("chuji_1/Chuji"));
+		Assert.Equal(iconCount, icons.childCount);
 	}
 
 	[Fact]

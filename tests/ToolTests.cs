@@ -63,6 +63,7 @@ public class ToolTests : Playing
 		EnterMapWith("Zuzi", 3);
 		Assert.True(Enabled("Canvas/ToolBar/ToolZuzi/level3") && !Enabled("Canvas/ToolBar/ToolZuzi/level0"));
 		Assert.False(Enabled("Canvas/ToolBar/ToolHuoba/image"));
+		Assert.False(CameraMove.instance.huo.activeSelf);
 		Play("click Canvas/ToolBar/ToolHuoba/LightBtn", "wait 10");
 		Text time = GameObject.Find("Canvas/ToolBar/ToolHuoba/timeText").GetComponent<Text>();
 		Assert.InRange(int.Parse(time.text), 250, 260);

@@ -126,17 +126,38 @@ public class WorldTests : Playing
 	}
 
 	[Fact]
+	public void APlotKeepsItsDriedSoilWhenItIsBuiltAgainAndOverASaveAndARestart()
+	{
+		EnterMap(1);
+		Play("wait 55");
+		Assert.Equal(1, GameObject.Find("nitu_1").GetComponent<NituWupi>().plantParam.waterDay);
+		Play("key D down", "wait 15", "key D up");
+		Assert.False(Shown("nitu_1"));
+		Play("key A down", "wait 15", "key A up", "wait 1");
+		Assert.Equal(1, GameObject.Find("nitu_1").GetComponent<NituWupi>().plantParam.waterDay);
+		Play("click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2");
+		Restart();
+		EnterMap(1);
+		Assert.Equal(1, GameObject.Find("nitu_1").GetComponent<NituWupi>().plantParam.waterDay);
+	}
+
+	[Fact]
 	public void TheMapBoardOpensForFreeAndOnceItsTimeIsOverOnlyAfterAVideo()
 	{
 		EnterMap(1);
 		Transform ditu = GameObject.Find("Canvas/Ditu/ditu").transform;
-		UnityEngine.UI.Image camp = GameObject.Find("Canvas/Ditu/iconParent/yingdi_1").GetComponent<UnityEngine.UI.Image>();
+		UnityEngine.UI.Image camp = GameObject.Find("Canvas/Ditu/ditu/iconParent/yingdi_1").GetComponent<UnityEngine.UI.Image>();
 		Assert.False(camp.enabled);
 		Play("click Canvas/Ditu/DituBtn");
 		Assert.Equal(Vector3.zero, ditu.position);
 		Assert.True(camp.enabled);
+		// The camp at (-3, -3): its distances from the place's west and north corners, over their
+		// 100, across the board's 150 by 90 around its open spot.
+		Assert.Equal(-4.36, camp.transform.position.x, 0.01);
+		Assert.Equal(2.78, camp.transform.position.y, 0.01);
 		Play("click Canvas/Ditu/ditu/CloseBtn");
 		Assert.NotEqual(Vector3.zero, ditu.position);
+		Assert.Equal(ditu.position.y + 2.78, camp.transform.position.y, 0.01);
 		Play("click Canvas/Ditu/TempBuyBtn", "wait 4");
 		Assert.NotEqual(Vector3.zero, ditu.position);
 		Play("wait 2");
