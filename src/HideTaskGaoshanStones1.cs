@@ -49,13 +49,19 @@ public class HideTaskGaoshanStones1 : BaseWupi
 
 	public void PutMuliu()
 	{
-		HideTaskManager.instance.SetTaskToEnd(HideTask.putMuliuOnGaoshanWuJiao, 1);
+		if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] == 1)
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.putMuliuOnGaoshanWuJiao, 1);
+		}
 		HideTaskManager.instance.CheckOnlyPutThing1();
 	}
 
 	public void PutFruit()
 	{
-		HideTaskManager.instance.SetTaskToEnd(HideTask.putFruitOnGaoshanWuJiao, 1);
+		if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] == 1)
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.putFruitOnGaoshanWuJiao, 1);
+		}
 		HideTaskManager.instance.CheckOnlyPutThing1();
 	}
 

@@ -49,13 +49,19 @@ public class HideTaskGaoshanStones2 : BaseWupi
 
 	public void PutZhiZhu()
 	{
-		HideTaskManager.instance.SetTaskToEnd(HideTask.putZhiZhuOnGaoshanWuJiao, 1);
+		if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] >= 2)
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.putZhiZhuOnGaoshanWuJiao, 1);
+		}
 		HideTaskManager.instance.CheckOnlyPutThing2();
 	}
 
 	public void PutBigWood()
 	{
-		HideTaskManager.instance.SetTaskToEnd(HideTask.putBigWoodOnGaoshanWuJiao, 1);
+		if (HideTaskManager.instance.hideTaskEnd[HideTask.gaoshanPutFire] >= 2)
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.putBigWoodOnGaoshanWuJiao, 1);
+		}
 		HideTaskManager.instance.CheckOnlyPutThing2();
 	}
 

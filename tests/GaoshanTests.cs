@@ -54,13 +54,15 @@ public class GaoshanTests : Playing
 	}
 
 	[Fact]
-	public void AnOfferingPutBeforeTheFireKeepsTheFireOut()
+	public void AnOfferingBeforeItsFireIsNotTakenAndTheFireStillLights()
 	{
 		WalkToTheStones(6);
 		Play("click gaoshan_wujiao/fruitBtn");
+		Assert.Equal(0, End(HideTask.putFruitOnGaoshanWuJiao));
 		PutStones("gaoshan_wujiao/stoneObj", 8);
-		Play("click gaoshan_wujiao/fireBtn");
-		Assert.Equal(0, End(HideTask.gaoshanPutFire));
+		Play("click gaoshan_wujiao/fireBtn", "click gaoshan_sanjiao/zhizhuBtn");
+		Assert.Equal(1, End(HideTask.gaoshanPutFire));
+		Assert.Equal(0, End(HideTask.putZhiZhuOnGaoshanWuJiao));
 	}
 
 	[Fact]
