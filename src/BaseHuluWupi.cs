@@ -67,13 +67,20 @@ public class BaseHuluWupi : BaseWupi {
 
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild) {
         base.BeShow(pos, scal, tag, status, isFirstBuild);
-        Init();
+        Init(status);
     }
 
-    private void Init() {
+    private void Init(int status) {
         DpsController.mydps2 = PeoplePlayer.instance.gameObject;
         dRootPos[DpsController.mydps2.name] = DpsController.mydps2.transform.localPosition;
         baoshiEnity.Init(myEnd, this);
+        if (IsControlObj() && status >= 1) {
+            // The place keeps 1 once the gem is put in and 2 once it is shaken out.
+            HideTaskController.huluBaoshiGetState = 1;
+            HideTaskController.huluBaoshiState[myEnd] = status == 2 ? 1 : 0;
+            PutOnOrNot(status == 1);
+            RefreshGongjuBaoshi();
+        }
         if (IsControlObj()) {
             if (HideTaskController.huluBaoshiGetState == 0) {
                 AiFriendPanelController.instance.AiFriendSpeak(LangManager.instance.GetContent("task_state_3"));
@@ -97,6 +104,7 @@ public class BaseHuluWupi : BaseWupi {
         BesideSelectPanel.instance.SuccessToDo();
         HandWupingManager.instance.RemoveHandThing(baoshiEnity.needBaoshiType, 1);
         HideTaskController.huluBaoshiGetState = 1;
+        PlaceManager.instance.AddChangeObj(nameTag, 1, wpType);
         ExtraHuluPutOne();
     }
     #endregion
@@ -131,6 +139,7 @@ public class BaseHuluWupi : BaseWupi {
         // The gem is marked as taken before the coroutines start, so an immediate second shake
         // does nothing.
         HideTaskController.huluBaoshiState[myEnd] = 1;
+        PlaceManager.instance.AddChangeObj(nameTag, 2, wpType);
         StartCoroutine(EndSuccessGetHulu());
         StartCoroutine(VibationController.GetInstance().ShakeTypeIOS());
     }

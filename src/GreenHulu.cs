@@ -4,6 +4,15 @@ using UnityEngine;
 public class GreenHulu : BaseHuluWupi
 {
 	/// <summary>
+	/// Once its try has started the water stage, the gourd is gone.
+	/// </summary>
+	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
+	{
+		base.BeShow(pos, scal, tag, status, isFirstBuild);
+		gameObject.SetActive(HideTaskManager.instance.GetTaskEnd(HideTask.tryGetWaterFromHulu) == 0);
+	}
+
+	/// <summary>
 	/// Adds nothing to the base end-of-shake behaviour for this gourd.
 	/// </summary>
 	public override void ExtraHuluEndShake()

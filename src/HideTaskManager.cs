@@ -567,8 +567,8 @@ public class HideTaskManager : MonoBehaviour
             ShowBigBoard(HideTask.chibaFallDown, 1);
         }
 
-        // Three or more calabashes placed keeps the last one visible.
-        if (Camp_2_2.huluPutCount >= 3)
+        // Three or more calabashes placed, or the green one's try, keeps the last one visible.
+        if (Camp_2_2.huluPutCount >= 3 || hideTaskEnd[HideTask.tryGetWaterFromHulu] >= 1)
         {
             lastHulu.gameObject.SetActive(true);
             lastHulu.audioIndex = 19;

@@ -69,6 +69,42 @@ public class HuluTests : Playing
 		Assert.Contains("not found", Play("show hulu_shan"));
 	}
 
+	/// <summary>
+	/// Saves and goes back to the home, then starts the game again as a new run would, without the
+	/// gem stages kept in memory.
+	/// </summary>
+	private void SaveAndRestart()
+	{
+		Play("click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2");
+		Restart();
+		HideTaskController.huluBaoshiState = new int[10];
+	}
+
+	[Fact]
+	public void TheYellowGourdShakenOutStillShowsItsEyeAfterARestart()
+	{
+		ToGem("Map4");
+		Play("click hulu_gem_yellow/buttonObj", "wait 1", "key S down", "wait 3", "key S up", "key D down", "wait 1", "key D up", "wait 3");
+		SaveAndRestart();
+		Play("click Canvas/Home/Map4", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		Assert.Equal(1, HideTaskController.huluBaoshiState[4]);
+		Assert.Contains("tryBtn", Play("show hulu_yellow/huluEye"));
+	}
+
+	[Fact]
+	public void AGemLeftInTheGreenGourdIsShakenOutAfterARestartAndTheTriedGourdStaysGone()
+	{
+		ToGem();
+		Play("click hulu_gem_green/buttonObj", "wait 1", "key S down", "wait 1.5", "key S up", "key D down", "wait 2", "key D up");
+		SaveAndRestart();
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 3");
+		Assert.Equal(1, HideTaskController.huluBaoshiState[1]);
+		Play("click hulu_green/huluEye/tryBtn", "wait 1", "click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2");
+		Play("click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		Assert.Contains("not found", Play("show hulu_green"));
+		Assert.Contains("lastHulu", Play("show HideTaskManager"));
+	}
+
 	[Fact]
 	public void TheGemPutOnMap1LeavesTheGourdOfMap4AskingForItsOwn()
 	{
