@@ -51,13 +51,12 @@ public class BlueHulu : BaseHuluWupi {
     }
 
     IEnumerator ResetMouse() {
-        // Three seconds after the shake the mouse comes out and moves to (3.25, -0.3) at speed
-        // 0.6.
+        // Three seconds after the shake the carrier comes out and goes back to its root spot, as
+        // the other gourds send it back.
         yield return new WaitForSeconds(3f);
         ifHide = false;
         DpsController.mydps2.SetActive(true);
-        DpsController.mydps2.GetComponent<SmallOcean.SeaTileAnimalMover>().SetMoveTarget(new Vector3(3.25f, -0.3f, 0));
-        DpsController.mydps2.GetComponent<SmallOcean.SeaTileAnimalMover>().speed = 0.6f;
+        DpsController.GetInstance().InitDpsPos(dRootPos[DpsController.mydps2.name]);
     }
 
     void OnTriggerEnter(Collider collider) {

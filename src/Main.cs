@@ -1138,6 +1138,7 @@ public class Main : MonoBehaviour
 		hurt.GetComponent<BoxCollider>().isTrigger = true;
 		hurt.GetComponent<YellowHuluHurtEnity>().hulu = yellow;
 		AddHulu(place, typeof(QingHulu), Wuping.QingBaoshi, 5);
+		Add("shuiBlue", AddHulu(place, typeof(BlueHulu), Wuping.BlueBaoshi, 6).huluObj);
 		AddHulu(place, typeof(ZiHulu), Wuping.ZiBaoshi, 7);
 		HuluShanWupi shan = Add("huluShanWupi", place, typeof(HuluShanWupi), typeof(WangZaiLiliAi), typeof(BoxCollider), typeof(BoxCollider2D)).GetComponent<HuluShanWupi>();
 		shan.GetComponent<BoxCollider>().isTrigger = true;

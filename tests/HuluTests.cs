@@ -69,6 +69,16 @@ public class HuluTests : Playing
 		Assert.Contains("not found", Play("show hulu_shan"));
 	}
 
+	[Fact]
+	public void TheBlueGourdOfMap6ShowsItsEyeAndSendsItsCarrierBackAfterItsShake()
+	{
+		ToGem("Map6");
+		Play("click hulu_gem_blue/buttonObj", "wait 1", "key S down", "wait 3", "key S up", "key D down", "wait 5.3", "key D up", "wait 4");
+		Assert.Equal(1, HideTaskController.huluBaoshiState[6]);
+		Assert.Contains("tryBtn", Play("show hulu_blue/huluEye"));
+		Assert.Equal(GameObject.Find("hulu_blue").GetComponent<BlueHulu>().dRootPos["Player"], PeoplePlayer.instance.transform.localPosition);
+	}
+
 	/// <summary>
 	/// Saves and goes back to the home, then starts the game again as a new run would, without the
 	/// gem stages kept in memory.
