@@ -1499,6 +1499,7 @@ public class Main : MonoBehaviour
 		tree.GetComponent<BoxCollider>().isTrigger = true;
 		tree.GetComponent<BoxCollider>().size = new Vector3(3f, 3f, 3f);
 		tree.monkeyObj.SetActive(false);
+		tree.monkeyTree = tree.gameObject.AddComponent<HideTaskMonkeyAction>();
 		AddCompanion(place, "bociwanaMonkey", typeof(HideTaskMonkeyAction), typeof(BoxCollider)).tag = "monkey";
 	}
 

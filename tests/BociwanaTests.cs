@@ -46,6 +46,17 @@ public class BociwanaTests : Playing
 	}
 
 	[Fact]
+	public void TheMonkeySitsInItsTreeAndThePlaceIsBuiltWhenMap1IsEnteredAgain()
+	{
+		South(9f);
+		Play("key S down", "wait 2", "key S up", "key A down", "wait 2.2", "key A up", "key W down", "wait 3", "key W up", "wait 3");
+		Play("click Canvas/PauseBtn", "click Canvas/ExitManager/allObj/saveAndBackBtnObj", "wait 2", "click Canvas/Home/Map1", "wait 1", "click Canvas/SceneDetail/GoPlay", "wait 1");
+		Assert.True(GameObject.Find("bociwana_tree").transform.Find("monkeyObj").gameObject.activeSelf);
+		Assert.NotNull(GameObject.Find("bociwana_monkey"));
+		Assert.NotNull(GameObject.Find("gaoshan_wujiao"));
+	}
+
+	[Fact]
 	public void TheSavedChuansanjiaAndTheMiguanStopFollowingAtTheMiguanHome()
 	{
 		South(12.5f);
