@@ -36,6 +36,7 @@ public class SaintSheshouTaskProduce : BaseWupi
         if (collider.gameObject.tag == GameTag.PLAYER)
         {
             this.produceLight = true;
+            PeoplePlayer.instance.teleportPos = collider.transform.position;
         }
     }
     private void OnTriggerExit(Collider collider)

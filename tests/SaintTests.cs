@@ -113,8 +113,7 @@ public class SaintTests : Playing
 	{
 		Walk("D", "6.3", "S", "17.3");
 		Assert.Equal(3, GlobalVariable.playerHp);
-		Play("wait 4");
-		Assert.Equal(PeoplePlayer.instance.teleportPos, PeoplePlayer.instance.transform.position);
+		Assert.Contains("(14.05, -3.36, -28.52)", Play("wait 4", "pos Player"));
 		Assert.Equal(2, GlobalVariable.playerHp);
 		Assert.Equal(0, PlayerPrefs.GetInt("Sheshou1"));
 	}
