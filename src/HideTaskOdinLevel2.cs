@@ -21,7 +21,7 @@ public class HideTaskOdinLevel2 : MonoBehaviour
 		}
 		this.passGame = true;
 		TaskProcess.Instance.MixGameProcess();
-		TaskProcess.Instance.PassLevel();
+		TaskProcess.Instance.PassLevel(2);
 	}
 	public void CancelGame()
 	{

@@ -38,7 +38,7 @@ public class HideTaskOdinLevel5 : BaseWupi
 	{
 		this.wolfCome = true;
 		TaskProcess.Instance.MixGameProcess();
-		TaskProcess.Instance.PassLevel();
+		TaskProcess.Instance.PassLevel(5);
 	}
 	public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
 	{

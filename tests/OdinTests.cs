@@ -103,6 +103,16 @@ public class OdinTests : Playing
 	}
 
 	[Fact]
+	public void Level5PassedFirstMovesTheCurrentLevelOnToLevel6()
+	{
+		ToRow(6);
+		Walk("A", 11.3);
+		Walk("S", 3);
+		Assert.Equal(1, TaskProcess.Instance.passedLevels);
+		Assert.Equal("HideTaskOdinLevel6", TaskProcess.Instance.currentLevelSence);
+	}
+
+	[Fact]
 	public void Level6SixRingHitsShowTheSixMasksAndFurtherHitsAreIgnored()
 	{
 		ToRow(11.5);

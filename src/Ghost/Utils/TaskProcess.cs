@@ -16,16 +16,16 @@ namespace Ghost.Utils
 			gameProcess++;
 		}
 
-		public void PassLevel()
+		public void PassLevel(int level)
 		{
 			passedLevels++;
-			currentLevelSence = "HideTaskOdinLevel" + (passedLevels + 2);
+			currentLevelSence = "HideTaskOdinLevel" + (level + 1);
 		}
 
 		public System.Collections.IEnumerator LoadNextGame()
 		{
 			yield return null;
-			PassLevel();
+			PassLevel(int.Parse(currentLevelSence.Replace("HideTaskOdinLevel", "")));
 		}
 	}
 }
