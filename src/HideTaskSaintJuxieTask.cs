@@ -75,6 +75,11 @@ public class HideTaskSaintJuxieTask : BaseWupi
         {
             AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintJuxieFail));
         }
+        else
+        {
+            SaintHome.Juxie.SetFinished();
+            AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintJuxieFinish));
+        }
     }
     public override void BeShow(Vector3 pos, float scal, string tag, int status, bool isFirstBuild)
     {

@@ -1337,10 +1337,7 @@ public class Main : MonoBehaviour
 	/// </summary>
 	private static void AddSaintTrials(Transform place)
 	{
-		HideTaskSaintPassDoor door = Add("saintPassDoor", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();
-		door.GetComponent<BoxCollider>().isTrigger = true;
-		door.finishHome = SaintHome.Tianxie;
-		door.speakKey = LangKey.SaintTianxieFinish;
+		GameObject door = Add("saintPassDoor", place, typeof(BaseStayWupi));
 		GameObject openDoor = Add("openDoor", door.transform, typeof(HideTaskSaintOpenDoorEnity), typeof(BoxCollider));
 		openDoor.GetComponent<BoxCollider>().isTrigger = true;
 		openDoor.transform.localPosition = new Vector3(-2f, 0f, 0f);
@@ -1379,8 +1376,8 @@ public class Main : MonoBehaviour
 	/// <summary>
 	/// The lion's ground, whose lightning lines strike where the player stands, and the twins'
 	/// circle, which moves the player who stays in it to its twin circle, and the crab run, whose
-	/// start board sends crabs across the player's way in two lanes; each with its door at the far
-	/// end.
+	/// start board sends crabs across the player's way in two lanes to its end board; the lion's and
+	/// the twins' each with its door at the far end.
 	/// </summary>
 	private static void AddSaintLionTrials(Transform place)
 	{
@@ -1412,8 +1409,8 @@ public class Main : MonoBehaviour
 			juxie.middle2List[i].localPosition = new Vector3(-2f, 0f, 3f - i * 6f);
 		}
 		Add("saintJuxiePangxie", place);
-		SaintHome[] homes = { SaintHome.Shizi, SaintHome.Shuangzi, SaintHome.Juxie };
-		LangKey[] keys = { LangKey.SaintShiziFinish, LangKey.SaintShuangziFinish, LangKey.SaintJuxieFinish };
+		SaintHome[] homes = { SaintHome.Shizi, SaintHome.Shuangzi };
+		LangKey[] keys = { LangKey.SaintShiziFinish, LangKey.SaintShuangziFinish };
 		for (int i = 0; i < homes.Length; i++)
 		{
 			HideTaskSaintPassDoor door = Add("saint" + homes[i] + "Door", place, typeof(HideTaskSaintPassDoor), typeof(BoxCollider)).GetComponent<HideTaskSaintPassDoor>();

@@ -66,6 +66,8 @@ public class SaintTianxieTask : BaseWupi
         if (rightHoles[0].GetDugouStatus() && rightHoles[1].GetDugouStatus() && rightHoles[2].GetDugouStatus())
         {
             GlobalVariable.task13or14IsFinish = true;
+            SaintHome.Tianxie.SetFinished();
+            AiFriendPanelController.instance.AiFriendSpeak(GameManager_Build.GetLocalStr((int)LangKey.SaintTianxieFinish));
         }else
         {
             // If one correct hole and wrong hole 0 are both filled, the other holes are

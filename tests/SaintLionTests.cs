@@ -68,7 +68,7 @@ public class SaintLionTests : Playing
 	}
 
 	[Fact]
-	public void TheCrabRunFromItsStartBoardToItsDoorRecordsJuxie()
+	public void TheCrabRunFromItsStartBoardToItsEndBoardRecordsJuxie()
 	{
 		Walk("D", "22.27", "S", "20.5");
 		Play("wait 2");
@@ -92,5 +92,17 @@ public class SaintLionTests : Playing
 		Play("wait 21.5");
 		Assert.Equal(3, LeftNum());
 		Assert.Equal("SaintJuxieFail", Friend());
+		Walk("S", "8.3");
+		Play("wait 2");
+		Assert.Equal(0, PlayerPrefs.GetInt("Juxie1"));
+	}
+
+	[Fact]
+	public void TheCrabRunsEndBoardRecordsNothingWithoutARun()
+	{
+		Walk("D", "21.3", "S", "20.5", "D", "0.95");
+		Play("wait 2");
+		Assert.Equal(0, PlayerPrefs.GetInt("Juxie1"));
+		Assert.NotEqual("SaintJuxieFinish", Friend());
 	}
 }

@@ -23,6 +23,9 @@ public class SaintTests : Playing
 		Assert.True(Filled("right0") && Filled("right1") && Filled("right2"));
 		Assert.False(Filled("wrong0"));
 		Assert.True(GlobalVariable.task13or14IsFinish);
+		Assert.Equal(1, PlayerPrefs.GetInt("Tianxie1"));
+		Walk("D", "0.5", "W", "4.8");
+		Assert.Equal(Color.white, GameObject.Find("saint_yuanpan/Tianxie").GetComponent<SpriteRenderer>().color);
 	}
 
 	[Fact]
@@ -63,15 +66,14 @@ public class SaintTests : Playing
 	}
 
 	[Fact]
-	public void PassingTheDoorOpensItsStonesAndLightsItsHomeOnTheDial()
+	public void PassingTheDoorOpensItsStonesAndRecordsNoUnplayedTrial()
 	{
 		Walk("S", "5.4", "D", "3.6");
-		Assert.Equal("SaintTianxieFinish", GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text);
+		Assert.NotEqual("SaintTianxieFinish", GameObject.Find("Canvas/AiFriend/text").GetComponent<UnityEngine.UI.Text>().text);
 		Walk("D", "2");
 		Assert.False(GameObject.Find("saint_pass_door/openDoor").transform.Find("stones").gameObject.activeSelf);
 		Transform dial = GameObject.Find("saint_yuanpan").transform;
-		Assert.Equal(Color.white, dial.Find("Tianxie").GetComponent<SpriteRenderer>().color);
-		Assert.Equal(Color.gray, dial.Find("Baiyang").GetComponent<SpriteRenderer>().color);
+		Assert.Equal(Color.gray, dial.Find("Tianxie").GetComponent<SpriteRenderer>().color);
 	}
 
 	[Fact]
