@@ -97,19 +97,10 @@ public class OdinTests : Playing
 		ToRow(9.5);
 		Walk("A", 11.3);
 		Assert.Equal(2, TaskProcess.Instance.passedLevels);
+		Assert.Equal("HideTaskOdinLevel3", TaskProcess.Instance.currentLevelSence);
 		Walk("D", 1.5);
 		Walk("A", 1.5);
 		Assert.Equal(2, TaskProcess.Instance.passedLevels);
-	}
-
-	[Fact]
-	public void Level5PassedFirstMovesTheCurrentLevelOnToLevel6()
-	{
-		ToRow(6);
-		Walk("A", 11.3);
-		Walk("S", 3);
-		Assert.Equal(1, TaskProcess.Instance.passedLevels);
-		Assert.Equal("HideTaskOdinLevel6", TaskProcess.Instance.currentLevelSence);
 	}
 
 	[Fact]

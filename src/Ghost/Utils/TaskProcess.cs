@@ -16,10 +16,16 @@ namespace Ghost.Utils
 			gameProcess++;
 		}
 
+		/// <summary>
+		/// A pass of the current level makes the next one current; a level passed out of turn leaves it.
+		/// </summary>
 		public void PassLevel(int level)
 		{
 			passedLevels++;
-			currentLevelSence = "HideTaskOdinLevel" + (level + 1);
+			if (currentLevelSence == "HideTaskOdinLevel" + level)
+			{
+				currentLevelSence = "HideTaskOdinLevel" + (level + 1);
+			}
 		}
 
 		public System.Collections.IEnumerator LoadNextGame()
