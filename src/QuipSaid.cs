@@ -17,5 +17,13 @@ public class QuipSaid : MonoBehaviour
 	public void ShowText(string text, int count, float speed, GameObject target, bool wait, float time, string tags)
 	{
 		this.text.text = text;
+		base.gameObject.SetActive(true);
+		base.CancelInvoke("Hide");
+		base.Invoke("Hide", time);
+	}
+
+	private void Hide()
+	{
+		base.gameObject.SetActive(false);
 	}
 }

@@ -86,6 +86,17 @@ public class LaolaTests : Playing
 	}
 
 	[Fact]
+	public void HerTalkBubbleHidesAfterTheTimeSheGivesIt()
+	{
+		LaolaPlayer laola = EnterMap();
+		laola.currentLaolaShiwu = 70f;
+		Play("wait 2.5");
+		Assert.Equal("O.o", TextOf("Canvas/QuipSaid/text"));
+		Play("wait 1.8");
+		Assert.Null(GameObject.Find("Canvas/QuipSaid"));
+	}
+
+	[Fact]
 	public void LaolaCarriesRanFromTheButtonBesideHimAndOnlyThenIsRanHungry()
 	{
 		LaolaPlayer laola = EnterMap();
