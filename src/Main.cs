@@ -557,6 +557,7 @@ public class Main : MonoBehaviour
 		}
 		else if (scene.name.StartsWith("Train"))
 		{
+			SaveData.placeId = int.Parse(scene.name.Substring("Train".Length)) - 1;
 			AddGamePlay();
 			AddTrainExit(GameObject.Find("Canvas").transform);
 		}
@@ -812,9 +813,17 @@ public class Main : MonoBehaviour
 			obj.transform.SetParent(train.allObj.transform, false);
 		}
 		AddButton(train.challBtn, train.OpenExit);
+		train.unChallBtn.SetActive(false);
 		AddButton("ContinueBtn", train.allObj.transform, train.ResumeExit);
 		AddButton("MenuBtn", train.allObj.transform, train.BackToMenu);
-		AddButton("TrainExitBtn", canvas, () => train.allObj.SetActive(true));
+		AddButton("TrainExitBtn", canvas, delegate
+		{
+			Vector3 view = CameraMove.instance.mainCam.transform.localPosition;
+			SaveData.playerX = view.x;
+			SaveData.playerY = view.y;
+			SaveData.playerZ = view.z;
+			train.allObj.SetActive(true);
+		});
 		canvas.gameObject.SetActive(true);
 	}
 

@@ -135,8 +135,8 @@ public class TrainExitManager : MonoBehaviour
 		HandWupingManager.instance.InitDatas();
 		SaveData.UploadDefaultData();
 		this.allObj.SetActive(false);
-		// Scenes are named Train1, Train2 and so on, so placeId 0 loads "Train1".
-		SceneManager.LoadScene("Train" + (SaveData.placeId + 1));
+		// Scenes are named Train1, Train2 and so on, so placeId 0 is "Train1" and loads the next, "Train2".
+		SceneManager.LoadScene("Train" + (SaveData.placeId + 2));
 	}
 
 	public void ResumeExit()

@@ -70,4 +70,31 @@ public class FlowTests : Playing
 		Play("click Canvas/TrainExitBtn", "click Canvas/TrainExitManager/allObj/MenuBtn", "wait 1");
 		Assert.NotNull(GameObject.Find("Canvas/Home/ShopBtn"));
 	}
+
+	[Fact]
+	public void EachTrainingStageBoardReadsItsOwnStageShowsOneChallengeButtonAndLoadsTheNextStage()
+	{
+		PlayerPrefs.SetInt("canChallenge1", 1);
+		PlayerPrefs.SetInt("hasZuziTool", 1);
+		PlayerPrefs.SetInt("zuziToolNum", 3);
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Train2");
+		Play("wait 1", "click Canvas/TrainExitBtn");
+		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/finishTrainObj"));
+		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj/unChallBtn"));
+		Play("click Canvas/TrainExitManager/allObj/challBtn", "wait 1");
+		Assert.Equal("Train3", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+		Play("click Canvas/TrainExitBtn");
+		Assert.NotNull(GameObject.Find("Canvas/TrainExitManager/allObj/unfinishTrainObj"));
+		Assert.Null(GameObject.Find("Canvas/TrainExitManager/allObj/challBtn"));
+	}
+
+	[Fact]
+	public void AfterContinueOnTheTrainingBoardTheCameraStillFollowsThePlayer()
+	{
+		UnityEngine.SceneManagement.SceneManager.LoadScene("Train1");
+		Play("wait 1", "click Canvas/TrainExitBtn", "click Canvas/TrainExitManager/allObj/ContinueBtn", "key D down", "wait 2", "key D up", "wait 1");
+		Vector3 camera = CameraMove.instance.transform.position;
+		Assert.Equal(10f, camera.y);
+		Assert.InRange(PeoplePlayer.instance.transform.position.x - camera.x, -0.5f, 0.5f);
+	}
 }
