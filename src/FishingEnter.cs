@@ -39,13 +39,12 @@ public class FishingEnter : MonoBehaviour
 		}
 		foreach (BaseAI fish in FindObjectsOfType<BaseAI>())
 		{
-			if (fish.dropWuping == Wuping.FishMeatFresh && !fish.isDie && Vector3.Distance(fish.transform.position, GetPositon()) <= 3f + addLucky)
+			if (fish.dropWuping == Wuping.FishMeatFresh && !fish.isDie && Vector3.Distance(fish.transform.position, GetPositon()) <= 3f)
 			{
 				StartCoroutine(FishingCatchIt(fish));
 				return;
 			}
 		}
-		addLucky++;
 		TipCanvas.instance.AddTipText("没有鱼上钩");
 	}
 
@@ -67,9 +66,14 @@ public class FishingEnter : MonoBehaviour
 		}
 	}
 
+	private void OnTriggerExit(Collider collider)
+	{
+		lastWaterHashCode.Remove(collider.GetHashCode());
+	}
+
 	/// <summary>
 	/// The fish on the hook comes out after a while: its meat goes into the bag, and its home is
-	/// empty until the place brings it back. Each miss before makes the next catch luckier.
+	/// empty until the place brings it back.
 	/// </summary>
 	// Token: 0x06000CF8 RID: 3320 RVA: 0x008450B4 File Offset: 0x008450B4
 	private IEnumerator FishingCatchIt(BaseAI fishAi)
@@ -78,7 +82,6 @@ public class FishingEnter : MonoBehaviour
 		yield return new WaitForSeconds(2f);
 		HandWupingManager.instance.AddHandThing(fishAi.dropWuping, 1);
 		fishAi.BeCatch();
-		addLucky = 0;
 	}
 
 	// Token: 0x04000D79 RID: 3449

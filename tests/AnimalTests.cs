@@ -77,6 +77,28 @@ public class AnimalTests : Playing
 	}
 
 	[Fact]
+	public void MissesDoNotWidenTheHooksReachAndBackOnLandTheHookIsRefused()
+	{
+		PlayerPrefs.SetInt("hasFishTool", 1);
+		PlayerPrefs.SetInt("fishToolNum", 2);
+		EnterMap();
+		BaseAI fish = GameObject.Find("daeyu_1/Daeyu").GetComponent<BaseAI>();
+		fish.walkSpeed = 0f;
+		Play("key W down", "wait 6", "key W up");
+		fish.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 6f);
+		for (int i = 0; i < 5; i++)
+		{
+			Play("click Canvas/ToolBar/ToolFish", "wait 0.5");
+		}
+		Play("key S down", "wait 6", "key S up");
+		fish.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 2f);
+		Assert.Contains("这里钓不了鱼", Play("click Canvas/ToolBar/ToolFish", "show Canvas/TipCanvas"));
+		Play("wait 2.5");
+		Assert.False(fish.isDie);
+		Assert.NotNull(GameObject.Find("daeyu_1/Daeyu"));
+	}
+
+	[Fact]
 	public void ANightRaidOnceTheGameIsOldTakesOnlyWhatItsCodeChooses()
 	{
 		EnterMap();
