@@ -41,6 +41,10 @@ public class FishingEnter : MonoBehaviour
 		{
 			if (fish.dropWuping == Wuping.FishMeatFresh && !fish.isDie && Vector3.Distance(fish.transform.position, GetPositon()) <= 3f)
 			{
+				if (!HandWupingManager.instance.CheckPagIsEnough(1))
+				{
+					return;
+				}
 				StartCoroutine(FishingCatchIt(fish));
 				return;
 			}

@@ -634,7 +634,7 @@ public class HideTaskManager : MonoBehaviour
         }
 
         HideTaskInfo cmp = HideTaskPool.GetTaskInfo(task);
-        if (cmp.itemId >= 1)
+        if (cmp.itemId >= 1 && HandWupingManager.instance.CheckPagIsEnough(1))
         {
             HandWupingManager.instance.AddHandThing((Wuping)cmp.itemId, 1);
             hideTaskChange = true;

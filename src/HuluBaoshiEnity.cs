@@ -53,6 +53,10 @@ public class HuluBaoshiEnity : MonoBehaviour
 
 	public void PutTheBaoshiOn()
 	{
+		if (!HandWupingManager.instance.CheckPagIsEnough(1))
+		{
+			return;
+		}
 		baoshiObj.SetActive(true);
 		// The trigger collider is switched off first so the gem cannot be placed a second time.
 		base.GetComponent<CircleCollider2D>().enabled = false;

@@ -38,6 +38,24 @@ public class BagTests : Playing
 	}
 
 	[Fact]
+	public void AFullBagRefusesTheFishOnTheHookWhichSwimsOn()
+	{
+		PlayerPrefs.SetInt("hasFishTool", 1);
+		PlayerPrefs.SetInt("fishToolNum", 2);
+		EnterMap();
+		HandWupingManager.instance.AddHandThing(Wuping.Shuzhi, 30);
+		BaseAI fish = GameObject.Find("daeyu_1/Daeyu").GetComponent<BaseAI>();
+		fish.walkSpeed = 0f;
+		Play("key W down", "wait 6", "key W up");
+		fish.transform.position = PeoplePlayer.instance.transform.position + new Vector3(0f, 0f, 2f);
+		Assert.Contains("背包满了", Play("click Canvas/ToolBar/ToolFish", "show Canvas/TipCanvas"));
+		Play("wait 2.5");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FishMeatFresh));
+		Assert.False(fish.isDie);
+		Assert.NotNull(GameObject.Find("daeyu_1/Daeyu"));
+	}
+
+	[Fact]
 	public void TheBagFiltersItsThingsAndDropsTheChosenOneAfterAsking()
 	{
 		EnterMap();

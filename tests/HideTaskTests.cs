@@ -29,4 +29,23 @@ public class HideTaskTests : Playing
 		Assert.Equal(1, HideTaskManager.instance.GetTaskEnd(HideTask.oldmanGiveWeather));
 		Assert.Equal(2, HideTaskManager.instance.GetTaskEnd(HideTask.hasFinishStoryBoot));
 	}
+
+	[Fact]
+	public void AQuestsGiftIsRefusedByAFullBag()
+	{
+		EnterMap();
+		HandWupingManager.instance.AddHandThing(Wuping.Shuzhi, 30);
+		HideTaskInfo info = HideTaskPool.GetTaskInfo(HideTask.chibaFallDown);
+		info.itemId = (int)Wuping.Apple;
+		try
+		{
+			HideTaskManager.instance.SetTaskToEnd(HideTask.chibaFallDown, 1);
+		}
+		finally
+		{
+			info.itemId = 0;
+		}
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.Apple));
+		Assert.Contains("背包满了", Play("show Canvas/TipCanvas"));
+	}
 }

@@ -41,6 +41,17 @@ public class HuluTests : Playing
 	}
 
 	[Fact]
+	public void AFullBagRefusesTheGemWhichStaysOnTheGround()
+	{
+		ToGem();
+		HandWupingManager.instance.AddHandThing(Wuping.Shuzhi, 30);
+		Assert.Contains("背包满了", Play("click hulu_gem_green/buttonObj", "show Canvas/TipCanvas"));
+		Play("wait 1");
+		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.GreenBaoshi));
+		Assert.NotNull(GameObject.Find("hulu_gem_green/buttonObj"));
+	}
+
+	[Fact]
 	public void AGemOfAnotherColourIsRefusedAndItsCarrierSentBack()
 	{
 		ToGem();
