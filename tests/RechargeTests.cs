@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Net.Http;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -55,6 +57,28 @@ public class RechargeTests : Playing
 		Assert.Null(GameObject.Find("Canvas/Recharge/wxAlipayBox"));
 		Assert.Equal(0, PlayerManager.instance.lasData.GOLD);
 		Assert.Contains("\"paid\": false", ServerData());
+	}
+
+	[Fact]
+	public void AnOrderMarkedPaidGivesItsGoldOnceFromThePaidButtonOnTopOfThePlayersGold()
+	{
+		PlayerPrefs.SetInt("GOLD", 500);
+		Restart();
+		Play("click Canvas/Home/RechargeBtn", "click Canvas/Recharge/cnRechargeContent/Gold300", "wait 1", "click Canvas/Recharge/wxAlipayBox/aliBox", "wait 1");
+		using (HttpClient server = new HttpClient())
+		{
+			Dictionary<string, string> paid = new Dictionary<string, string> { ["userid"] = GameData.accountInfo.id.ToString(), ["orderId"] = "W00000001", ["pay_status"] = "1" };
+			server.Send(new HttpRequestMessage(HttpMethod.Post, Constants.HttpUrl + "/f_update_wait_order_status") { Content = new FormUrlEncodedContent(paid) });
+		}
+		Play("click Canvas/Recharge/wxAlipayBox/finishBox/PaidBtn", "wait 1");
+		Assert.Null(GameObject.Find("Canvas/Recharge/wxAlipayBox"));
+		Assert.Equal(800, PlayerManager.instance.lasData.GOLD);
+		IndexRechargeManager.instance.wxAlipayBox.gameObject.SetActive(true);
+		Play("click Canvas/Recharge/wxAlipayBox/aliBox", "wait 1");
+		Assert.NotNull(GameObject.Find("Canvas/Recharge/wxAlipayBox/finishBox"));
+		Assert.Equal(800, PlayerManager.instance.lasData.GOLD);
+		Restart();
+		Assert.Equal(800, PlayerManager.instance.lasData.GOLD);
 	}
 
 	[Fact]

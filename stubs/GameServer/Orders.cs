@@ -1,5 +1,6 @@
 // The game server stand-in's recharge orders, compensation codes and notice board, kept in the same
-// server.json: an order waits unpaid until the game reports it paid, a code gives its gold once.
+// server.json: an order waits unpaid until it is reported paid, and a check then gives its gold once; a
+// code gives its gold once.
 using System.Collections.Generic;
 
 namespace GameServer
@@ -16,6 +17,7 @@ namespace GameServer
 			public string selfOrderNum;
 			public string connectOrderNum;
 			public bool paid;
+			public bool given;
 		}
 
 		class Code
@@ -61,11 +63,13 @@ namespace GameServer
 				});
 			}
 
-			/// <summary>The game reports an order paid (pay_status=1), which gives its gold once, or asks whether it is.</summary>
+			/// <summary>An order is reported paid (pay_status=1) once, or the game asks whether it is: a paid order's
+			/// check gives its gold once. gold is what the user's earlier paid orders gave.</summary>
 			byte[] UpdateOrder(Dictionary<string, string> form)
 			{
 				int userid = Int(form, "userid");
 				string orderId = form.GetValueOrDefault("orderId", "");
+				bool report = form.GetValueOrDefault("pay_status", "") == "1";
 				int gold;
 				Order order;
 				lock (this)
@@ -75,12 +79,13 @@ namespace GameServer
 					{
 						return Refused("no such order");
 					}
-					if (order.paid || form.GetValueOrDefault("pay_status", "") != "1")
+					if (report ? order.paid : !order.paid || order.given)
 					{
-						return Refused(order.paid ? "order already paid" : "order not paid");
+						return Refused(order.given ? "order already given" : order.paid ? "order already paid" : "order not paid");
 					}
-					gold = Gold(userid);
 					order.paid = true;
+					order.given = !report;
+					gold = Gold(userid) - order.goldNum;
 					Save();
 				}
 				return Json(w =>
