@@ -116,11 +116,12 @@ public class BaseHuluWupi : BaseWupi {
     /// </summary>
     public void ShakeTheHulu()
     {
-        // A gourd whose gem is already taken ignores further shakes.
+        // A gourd whose gem is already taken, or being shaken out, ignores further shakes.
         if (HideTaskController.huluBaoshiState[myEnd] == 1)
         {
             return;
         }
+        HideTaskController.huluBaoshiState[myEnd] = 1;
         huluScale.PlayForward();
         StartCoroutine(EndShakeTheHulu());
     }

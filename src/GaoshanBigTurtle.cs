@@ -172,12 +172,11 @@ public partial class GaoshanBigTurtle : BaseWupi
 	}
 
 	/// <summary>
-	/// Moves 0.8 times TaskMove each physics tick along whichever axis the turtle points differ on;
-	/// note equal x means it moves in x.
+	/// Moves 0.8 times TaskMove each physics tick along whichever axis the turtle points differ on.
 	/// </summary>
 	private void FixedUpdate()
 	{
-		if (this.turtleLeftPoint.position.x == this.turtleRightPoint.position.x && this.turtleLeftPoint.position.y != this.turtleRightPoint.position.y)
+		if (this.turtleLeftPoint.position.y == this.turtleRightPoint.position.y && this.turtleLeftPoint.position.x != this.turtleRightPoint.position.x)
 		{
 			if (!this.atRight)
 			{
@@ -196,7 +195,7 @@ public partial class GaoshanBigTurtle : BaseWupi
 				}
 			}
 		}
-		else if (this.turtleLeftPoint.position.y == this.turtleRightPoint.position.y && this.turtleLeftPoint.position.x != this.turtleRightPoint.position.x)
+		else if (this.turtleLeftPoint.position.x == this.turtleRightPoint.position.x && this.turtleLeftPoint.position.y != this.turtleRightPoint.position.y)
 		{
 			if (!this.atRight)
 			{
@@ -255,7 +254,7 @@ public partial class GaoshanBigTurtle : BaseWupi
 
 	public void ProduceTurtleCome(bool toRight)
 	{
-		if (!this.atRight)
+		if (!toRight)
 		{
 			this.bigTurtle.position = new Vector3(this.turtleLeftPoint.position.x, this.turtleLeftPoint.position.y, this.bigTurtle.position.z);
 			this.bigTurtle.localScale = new Vector3(1f, 1f, 1f);

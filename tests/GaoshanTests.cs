@@ -78,4 +78,21 @@ public class GaoshanTests : Playing
 		Play("click gaoshan_wujiao/fireBtn");
 		Assert.Equal(1, End(HideTask.gaoshanPutFire));
 	}
+
+	[Fact]
+	public void TheBigTurtleTravelsAnUpRightRouteAndComesToTheSideAsked()
+	{
+		WalkToTheStones(0);
+		GaoshanBigTurtle turtle = HideTaskManager.instance.gaoshanBigTurtle;
+		turtle.turtleLeftPoint.position = new Vector3(-10f, -3.36f, 19f);
+		turtle.turtleRightPoint.position = new Vector3(-10f, 0f, 19f);
+		turtle.bigTurtle.position = turtle.turtleLeftPoint.position;
+		Play("wait 1");
+		Assert.Equal(-10f, turtle.bigTurtle.position.x);
+		Assert.True(turtle.bigTurtle.position.y > -2f);
+		turtle.ProduceTurtleCome(false);
+		Assert.Equal(-3.36f, turtle.bigTurtle.position.y);
+		turtle.ProduceTurtleCome(true);
+		Assert.Equal(0f, turtle.bigTurtle.position.y);
+	}
 }

@@ -41,6 +41,17 @@ public class HuluTests : Playing
 	}
 
 	[Fact]
+	public void AGourdWalkedIntoAgainWhileItShakesGivesItsGemOnce()
+	{
+		ToGem();
+		Play("click hulu_gem_green/buttonObj", "wait 1");
+		IntoGourd();
+		Play("key D down", "wait 1.5", "key D up", "key A down", "wait 1.5", "key A up");
+		Play("key D down", "wait 0.3", "key D up", "key A down", "wait 0.3", "key A up", "wait 3");
+		Assert.Equal(-2f, GameObject.Find("hulu_green").GetComponent<BaseHuluWupi>().huluObj.localEulerAngles.z - 360f, 3);
+	}
+
+	[Fact]
 	public void AFullBagRefusesTheGemWhichStaysOnTheGround()
 	{
 		ToGem();
