@@ -124,10 +124,6 @@ public class AnimalAttackManager : MonoBehaviour
                     LoseMyWuping();
                     print(attackCurrentTime);
                     attackCurrentTime = 0;
-                    // Together with the increment inside LoseMyWuping the counter moves by two per
-                    // steal.
-                    attackAnimalNum ++;
-                    
                 }
                 // The raid ends once the counter reaches level + 2; it starts at -1.
                 if (attackAnimalNum >= animalAttackLevel + 2)

@@ -53,6 +53,7 @@ public class BaoxiangManager : MonoBehaviour
 
     private void SuccessOpenBaoxiang()
     {
+        totalNum = 0;
         totalObj.SetActive(true);
         // Reads forceMap before the null check below, so a chest must always carry a forceMap.
         totalMaxNum = (int)(PeoplePlayer.instance.GetMapNum(lastBaoxiang.forceMap) * 0.8f);

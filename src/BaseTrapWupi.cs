@@ -174,7 +174,7 @@ public class BaseTrapWupi : BaseWupi
         {
             case BuildThing.Huoshao_hole:
             case BuildThing.Fire_Pit:
-				if (CheckIfNearPeople())
+				if (!CheckIfNearPeople())
 				{
 					flag = false;
 				}

@@ -31,8 +31,6 @@ public class GuolvqiWupi : BaseYingdiWupi
   public override void FinishToBuild()
   {
     base.FinishToBuild();
-    // The cap is only assigned here, so a filter restored through RebuildSaveData keeps a cap of 0
-    // and CanGuolvWater returns false for it.
     guolvMaxNum = GuolvWaterState.GUOLV_WATER_MAX;
     CheckGuolvqiStatus(true);
   }
@@ -126,6 +124,7 @@ public class GuolvqiWupi : BaseYingdiWupi
     base.RebuildSaveData(data);
     var info = (GuolvqiSave)data;
     guolvNum = info.guolvNum;
+    guolvMaxNum = GuolvWaterState.GUOLV_WATER_MAX;
     // Fire is shown from the loaded count alone, without the hold check or sound used by SetFire.
     fireObj.SetActive(guolvNum > 0);
     CheckGuolvqiStatus(true);

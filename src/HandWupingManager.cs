@@ -265,8 +265,8 @@ public class HandWupingManager : MonoBehaviour
                 // 可储存的钉子包数
                 if (totalPack >= 3)
                 {
-                    handThings[wp] = 0;
-                    wupingNum += 3;
+                    handThings[wp] = totalPack % 3;
+                    wupingNum += num;
                 }
                 else
                 {
@@ -945,9 +945,8 @@ public class HandWupingManager : MonoBehaviour
                 // less than GetHandThingNum reports.
                 int count = handThings[wp];
                 RemoveHandThing(wp, count);
-                // Only kinds with a positive count reach the chest, and each kind is added once,
-                // whatever its count.
-                if (count > 0)
+                // Only kinds with a positive count reach the chest, one entry for each unit.
+                for (int i = 0; i < count; i++)
                 {
                     //插入
                     DayChest.instance.proflip.Add(wp);
@@ -1931,12 +1930,8 @@ public class HandWupingManager : MonoBehaviour
                 }
                 else
                 {
-                    // Otherwise the piece is added to the chest here and again by
-                    // StoreLastSelectThing, which also removes one from the bag.
+                    // Otherwise StoreLastSelectThing moves the piece from the bag to the chest.
                     TipCanvas.instance.AddTipText("不需要了，丢了可惜");
-                    //插入
-                    DayChest.instance.proflip.Add(name);
-                    DayChest.instance.RefreshChestList();
                     HandWupingManager.instance.StoreLastSelectThing();
                     HandWupingManager.instance.HideHandThingList();
                 }

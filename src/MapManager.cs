@@ -388,9 +388,9 @@ public class MapManager : MonoBehaviour
 			AnimalMap animalMap = this.animalList[homeTag];
 			if (animalMap.animal == null)
 			{
-				// AnimalMap is a struct, so this assignment changes only the local copy and the
-				// dictionary keeps its old value.
+				// AnimalMap is a struct, so the changed copy is put back into the dictionary.
 				animalMap.animal = animal;
+				this.animalList[homeTag] = animalMap;
 			}
 			else if (animalMap.animal != animal)
 			{

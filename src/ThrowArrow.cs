@@ -237,7 +237,7 @@ public class ThrowArrow : MonoBehaviour
                         {
                             Sid = awaken.GetInstanceID(),
                             CurHp = awaken.Hp - 2,
-                            Angle = (byte)(Angle360(transform.position)/2),
+                            Angle = (byte)(Angle360(awaken.transform.position)/2),
                             Distance = Vector3.Distance(transform.position, PeoplePlayer.instance.transform.position)
                         };
 

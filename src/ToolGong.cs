@@ -93,12 +93,13 @@ public class ToolGong : MonoBehaviour
 
 	public bool AddArrow()
 	{
-		// The first call after the arrow is cleared only brings the arrow back to full opacity and
+		// The first call after the arrow is cleared only brings the arrow back at full opacity and
 		// reports true without raising the level.
 		bool flag = !this.arrowObj.enabled;
 		bool result;
 		if (flag)
 		{
+			this.arrowObj.enabled = true;
 			CameraMove.instance.SetAlphaImages(this.arrowObj, 1f);
 			result = true;
 		}

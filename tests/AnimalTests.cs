@@ -116,7 +116,10 @@ public class AnimalTests : Playing
 		Play("wait 3");
 		Assert.True(AnimalAttackView.instance.totalMask.activeSelf);
 		Play("wait 60");
+		Assert.True(AnimalAttackView.instance.totalMask.activeSelf);
+		Play("wait 40");
 		Assert.False(AnimalAttackView.instance.totalMask.activeSelf);
+		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, AnimalAttackView.instance.loseAnimals.Keys);
 		Assert.Equal(0, bag.GetHandThingNum(Wuping.niunai100));
 		Assert.Equal(1, bag.GetHandThingNum(Wuping.Apple));
 		Assert.Equal(Wuping.niunai100, AnimalAttackView.instance.loseAnimals[0]);

@@ -94,6 +94,7 @@ public class BagTests : Playing
 		Assert.Equal(new[] { Wuping.FireWood }, DayChest.instance.proflip);
 		Play("click " + Bag + "/handWupingList/storeAllBtn");
 		Assert.Equal(0, HandWupingManager.instance.GetHandThingNum(Wuping.FireWood) + HandWupingManager.instance.GetHandThingNum(Wuping.GrassYecaomei));
+		Assert.Equal(5, DayChest.instance.proflip.Count);
 		Assert.Contains("已收纳", Play("show Canvas/TipCanvas"));
 	}
 
@@ -109,5 +110,9 @@ public class BagTests : Playing
 		Assert.Equal(1, HandWupingManager.instance.GetHandThingNum(Wuping.BambooBox));
 		Assert.Null(GameObject.Find("Canvas/Baoxiang/totalObj"));
 		Assert.Null(GameObject.Find("baoxiang_1/openBtn"));
+		GameObject chest = GameObject.Find("baoxiang_1");
+		chest.GetComponent<BaoxiangWupi>().BeShow(chest.transform.position, 1f, "baoxiang_1", 0, false);
+		Play("click baoxiang_1/openBtn", "click Canvas/Baoxiang/totalObj/item0", "click Canvas/Baoxiang/totalObj/item1", "click Canvas/Baoxiang/totalObj/item2");
+		Assert.Null(GameObject.Find("Canvas/Baoxiang/totalObj"));
 	}
 }

@@ -58,6 +58,17 @@ public class ToolTests : Playing
 	}
 
 	[Fact]
+	public void AnArrowAddedAfterAThrowComesBackAndTheNextOneRaisesTheLevel()
+	{
+		EnterMapWith("Gong", 3);
+		Play("click Canvas/ToolBar/ToolGong", "press Canvas/ShootBtn 400 300", "drag Canvas/ShootBtn 500 300", "release Canvas/ShootBtn", "wait 0.1");
+		ToolGong gong = UIManager.instance.toolGong;
+		Assert.True(gong.AddArrow());
+		gong.AddArrow();
+		Assert.Equal(3, gong.GetArrowNum());
+	}
+
+	[Fact]
 	public void TheToolBarShowsTheSavedLevelsAndTheTorchBurnsDownIsRefuelledAndGoesOut()
 	{
 		EnterMapWith("Zuzi", 3);
