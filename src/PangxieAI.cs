@@ -60,12 +60,12 @@ public class PangxieAI : BaseAI
 		}
 		if (!gameController.GameOver())
 		{
-			// idleWalkTime is not reset after it runs out, so from then on every fixed step
-			// restarts a random walk with new velocity.
+			// When idleWalkTime runs out a random walk starts, and the next comes 2–7 s later.
 			if (idleWalkTime < 0f)
 			{
 				ToIdle();
 				DangerWalk();
+				idleWalkTime = Random.Range(2f, 7f);
 			}
 			else
 			{

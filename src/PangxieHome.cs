@@ -26,7 +26,7 @@ public class PangxieHome : BaseHome
 				matchPangxieName = GameObject.Find("PangxieHome").transform.GetChild(i).name;
 			}
 		}
-		if (matchPangxieName != null && GameObject.Find(matchPangxieName).GetComponent<PangxieAI>().target == null)
+		if (matchPangxieName != null && pangxie.GetComponent<PangxieAI>().target == null)
 		{
 			anim.SetInteger("frogSkin", Random.Range(0, 2));
 			// Enables one of the first two children as skin, then points the renderers at the last

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Creature that wanders with random velocity, runs on danger and stops when its position exactly
+/// Creature that wanders with random velocity, runs home on danger and stops when its position
 /// reaches homePosition. walkType is 0 idle, 1 wander, 2 run.
 /// </summary>
 public class ShirenyuAI : BaseAI
@@ -66,8 +66,6 @@ public class ShirenyuAI : BaseAI
 		{
 			this.SetFaceRight(false);
 		}
-		// The timer is refreshed here, but IdleWalk only counts it down and never calls back into
-		// this method.
 		this.idleWalkTime = UnityEngine.Random.Range(0.8f, 2f);
 	}
 
@@ -79,9 +77,7 @@ public class ShirenyuAI : BaseAI
 			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
 			if (this.idleWalkTime <= 0f)
 			{
-				// An expired timer is held at 0.1 rather than picking a new direction, so the
-				// wander direction stays fixed.
-				this.idleWalkTime = 0.1f;
+				this.ThinkWhatToDo();
 			}
 		}
 	}
@@ -116,6 +112,7 @@ public class ShirenyuAI : BaseAI
 	{
 		this.walkType = 2;
 		this.speed = this.speedFast;
+		this.ThinkWhatToDo();
 		if (this.anim != null)
 		{
 			this.anim.SetFloat("speed", this.speed);
@@ -128,9 +125,8 @@ public class ShirenyuAI : BaseAI
 		if (this.rigidBody != null)
 		{
 			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
-			// Exact float equality is needed to stop, so a body moving at speed can pass home
-			// without going idle.
-			if (this.homePosition.x - base.transform.position.x == 0f && this.homePosition.y - base.transform.position.y == 0f)
+			// Idle is reached once home is within this step's move.
+			if (Mathf.Abs(this.homePosition.x - base.transform.position.x) <= this.speed * Time.fixedDeltaTime && Mathf.Abs(this.homePosition.y - base.transform.position.y) <= this.speed * Time.fixedDeltaTime)
 			{
 				this.ToIdle();
 			}

@@ -5,8 +5,8 @@ public class ShitouyuAI : BaseAI
 {
 	private void Awake()
 	{
-		// Creature that wanders with random velocity, runs on danger and stops when its position
-		// exactly reaches homePosition. walkType is 0 idle, 1 wander, 2 run.
+		// Creature that wanders with random velocity, runs home on danger and stops when its position
+		// reaches homePosition. walkType is 0 idle, 1 wander, 2 run.
 		this.rigidBody = base.transform.GetComponent<Rigidbody>();
 		this.homePosition = base.transform.position;
 		// walkType is still 0 here, so only the timer is set and moveX/moveY keep their serialized
@@ -75,8 +75,7 @@ public class ShitouyuAI : BaseAI
 			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
 			if (this.idleWalkTime <= 0f)
 			{
-				// An expired timer is held at 0.1 instead of choosing a new direction.
-				this.idleWalkTime = 0.1f;
+				this.ThinkWhatToDo();
 			}
 		}
 	}
@@ -111,6 +110,7 @@ public class ShitouyuAI : BaseAI
 	{
 		this.walkType = 2;
 		this.speed = this.speedFast;
+		this.ThinkWhatToDo();
 		if (this.anim != null)
 		{
 			this.anim.SetFloat("speed", this.speed);
@@ -123,8 +123,8 @@ public class ShitouyuAI : BaseAI
 		if (this.rigidBody != null)
 		{
 			this.rigidBody.velocity = new Vector3(this.speed * this.moveX, this.speed * this.moveY, 0f);
-			// Idle is reached only on exact float equality with home.
-			if (this.homePosition.x - base.transform.position.x == 0f && this.homePosition.y - base.transform.position.y == 0f)
+			// Idle is reached once home is within this step's move.
+			if (Mathf.Abs(this.homePosition.x - base.transform.position.x) <= this.speed * Time.fixedDeltaTime && Mathf.Abs(this.homePosition.y - base.transform.position.y) <= this.speed * Time.fixedDeltaTime)
 			{
 				this.ToIdle();
 			}

@@ -90,8 +90,8 @@ public class TuziAI : BaseAI
 	}
 
 	/// <summary>
-	/// Despite the name, this stands still ("Move" 0) and only rearms arrivalDetection to 10 and
-	/// picks a random facing.
+	/// Despite the name, this stands still ("Move" 0), rearms arrivalDetection to 10, picks a
+	/// random facing and goes back to idle.
 	/// </summary>
 	private void ToRun()
 	{
@@ -109,6 +109,7 @@ public class TuziAI : BaseAI
 				this.SetFaceRight(Random.Range(0, 10) > 5);
 				break;
 			case 1:
+				this.ToIdle();
 				break;
 			case 2:
 				this.ToIdle();
@@ -230,6 +231,8 @@ public class TuziAI : BaseAI
 	public override void BeDanger()
 	{
 		base._IsDangered = true;
+		base.StopAllCoroutines();
+		DOTween.Kill(base.transform);
 		this.ToRun();
 	}
 
@@ -287,12 +290,12 @@ public class TuziAI : BaseAI
 		int dropCount = StaticData.catchDropCount;
 		for (int i = 0; i < dropCount; i++)
 		{
-			// With a single drop, x starts at -5000 instead of -10000. Both ranges are in world
-			// units, so drops land far from the rabbit.
+			// With a single drop, x starts at -0.5 instead of -1: the ranges are in ten-thousandths
+			// of a unit, so drops land beside the rabbit.
 			int minValue = (dropCount != 1) ? (-10000) : (-5000);
 			Vector3 position = this.transform.position;
-			position.x += UnityEngine.Random.Range(minValue, 10000);
-			position.z += UnityEngine.Random.Range(-5000, 5000);
+			position.x += UnityEngine.Random.Range(minValue, 10000) / 10000f;
+			position.z += UnityEngine.Random.Range(-5000, 5000) / 10000f;
 			string icon = "effectcoin-" + skinName + "/diamond";
 			DataBase.inst.AddAnimalList(icon, position);
 		}

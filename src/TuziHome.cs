@@ -30,7 +30,7 @@ public class TuziHome : BaseHome
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Stage 0 never triggers a takeover, and after one takeover isLed blocks any further ones.
-		bool flag = GameData.instance.StageId >= 1 && collider.name.Contains("Field") && !this.isLed && this.frogGoneTime > 20f;
+		bool flag = GameData.instance.StageId >= 1 && collider.name.Contains("Frog") && !this.isLed && this.frogGoneTime > 20f;
 		if (flag)
 		{
 			// Expected name, for example "Frog-2-5" on stage 2, area 5.

@@ -31,6 +31,7 @@ public class WolfAI : BaseAI
 	public string trapKillName;
 	public int goldGet;
 	public int animalGold;
+	private Coroutine idleTask;
 
 	private void Awake()
 	{
@@ -122,8 +123,13 @@ public class WolfAI : BaseAI
 		GameStorage.inst.FeedBack("wolf_stop");
 		this.anim.SetInteger("Move", 0);
 		// The two delays of 2 and 4 run ToMove, then ThinkWhatToDo. The first may start a tween or
-		// ToRun while the second later starts another behaviour.
-		base.StartCoroutine(this.SimpleMethods.TimedTaskModel(new int[]
+		// ToRun while the second later starts another behaviour; each new idle replaces the last
+		// one's task, so one loop runs.
+		if (this.idleTask != null)
+		{
+			base.StopCoroutine(this.idleTask);
+		}
+		this.idleTask = base.StartCoroutine(this.SimpleMethods.TimedTaskModel(new int[]
 		{
 		2,
 		4

@@ -304,7 +304,10 @@ public class ZhuziAI : BaseAI
 		audioSource.enabled = false;
 		gameObject.SetActive (true);
 		ToIdle ();
-		HotweenX.ScaleSpriteEntityAnimal (gameObject, Vector3.one);
+		// The grown sprite ends turned the way faceRight, rolled below, says: negated x faces right.
+		HotweenX.ScaleSpriteEntityAnimal (gameObject, Vector3.one, () => {
+			transform.localScale = new Vector3 (faceRight ? -1 : 1, 1, 1);
+		});
 		isActive = true;
 		isIntake = false;
 		homePosition = homePos;

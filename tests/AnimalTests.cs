@@ -182,4 +182,154 @@ public class AnimalTests : Playing
 		Play("click Square_trap(Clone)/brokenBtn", "wait 0.1");
 		Assert.Null(GameObject.Find("Square_trap(Clone)"));
 	}
+
+	/// <summary>
+	/// Gives an animal's own speed, which no scene sets, as a prefab would.
+	/// </summary>
+	private static void SetSpeed(BaseAI animal, string field, float value)
+	{
+		animal.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(animal, value);
+	}
+
+	private static TuziAI NewRabbit(Transform parent)
+	{
+		GameObject rabbit = new GameObject("Tuzi");
+		rabbit.SetActive(parent == null);
+		rabbit.transform.SetParent(parent, false);
+		new GameObject("Audio", typeof(AudioSource)).transform.SetParent(rabbit.transform, false);
+		return rabbit.AddComponent<TuziAI>();
+	}
+
+	[Fact]
+	public void ARabbitThatFoundNoTargetLooksAgainAndItsCatchDropsDiamondsBesideIt()
+	{
+		TuziAI rabbit = NewRabbit(null);
+		SetSpeed(rabbit, "speedNormal", 2f);
+		rabbit.arrivalDetection = 1;
+		GameStorage.inst.animalsDict["elsewhere"] = Vector3.one;
+		Play("wait 5");
+		GameStorage.inst.animalsDict[rabbit.homePosition.ToString()] = new Vector3(2f, 0f, 0f);
+		Play("wait 5");
+		GameStorage.inst.animalsDict.Clear();
+		Assert.Equal(new Vector3(2f, 0f, 0f), rabbit.transform.position);
+		rabbit.BeCatch();
+		Assert.True(Vector3.Distance(DataBase.inst.animalList[DataBase.inst.animalList.Count - 1].Value, rabbit.transform.position) < 2f);
+	}
+
+	[Fact]
+	public void ARabbitHomeTakesTheFrogsPlaceWhenItsFrogWalksIn()
+	{
+		GameData.instance.StageId = 1;
+		TuziHome home = new GameObject("TuziHome", typeof(BoxCollider)).AddComponent<TuziHome>();
+		home.GetComponent<BoxCollider>().isTrigger = true;
+		TuziAI rabbit = NewRabbit(home.transform);
+		home.frog = new GameObject("Frog-1-" + GameData.instance.GetAreaID(home.transform.position), typeof(BoxCollider));
+		home.frog.transform.position = new Vector3(50f, 0f, 0f);
+		Play("wait 21");
+		home.frog.transform.position = new Vector3(0.5f, 0f, 0f);
+		Play("wait 0.1");
+		GameData.instance.StageId = 0;
+		Assert.False(home.frog.activeSelf);
+		Assert.True(rabbit.gameObject.activeSelf);
+		Assert.Equal(new Vector3(0.5f, 0f, 0f), home.transform.position);
+	}
+
+	[Fact]
+	public void AWolfBackFromAQueuedTargetKeepsOneIdleLoop()
+	{
+		WolfAI wolf = new GameObject("Wolf").AddComponent<WolfAI>();
+		SetSpeed(wolf, "speedFast", 2f);
+		wolf.arrivalDetection = 1;
+		GameStorage.inst.animalsDict[wolf.homePosition.ToString()] = new Vector3(1f, 0f, 0f);
+		int stops = GameStorage.inst.feedBacks.FindAll(f => f == "wolf_stop").Count;
+		wolf.ToIdle();
+		Play("wait 60");
+		GameStorage.inst.animalsDict.Clear();
+		// One loop idles at most at 0, 2.5, then every 6 s: 11 times; two loops at least 12.
+		Assert.True(GameStorage.inst.feedBacks.FindAll(f => f == "wolf_stop").Count - stops <= 11);
+	}
+
+	[Fact]
+	public void ACrabWalksOneWayUntilItsNextWalk()
+	{
+		PangxieAI crab = new GameObject("Pangxie", typeof(Rigidbody)).AddComponent<PangxieAI>();
+		crab.gameController = new GameObject("GameController").AddComponent<GameController>();
+		crab.BeActive(Vector3.zero);
+		Play("wait 7.1");
+		int turns = 0;
+		for (int i = 0; i < 50; i++)
+		{
+			float moveX = crab.moveX;
+			Play("wait 0.02");
+			turns += moveX * crab.moveX < 0f ? 1 : 0;
+		}
+		Assert.True(turns <= 1);
+	}
+
+	[Fact]
+	public void ASeaCreatureWandersANewWayEachTimeItsTimerRunsOut()
+	{
+		ShirenyuAI shirenyu = new GameObject("Shirenyu", typeof(Rigidbody)).AddComponent<ShirenyuAI>();
+		ShitouyuAI shitouyu = new GameObject("Shitouyu", typeof(Rigidbody)).AddComponent<ShitouyuAI>();
+		shirenyu.ToWalk();
+		shitouyu.ToWalk();
+		System.Collections.Generic.HashSet<float> ways = new System.Collections.Generic.HashSet<float>();
+		for (int i = 0; i < 3; i++)
+		{
+			Play("wait 2.1");
+			ways.Add(shirenyu.moveX);
+			ways.Add(shitouyu.moveX);
+		}
+		Assert.Equal(6, ways.Count);
+	}
+
+	[Fact]
+	public void ASeaCreatureInDangerRunsHomeAndStopsThere()
+	{
+		ShirenyuAI shirenyu = new GameObject("Shirenyu", typeof(Rigidbody)).AddComponent<ShirenyuAI>();
+		ShitouyuAI shitouyu = new GameObject("Shitouyu", typeof(Rigidbody)).AddComponent<ShitouyuAI>();
+		shirenyu.homePosition = shitouyu.homePosition = new Vector3(3.3f, 1.1f, 0f);
+		SetSpeed(shirenyu, "speedFast", 2f);
+		SetSpeed(shitouyu, "speedFast", 2f);
+		shirenyu.ToWalk();
+		shitouyu.ToWalk();
+		shirenyu.BeDanger();
+		shitouyu.BeDanger();
+		Play("wait 4");
+		Assert.True(Vector3.Distance(shirenyu.transform.position, shirenyu.homePosition) < 0.1f);
+		Assert.True(Vector3.Distance(shitouyu.transform.position, shitouyu.homePosition) < 0.1f);
+		Assert.Equal(Vector3.zero, shirenyu.rigidBody.velocity);
+	}
+
+	[Fact]
+	public void ABoarComingOutFacingRightShowsItsSpriteTurnedRight()
+	{
+		ZhuziAI zhuzi = new GameObject("Zhuzi").AddComponent<ZhuziAI>();
+		for (int i = 0; i < 50 && !zhuzi.GetFaceRight(); i++)
+		{
+			zhuzi.BeActive(Vector3.zero);
+		}
+		Play("wait 0.5");
+		Assert.True(zhuzi.GetFaceRight());
+		Assert.True(zhuzi.transform.localScale.x < 0f);
+	}
+
+	[Fact]
+	public void ACrabDenGivesItsCrabASkin()
+	{
+		GameObject dens = new GameObject("PangxieHome");
+		new GameObject("den2").transform.SetParent(dens.transform, false);
+		GameObject den = new GameObject("den1", typeof(Animator));
+		den.SetActive(false);
+		den.transform.SetParent(dens.transform, false);
+		PangxieAI crab = new GameObject("Pangxie02").AddComponent<PangxieAI>();
+		crab.spriteRenders = new SpriteRenderer[2];
+		for (int i = 0; i < 4; i++)
+		{
+			new GameObject("part" + i, typeof(SpriteRenderer)).transform.SetParent(crab.transform, false);
+		}
+		den.AddComponent<PangxieHome>().pangxie = crab.gameObject;
+		den.SetActive(true);
+		Assert.Same(crab.transform.GetChild(3).GetComponent<SpriteRenderer>(), crab.spriteRenders[0]);
+	}
 }
