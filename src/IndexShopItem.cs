@@ -2,8 +2,8 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// One shop entry. Its buy state is computed once in Awake and not recomputed when the panel
-/// reopens.
+/// One shop entry. Its buy state is computed in Awake and again after each purchase, not when the
+/// panel reopens.
 /// </summary>
 public class IndexShopItem : MonoBehaviour
 {
@@ -63,8 +63,8 @@ public class IndexShopItem : MonoBehaviour
         hasBuyBtnObj.SetActive(false);
         if (buyStatus == 0)
         {
-            // Affordability is checked against gold at Awake; later gold changes do not re-enable
-            // or disable the button.
+            // Affordability is checked against gold at Awake and after each purchase; other gold
+            // changes do not re-enable or disable the button.
             if (PlayerManager.instance.lasData.GOLD >= needGoldNum)
             {
                 //可以购买
@@ -117,7 +117,11 @@ public class IndexShopItem : MonoBehaviour
         }
 
         // Assumes IndexShop sits exactly three levels above this item; changing the hierarchy
-        // breaks the lookup.
+        // breaks the lookup. Every item's buy state is computed again from the gold and ids left.
+        foreach (IndexShopItem item in transform.parent.parent.parent.GetComponent<IndexShop>().shopItems)
+        {
+            item.InitBuyStatus();
+        }
         transform.parent.parent.parent.GetComponent<IndexShop>().CloseIndex();
         transform.parent.parent.parent.GetComponent<IndexShop>().OpenIndex();
         GameManager_Build._instance.indexMgr.itemBigShow.BringUpItemBuy(shopThing);

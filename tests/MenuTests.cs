@@ -43,6 +43,18 @@ public class MenuTests : Playing
 	}
 
 	[Fact]
+	public void ABuyShowsTheItemBoughtAndGreysWhatTheGoldLeftCannotPay()
+	{
+		SetGold(500);
+		Play("click Canvas/Home/ShopBtn", "click Canvas/Shop/scroRect/grid/KnowWeather/buyBtnObj");
+		Assert.Contains("not found", Play("click Canvas/Shop/scroRect/grid/KnowWeather/buyBtnObj"));
+		Assert.NotNull(GameObject.Find("Canvas/Shop/scroRect/grid/KnowWeather/hasBuyBtnObj"));
+		Assert.Contains("not found", Play("click Canvas/Shop/scroRect/grid/WaterFast/buyBtnObj"));
+		Assert.Equal(350, PlayerManager.instance.lasData.GOLD);
+		Assert.Equal(new[] { (int)ShopThing.KnowWeather }, PlayerManager.instance.lasData.BUY_itemIds);
+	}
+
+	[Fact]
 	public void TooLittleGoldLeavesTheItemGreyWithNoBuyButton()
 	{
 		SetGold(700);
