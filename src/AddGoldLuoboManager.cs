@@ -50,12 +50,11 @@ public class AddGoldLuoboManager : MonoBehaviour
                 luoboIcon.rectTransform.anchoredPosition = Vector2.Lerp(luoboIcon.rectTransform.anchoredPosition, new Vector2(0, startPosition.y), 0.02f);
                 if (content.anchoredPosition.y > startShowTime * 0.99f)
                 {
-                    startShow = 2;
                     content.anchoredPosition = new Vector2(0,0);
                     luoboIcon.rectTransform.anchoredPosition = new Vector2(0, startPosition.y);
-                    // Restarts the show with the current gold, putting the state back to 0 for one
-                    // more rise pass before the countdown.
+                    // Restarts the count with the current gold, then goes on to the countdown.
                     SetAddGoldShow(PlayerManager.instance.lasData.GOLD);
+                    startShow = 2;
                 }
                 break;
             case 2://上升idle
@@ -66,8 +65,7 @@ public class AddGoldLuoboManager : MonoBehaviour
                     nowTimeBetween -= timeBetween;
                     lastGold-=nowAddGold;
                     numText.text = (lastGold).ToString();
-                    // If nowAddGold is 0 and lastGold is positive, this never becomes true and the
-                    // panel stays in the countdown.
+                    // nowAddGold is at least 1, so a positive lastGold reaches 0.
                     if (lastGold <= 0)
                     {
                         startShow = 3;
@@ -93,8 +91,8 @@ public class AddGoldLuoboManager : MonoBehaviour
         // Only 80% of the value is spread across ticks; e.g. num 1000 gives addGold 800.
         addGold = (int)(num * 0.8f);
         // 3 / 0.05 gives 60 ticks; with addGold 800 each tick subtracts 13, and integer division
-        // drops the remainder.
-        nowAddGold = addGold / (int)(addNumTotalTime / timeBetween); ;
+        // drops the remainder; a tick subtracts at least 1.
+        nowAddGold = Mathf.Max(1, addGold / (int)(addNumTotalTime / timeBetween)); ;
         nowTimeBetween = 0;
         numText.text = num.ToString();
     }

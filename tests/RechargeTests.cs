@@ -97,6 +97,18 @@ public class RechargeTests : Playing
 	}
 
 	[Fact]
+	public void TheCounterOfAFewGoldCountsDownAndSlidesAway()
+	{
+		Seed("{\"codes\":[{\"code\":\"GIFT000000000050\",\"gold\":50}]}");
+		// The counter at rest, where its end parks it.
+		GameObject.Find("Canvas/AddGoldLuobo/content").GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 120);
+		Play("click Canvas/Home/BujiuBtn", "type Canvas/Bujiu/board/inputText GIFT000000000050", "click Canvas/Bujiu/board/SendBtn", "wait 6");
+		Assert.Equal(50, PlayerManager.instance.lasData.GOLD);
+		Assert.Equal("0", TextOf("Canvas/AddGoldLuobo/numText"));
+		Assert.Equal(new Vector2(0, 120), GameObject.Find("Canvas/AddGoldLuobo/content").GetComponent<RectTransform>().anchoredPosition);
+	}
+
+	[Fact]
 	public void ACodeGivesItsGoldOnceAndAUsedOrUnknownCodeGetsItsMessage()
 	{
 		Seed("{\"codes\":[{\"code\":\"GIFT000000000500\",\"gold\":500}]}");
