@@ -203,9 +203,9 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 	[Address(RVA = "0xA5C06C", Offset = "0xA5C06C", VA = "0xA5C06C", Slot = "5")]
 	public override bool ClickAds(int type) {
 		this.adType = type;
-		// Both must hold: the SDK finished initializing and OnUnityAdsAdLoaded has fired at least
-		// once. This returns only readiness; nothing here starts playback, but the type is stored
-		// first so the completion callback can read it.
+		// Both must hold: the SDK finished initializing and OnUnityAdsAdLoaded has fired since the
+		// last ad started to show. This returns only readiness; nothing here starts playback, but
+		// the type is stored first so the completion callback can read it.
 		return Advertisement.isInitialized && this.adLoadFinished;
 	}
 
@@ -230,8 +230,8 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 	[Token(Token = "0x6001461")]
 	[Address(RVA = "0xA5C144", Offset = "0xA5C144", VA = "0xA5C144", Slot = "10")]
 	public void OnUnityAdsAdLoaded(string placementId) {
-		// This flag is set here and never cleared in the shown code, so after one successful load
-		// ClickAds keeps reporting ready while the SDK stays initialized.
+		// This flag is set here and cleared when the loaded ad starts to show, so ClickAds reports
+		// ready only while an ad is loaded.
 		this.adLoadFinished = true;
 	}
 
@@ -248,7 +248,9 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 	// RVA: 0xA5C1F8 Offset: 0xA5C1F8 VA: 0xA5C1F8 Slot: 13
 	[Token(Token = "0x6001464")]
 	[Address(RVA = "0xA5C1F8", Offset = "0xA5C1F8", VA = "0xA5C1F8", Slot = "13")]
-	public void OnUnityAdsShowStart(string placementId) { }
+	public void OnUnityAdsShowStart(string placementId) {
+		this.adLoadFinished = false;
+	}
 
 	// RVA: 0xA5C1FC Offset: 0xA5C1FC VA: 0xA5C1FC Slot: 14
 	[Token(Token = "0x6001465")]
@@ -259,6 +261,8 @@ public class MaroonedUnityAds : BaseAds, IUnityAdsInitializationListener, IUnity
 	[Token(Token = "0x6001466")]
 	[Address(RVA = "0xA5C200", Offset = "0xA5C200", VA = "0xA5C200", Slot = "15")]
 	public void OnUnityAdsShowComplete(string placementId, UnityAdsShowCompletionState showCompletionState) {
+		// The shown ad is used up, so the next one is loaded.
+		Advertisement.Load(MaroonedUnityAds.placementId, this);
 		// Only type 0 counts as a reward. Any other value stored by the last ClickAds call ends
 		// here without a reward, whatever the completion state.
 		if(this.adType != 0) {
