@@ -571,9 +571,13 @@ public class AccountUtil : MonoBehaviour
 		PlayerPrefs.SetString ("tempUsername", username);
 	}
 
+	/// <summary>
+	/// The password is not kept on the device: the account's sign keeps the login, and an old
+	/// remembered password is cleared.
+	/// </summary>
 	public static void SetTempPassword (string password)
 	{
-		PlayerPrefs.SetString ("tempPassword", password);
+		PlayerPrefs.SetString ("tempPassword", null);
 	}
 
 	public static string GetTempUsername ()

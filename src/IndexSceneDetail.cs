@@ -17,7 +17,7 @@ public partial class IndexSceneDetail : BaseIndex
 	{
 		if (this.lastLevel - 1 >= StaticData.totalLevels.Length)
 		{
-			this.lastLevel = 0;
+			this.lastLevel = 1;
 		}
 		base.StartCoroutine(this.LazyLoadBox());
 	}
