@@ -49,11 +49,15 @@ public class BearAI : BaseAI
 
     public SpriteRenderer[] spriteRenders;
 
+    private string landTag;
+
     /// <summary>
     /// Both sprites and the shadow start hidden. BeActive or the per-frame logic turns them on.
+    /// The animal's own tag is kept for when it is back on land.
     /// </summary>
     private void Awake()
 	{
+		this.landTag = base.gameObject.tag;
 		this.frogShadow.enabled = false;
 		this.spriteRenders[0].enabled = false;
 		this.spriteRenders[1].enabled = false;
@@ -142,13 +146,12 @@ public class BearAI : BaseAI
 			this.spriteRenders[1].enabled = true;
 			this.frogShadow.enabled = false;
 			// While swimming the animal is retagged "Wolf" so tag-based checks treat it that way.
-			// On land it goes back to "Untagged", which also means the "Monkey" tag checks below
-			// never match after a landing.
+			// On land it goes back to its own tag, so a monkey is "Monkey" again.
 			base.gameObject.tag = "Wolf";
 			return;
 		}
 		this.spriteRenders[0].enabled = true;
-		base.gameObject.tag = "Untagged";
+		base.gameObject.tag = this.landTag;
 		if (this.isAnimalAttack)
 		{
 			// This gives a random value from 0 to 4 in steps of 0.1. It is clamped to at least 0.1
@@ -792,22 +795,23 @@ public class BearAI : BaseAI
 		}
 		AudioManager.instance.PlayAuido(62);
 		UltraManager.Instance.CreateUltPrefab(109, new Vector3(hitPoint.x, hitPoint.y, hitPoint.z), "");
+		int hit;
 		if (this.ifDanger)
 		{
 			// Damage is doubled while the animal is in danger and tripled for walkType 4, so both
-			// together give ×6. damageMax is overwritten here, which also changes later melee
-			// rolls and the HP that BeActive restores.
-			this.damageMax = num * 2;
+			// together give ×6. The hit comes off the HP left; damageMax, the melee range and the
+			// HP that BeActive restores, is kept.
+			hit = num * 2;
 		}
 		else
 		{
-			this.damageMax = num;
+			hit = num;
 		}
 		if (this.walkType == 4)
 		{
-			this.damageMax *= 3;
+			hit *= 3;
 		}
-		this.damage -= this.damageMax;
+		this.damage -= hit;
 		this.hateZhuciFire = false;
 	}
 
@@ -1074,7 +1078,7 @@ public class BearAI : BaseAI
 		this.followPeople = false;
 		this.audioSource.Stop();
 		AudioManager.instance.StopFullRangeClipLoop();
-		// HP resets to damageMax, which SetWolfDamage may have changed.
+		// HP resets to damageMax.
 		this.damage = this.damageMax;
 		this.isAnimalAttack = false;
 	}
@@ -1098,8 +1102,8 @@ public class BearAI : BaseAI
 		this.anim.SetBool("Run", false);
 		this.ifDanger = false;
 		this.followPeople = false;
-		this.spriteRenders[0].enabled = true;
-		this.spriteRenders[1].enabled = true;
+		this.spriteRenders[0].enabled = false;
+		this.spriteRenders[1].enabled = false;
 		this.frogShadow.enabled = false;
 		this.capsuleColl.material = null;
 		this.audioSource.Stop();

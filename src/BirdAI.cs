@@ -57,9 +57,8 @@ public partial class BirdAI : BaseAI
 		}
 		if (this.homeTag == "InnerFlightBird" && GameManager.Instance.MapCtrl.store.birdFlyInCave)
 		{
-			// This index of -1 is used by the flying branch. It would go out of range unless the
-			// flight index is reset before flying.
-			this.currentPosId = -1;
+			// The flight index is reset to the path's first point, which the flying branch uses.
+			this.currentPosId = 0;
 		}
 		if (this.flying)
 		{

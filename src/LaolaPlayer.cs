@@ -290,8 +290,8 @@ public partial class LaolaPlayer : MonoBehaviour
 		// Random angle in whole degrees from 0 to 359. It is used both for the camp search and for
 		// the fallback point.
 		int num = UnityEngine.Random.Range(0, 360);
-		// Shadow also means "nothing chosen yet", so the first candidate in range is taken without
-		// comparing against num2.
+		// num2 stays 10000 while nothing is chosen, so the first candidate in range is always
+		// taken, a Shadow camp too.
 		growTips point = growTips.Shadow;
 		List<growTips> list = new List<growTips>();
 		BaseYingdiWupi baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow);
@@ -338,7 +338,7 @@ public partial class LaolaPlayer : MonoBehaviour
 						if (num3 > distance - 0.4f && num3 < distance + 0.2f)
 						{
 							float num4 = Vector3.Distance(LaolaPlayer.instance.transform.position, position);
-							if (point == growTips.Shadow || num2 > num4)
+							if (num2 > num4)
 							{
 								point = tips;
 								num2 = num4;
@@ -348,7 +348,7 @@ public partial class LaolaPlayer : MonoBehaviour
 				}
 			}
 		}
-		if (point != growTips.Shadow)
+		if (num2 < 10000f)
 		{
 			YingdiPoint yingdiPoint = new YingdiPoint(point);
 			base.StartCoroutine(this.GoToObject(yingdiPoint, null, false));
@@ -603,9 +603,9 @@ public partial class LaolaPlayer : MonoBehaviour
 		{
 			AnimationPlay.SetBool(this.anim, "idle", false);
 		}
-		if (AnimationPlay.GetBool(this.anim, "sleep", false))
+		if (!AnimationPlay.GetBool(this.anim, "sleep", false))
 		{
-			AnimationPlay.SetBool(this.anim, "sleep", false);
+			AnimationPlay.SetBool(this.anim, "sleep", true);
 		}
 		AudioControl.instance.ShuijiaoPlay();
 		this.walkFollowTarget = false;
@@ -658,13 +658,13 @@ public partial class LaolaPlayer : MonoBehaviour
 			this.actionType = 0;
 			EasyJoystick.instance.SetMove(this.moveX, this.moveY);
 			this.shadow.gameObject.SetActive(true);
-			if (!AnimationPlay.GetBool(this.anim, "walk", false))
+			if (AnimationPlay.GetBool(this.anim, "walk", false))
 			{
-				AnimationPlay.SetBool(this.anim, "walk", true);
+				AnimationPlay.SetBool(this.anim, "walk", false);
 			}
-			if (AnimationPlay.GetBool(this.anim, "idle", false))
+			if (!AnimationPlay.GetBool(this.anim, "idle", false))
 			{
-				AnimationPlay.SetBool(this.anim, "idle", false);
+				AnimationPlay.SetBool(this.anim, "idle", true);
 			}
 			if (AnimationPlay.GetBool(this.anim, "sleep", true))
 			{

@@ -358,8 +358,7 @@ public class MiguanAI : BaseAI
 				DataCollectionManager.Instance.Open_00020_DataCollection = true;
 			}
 			AFController.AFAchieveUploadMethod(37, "Get");
-			// Resets state with a home point 18 units right at a fixed height of 3.45; BeActive
-			// does not use the argument.
+			// Resets state with a home point 18 units right at a fixed height of 3.45.
 			BeActive(transform.position + new Vector3(18f, 3.45f - transform.position.y, 0f));
 			// Fifth capture on a flag whose panel reward is generalReward9 reports the collection
 			// events.
@@ -699,9 +698,11 @@ public class MiguanAI : BaseAI
 			}
 			StartCoroutine(StopAfterHitAnimal());
 		}
-		// Dies only when health plus last hit is 0 or less, dying with the largest hit taken.
-		if (num <= 0)
+		// Dies once health is 0 or less, dying with the largest hit taken; the caught animal's
+		// repeating check ends with it.
+		if (wolfHitPoint <= 0)
 		{
+			CancelInvoke("HitTheAnimal");
 			gameController.fireSound[0].Play();
 			BeDie(damageMax);
 		}
@@ -730,11 +731,12 @@ public class MiguanAI : BaseAI
 	}
 
 	/// <summary>
-	/// Full reset to idle: restores hit points from hitPoint, clears damage and target, and
-	/// restarts decisions every 5 s. homePos is not used.
+	/// Full reset to idle at the home point homePos: restores hit points from hitPoint, clears
+	/// damage and target, and restarts decisions every 5 s.
 	/// </summary>
 	public override void BeActive(Vector3 homePos)
 	{
+		homePosition = homePos;
 		anim.SetBool("idle", true);
 		InvokeRepeating("ThinkWhatToDo", 0f, 5f);
 		scaleTrap.enabled = false;

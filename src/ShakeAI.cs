@@ -303,7 +303,7 @@ public class ShakeAI : BaseAI
 				DataCollectionManager.Instance.Open_00020_DataCollection = true;
 			}
 			AFController.AFAchieveUploadMethod(37, "Get");
-			// BeActive ignores this position argument.
+			// The new home point is 18 units right at a fixed height of 3.45.
 			BeActive(transform.position + new Vector3(18f, 3.45f - transform.position.y, 0f));
 			if (collider.gameObject.GetComponent<FrogFlag>().gettingNum == 5 && collider.gameObject.GetComponent<FrogFlag>().toFlagPanel.GetComponent<FlagPanel>().generalReward.name == "generalReward9")
 			{
@@ -579,8 +579,8 @@ public class ShakeAI : BaseAI
 			}
 			StartCoroutine(StopAfterHitAnimal());
 		}
-		// Dies with the largest single hit once health plus last hit reaches 0.
-		if (num <= 0)
+		// Dies with the largest single hit once health reaches 0.
+		if (wolfHitPoint <= 0)
 		{
 			gameController.fireSound[0].Play();
 			BeDie(damageMax);
@@ -608,6 +608,7 @@ public class ShakeAI : BaseAI
 
 	public override void BeActive(Vector3 homePos)
 	{
+		homePosition = homePos;
 		GetComponent<Animator>().SetBool("idle", true);
 		// Restarts idle/walk decisions every 5 s starting now.
 		InvokeRepeating("ThinkWhatToDo", 0f, 5f);

@@ -20,6 +20,8 @@ public class XieziAI : BaseAI
 
 	private void Awake()
 	{
+		this.speedNormal = this.walkSpeed;
+		this.speedDanger = this.runSpeed;
 	}
 
 	private void FixedUpdate()
@@ -284,8 +286,8 @@ public class XieziAI : BaseAI
 		{
 			int minValue = (dropCount != 1) ? (-10000) : (-5000);
 			Vector3 position = this.transform.position;
-			position.x += UnityEngine.Random.Range(minValue, 10000);
-			position.z += UnityEngine.Random.Range(-5000, 5000);
+			position.x += UnityEngine.Random.Range(minValue, -minValue) / 10000f;
+			position.z += UnityEngine.Random.Range(-5000, 5000) / 10000f;
 			DataBase.inst.AddAnimalList(string.Empty, position);
 		}
 		GameData.instance.AddPacketPicksData(this.invaderName + "_" + StaticData.catchName1);

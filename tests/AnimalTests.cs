@@ -182,4 +182,70 @@ public class AnimalTests : Playing
 		Play("click Square_trap(Clone)/brokenBtn", "wait 0.1");
 		Assert.Null(GameObject.Find("Square_trap(Clone)"));
 	}
+
+	[Fact]
+	public void AnInnerFlightBirdFliesOnWhileTheBirdFliesInTheCave()
+	{
+		EnterMap();
+		GameObject go = new GameObject("InnerFlightBird");
+		go.SetActive(false);
+		go.AddComponent<PosObjType>();
+		BirdAI bird = go.AddComponent<BirdAI>();
+		bird.SetHomeTag("InnerFlightBird", 0f);
+		bird.flyPoints = new Vector3[] { new Vector3(5f, 0f, 0f), new Vector3(10f, 0f, 0f) };
+		go.SetActive(true);
+		GameManager.Instance.MapCtrl.store.birdFlyInCave = true;
+		bird.BeActiveFlyPoint(bird.flyPoints);
+		Play("wait 1");
+		Assert.InRange(go.transform.position.x, 1.5f, 2.5f);
+	}
+
+	[Fact]
+	public void AScorpionWalksToItsTargetAndWhatItsCatchDropsLiesBesideIt()
+	{
+		EnterMap();
+		XieziAI xiezi = new GameObject("Xiezi").AddComponent<XieziAI>();
+		xiezi.BeActive(new Vector3(0f, 0f, 0f));
+		xiezi.arrivalDetection = 1;
+		GameStorage.inst.animalsDict[xiezi.homePosition.ToString()] = new Vector3(2f, 0f, 0f);
+		xiezi.ToIdle();
+		Play("wait 5");
+		Assert.Equal(new Vector3(2f, 0f, 0f), xiezi.transform.position);
+		DataBase.inst.animalList.Clear();
+		xiezi.BeCatch();
+		Assert.InRange(Vector3.Distance(DataBase.inst.animalList[0].Value, new Vector3(2f, 0f, 0f)), 0f, 1f);
+	}
+
+	[Fact]
+	public void AMonkeyOnLandStaysAMonkey()
+	{
+		EnterMap();
+		GameObject go = new GameObject("Monkey");
+		go.SetActive(false);
+		go.tag = "Monkey";
+		BearAI monkey = go.AddComponent<BearAI>();
+		monkey.SetHomeTag("monkey_1", 0f);
+		monkey.spriteRenders = new SpriteRenderer[] { go.AddComponent<SpriteRenderer>(), new GameObject("swim").AddComponent<SpriteRenderer>() };
+		go.SetActive(true);
+		Play("wait 0.1");
+		Assert.Equal("Monkey", go.tag);
+	}
+
+	[Fact]
+	public void ACaughtMeerkatWithLessLifeThanItsLastHitDiesOnce()
+	{
+		EnterMap();
+		GameObject go = new GameObject("Miguan");
+		MiguanAI miguan = go.AddComponent<MiguanAI>();
+		miguan.gameController = go.AddComponent<GameController>();
+		miguan.gameController.fireSound = new AudioSource[] { go.AddComponent<AudioSource>() };
+		miguan.SetHomeTag("miguan_1", 0f);
+		miguan.wolfHitPoint = 5;
+		miguan.SetWolfDamage(8, go.transform.position);
+		miguan.BeCatch();
+		Play("wait 1.5");
+		Assert.True(miguan.isDie);
+		Play("wait 4");
+		Assert.Single(GameObject.FindObjectsOfType<BaseFloorWupi>(), w => w.name == "LittleMeatFresh");
+	}
 }
