@@ -290,11 +290,11 @@ public class TuziAI : BaseAI
 		int dropCount = StaticData.catchDropCount;
 		for (int i = 0; i < dropCount; i++)
 		{
-			// With a single drop, x starts at -0.5 instead of -1: the ranges are in ten-thousandths
+			// With a single drop, x lies within 0.5 instead of 1: the ranges are in ten-thousandths
 			// of a unit, so drops land beside the rabbit.
 			int minValue = (dropCount != 1) ? (-10000) : (-5000);
 			Vector3 position = this.transform.position;
-			position.x += UnityEngine.Random.Range(minValue, 10000) / 10000f;
+			position.x += UnityEngine.Random.Range(minValue, -minValue) / 10000f;
 			position.z += UnityEngine.Random.Range(-5000, 5000) / 10000f;
 			string icon = "effectcoin-" + skinName + "/diamond";
 			DataBase.inst.AddAnimalList(icon, position);
