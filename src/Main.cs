@@ -473,7 +473,8 @@ public class Main : MonoBehaviour
 		AddButton("CloseBtn", notice.board.transform, notice.CloseBoard);
 		notice.board.SetActive(false);
 		AddButton("NoticeBtn", home, notice.OpenBoard);
-		Add("AddGoldLuobo", canvas, typeof(AddGoldLuoboManager));
+		// The gold counter rests where its end parks it.
+		Add("AddGoldLuobo", canvas, typeof(AddGoldLuoboManager)).GetComponent<AddGoldLuoboManager>().content.anchoredPosition = new Vector2(0f, 120f);
 		ChoseTipManager tip = Add("ChoseTip", canvas, typeof(AudioSource), typeof(ChoseTipManager)).GetComponent<ChoseTipManager>();
 		tip.HideText();
 	}

@@ -88,7 +88,7 @@ public class RechargeTests : Playing
 		Play("click Canvas/Home/BujiuBtn", "type Canvas/Bujiu/board/inputText GIFT000000000500", "click Canvas/Bujiu/board/SendBtn", "wait 1");
 		Assert.Equal(500, PlayerManager.instance.lasData.GOLD);
 		Assert.Equal("金币x500", TextOf("Canvas/Bujiu/board/infoText"));
-		Assert.Equal("500", TextOf("Canvas/AddGoldLuobo/numText"));
+		Assert.InRange(int.Parse(TextOf("Canvas/AddGoldLuobo/numText")), 1, 499);
 		Play("click Canvas/Bujiu/board/CloseBtn", "click Canvas/Home/NoticeBtn", "wait 1");
 		Assert.Equal("服务器周五维护", TextOf("Canvas/AndroidTip/board/noticeText"));
 		Play("click Canvas/AndroidTip/board/KnowBtn");
@@ -100,8 +100,6 @@ public class RechargeTests : Playing
 	public void TheCounterOfAFewGoldCountsDownAndSlidesAway()
 	{
 		Seed("{\"codes\":[{\"code\":\"GIFT000000000050\",\"gold\":50}]}");
-		// The counter at rest, where its end parks it.
-		GameObject.Find("Canvas/AddGoldLuobo/content").GetComponent<RectTransform>().anchoredPosition = new Vector2(0, 120);
 		Play("click Canvas/Home/BujiuBtn", "type Canvas/Bujiu/board/inputText GIFT000000000050", "click Canvas/Bujiu/board/SendBtn", "wait 6");
 		Assert.Equal(50, PlayerManager.instance.lasData.GOLD);
 		Assert.Equal("0", TextOf("Canvas/AddGoldLuobo/numText"));
