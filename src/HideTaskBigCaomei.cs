@@ -42,12 +42,12 @@ public class HideTaskBigCaomei : BaseWupi
           {
             var lvls = Player.Instance.attribute.lvS;
             // The cure button needs the GENJIE level above 0, a poisoned plant, YunyingManager
-            // closed and no JIEDU level.
+            // open and no JIEDU level.
             if (lvls[YunyingManager.YUNYING_LIST_GENJIE] > 0)
             {
               if (hurtHealth)
               {
-                if (!YunyingManager.ifOpen)
+                if (YunyingManager.ifOpen)
                 {
                   if (lvls[YunyingManager.YUNYING_LIST_JIEDU] <= 0)
                   {

@@ -59,11 +59,11 @@ public class HideTaskDahanStone : BaseWupi
         {
           wuyaColorObj.SetActive(true);
         }
-        else if (lv <= 4)
+        else if (lv > 0 && lv <= 4)
         {
           dacaomeiColorObj.SetActive(true);
         }
-        else if (lv <= 6)
+        else if (lv > 0 && lv <= 6)
         {
           // At levels 5-6, an even count of item 776, including zero, lights only the mushroom
           // hint.
@@ -78,7 +78,7 @@ public class HideTaskDahanStone : BaseWupi
             moguColorObj.SetActive(true);
           }
         }
-        else if (lv <= 8)
+        else if (lv > 0 && lv <= 8)
         {
           fishColorObj.SetActive(true);
         }

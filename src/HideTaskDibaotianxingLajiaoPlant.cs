@@ -80,9 +80,13 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
     var lajiaoGre = MapStack.GetInstance().hideHard.lajiaoGreaterPlantState;
     var b1 = lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LANGTRAIN_LEVEL_0;
     var b2 = !lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LAJIAO_TO_GROW_1;
-    // Plants past the limit never finish here.
+    // Plants past the limit never finish here; their watering fire goes out when the timer ends.
     if (!b1 && !b2)
     {
+      if (status2Time <= 0 && isFire)
+      {
+        StartCoroutine(EndFire());
+      }
       return;
     }
     // Runs once, as the timer crosses zero, because Update stops calling once it is no longer

@@ -341,8 +341,8 @@ public class HideTaskManager : MonoBehaviour
                 if (samllBao.CheckCanFish(fishPos))
                 {
                     someoneClose = true;
+                    break;
                 }
-                break;
             }
         }
 
@@ -513,7 +513,11 @@ public class HideTaskManager : MonoBehaviour
         CheckOnlyPutThing2();
         SetBigTurtleFirstCome();
         FishOutBaoshi(hideTaskEnd[HideTask.fishBaoshi]);
-        CheckGetWaterBesideFenmu(new Vector3(0,0,0));
+        if (hideTaskEnd[HideTask.getWaterFromFengmu] == 1)
+        {
+            hideTaskEnd[HideTask.getWaterFromFengmu] = 0;
+            CheckGetWaterBesideFenmu(new Vector3(0,0,0));
+        }
 
         // The list is rebuilt each start from the names in getMusicSignList. Every sign starts
         // grey, unselected and not clickable.

@@ -5,9 +5,10 @@ public class HideTaskOdinLevel3FutouEnity : MonoBehaviour
 {
 	private void Update()
 	{
-		// Once frozen the axe stops for good, since frozenTime is never counted down here.
+		// A frozen axe stands still until its freeze time has run out.
 		if (this.frozenTime > 0f)
 		{
+			this.frozenTime -= Time.deltaTime;
 			return;
 		}
 		if (this.speed == 0f)

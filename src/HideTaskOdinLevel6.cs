@@ -82,8 +82,8 @@ public class HideTaskOdinLevel6 : BaseWupi
 	}
 	private void InitDoneState()
 	{
-		// Done status resets to zero but shows the first mask.
-		this.doingNum = 0;
+		// Done status starts again from the first mask, shown and counted.
+		this.doingNum = 1;
 		UnityEngine.Object.FindObjectOfType<HideTaskOdinLevel6CanvasItem0>().ResetGame();
 		this.signRender.sprite = SpineAsssetMgr.Instance.tempPrefabs["doing-level6"].GetComponent<SpriteRenderer>().sprite;
 		base.transform.Find("maskObj").GetChild(0).gameObject.SetActive(true);

@@ -45,6 +45,17 @@ public class GaoshanTests : Playing
 	}
 
 	[Fact]
+	public void AGemIsFishedWhileTheFirstGemIsStillOnItsWay()
+	{
+		PlayerPrefs.SetInt("hasFishTool", 1);
+		PlayerPrefs.SetInt("fishToolNum", 2);
+		WalkToTheStones(0);
+		Play("key D down", "wait 2.5", "key D up", "key W down", "wait 6", "key W up");
+		Play("click HideTaskManager/gaoshanBigTurtle/talkBtn", "wait 0.5", "click Canvas/ToolBar/ToolFish", "wait 1");
+		Assert.Equal(2, End(HideTask.fishBaoshi));
+	}
+
+	[Fact]
 	public void TheFireIsRefusedBeforeAllSixShiningStonesAreFound()
 	{
 		WalkToTheStones(5);

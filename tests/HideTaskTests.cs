@@ -31,6 +31,18 @@ public class HideTaskTests : Playing
 	}
 
 	[Fact]
+	public void TheGraveWaterIsNotTakenByEnteringTheMapAndOnceTakenTheOldManStandsByTheGraveAfterARestart()
+	{
+		EnterMap();
+		Assert.Equal(0, HideTaskManager.instance.GetTaskEnd(HideTask.getWaterFromFengmu));
+		HideTaskManager.instance.CheckGetWaterBesideFenmu(Vector3.zero);
+		Restart();
+		EnterMap();
+		Assert.Equal(1, HideTaskManager.instance.GetTaskEnd(HideTask.getWaterFromFengmu));
+		Assert.True(HideTaskManager.instance.oldmanFenmu.point2.activeSelf);
+	}
+
+	[Fact]
 	public void AQuestsGiftIsRefusedByAFullBag()
 	{
 		EnterMap();

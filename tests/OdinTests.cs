@@ -69,6 +69,22 @@ public class OdinTests : Playing
 	}
 
 	[Fact]
+	public void Level3AnAxeThatTouchesTheCrystalStandsForItsFreezeAndThenMovesOn()
+	{
+		ToRow(11.5);
+		Walk("A", 7.5);
+		Play("wait 2");
+		Transform axe = GameObject.Find("odin_level3/futouObj(Clone)").transform;
+		PeoplePlayer.instance.transform.position = axe.position;
+		Play("wait 0.1");
+		Vector3 frozenAt = axe.position;
+		Play("wait 2");
+		Assert.Equal(frozenAt, axe.position);
+		Play("wait 1.5");
+		Assert.NotEqual(frozenAt, axe.position);
+	}
+
+	[Fact]
 	public void Level4TheCrystalClearsThePlainSnowAndTheSign()
 	{
 		ToRow(13);
@@ -117,5 +133,21 @@ public class OdinTests : Playing
 		Assert.Equal(6, level6.doingNum);
 		Assert.Equal(BaseWupi.WupiTaskType.StillTask, level6.taskType);
 		Assert.DoesNotContain("[off]", Play("show odin_level6/maskObj"));
+	}
+
+	[Fact]
+	public void Level6ShownDoneCountsItsFirstMaskAndFinishesWithTheOtherFive()
+	{
+		ToRow(11.5);
+		Walk("A", 11.3);
+		HideTaskOdinLevel6 level6 = Get<HideTaskOdinLevel6>("odin_level6");
+		level6.BeShow(level6.transform.position, 1f, "odin_level6", 2, false);
+		for (int i = 0; i < 5; i++)
+		{
+			Walk("D", 1);
+			Walk("A", 1);
+		}
+		Assert.Equal(6, level6.doingNum);
+		Assert.Equal(BaseWupi.WupiTaskType.StillTask, level6.taskType);
 	}
 }

@@ -47,6 +47,23 @@ public class PlantTests : Playing
 	}
 
 	[Fact]
+	public void AtTheDaysTurnThePoisonedStrawberryOffersItsCureToThePlayerBesideIt()
+	{
+		Player.Instance.attribute.lvS[YunyingManager.YUNYING_LIST_GENJIE] = 1;
+		try
+		{
+			WalkTo(8.3f, 10.5f);
+			Play("wait 120");
+			Assert.True(Find("plant_caomei_1/duqiObj").activeSelf);
+			Assert.True(Find("plant_caomei_1/jieduBtn").activeSelf);
+		}
+		finally
+		{
+			Player.Instance.attribute.lvS[YunyingManager.YUNYING_LIST_GENJIE] = 0;
+		}
+	}
+
+	[Fact]
 	public void WhileTheDigMapIsClosedTheStrawberryOffersNothing()
 	{
 		WalkTo(8.3f, 10.5f);
@@ -83,6 +100,6 @@ public class PlantTests : Playing
 		Water(true);
 		Play("wait 11.5");
 		Assert.True(Find("plant_lajiao_1/lajiaoTop").activeSelf);
-		Assert.True(Find("plant_lajiao_1/fireObj").activeSelf);
+		Assert.False(Find("plant_lajiao_1/fireObj").activeSelf);
 	}
 }
