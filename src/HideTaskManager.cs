@@ -193,16 +193,16 @@ public class HideTaskManager : MonoBehaviour
             if (hideTaskEnd[HideTask.putZhiZhuOnGaoshanWuJiao] != 1
                 && hideTaskEnd[HideTask.putBigWoodOnGaoshanWuJiao] != 1)
             {
-                bool flag = true;
+                bool allOnPoints = true;
                 foreach (var item in sanjiaoStones)
                 {
                     if (item.Value.gameObject.transform.position != item.Value.pos.position)
                     {
-                        flag = false;
+                        allOnPoints = false;
                         break;
                     }
                 }
-                if (flag)
+                if (allOnPoints)
                 {
                     if (hideTaskEnd[HideTask.gaoshanPutFire] == 1)
                     {
@@ -260,9 +260,9 @@ public class HideTaskManager : MonoBehaviour
                     {
                         bool canAdd = true;
                         Vector3 stepPos = cans[Random.Range(0, cans.Count)].position;
-                        foreach (GaoshanSmallBaoshi item2 in used)
+                        foreach (GaoshanSmallBaoshi usedBaoshi in used)
                         {
-                            if (item2.posPointTo.position == stepPos)
+                            if (usedBaoshi.posPointTo.position == stepPos)
                             {
                                 canAdd = false;
                                 break;
@@ -288,9 +288,9 @@ public class HideTaskManager : MonoBehaviour
                     {
                         bool canAdd = true;
                         Vector3 stepPos = sevenBaoshi.oriPoint.position;
-                        foreach (GaoshanSmallBaoshi item2 in used)
+                        foreach (GaoshanSmallBaoshi usedBaoshi in used)
                         {
-                            if (item2.posPointTo.position == stepPos)
+                            if (usedBaoshi.posPointTo.position == stepPos)
                             {
                                 canAdd = false;
                                 break;
@@ -337,8 +337,8 @@ public class HideTaskManager : MonoBehaviour
         {
             foreach (Transform item in sevenBaoshi.transform)
             {
-                GaoshanSmallBaoshi samllBao = item.gameObject.GetComponent<GaoshanSmallBaoshi>();
-                if (samllBao.CheckCanFish(fishPos))
+                GaoshanSmallBaoshi smallBaoshi = item.gameObject.GetComponent<GaoshanSmallBaoshi>();
+                if (smallBaoshi.CheckCanFish(fishPos))
                 {
                     someoneClose = true;
                     break;
@@ -637,22 +637,22 @@ public class HideTaskManager : MonoBehaviour
             ShowBigBoard(task, end);
         }
 
-        HideTaskInfo cmp = HideTaskPool.GetTaskInfo(task);
-        if (cmp.itemId >= 1 && HandWupingManager.instance.CheckPagIsEnough(1))
+        HideTaskInfo info = HideTaskPool.GetTaskInfo(task);
+        if (info.itemId >= 1 && HandWupingManager.instance.CheckPagIsEnough(1))
         {
-            HandWupingManager.instance.AddHandThing((Wuping)cmp.itemId, 1);
+            HandWupingManager.instance.AddHandThing((Wuping)info.itemId, 1);
             hideTaskChange = true;
         }
         // Food and water rewards are added without clamping. Only stamina is re-clamped below, so
         // these bars can exceed their caps.
-        if (cmp.shiwuEnery > 0)
+        if (info.shiwuEnery > 0)
         {
-            HealthManager.instance.myShiwuNum+= cmp.shiwuEnery;
+            HealthManager.instance.myShiwuNum+= info.shiwuEnery;
             hideTaskChange = true;
         }
-        if (cmp.waterEnery > 0)
+        if (info.waterEnery > 0)
         {
-            HealthManager.instance.myWaterNum += cmp.waterEnery;
+            HealthManager.instance.myWaterNum += info.waterEnery;
             hideTaskChange = true;
         }
         HealthManager.instance.ReCountTili();
@@ -673,21 +673,21 @@ public class HideTaskManager : MonoBehaviour
         // the item staying in the bag.
         if (task == HideTask.getAshInBigTree)
         {
-            HandWupingManager.instance.AddHandThing((Wuping)55, 1);
-            HandWupingManager.instance.RemoveHandThing((Wuping)55, 1);
+            HandWupingManager.instance.AddHandThing(Wuping.SijiaosheObj, 1);
+            HandWupingManager.instance.RemoveHandThing(Wuping.SijiaosheObj, 1);
         }
 
         // Experience rewards apply only when the tip is shown. Calls without the tip grant no
         // experience.
         if (showPointTip)
         {
-            if (cmp.expEnery > 0)
+            if (info.expEnery > 0)
             {
-                GameManager.instance.AddExp(cmp.expEnery);
+                GameManager.instance.AddExp(info.expEnery);
             }
-            if (cmp.exEnery > 0)
+            if (info.exEnery > 0)
             {
-                GameManager.instance.nowEx += cmp.exEnery;
+                GameManager.instance.nowEx += info.exEnery;
                 if (GameManager.instance.nowEx >= GameManager.instance.needEx)
                 {
                     // Each full threshold consumes needEx and refills all bars to 100. For
