@@ -135,38 +135,38 @@ public partial class GaoshanBigTurtle : BaseWupi
 				child = 6;
 			}
 			int childView = ListGetPersent.Get(this.canEatThings.Count, this.turtleGaoshan.GetChild(child), TaskManager.Instance.taskNode.configDic);
-			int num = -1;
+			int randomView = -1;
 			if (this.atRightLast)
 			{
 				// Range max is exclusive: 7 or 8 after right, 9 or 10 after left.
-				num = UnityEngine.Random.Range(7, 9);
+				randomView = UnityEngine.Random.Range(7, 9);
 			}
 			else
 			{
-				num = UnityEngine.Random.Range(9, 11);
+				randomView = UnityEngine.Random.Range(9, 11);
 			}
 			// When no level is moving, each view is shifted up by 4, e.g. 8 becomes 12.
 			if (!SceneMoverMaster.Instance.NowMovingLevel())
 			{
-				if (num == 7)
+				if (randomView == 7)
 				{
-					num = 11;
+					randomView = 11;
 				}
-				if (num == 8)
+				if (randomView == 8)
 				{
-					num = 12;
+					randomView = 12;
 				}
-				if (num == 9)
+				if (randomView == 9)
 				{
-					num = 13;
+					randomView = 13;
 				}
-				if (num == 10)
+				if (randomView == 10)
 				{
-					num = 14;
+					randomView = 14;
 				}
 			}
 			SceneAssist.Instance.ChangeLoveChildView(this.bigTurtle, childView, 0, null);
-			SceneAssist.Instance.ChangeLoveChildView(this.bigTurtle, num, 1, null);
+			SceneAssist.Instance.ChangeLoveChildView(this.bigTurtle, randomView, 1, null);
 			this.atRightLast = this.atRight;
 		}
 	}
