@@ -25,10 +25,10 @@ public class HideTaskDahanStone : BaseWupi
     moguColorObj.SetActive(false);
     fishColorObj.SetActive(false);
     gutouColorObj.SetActive(false);
-    var dacaomei = Player.Instance.BagInfo.GetItemCount(776);
+    var dacaomei = Player.Instance.BagInfo.GetItemCount(YunyingManager.YUNYING_CAIJIDACAOMEI_ITEM);
     var wuya = Player.Instance.attribute.lvS[YunyingManager.YUNYING_LIST_YUNYING];
     var mogu = Player.Instance.attribute.lvS[YunyingManager.YUNYING_LIST_JINHUA];
-    var gutou = Player.Instance.BagInfo.GetItemCount((int)YunyingManager.YUNYING_EQUIP_GUTOU);
+    var gutou = Player.Instance.BagInfo.GetItemCount(YunyingManager.YUNYING_EQUIP_GUTOU);
     var fish = Player.Instance.attribute.lvS[YunyingManager.YUNYING_LIST_GONGJI];
     // Holding the bone item lights all five hints and skips the level rules.
     if (gutou > 0)
