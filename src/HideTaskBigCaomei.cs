@@ -257,11 +257,11 @@ public class HideTaskBigCaomei : BaseWupi
       if (dic.ContainsKey("ID"))
       {
         var buildingId = dic["ID"] + "";
-        var message = buildingId.Split('_');
-        if (message.Length == 3)
+        var idParts = buildingId.Split('_');
+        if (idParts.Length == 3)
         {
           // IndexOf returns -1 when the name is missing, and that -1 is passed on unchanged.
-          var type = YunyingManager.YUNYING_LIST_NAME.IndexOf(message[1]);
+          var type = YunyingManager.YUNYING_LIST_NAME.IndexOf(idParts[1]);
           StartCoroutine(YunyingManager.GetInstance().ModifyBuilding(buildingId, type));
           MapStack.GetInstance().hideHard.IsShow9Blue8(type);
         }
