@@ -61,9 +61,9 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
     var lajiaoGre = MapStack.GetInstance().hideHard.lajiaoGreaterPlantState;
     // The status limit depends on the greater-plant flag; at or under it the plant starts with
     // fire.
-    var b1 = lajiaoGre && status <= YunyingManager.YUNYING_LANGTRAIN_LEVEL_0;
-    var b2 = !lajiaoGre && status <= YunyingManager.YUNYING_LAJIAO_TO_GROW_1;
-    if (b1 || b2)
+    var greaterUnderLimit = lajiaoGre && status <= YunyingManager.YUNYING_LANGTRAIN_LEVEL_0;
+    var normalUnderLimit = !lajiaoGre && status <= YunyingManager.YUNYING_LAJIAO_TO_GROW_1;
+    if (greaterUnderLimit || normalUnderLimit)
     {
       fireObj.SetActive(true);
       isFire = true;
@@ -78,10 +78,10 @@ public class HideTaskDibaotianxingLajiaoPlant : BaseWupi
   private void CheckLajiaoGrow()
   {
     var lajiaoGre = MapStack.GetInstance().hideHard.lajiaoGreaterPlantState;
-    var b1 = lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LANGTRAIN_LEVEL_0;
-    var b2 = !lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LAJIAO_TO_GROW_1;
+    var greaterUnderLimit = lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LANGTRAIN_LEVEL_0;
+    var normalUnderLimit = !lajiaoGre && GetStatus() <= YunyingManager.YUNYING_LAJIAO_TO_GROW_1;
     // Plants past the limit never finish here; their watering fire goes out when the timer ends.
-    if (!b1 && !b2)
+    if (!greaterUnderLimit && !normalUnderLimit)
     {
       if (status2Time <= 0 && isFire)
       {

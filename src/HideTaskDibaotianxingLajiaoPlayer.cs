@@ -62,10 +62,10 @@ public class HideTaskDibaotianxingLajiaoPlayer : MonoBehaviour
       var build = MapStack.GetInstance().answer[GameTag.BUILDING] as Dictionary<string, object>;
       if (build.ContainsKey(GameTag.BUILDING_104))
       {
-        var list = build[GameTag.BUILDING_104] as Dictionary<string, object>;
-        if (list.ContainsKey(GameTag.LIST))
+        var building104 = build[GameTag.BUILDING_104] as Dictionary<string, object>;
+        if (building104.ContainsKey(GameTag.LIST))
         {
-          var items = list[GameTag.LIST] as List<object>;
+          var items = building104[GameTag.LIST] as List<object>;
           for (var i = 0; i < items.Count; i++)
           {
             var item = items[i] as Dictionary<string, object>;
@@ -79,10 +79,10 @@ public class HideTaskDibaotianxingLajiaoPlayer : MonoBehaviour
                   var itemId = item["ID"] + "";
                   if (itemId == "104_1")
                   {
-                    var bs = MapStack.GetInstance().hideHard.GetGridScriptByJsonSnapShot(item);
-                    // Hides the alpha effect of grid 3_2 if it holds 104_1; bs must hold at least
+                    var gridScripts = MapStack.GetInstance().hideHard.GetGridScriptByJsonSnapShot(item);
+                    // Hides the alpha effect of grid 3_2 if it holds 104_1; gridScripts must hold at least
                     // one entry.
-                    bs[0].originalAlphaEffectObj.SetActive(false);
+                    gridScripts[0].originalAlphaEffectObj.SetActive(false);
                   }
                 }
               }
