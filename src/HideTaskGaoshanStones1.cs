@@ -186,8 +186,8 @@ public class HideTaskGaoshanStones1 : BaseWupi
 	private IEnumerator LazyLoadShowFireResultBefore()
 	{
 		yield return new WaitForSeconds(1.5f);
-		GameObject gameObject = Singleton<ResourceManager>.Instance.GetGameObject("manjuexuan/dyHide/fire1067_before", true, false);
-		UnityEngine.Object.Instantiate<GameObject>(gameObject, this.fireTarget.position, base.transform.rotation, Singleton<RoutineRunner>.Instance.transform);
+		GameObject firePrefab = Singleton<ResourceManager>.Instance.GetGameObject("manjuexuan/dyHide/fire1067_before", true, false);
+		UnityEngine.Object.Instantiate<GameObject>(firePrefab, this.fireTarget.position, base.transform.rotation, Singleton<RoutineRunner>.Instance.transform);
 		yield break;
 	}
 
@@ -221,22 +221,22 @@ public class HideTaskGaoshanStones1 : BaseWupi
 		}
 		if (this.barrObj.activeInHierarchy && collider.tag == "Wuping")
 		{
-			Wuping component = collider.GetComponent<Wuping>();
+			Wuping item = collider.GetComponent<Wuping>();
 			// Fuel only advances the task when the saved value is 1; any other value just plays
 			// the pop sound.
-			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") == 1 && component.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") == 1 && item.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
 				TaskManager.Instance.TaskNodeInbag("manjuexuanxiaohuoinbag3", true, true, null, Rect.zero, null);
 				return;
 			}
-			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") != 1 && component.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (PlayerPrefs.GetInt("manjuexuanxiaohuoInt") != 1 && item.id == WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
 				if (AudioManager.instance != null) {
 					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
 				}
 				return;
 			}
-			if (component.id != WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
+			if (item.id != WupingIndex.INDEX_Wuping_yuancunmanjuranliao)
 			{
 				this.CheckFire1PutPoint(collider.transform);
 			}

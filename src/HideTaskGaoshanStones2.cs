@@ -162,8 +162,8 @@ public class HideTaskGaoshanStones2 : BaseWupi
 	private IEnumerator LazyLoadShowFireResultBefore()
 	{
 		yield return new WaitForSeconds(1.5f);
-		GameObject go2 = Singleton<ResourceManager>.Instance.GetGameObject("manjuexuan/dyHide/fire1067_before", true, false);
-		UnityEngine.Object.Instantiate<GameObject>(go2, this.fireTarget.position, base.transform.rotation, Singleton<RoutineRunner>.Instance.transform);
+		GameObject firePrefab = Singleton<ResourceManager>.Instance.GetGameObject("manjuexuan/dyHide/fire1067_before", true, false);
+		UnityEngine.Object.Instantiate<GameObject>(firePrefab, this.fireTarget.position, base.transform.rotation, Singleton<RoutineRunner>.Instance.transform);
 		yield break;
 	}
 
@@ -194,21 +194,21 @@ public class HideTaskGaoshanStones2 : BaseWupi
 		}
 		if (this.barrObj.activeInHierarchy && collider.tag == "Wuping")
 		{
-			Wuping component = collider.GetComponent<Wuping>();
+			Wuping item = collider.GetComponent<Wuping>();
 			// Fuel index differs from the first slot; the same 1 / not-1 rule applies.
-			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 1 && component.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") == 1 && item.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
 				TaskManager.Instance.TaskNodeInbag("manjuxuanluoshiinbag3", true, true, null, Rect.zero, null);
 				return;
 			}
-			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") != 1 && component.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (PlayerPrefs.GetInt("manjuxuanluoshiInt") != 1 && item.id == WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
 				if (AudioManager.instance != null) {
 					AudioManager.instance.PlayOneShot(WupingIndex.INDEX_Audio_pop, base.gameObject, 0, false);
 				}
 				return;
 			}
-			if (component.id != WupingIndex.INDEX_Wuping_manjuyuancunranliao)
+			if (item.id != WupingIndex.INDEX_Wuping_manjuyuancunranliao)
 			{
 				this.CheckFire2PutPoint(collider.transform);
 			}
