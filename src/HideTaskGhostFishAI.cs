@@ -35,21 +35,21 @@ public class HideTaskGhostFishAI : BaseAI
 			// Player moves at 1.1 times fish speed when facing left, but only 1 times when facing
 			// right.
 			PeoplePlayer.instance.transform.Translate(new Vector2(this.speed * Time.deltaTime * 1.1f, 0f), Space.World);
-			Vector3 vector = new Vector3(base.transform.position.x + 3.75f, base.transform.position.y + 5.6f, 0f);
+			Vector3 stayPos = new Vector3(base.transform.position.x + 3.75f, base.transform.position.y + 5.6f, 0f);
 			// The footstep is added only when no "stayFishMove" node exists, so one marker is kept
 			// at a time.
 			if (TaskManager.Instance.CheckTaskByNodeName("stayFishMove").Length <= 0)
 			{
-				TaskManager.Instance.AddTaskFootstep("stayFishMove", 0.35f, vector, Rect.zero);
+				TaskManager.Instance.AddTaskFootstep("stayFishMove", 0.35f, stayPos, Rect.zero);
 			}
 		}
 		else
 		{
 			PeoplePlayer.instance.transform.Translate(new Vector2(this.speed * Time.deltaTime * -1f, 0f), Space.World);
-			Vector3 vector2 = new Vector3(base.transform.position.x - 3.75f, base.transform.position.y + 5.6f, 0f);
+			Vector3 stayPos = new Vector3(base.transform.position.x - 3.75f, base.transform.position.y + 5.6f, 0f);
 			if (TaskManager.Instance.CheckTaskByNodeName("stayFishMove").Length <= 0)
 			{
-				TaskManager.Instance.AddTaskFootstep("stayFishMove", 0.35f, vector2, Rect.zero);
+				TaskManager.Instance.AddTaskFootstep("stayFishMove", 0.35f, stayPos, Rect.zero);
 			}
 		}
 	}
@@ -148,16 +148,15 @@ public class HideTaskGhostFishAI : BaseAI
 	public override void BeCatch()
 	{
 		this.taskEnd = 6;
-		GameObject gameObject = this.luaEntity.gameObject;
-		HideTaskGhostFishEnity component = gameObject.GetComponent<HideTaskGhostFishEnity>();
-		int num = component.normalFish.childCount;
-		for (int i = 0; i < num; i++)
+		HideTaskGhostFishEnity fishEntity = this.luaEntity.gameObject.GetComponent<HideTaskGhostFishEnity>();
+		int fishCount = fishEntity.normalFish.childCount;
+		for (int i = 0; i < fishCount; i++)
 		{
-			Wuping fish = component.normalFish.GetChild(i).GetComponent<Wuping>();
+			Wuping fish = fishEntity.normalFish.GetChild(i).GetComponent<Wuping>();
 			fish.isLove = 2;
 		}
 		TaskManager.Instance.TaskEnd("clickGhostFish");
-		component.StartCoroutine("FishGiveGouyu");
+		fishEntity.StartCoroutine("FishGiveGouyu");
 		TaskManager.Instance.AddTaskFootstep("catchpientouyu", 0.35f, new Vector3(base.transform.position.x + 3.6f, base.transform.position.y + 4f, 0f), Rect.zero);
 	}
 

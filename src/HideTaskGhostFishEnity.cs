@@ -27,20 +27,20 @@ public class HideTaskGhostFishEnity : BaseWupi
 			if (this.fishSwimTime <= 0f)
 			{
 				this.fishSwimTime = 1.5f;
-				Vector3 vector;
+				Vector3 stayPos;
 				if (this.ghostFishAI.transform.position.x >= base.transform.position.x)
 				{
 					this.ghostFishAI.SetFaceRight(false);
-					vector = new Vector3(base.transform.position.x - 3.15f, base.transform.position.y + 5.9f, 0f);
+					stayPos = new Vector3(base.transform.position.x - 3.15f, base.transform.position.y + 5.9f, 0f);
 				}
 				else
 				{
 					this.ghostFishAI.SetFaceRight(true);
-					vector = new Vector3(base.transform.position.x + 3.15f, base.transform.position.y + 5.9f, 0f);
+					stayPos = new Vector3(base.transform.position.x + 3.15f, base.transform.position.y + 5.9f, 0f);
 				}
 				if (TaskManager.Instance.CheckTaskByNodeName("clickGhostFishStay").Length <= 0)
 				{
-					TaskManager.Instance.AddTaskFootstep("clickGhostFishStay", 0.35f, vector, Rect.zero);
+					TaskManager.Instance.AddTaskFootstep("clickGhostFishStay", 0.35f, stayPos, Rect.zero);
 				}
 			}
 		}
@@ -65,23 +65,22 @@ public class HideTaskGhostFishEnity : BaseWupi
 
 	public void LetNormalFishGo()
 	{
-		float num = 1.5f;
-		foreach (object obj in this.normalFish)
+		float extraDelay = 1.5f;
+		foreach (Transform fish in this.normalFish)
 		{
-			Transform transform = (Transform)obj;
-			Vector2 vector = new Vector2(transform.localPosition.x, transform.localPosition.y);
+			Vector2 startPos = new Vector2(fish.localPosition.x, fish.localPosition.y);
 			// Each fish is captured in its own closure; the null check covers fish destroyed
 			// mid-tween.
-			LTUtilLangWu.LA(0.1f + num, 0.6f, delegate(float value)
+			LTUtilLangWu.LA(0.1f + extraDelay, 0.6f, delegate(float value)
 			{
-				if (transform != null)
+				if (fish != null)
 				{
 					// Lerps from the fish's start to (0, -3) in local space, then fades it out.
-					transform.localPosition = Vector3.Lerp(vector, new Vector2(0f, -3f), value);
+					fish.localPosition = Vector3.Lerp(startPos, new Vector2(0f, -3f), value);
 				}
 			}, delegate()
 			{
-				SceneAssist.Instance.ChangeWupingAlpha(transform.GetComponent<Wuping>(), 0.03f, null);
+				SceneAssist.Instance.ChangeWupingAlpha(fish.GetComponent<Wuping>(), 0.03f, null);
 			});
 		}
 	}
@@ -208,12 +207,12 @@ public class HideTaskGhostFishEnity : BaseWupi
 		// The relic is dropped 5 units, then tweened back up 5, so it ends where it began.
 		this.bigGouyu.transform.localPosition = new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y - 5f, this.bigGouyu.transform.localPosition.z);
 		{
-			Vector3 vector = new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y + 5f, this.bigGouyu.transform.localPosition.z);
+			Vector3 risenPos = new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y + 5f, this.bigGouyu.transform.localPosition.z);
 			LTUtilLangWu.LA(0.2f, 0.9f, delegate(float value)
 			{
 				if (this != null && this.bigGouyu != null)
 				{
-					this.bigGouyu.transform.localPosition = Vector3.Lerp(new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y, this.bigGouyu.transform.localPosition.z), vector, value);
+					this.bigGouyu.transform.localPosition = Vector3.Lerp(new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y, this.bigGouyu.transform.localPosition.z), risenPos, value);
 				}
 			}, delegate()
 			{
@@ -222,12 +221,12 @@ public class HideTaskGhostFishEnity : BaseWupi
 				if (this != null)
 				{
 					{
-						Vector3 vector2 = new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y - 0.1f, this.bigGouyu.transform.localPosition.z);
+						Vector3 sunkPos = new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y - 0.1f, this.bigGouyu.transform.localPosition.z);
 						LTUtilLangWu.LA(0f, 0.65f, delegate(float value)
 						{
 							if (this != null && this.bigGouyu != null)
 							{
-								this.bigGouyu.transform.localPosition = Vector3.Lerp(new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y, this.bigGouyu.transform.localPosition.z), vector2, value);
+								this.bigGouyu.transform.localPosition = Vector3.Lerp(new Vector3(this.bigGouyu.transform.localPosition.x, this.bigGouyu.transform.localPosition.y, this.bigGouyu.transform.localPosition.z), sunkPos, value);
 							}
 						}, null);
 					}
