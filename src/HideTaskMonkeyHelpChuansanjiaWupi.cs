@@ -12,8 +12,8 @@ public class HideTaskMonkeyHelpChuansanjiaWupi : BaseWupi {
         // Only the controlling object reacts to monkeys.
         if (IsControlObj()) {
             if (collider.transform.tag == "monkey") {
-                HideTaskMonkeyAction hideBaoshi = collider.gameObject.GetComponent<HideTaskMonkeyAction>();
-                StartCoroutine(hideBaoshi.MonkeyTreeComp());
+                HideTaskMonkeyAction monkey = collider.gameObject.GetComponent<HideTaskMonkeyAction>();
+                StartCoroutine(monkey.MonkeyTreeComp());
                 MonkeyHelpChuansanjiaState();
             }
         }
@@ -22,9 +22,9 @@ public class HideTaskMonkeyHelpChuansanjiaWupi : BaseWupi {
     void OnTriggerExit(Collider collider) {
         if (IsControlObj()) {
             if (collider.transform.tag == "monkey") {
-                HideTaskMonkeyAction hideBaoshi = collider.gameObject.GetComponent<HideTaskMonkeyAction>();
+                HideTaskMonkeyAction monkey = collider.gameObject.GetComponent<HideTaskMonkeyAction>();
                 // Leaving only marks the tree as lost and leaves the quest state unchanged.
-                hideBaoshi.treeLost = true;
+                monkey.treeLost = true;
             }
         }
     }
