@@ -57,25 +57,25 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 		// Direction points from the hit source toward target, so the icicle flies away from
 		// whatever pushed it.
 		this.target = base.transform.position;
-		Vector3 vector = (this.target - powerFrom).normalized;
+		Vector3 direction = (this.target - powerFrom).normalized;
 		this.moveing = true;
 		this.speed = this.speedMax;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		this.moveX = direction.x;
+		this.moveY = direction.y;
 		this.targetLength = -1f;
-		this.rigid.velocity = new Vector2(vector.x * this.speed, vector.y * this.speed);
+		this.rigid.velocity = new Vector2(direction.x * this.speed, direction.y * this.speed);
 	}
 	private void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "wupi")
 		{
-			WupiScripts component = other.gameObject.GetComponent<WupiScripts>();
-			ShuangXueJinLingItem componentInChildren = component.GetComponentInChildren<ShuangXueJinLingItem>();
-			if (componentInChildren != null)
+			WupiScripts wupi = other.gameObject.GetComponent<WupiScripts>();
+			ShuangXueJinLingItem jinLingItem = wupi.GetComponentInChildren<ShuangXueJinLingItem>();
+			if (jinLingItem != null)
 			{
-				componentInChildren.Flash();
+				jinLingItem.Flash();
 			}
-			this.StartMove(component.effectPos.position);
+			this.StartMove(wupi.effectPos.position);
 		}
 		if (other.tag == "FullScreenUI" && other.name == "HolePos")
 		{
@@ -84,9 +84,9 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 			AudioManager.instance.PlayOneShot("hole", other.gameObject, 0, false);
 			// The hole component sits two levels above the HolePos trigger; the hierarchy must
 			// keep that depth.
-			HideTaskOdinLevel2Hole component2 = other.transform.parent.parent.GetComponent<HideTaskOdinLevel2Hole>();
-			component2.bingzhuiIn = true;
-			component2.level2.CheckIfPassGame();
+			HideTaskOdinLevel2Hole hole = other.transform.parent.parent.GetComponent<HideTaskOdinLevel2Hole>();
+			hole.bingzhuiIn = true;
+			hole.level2.CheckIfPassGame();
 			// StartMove from the icicle's own position resets speed and state before EndMoveByHole
 			// scales the direction.
 			this.StartMove(base.transform.position);
@@ -108,13 +108,13 @@ public class HideTaskOdinLevel2Bingzhui : MonoBehaviour
 	{
 		// The clamp to 0.01 keeps the direction from collapsing to zero, which FixedUpdate treats
 		// as stopped.
-		float num = (pos - base.transform.position).magnitude;
-		if (num < 0.01f)
+		float distance = (pos - base.transform.position).magnitude;
+		if (distance < 0.01f)
 		{
-			num = 0.01f;
+			distance = 0.01f;
 		}
-		this.moveX *= num;
-		this.moveY *= num;
+		this.moveX *= distance;
+		this.moveY *= distance;
 		this.moveing = true;
 	}
 	private bool moveing;

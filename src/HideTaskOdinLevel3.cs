@@ -25,17 +25,17 @@ public class HideTaskOdinLevel3 : BaseWupi
 		}
 		else if (UnityEngine.Random.Range(0, 50) == 0)
 		{
-			GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(this.futouObj);
-			this.futous.Add(gameObject.GetComponent<HideTaskOdinLevel3FutouEnity>());
-			gameObject.transform.SetParent(base.transform, false);
-			gameObject.transform.localEulerAngles = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 360));
+			GameObject futou = UnityEngine.Object.Instantiate<GameObject>(this.futouObj);
+			this.futous.Add(futou.GetComponent<HideTaskOdinLevel3FutouEnity>());
+			futou.transform.SetParent(base.transform, false);
+			futou.transform.localEulerAngles = new Vector3(0f, 0f, UnityEngine.Random.Range(0, 360));
 			// Each new axe aims at the first tree not yet down; if all are down it gets no target
 			// and keeps speed 0.
-			foreach (HideTaskOdinLevel3Kushu hideTaskOdinLevel3Kushu in this.kushus)
+			foreach (HideTaskOdinLevel3Kushu kushu in this.kushus)
 			{
-				if (!hideTaskOdinLevel3Kushu.beDown)
+				if (!kushu.beDown)
 				{
-					gameObject.GetComponent<HideTaskOdinLevel3FutouEnity>().SetSpeedTarget(hideTaskOdinLevel3Kushu.kushuTopObj.transform.position);
+					futou.GetComponent<HideTaskOdinLevel3FutouEnity>().SetSpeedTarget(kushu.kushuTopObj.transform.position);
 					break;
 				}
 			}
@@ -100,9 +100,9 @@ public class HideTaskOdinLevel3 : BaseWupi
 		{
 			return;
 		}
-		foreach (GameObject gameObject in this.taskObjs)
+		foreach (GameObject taskObj in this.taskObjs)
 		{
-			if (!gameObject.GetComponent<HideTaskOdinLevel3Kushu>().beDown)
+			if (!taskObj.GetComponent<HideTaskOdinLevel3Kushu>().beDown)
 			{
 				base.StartCoroutine(this.FailPassGame());
 				return;
@@ -116,9 +116,9 @@ public class HideTaskOdinLevel3 : BaseWupi
 		// After a failure, waits 1.35 s real time, resets the trees and restarts with a longer
 		// 17.1 s limit instead of 15 s.
 		yield return new WaitForSecondsRealtime(1.35f);
-		foreach (HideTaskOdinLevel3Kushu hideTaskOdinLevel3Kushu in this.kushus)
+		foreach (HideTaskOdinLevel3Kushu kushu in this.kushus)
 		{
-			hideTaskOdinLevel3Kushu.Reset();
+			kushu.Reset();
 		}
 		this.startGame = true;
 		this.gameTime = 17.1f;

@@ -20,10 +20,10 @@ public class HideTaskOdinLevel3FutouEnity : MonoBehaviour
 	}
 	public void SetSpeedTarget(Vector3 target)
 	{
-		Vector3 vector = (target - base.transform.position).normalized;
+		Vector3 direction = (target - base.transform.position).normalized;
 		this.speed = 0.05f;
-		this.moveX = vector.x;
-		this.moveY = vector.y;
+		this.moveX = direction.x;
+		this.moveY = direction.y;
 	}
 	private void OnTriggerEnter(Collider collider)
 	{

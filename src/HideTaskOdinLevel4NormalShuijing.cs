@@ -49,22 +49,22 @@ public class HideTaskOdinLevel4NormalShuijing : BaseWupi
 		{
 			return;
 		}
-		ShuijingWupi component = collider.gameObject.GetComponent<ShuijingWupi>();
-		if (component == null)
+		ShuijingWupi shuijing = collider.gameObject.GetComponent<ShuijingWupi>();
+		if (shuijing == null)
 		{
 			return;
 		}
 		// A source with no health left is ignored both on entry and exit.
-		if (component.sourceBingqiu.bingHp <= 0f)
+		if (shuijing.sourceBingqiu.bingHp <= 0f)
 		{
 			return;
 		}
-		if (component.shuijingLevel != 4)
+		if (shuijing.shuijingLevel != 4)
 		{
 			return;
 		}
-		component.sourceBingqiu.canHongzha = true;
-		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
+		shuijing.sourceBingqiu.canHongzha = true;
+		shuijing.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
 		AudioManager.instance.PlaySoundNotRandom("level4NormalShuijingSnowClean", false);
 		this.SetLabelColorClean(this.snowObj.transform);
 		this.snowClean = true;
@@ -84,22 +84,22 @@ public class HideTaskOdinLevel4NormalShuijing : BaseWupi
 		{
 			return;
 		}
-		ShuijingWupi component = collider.gameObject.GetComponent<ShuijingWupi>();
-		if (component == null)
+		ShuijingWupi shuijing = collider.gameObject.GetComponent<ShuijingWupi>();
+		if (shuijing == null)
 		{
 			return;
 		}
-		if (component.sourceBingqiu.bingHp <= 0f)
+		if (shuijing.sourceBingqiu.bingHp <= 0f)
 		{
 			return;
 		}
-		if (component.shuijingLevel != 4)
+		if (shuijing.shuijingLevel != 4)
 		{
 			return;
 		}
 		// Leaving before clearing undoes the entry effects.
-		component.sourceBingqiu.canHongzha = false;
-		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(false);
+		shuijing.sourceBingqiu.canHongzha = false;
+		shuijing.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(false);
 	}
 	public GameObject snowObj;
 	private bool snowClean;

@@ -80,16 +80,16 @@ public class HideTaskOdinLevel4SignEnity : BaseWupi
 		{
 			return;
 		}
-		ShuijingWupi component = collider.gameObject.GetComponent<ShuijingWupi>();
-		if (component == null)
+		ShuijingWupi shuijing = collider.gameObject.GetComponent<ShuijingWupi>();
+		if (shuijing == null)
 		{
 			return;
 		}
-		if (component.sourceBingqiu.bingHp <= 0f)
+		if (shuijing.sourceBingqiu.bingHp <= 0f)
 		{
 			return;
 		}
-		if (component.shuijingLevel != 4)
+		if (shuijing.shuijingLevel != 4)
 		{
 			return;
 		}
@@ -99,9 +99,9 @@ public class HideTaskOdinLevel4SignEnity : BaseWupi
 			return;
 		}
 		// Turns on the hongzha decoration as well, which the plain crystal does not.
-		component.sourceBingqiu.hj.spineLevel.HongzhaDecorationOn();
-		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
-		component.sourceBingqiu.canHongzha = true;
+		shuijing.sourceBingqiu.hj.spineLevel.HongzhaDecorationOn();
+		shuijing.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(true);
+		shuijing.sourceBingqiu.canHongzha = true;
 		AudioManager.instance.PlaySoundNotRandom("level4Part2SnowClean", false);
 		this.CleanShuijingSnow();
 	}
@@ -119,16 +119,16 @@ public class HideTaskOdinLevel4SignEnity : BaseWupi
 		{
 			return;
 		}
-		ShuijingWupi component = collider.gameObject.GetComponent<ShuijingWupi>();
-		if (component == null)
+		ShuijingWupi shuijing = collider.gameObject.GetComponent<ShuijingWupi>();
+		if (shuijing == null)
 		{
 			return;
 		}
-		if (component.sourceBingqiu.bingHp <= 0f)
+		if (shuijing.sourceBingqiu.bingHp <= 0f)
 		{
 			return;
 		}
-		if (component.shuijingLevel != 4)
+		if (shuijing.shuijingLevel != 4)
 		{
 			return;
 		}
@@ -136,8 +136,8 @@ public class HideTaskOdinLevel4SignEnity : BaseWupi
 		{
 			return;
 		}
-		component.sourceBingqiu.canHongzha = false;
-		component.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(false);
+		shuijing.sourceBingqiu.canHongzha = false;
+		shuijing.sourceBingqiu.hj.spineLevel.breakDecoration.SetActive(false);
 	}
 	public int doingNum;
 	public GameObject snowObj;

@@ -23,10 +23,10 @@ public class HideTaskOdinLevel6 : BaseWupi
 			// Finds the first inactive mask child; if none is inactive, doingNum does not grow.
 			for (int i = 0; i < childCount; i++)
 			{
-				GameObject gameObject = base.transform.Find("maskObj").GetChild(i).gameObject;
-				if (!gameObject.activeSelf)
+				GameObject mask = base.transform.Find("maskObj").GetChild(i).gameObject;
+				if (!mask.activeSelf)
 				{
-					gameObject.SetActive(true);
+					mask.SetActive(true);
 					this.doingNum++;
 					break;
 				}
@@ -75,8 +75,8 @@ public class HideTaskOdinLevel6 : BaseWupi
 		int childCount = base.transform.Find("maskObj").childCount;
 		for (int i = 0; i < childCount; i++)
 		{
-			GameObject gameObject = base.transform.Find("maskObj").GetChild(i).gameObject;
-			gameObject.SetActive(true);
+			GameObject mask = base.transform.Find("maskObj").GetChild(i).gameObject;
+			mask.SetActive(true);
 		}
 		this.signRender.sprite = SpineAsssetMgr.Instance.tempPrefabs["done"].GetComponent<SpriteRenderer>().sprite;
 	}
