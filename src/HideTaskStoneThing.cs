@@ -49,15 +49,15 @@ public partial class HideTaskStoneThing : MonoBehaviour
 	{
 		if (collider.tag == "PickUpTouchDetect")
 		{
-			Wuping componentInParent = collider.GetComponentInParent<Wuping>();
-			if (componentInParent == null)
+			Wuping item = collider.GetComponentInParent<Wuping>();
+			if (item == null)
 			{
 				return;
 			}
 			// Entity kind 8 accepts only needThing; kind 9 accepts any of three relic items.
 			if (SceneAssist.Instance.EntityCheck(base.gameObject, 8))
 			{
-				if (componentInParent.id == this.needThing.id)
+				if (item.id == this.needThing.id)
 				{
 					this.CheckPutThing();
 					// Disabling the touch collider stops repeated puts while the item stays
@@ -66,10 +66,10 @@ public partial class HideTaskStoneThing : MonoBehaviour
 					return;
 				}
 			}
-			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
+			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
 			{
 				this.CheckPutThing();
-				componentInParent.isLove = 2;
+				item.isLove = 2;
 				collider.enabled = false;
 				Singleton<CoroutineManager>.Instance.DelayAction(0.35f, new System.Action<bool>(WuPartBeShow.DelUseFury));
 			}
@@ -80,24 +80,24 @@ public partial class HideTaskStoneThing : MonoBehaviour
 	{
 		if (collider.tag == "PickUpTouchDetect")
 		{
-			Wuping componentInParent = collider.GetComponentInParent<Wuping>();
-			if (componentInParent == null)
+			Wuping item = collider.GetComponentInParent<Wuping>();
+			if (item == null)
 			{
 				return;
 			}
 			if (SceneAssist.Instance.EntityCheck(base.gameObject, 8))
 			{
-				if (componentInParent.id == this.needThing.id)
+				if (item.id == this.needThing.id)
 				{
 					// Assumes buttons is assigned, unlike CheckIfShow which checks for null.
 					this.buttons.SetActive(false);
 					collider.enabled = true;
 				}
 			}
-			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || componentInParent.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
+			else if (SceneAssist.Instance.EntityCheck(base.gameObject, 9) && (item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongyili || item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongxianzilu || item.id == WupingIndex.INDEX_Wuping_manjuxuanyuangongbo1))
 			{
 				this.buttons.SetActive(false);
-				componentInParent.isLove = 2;
+				item.isLove = 2;
 				collider.enabled = true;
 			}
 		}
@@ -124,7 +124,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 			{
 				// Snapshot of downLines, restored if the stone check fails so a rejected put
 				// leaves no change.
-				Dictionary<string, WupingIndex.DownLine> downLines = new Dictionary<string, WupingIndex.DownLine>(this.downLines);
+				Dictionary<string, WupingIndex.DownLine> savedDownLines = new Dictionary<string, WupingIndex.DownLine>(this.downLines);
 				if (base.transform.parent.gameObject.GetComponent<HideTaskGaoshanStones2>().CheckStone2PutPoint(SceneAssist.Instance.EntityToFind(base.gameObject, 12).GetComponent<TaskObjectConfigHide>().wupingParams))
 				{
 					this.minEnd = -10;
@@ -132,7 +132,7 @@ public partial class HideTaskStoneThing : MonoBehaviour
 				}
 				else
 				{
-					this.downLines = downLines;
+					this.downLines = savedDownLines;
 				}
 			}
 			// Runs for every kind-8 put, even when neither label matched.
