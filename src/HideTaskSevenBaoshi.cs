@@ -89,19 +89,19 @@ public class HideTaskSevenBaoshi : BaseWupi {
 
     public bool CheckCanFishBaoshi(Vector3 fishPos)
     {
-        bool value = false;
+        bool canFish = false;
 		// Fishing is allowed only before any gem is won, and only within ±0.2 of the sunk spot on
 		// both axes.
-		if (HideTaskController.sevenBaoshiState > 0) return value;
+		if (HideTaskController.sevenBaoshiState > 0) return canFish;
 
         if (targetPos.x - 0.2f < fishPos.x
                 && targetPos.x + 0.2f > fishPos.x
                 && targetPos.y - 0.2f < fishPos.y
                 && targetPos.y + 0.2f > fishPos.y)
         {
-            value = true;
+            canFish = true;
         }
-        return value;
+        return canFish;
     }
 
     public void GetTheBaoshi(int end)
