@@ -13,17 +13,17 @@ public class HideTaskSaintShiziTaskProduce : BaseWupi
     /// Prefab name held as a string, so spawning depends on an exact name match.
     /// </summary>
     private string lightPrefabName;
-    private float produceTime2;
+    private float sinceLastProduce;
 
     // Methods
     private void Update()
     {
         if (this.produceLight)
         {
-            this.produceTime2 += Time.deltaTime;
-            if (this.produceTime2 >= this.produceTime)
+            this.sinceLastProduce += Time.deltaTime;
+            if (this.sinceLastProduce >= this.produceTime)
             {
-                this.produceTime2 = 0f;
+                this.sinceLastProduce = 0f;
                 Instantiate(Resources.Load<GameObject>(this.lightPrefabName), PeoplePlayer.instance.transform.position, Quaternion.identity).SetActive(true);
             }
         }
@@ -46,7 +46,7 @@ public class HideTaskSaintShiziTaskProduce : BaseWupi
         if (collider.gameObject.tag == GameTag.PLAYER)
         {
             this.produceLight = false;
-            this.produceTime2 = 0f;
+            this.sinceLastProduce = 0f;
         }
     }
     public HideTaskSaintShiziTaskProduce()

@@ -10,17 +10,17 @@ public class SaintSheshouTaskProduce : BaseWupi
     private float produceTime;
     private string lightPrefabName;
     private string zhushunPrefabName;
-    private float produceTime2;
+    private float sinceLastProduce;
 
     // Methods
     private void Update()
     {
         if (this.produceLight)
         {
-            this.produceTime2 += Time.deltaTime;
-            if (this.produceTime2 >= this.produceTime)
+            this.sinceLastProduce += Time.deltaTime;
+            if (this.sinceLastProduce >= this.produceTime)
             {
-                this.produceTime2 = 0f;
+                this.sinceLastProduce = 0f;
                 Instantiate(Resources.Load<GameObject>(this.zhushunPrefabName), PeoplePlayer.instance.transform.position, Quaternion.identity).SetActive(true);
             }
         }
@@ -44,7 +44,7 @@ public class SaintSheshouTaskProduce : BaseWupi
         if (collider.gameObject.tag == GameTag.PLAYER)
         {
             this.produceLight = false;
-            this.produceTime2 = 0f;
+            this.sinceLastProduce = 0f;
         }
     }
     public SaintSheshouTaskProduce()
