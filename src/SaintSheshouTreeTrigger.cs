@@ -23,8 +23,7 @@ public class SaintSheshouTreeTrigger : BaseAI
     /// </summary>
     public override bool ToolDisappear()
     {
-        bool result = default(bool);
-        return result;
+        return false;
     }
     public SaintSheshouTreeTrigger()
     {
