@@ -47,7 +47,7 @@ public class SaintShuipingShitai : MonoBehaviour
     public void PutTheShuipingShitai()
     {
  
-        int numShitaiCorrectingTemp = 0;
+        int filledSlots = 0;
         //检测四颗冰晶
         for(int i=0;i<4;i++)
         {
@@ -55,7 +55,7 @@ public class SaintShuipingShitai : MonoBehaviour
             // count of 2 fills slots 0 and 1 and restores slots 2 and 3.
             if (GlobalVariable.yishangBingji > i)
             {
-                numShitaiCorrectingTemp++;
+                filledSlots++;
                 StartCoroutine(this.EndPutBingjing(i));
 
             }else
@@ -66,7 +66,7 @@ public class SaintShuipingShitai : MonoBehaviour
             }
         }
         //检测是否有四个解谜石都对了
-        if (numShitaiCorrectingTemp == 4)
+        if (filledSlots == 4)
         {
             // The sword and the ending cutscene are only triggered once all four slots are filled.
             StartCoroutine(this.EndPutSword());
