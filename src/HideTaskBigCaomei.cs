@@ -253,10 +253,10 @@ public class HideTaskBigCaomei : BaseWupi
     var gridId = this.parentBuilder.GetIdByIndex(index);
     if (MapStack.GetInstance().answer.ContainsKey(gridId))
     {
-      var dic = MapStack.GetInstance().answer[gridId] as Dictionary<string, object>;
-      if (dic.ContainsKey("ID"))
+      var gridAnswer = MapStack.GetInstance().answer[gridId] as Dictionary<string, object>;
+      if (gridAnswer.ContainsKey("ID"))
       {
-        var buildingId = dic["ID"] + "";
+        var buildingId = gridAnswer["ID"] + "";
         var idParts = buildingId.Split('_');
         if (idParts.Length == 3)
         {
