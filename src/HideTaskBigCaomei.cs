@@ -253,15 +253,15 @@ public class HideTaskBigCaomei : BaseWupi
     var gridId = this.parentBuilder.GetIdByIndex(index);
     if (MapStack.GetInstance().answer.ContainsKey(gridId))
     {
-      var dic = MapStack.GetInstance().answer[gridId] as Dictionary<string, object>;
-      if (dic.ContainsKey("ID"))
+      var gridAnswer = MapStack.GetInstance().answer[gridId] as Dictionary<string, object>;
+      if (gridAnswer.ContainsKey("ID"))
       {
-        var buildingId = dic["ID"] + "";
-        var message = buildingId.Split('_');
-        if (message.Length == 3)
+        var buildingId = gridAnswer["ID"] + "";
+        var idParts = buildingId.Split('_');
+        if (idParts.Length == 3)
         {
           // IndexOf returns -1 when the name is missing, and that -1 is passed on unchanged.
-          var type = YunyingManager.YUNYING_LIST_NAME.IndexOf(message[1]);
+          var type = YunyingManager.YUNYING_LIST_NAME.IndexOf(idParts[1]);
           StartCoroutine(YunyingManager.GetInstance().ModifyBuilding(buildingId, type));
           MapStack.GetInstance().hideHard.IsShow9Blue8(type);
         }
