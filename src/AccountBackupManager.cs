@@ -157,21 +157,21 @@ public class AccountBackupManager : MonoBehaviour
         {
             return;
         }
-        string text = this.updatePassword.text;
-        string text2 = this.updateNickname.text;
-        if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 16)
+        string password = this.updatePassword.text;
+        string nickname = this.updateNickname.text;
+        if (string.IsNullOrEmpty(password) || password.Length < 6 || password.Length > 16)
         {
             this.ShowErrorText(LangManager.instance.GetContent(44));
             return;
         }
-        if (string.IsNullOrEmpty(text2) || text2.Length < 2 || text2.Length > 16)
+        if (string.IsNullOrEmpty(nickname) || nickname.Length < 2 || nickname.Length > 16)
         {
             this.ShowErrorText(LangManager.instance.GetContent(46));
             return;
         }
         this.updateLoadingImage.SetActive(true);
         this.posting = true;
-        base.StartCoroutine(this.RequestUpdate(text, text2));
+        base.StartCoroutine(this.RequestUpdate(password, nickname));
     }
 
     /// <summary>
@@ -230,15 +230,15 @@ public class AccountBackupManager : MonoBehaviour
         {
             return;
         }
-        string text = this.inputMail.text;
-        if (!text.Contains("@") || !text.EndsWith(".com"))
+        string mail = this.inputMail.text;
+        if (!mail.Contains("@") || !mail.EndsWith(".com"))
         {
             this.ShowEmailErrorText(LangManager.instance.GetContent(96));
             return;
         }
         this.emailLoadingImage.SetActive(true);
         this.posting = true;
-        base.StartCoroutine(this.RequestMailBind(text));
+        base.StartCoroutine(this.RequestMailBind(mail));
     }
 
     private IEnumerator RequestMailBind(string mail)
@@ -414,15 +414,15 @@ public class AccountBackupManager : MonoBehaviour
 
     private int GetCanBackupSceneNum()
     {
-        int num = 0;
+        int lastSavedLevel = 0;
         for (int level = 1; level <= StaticData.totalLevels.Length; level++)
         {
             if (Service.Instance.account.totalLevels[0, level] > 0 || System.IO.File.Exists(AccountUtil.GetSaveFile(level)))
             {
-                num = level;
+                lastSavedLevel = level;
             }
         }
-        return num;
+        return lastSavedLevel;
     }
 
     private bool CheckDayOver20()
@@ -451,14 +451,14 @@ public class AccountBackupManager : MonoBehaviour
         this.applyBoxObj.SetActive(true);
     }
 
-    public void ChoseApplyReason(int res)
+    public void ChoseApplyReason(int reason)
     {
         if (this.posting)
         {
             return;
         }
-        this.applyChose = res;
-        this.reasonField.gameObject.SetActive(res == 3);
+        this.applyChose = reason;
+        this.reasonField.gameObject.SetActive(reason == 3);
     }
 
     public void SubmitApplyBackup()

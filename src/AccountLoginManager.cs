@@ -282,9 +282,9 @@ public partial class AccountLoginManager : MonoBehaviour
         {
             this.pageSource.Play();
         }
-        string text = this.newInputUserName.text;
-        string text2 = this.newInputPassWord.text;
-        string text3 = this.newInputNickName.text;
+        string userName = this.newInputUserName.text;
+        string password = this.newInputPassWord.text;
+        string nickname = this.newInputNickName.text;
         // The checks run in a fixed order and stop at the first failure, so only one error shows:
         // terms, then name 6-24, password 6-16, nickname 2-16 characters.
         if (this.needYinsiAgree && !this.agreeYinsiImage.gameObject.activeInHierarchy)
@@ -292,24 +292,24 @@ public partial class AccountLoginManager : MonoBehaviour
             this.ShowErrorText(LangManager.instance.GetContent(62));
             return;
         }
-        if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 24)
+        if (string.IsNullOrEmpty(userName) || userName.Length < 6 || userName.Length > 24)
         {
             this.ShowErrorText(LangManager.instance.GetContent(42));
             return;
         }
-        if (string.IsNullOrEmpty(text2) || text2.Length < 6 || text2.Length > 16)
+        if (string.IsNullOrEmpty(password) || password.Length < 6 || password.Length > 16)
         {
             this.ShowErrorText(LangManager.instance.GetContent(44));
             return;
         }
-        if (string.IsNullOrEmpty(text3) || text3.Length < 2 || text3.Length > 16)
+        if (string.IsNullOrEmpty(nickname) || nickname.Length < 2 || nickname.Length > 16)
         {
             this.ShowErrorText(LangManager.instance.GetContent(46));
             return;
         }
         this.newLoadingImage.SetActive(true);
         this.posting = true;
-        base.StartCoroutine(this.RequestRegister(text, text2, text3));
+        base.StartCoroutine(this.RequestRegister(userName, password, nickname));
     }
 
     // ShowErrorText
@@ -333,26 +333,26 @@ public partial class AccountLoginManager : MonoBehaviour
         {
             this.pageSource.Play();
         }
-        string text = this.loginInputUserName.text;
-        string text2 = this.loginInputPassWord.text;
+        string userName = this.loginInputUserName.text;
+        string password = this.loginInputPassWord.text;
         if (this.needYinsiAgree && !this.agreeYinsiImage.gameObject.activeInHierarchy)
         {
             this.ShowLoginErrorText(LangManager.instance.GetContent(62));
             return;
         }
-        if (string.IsNullOrEmpty(text) || text.Length < 6 || text.Length > 24)
+        if (string.IsNullOrEmpty(userName) || userName.Length < 6 || userName.Length > 24)
         {
             this.ShowLoginErrorText(LangManager.instance.GetContent(42));
             return;
         }
-        if (string.IsNullOrEmpty(text2) || text2.Length < 6 || text2.Length > 16)
+        if (string.IsNullOrEmpty(password) || password.Length < 6 || password.Length > 16)
         {
             this.ShowLoginErrorText(LangManager.instance.GetContent(44));
             return;
         }
         this.loginLoadingImage.SetActive(true);
         this.posting = true;
-        base.StartCoroutine(this.RequestLogin(text, text2));
+        base.StartCoroutine(this.RequestLogin(userName, password));
     }
 
     // ShowLoginErrorText
@@ -371,8 +371,8 @@ public partial class AccountLoginManager : MonoBehaviour
         {
             return;
         }
-        string text = this.bindEmailInput.text;
-        if (string.IsNullOrEmpty(text))
+        string mail = this.bindEmailInput.text;
+        if (string.IsNullOrEmpty(mail))
         {
             return;
         }
@@ -382,14 +382,14 @@ public partial class AccountLoginManager : MonoBehaviour
         }
         // Only a loose check: the address must contain "@" and end in ".com", so other domains are
         // rejected here.
-        if (!text.Contains("@") || !text.EndsWith(".com"))
+        if (!mail.Contains("@") || !mail.EndsWith(".com"))
         {
             this.ShowEmailErrorText(LangManager.instance.GetContent(96), false);
             return;
         }
         this.emailLoadingImage.SetActive(true);
         this.posting = true;
-        base.StartCoroutine(this.RequestMailForget(text));
+        base.StartCoroutine(this.RequestMailForget(mail));
     }
 
     // ShowEmailErrorText

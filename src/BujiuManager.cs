@@ -98,10 +98,10 @@ public partial class BujiuManager : MonoBehaviour
         {
             return;
         }
-        string text = this.inputText.text;
+        string code = this.inputText.text;
         // A code is accepted only at exactly 16 characters. Any other length shows the error tip
         // without a request.
-        if (string.IsNullOrEmpty(text) || text.Length != 16)
+        if (string.IsNullOrEmpty(code) || code.Length != 16)
         {
             this.ShowSendedErrorTip();
             return;
@@ -115,7 +115,7 @@ public partial class BujiuManager : MonoBehaviour
         this.loading = true;
         this.sendingText.text = LangManager.instance.GetContent((int)LangKey.PleaseWait);
         this.sendingText.gameObject.SetActive(true);
-        base.StartCoroutine(this.RequestVerifyCode(text));
+        base.StartCoroutine(this.RequestVerifyCode(code));
     }
 
     // ShowSendedAddGoldSuccessTip
