@@ -84,17 +84,17 @@ public class AddGoldLuoboManager : MonoBehaviour
         }
     }
 
-    public void SetAddGoldShow(int num)
+    public void SetAddGoldShow(int gold)
     {
         startShow = 0;
-        lastGold = num;
-        // Only 80% of the value is spread across ticks; e.g. num 1000 gives addGold 800.
-        addGold = (int)(num * 0.8f);
+        lastGold = gold;
+        // Only 80% of the value is spread across ticks; e.g. gold 1000 gives addGold 800.
+        addGold = (int)(gold * 0.8f);
         // 3 / 0.05 gives 60 ticks; with addGold 800 each tick subtracts 13, and integer division
         // drops the remainder; a tick subtracts at least 1.
         nowAddGold = Mathf.Max(1, addGold / (int)(addNumTotalTime / timeBetween)); ;
         nowTimeBetween = 0;
-        numText.text = num.ToString();
+        numText.text = gold.ToString();
     }
 
     private void EndShow()

@@ -8,10 +8,10 @@ public class HomeIntroduceBoard : MonoBehaviour
 {
 	public Text introduceText;
 
-	public void StartIntroduce(int num)
+	public void StartIntroduce(int index)
 	{
 		gameObject.SetActive(true);
-		introduceText.text = LangManager.instance.GetContent("introduce_" + num);
+		introduceText.text = LangManager.instance.GetContent("introduce_" + index);
 	}
 
 	public void CloseIntroduce()

@@ -9,11 +9,11 @@ public class IndexBind : MonoBehaviour
 
 	public HomeIntroduceBoard homeIntroduceBoard;
 
-	public void ShowIndex(int num)
+	public void ShowIndex(int index)
 	{
 		for (int i = 0; i < indexes.Length; i++)
 		{
-			indexes[i].SetActive(i == num);
+			indexes[i].SetActive(i == index);
 		}
 	}
 

@@ -8,15 +8,15 @@ using UnityEngine.UI;
 /// </summary>
 public class IndexRankingDetailXunzhang : MonoBehaviour
 {
-	public void SetRankingXunzhang(int cookNum, Dictionary<int, string[]> xunzhangMap)
+	public void SetRankingXunzhang(int count, Dictionary<int, string[]> xunzhangMap)
 	{
 		int reached = 0;
 		int next = 0;
 		int n = 0;
 		foreach (int need in xunzhangMap.Keys)
 		{
-			iconObjs[n].SetActive(cookNum >= need);
-			if (cookNum >= need)
+			iconObjs[n].SetActive(count >= need);
+			if (count >= need)
 			{
 				reached = need;
 			}
@@ -33,7 +33,7 @@ public class IndexRankingDetailXunzhang : MonoBehaviour
 			xunzhangIcon.sprite = Resources.Load<Sprite>("ConfigRes/xunzhang/" + xunzhangMap[reached][0]);
 			chenghuText.text = LangManager.instance.GetContent(xunzhangMap[reached][1]);
 		}
-		jinduText.text = next > 0 ? cookNum + "/" + next : cookNum.ToString();
+		jinduText.text = next > 0 ? count + "/" + next : count.ToString();
 		StartCoroutine(LazyLoadBox());
 	}
 

@@ -52,13 +52,13 @@ public class IndexSettingsManager : BaseIndex
     public LangTextCls[] langTexts;
 
     /// <summary>
-    /// num is compared against the Language enum values; a value matching none of them leaves every
+    /// langType is compared against the Language enum values; a value matching none of them leaves every
     /// language marker hidden.
     /// </summary>
-    public void ChoseLanguage(int num)
+    public void ChoseLanguage(int langType)
     {
-        Debug.Log("切换语言为  " + num);
-        PlayerManager.instance.lasData.langType=num;
+        Debug.Log("切换语言为  " + langType);
+        PlayerManager.instance.lasData.langType=langType;
         PlayerManager.instance.SaveLangType();
         CheckLangeStatus();
         ResetLangContext();

@@ -28,17 +28,17 @@ public class TaskBigItem : MonoBehaviour
     public bool isHasTime;
 
     /// <summary>
-    /// The value 1 for ii labels the card as the first task; any other value labels it as the next
+    /// The value 1 for taskNumber labels the card as the first task; any other value labels it as the next
     /// one.
     /// </summary>
-    public void SetActive(Sprite action, Sprite wp, Sprite weather, TaskParam param, int ii)
+    public void SetActive(Sprite action, Sprite wp, Sprite weather, TaskParam param, int taskNumber)
     {
         actionImage.sprite = action;
         wpImage.sprite = wp;
         weatherImage.sprite = weather;
         id = param.taskId;
 
-        if (ii == 1)
+        if (taskNumber == 1)
             numText.text = "FIRST TASK";
         else
             numText.text = "NEXT TASK";
