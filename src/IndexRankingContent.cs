@@ -12,19 +12,19 @@ public class IndexRankingContent : MonoBehaviour
 	{
 		if (canClick)
 		{
-			indexRaning.OpenRankingDetail(selfRanking, myIsYou);
+			indexRanking.OpenRankingDetail(selfRanking, myIsYou);
 		}
 	}
 
 	public void LoadTheData(RankingInfo rankingInfo, bool isYou, IndexRanking index)
 	{
-		if (indexRaning == null)
+		if (indexRanking == null)
 		{
 			GetComponent<Button>().onClick.AddListener(OpenDetail);
 		}
 		selfRanking = rankingInfo;
 		myIsYou = isYou;
-		indexRaning = index;
+		indexRanking = index;
 		uid = rankingInfo.uid;
 		hasWaitLoad = false;
 		canClick = true;
@@ -122,5 +122,5 @@ public class IndexRankingContent : MonoBehaviour
 
 	private bool myIsYou;
 
-	private IndexRanking indexRaning;
+	private IndexRanking indexRanking;
 }
