@@ -75,7 +75,7 @@ public partial class IndexRechargeManager : BaseIndex
 		this.goldNumRect.localScale = new Vector3(1f, 1f, 1f);
 		int flagRechargeGold = StaticData.flagRechargeGold;
 		StaticData.flagRechargeGold = 0;
-		this.goldNum.GetComponent<Text>().text = Service.Instance.backData.ExchangeNumToWan((long)flagRechargeGold);
+		this.goldNum.GetComponent<Text>().text = Service.Instance.backData.ExchangeNumToWan(flagRechargeGold);
 		if (this.isInHome)
 		{
 			Main.Instance.homeScene.GetComponent<MonoBehaviour>().StartCoroutine(this.ExpandGoldNumRect());

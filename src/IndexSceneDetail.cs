@@ -57,7 +57,7 @@ public partial class IndexSceneDetail : BaseIndex
 		}
 		for (int i = 0; i < StaticData.PerfectLevels[groupText].Count; i++)
 		{
-			if (this.lastLevel == (int)StaticData.PerfectLevels[groupText][i])
+			if (this.lastLevel == StaticData.PerfectLevels[groupText][i])
 			{
 				this.perfectGou.SetActive(true);
 			}
