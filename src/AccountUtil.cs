@@ -466,15 +466,15 @@ public class AccountUtil : MonoBehaviour
 			return xunzhangDict [key];
 		} else {
 			string[] keys = new string[]{ "MeritBadge", "Icon", key };
-			Sprite spite = WpLoad.GetObject (keys) as Sprite;
-			if (spite == null) {
+			Sprite sprite = WpLoad.GetObject (keys) as Sprite;
+			if (sprite == null) {
 				// Fallback lookup swaps "~" for "_" in the name.
 				string iconKey = key.Replace ("~", "_");
 				Debug.Log (iconKey);
-				spite = WpLoad.GetIcon ("", iconKey);
+				sprite = WpLoad.GetIcon ("", iconKey);
 			}
-			xunzhangDict.Add (key, spite);
-			return spite;
+			xunzhangDict.Add (key, sprite);
+			return sprite;
 		}
 	}
 
