@@ -17,22 +17,22 @@ public class PolyAdsManager : MonoBehaviour
 
 	private float cdTime;
 
-	private BaseAds ad1;
+	private BaseAds unityAds;
 
-	private BaseAds ad2;
+	private BaseAds topOnAds;
 
 	private Action rewardCallBack;
 
 	private void Awake()
 	{
 		instance = this;
-		ad1 = new MaroonedUnityAds();
-		ad2 = new MaroonedTopOnAds();
-		myAdsMap = new Dictionary<MaroonedAdsType, BaseAds> { { MaroonedAdsType.UnityAds, ad1 }, { MaroonedAdsType.TopOnAds, ad2 } };
+		unityAds = new MaroonedUnityAds();
+		topOnAds = new MaroonedTopOnAds();
+		myAdsMap = new Dictionary<MaroonedAdsType, BaseAds> { { MaroonedAdsType.UnityAds, unityAds }, { MaroonedAdsType.TopOnAds, topOnAds } };
 		defaultAdsPlay = new List<MaroonedAdsType> { MaroonedAdsType.UnityAds, MaroonedAdsType.TopOnAds };
 		cdTime = 30f;
-		ad1.InitAds();
-		ad2.InitAds();
+		unityAds.InitAds();
+		topOnAds.InitAds();
 	}
 
 	/// <summary>
