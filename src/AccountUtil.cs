@@ -517,9 +517,9 @@ public class AccountUtil : MonoBehaviour
 		return rankingCatchNum [(Wuping)((int)param + level)];
 	}
 
-	public static void AddRankingParam (RankingParam param, int level, int num)
+	public static void AddRankingParam (RankingParam param, int level, int count)
 	{
-		rankingCatchNum [(Wuping)((int)param + level)] += num;
+		rankingCatchNum [(Wuping)((int)param + level)] += count;
 	}
 
 	public static string GetPhoneId ()
