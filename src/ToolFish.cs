@@ -21,8 +21,7 @@ public class ToolFish : MonoBehaviour
 	{
 		// A new game or no saved fishing tool resets to level 0 with the frame hidden; otherwise
 		// the saved level is restored.
-		bool flag = SaveData.isFirstPlayGame || !SaveData.hasFishTool;
-		if (flag)
+		if (SaveData.isFirstPlayGame || !SaveData.hasFishTool)
 		{
 			this.SetToolFishEnable();
 		}
@@ -38,8 +37,7 @@ public class ToolFish : MonoBehaviour
 		this.image.enabled = false;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -59,8 +57,7 @@ public class ToolFish : MonoBehaviour
 		this.image.enabled = true;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -75,8 +72,7 @@ public class ToolFish : MonoBehaviour
 	public void SetColorAlpha(float alpha)
 	{
 		CameraMove.instance.SetAlphaImages(this.image, alpha);
-		bool enabled = this.image.enabled;
-		if (enabled)
+		if (this.image.enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
@@ -90,9 +86,8 @@ public class ToolFish : MonoBehaviour
 	{
 		// At the top level num stays at Length - 1, and index num - 1 assumes otherImages holds at
 		// least two icons.
-		bool flag = this.num < this.otherImages.Length - 1;
-		bool flag2 = flag;
-		if (flag2)
+		bool raisesLevel = this.num < this.otherImages.Length - 1;
+		if (raisesLevel)
 		{
 			this.num++;
 			this.otherImages[this.num - 1].enabled = false;
@@ -107,9 +102,8 @@ public class ToolFish : MonoBehaviour
 		this.extraNum++;
 		// Returns true on every third call, but only on a call that raised the level; a call at
 		// the cap still counts toward the three.
-		bool flag3 = flag && this.extraNum >= 3;
 		bool result;
-		if (flag3)
+		if (raisesLevel && this.extraNum >= 3)
 		{
 			this.extraNum = 0;
 			result = true;
@@ -124,8 +118,7 @@ public class ToolFish : MonoBehaviour
 	public void CutFishing()
 	{
 		// At level 0 this re-enables icon 0 and hides icon 1, so at least two icons are needed.
-		bool flag = this.num > 0;
-		if (flag)
+		if (this.num > 0)
 		{
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;
@@ -154,8 +147,7 @@ public class ToolFish : MonoBehaviour
 	{
 		// Dropping below level 0 removes the tool entirely through SetToolFishEnable, which also
 		// resets the saved level.
-		bool flag = this.num > 0;
-		if (flag)
+		if (this.num > 0)
 		{
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;

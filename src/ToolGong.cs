@@ -20,8 +20,7 @@ public class ToolGong : MonoBehaviour
 
 	private void Awake()
 	{
-		bool flag = SaveData.isFirstPlayGame || !SaveData.hasGongTool;
-		if (flag)
+		if (SaveData.isFirstPlayGame || !SaveData.hasGongTool)
 		{
 			this.SetToolGongEnable();
 		}
@@ -38,8 +37,7 @@ public class ToolGong : MonoBehaviour
 		this.image.enabled = false;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -59,8 +57,7 @@ public class ToolGong : MonoBehaviour
 		this.image.enabled = true;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -75,16 +72,15 @@ public class ToolGong : MonoBehaviour
 	public void SetColorAlpha(float alpha)
 	{
 		CameraMove.instance.SetAlphaImages(this.image, alpha);
-		bool enabled = this.image.enabled;
-		if (enabled)
+		if (this.image.enabled)
 		{
-			int num = 0;
+			int i = 0;
 			// Skips fading the level icons while the arrow image is enabled, since the loop
 			// condition fails before the first pass.
-			while (num < this.otherImages.Length && !this.arrowObj.enabled)
+			while (i < this.otherImages.Length && !this.arrowObj.enabled)
 			{
-				CameraMove.instance.SetAlphaImages(this.otherImages[num], alpha);
-				num++;
+				CameraMove.instance.SetAlphaImages(this.otherImages[i], alpha);
+				i++;
 			}
 			CameraMove.instance.SetAlphaText(this.numText, alpha);
 			CameraMove.instance.SetAlphaImages(this.arrowObj, alpha);
@@ -95,9 +91,8 @@ public class ToolGong : MonoBehaviour
 	{
 		// The first call after the arrow is cleared only brings the arrow back at full opacity and
 		// reports true without raising the level.
-		bool flag = !this.arrowObj.enabled;
 		bool result;
-		if (flag)
+		if (!this.arrowObj.enabled)
 		{
 			this.arrowObj.enabled = true;
 			CameraMove.instance.SetAlphaImages(this.arrowObj, 1f);
@@ -105,8 +100,8 @@ public class ToolGong : MonoBehaviour
 		}
 		else
 		{
-			bool flag2 = this.num < this.otherImages.Length - 1;
-			if (flag2)
+			bool raisesLevel = this.num < this.otherImages.Length - 1;
+			if (raisesLevel)
 			{
 				this.num++;
 				this.otherImages[this.num - 1].enabled = false;
@@ -121,9 +116,7 @@ public class ToolGong : MonoBehaviour
 			this.extraNum++;
 			// Returns true every sixth level-raising call; calls at the top level still advance
 			// extraNum.
-			bool flag3 = flag2 && this.extraNum >= 6;
-			bool flag4 = flag3;
-			if (flag4)
+			if (raisesLevel && this.extraNum >= 6)
 			{
 				this.extraNum = 0;
 				result = true;
@@ -140,8 +133,7 @@ public class ToolGong : MonoBehaviour
 	{
 		// Clearing the arrow happens on every cut, even when the level is already 0.
 		this.arrowObj.enabled = false;
-		bool flag = this.num > 0;
-		if (flag)
+		if (this.num > 0)
 		{
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;
@@ -170,8 +162,7 @@ public class ToolGong : MonoBehaviour
 	public void CheckArrowShow()
 	{
 		// Hides the whole arrow object only when an arrow is shown and the level has dropped to 0.
-		bool flag = this.arrowObj.enabled && this.num == 0;
-		if (flag)
+		if (this.arrowObj.enabled && this.num == 0)
 		{
 			this.arrowObj.gameObject.SetActive(false);
 			CameraMove.instance.PlaySoundEffect(6, 0);

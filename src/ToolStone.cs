@@ -19,8 +19,7 @@ public class ToolStone : MonoBehaviour
 	private void Awake()
 	{
 		// A new game or no saved stone tool resets to level 0; otherwise the saved level is shown.
-		bool flag = SaveData.isFirstPlayGame || !SaveData.hasStoneTool;
-		if (flag)
+		if (SaveData.isFirstPlayGame || !SaveData.hasStoneTool)
 		{
 			this.SetToolStoneEnable();
 		}
@@ -36,8 +35,7 @@ public class ToolStone : MonoBehaviour
 		this.image.enabled = false;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -57,8 +55,7 @@ public class ToolStone : MonoBehaviour
 		this.image.enabled = true;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -73,8 +70,7 @@ public class ToolStone : MonoBehaviour
 	public void SetColorAlpha(float alpha)
 	{
 		CameraMove.instance.SetAlphaImages(this.image, alpha);
-		bool enabled = this.image.enabled;
-		if (enabled)
+		if (this.image.enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
@@ -87,9 +83,8 @@ public class ToolStone : MonoBehaviour
 	public bool AddStone()
 	{
 		// num is clamped at Length - 1; using num - 1 at the cap needs at least two icons.
-		bool flag = this.num < this.otherImages.Length - 1;
-		bool flag2 = flag;
-		if (flag2)
+		bool raisesLevel = this.num < this.otherImages.Length - 1;
+		if (raisesLevel)
 		{
 			this.num++;
 			this.otherImages[this.num - 1].enabled = false;
@@ -104,9 +99,8 @@ public class ToolStone : MonoBehaviour
 		this.extraNum++;
 		// Reports true on every sixth raise; a call at the cap adds to extraNum but can never
 		// return true.
-		bool flag3 = flag && this.extraNum >= 6;
 		bool result;
-		if (flag3)
+		if (raisesLevel && this.extraNum >= 6)
 		{
 			this.extraNum = 0;
 			result = true;
@@ -121,8 +115,7 @@ public class ToolStone : MonoBehaviour
 	public void CutStone()
 	{
 		// At 0 this still writes icon 1, so otherImages needs at least two entries.
-		bool flag = this.num > 0;
-		if (flag)
+		if (this.num > 0)
 		{
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;

@@ -19,8 +19,7 @@ public class ToolZuzi : MonoBehaviour
 	private void Awake()
 	{
 		// A new game or no saved tool resets the icons to level 0.
-		bool flag = SaveData.isFirstPlayGame || !SaveData.hasZuziTool;
-		if (flag)
+		if (SaveData.isFirstPlayGame || !SaveData.hasZuziTool)
 		{
 			this.SetToolZuziEnable();
 		}
@@ -36,8 +35,7 @@ public class ToolZuzi : MonoBehaviour
 		this.image.enabled = false;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -59,8 +57,7 @@ public class ToolZuzi : MonoBehaviour
 		this.image.enabled = true;
 		for (int i = 0; i < this.otherImages.Length; i++)
 		{
-			bool flag = i == this.num;
-			if (flag)
+			if (i == this.num)
 			{
 				this.otherImages[i].enabled = true;
 				this.otherImages[i].fillAmount = 1f;
@@ -75,8 +72,7 @@ public class ToolZuzi : MonoBehaviour
 	public void SetColorAlpha(float alpha)
 	{
 		CameraMove.instance.SetAlphaImages(this.image, alpha);
-		bool enabled = this.image.enabled;
-		if (enabled)
+		if (this.image.enabled)
 		{
 			for (int i = 0; i < this.otherImages.Length; i++)
 			{
@@ -89,9 +85,8 @@ public class ToolZuzi : MonoBehaviour
 	public bool AddZuzi()
 	{
 		// Raising needs at least two icons because num - 1 is read at the cap.
-		bool flag = this.num < this.otherImages.Length - 1;
-		bool flag2 = flag;
-		if (flag2)
+		bool raisesLevel = this.num < this.otherImages.Length - 1;
+		if (raisesLevel)
 		{
 			this.num++;
 			this.otherImages[this.num - 1].enabled = false;
@@ -105,9 +100,8 @@ public class ToolZuzi : MonoBehaviour
 		}
 		this.extraNum++;
 		// Returns true once every six level-raising calls.
-		bool flag3 = flag && this.extraNum >= 6;
 		bool result;
-		if (flag3)
+		if (raisesLevel && this.extraNum >= 6)
 		{
 			this.extraNum = 0;
 			result = true;
@@ -122,8 +116,7 @@ public class ToolZuzi : MonoBehaviour
 	public void CutZuzi()
 	{
 		// At level 0 this needs index 1 to exist.
-		bool flag = this.num > 0;
-		if (flag)
+		if (this.num > 0)
 		{
 			this.num--;
 			this.otherImages[this.num + 1].enabled = false;
