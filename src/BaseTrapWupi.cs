@@ -73,13 +73,13 @@ public class BaseTrapWupi : BaseWupi
 		// not finished, not in the editor and not active.
 		if (!putFinish && !boxInput.isInEditor && !boxInput.isActive)
 		{
-			bool flag = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
+			bool inWrongZone = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
 			// checkPutDay is set to today, so Update repeats the check only after the day counter
 			// moves on.
 			checkPutDay = GameTimeManager.instance.day;
 			// A trap checked on day 5 and put down on day 2 breaks (5 - 2 = 3). The same trap put
 			// down on day 3 does not.
-			if (flag && checkPutDay - lastPutDay >= 3)
+			if (inWrongZone && checkPutDay - lastPutDay >= 3)
 			{
 				BrokenTheTrap();
 				GameUIController.instance.justPutSth = null;
@@ -101,9 +101,9 @@ public class BaseTrapWupi : BaseWupi
             // off.
             if (checkPutDay >= 0 && checkPutDay < GameTimeManager.instance.day)
             {
-                bool num = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
+                bool inWrongZone = CheckTrapInWrongZone(System.Enum.Parse<BuildThing>(trapType.ToString()), transform.position);
                 checkPutDay = GameTimeManager.instance.day;
-                if (num && checkPutDay - lastPutDay >= 3)
+                if (inWrongZone && checkPutDay - lastPutDay >= 3)
                 {
                     BrokenTheTrap();
                     GameUIController.instance.justPutSth = null;
@@ -126,8 +126,7 @@ public class BaseTrapWupi : BaseWupi
 		}
 		if (CheckIfCanPut())
 		{
-			SpriteRenderer[] array = allSprites;
-			foreach (SpriteRenderer spriteRenderer in array)
+			foreach (SpriteRenderer spriteRenderer in allSprites)
 			{
 				if (!(spriteRenderer == shadowSprite))
 				{
@@ -147,15 +146,14 @@ public class BaseTrapWupi : BaseWupi
 		}
 		else
 		{
-			SpriteRenderer[] array2 = allSprites;
-			foreach (SpriteRenderer spriteRenderer2 in array2)
+			foreach (SpriteRenderer spriteRenderer in allSprites)
 			{
-				if (!(spriteRenderer2 == shadowSprite))
+				if (!(spriteRenderer == shadowSprite))
 				{
-					Color color2 = spriteRenderer2.color;
-					if (color2.r > 1f)
+					Color color = spriteRenderer.color;
+					if (color.r > 1f)
 					{
-						spriteRenderer2.color = color2 * (1f / TimeController.instance.dayPipRatio);
+						spriteRenderer.color = color * (1f / TimeController.instance.dayPipRatio);
 					}
 				}
 			}
@@ -169,26 +167,26 @@ public class BaseTrapWupi : BaseWupi
     /// </summary>
     private bool CheckTrapInWrongZone(BuildThing trapType, Vector3 trapPos)
     {
-        bool flag = true;
+        bool inWrongZone = true;
         switch (trapType)
         {
             case BuildThing.Huoshao_hole:
             case BuildThing.Fire_Pit:
 				if (!CheckIfNearPeople())
 				{
-					flag = false;
+					inWrongZone = false;
 				}
 				break;
             case BuildThing.Dream_stone:
                 if (MyTools.CheckIfInBioZone(trapPos, "underGround") && !MyTools.CheckIfInBioZone(trapPos, "underGroundNoGreen"))
                 {
-                    flag = false;
+                    inWrongZone = false;
                 }
                 break;
             case BuildThing.deepwater_steal_seed_trap:
                 if (MyTools.CheckIfInBioZone(trapPos, "haishen"))
                 {
-                    flag = false;
+                    inWrongZone = false;
                 }
                 break;
 			case BuildThing.Net_trap:
@@ -196,20 +194,20 @@ public class BaseTrapWupi : BaseWupi
 				// cases.
 				if (NetTrap.CheckInPlace(transform.position, transform.rotation))
 				{
-					flag = false;
+					inWrongZone = false;
 				}
 				break;
 			case BuildThing.Square_trap:
 				if (!MyTools.CheckIfInBioZone(trapPos, "underGround"))
 				{
-					flag = false;
+					inWrongZone = false;
 				}
 				break;
             default:
-                flag = false;
+                inWrongZone = false;
                 break;
         }
-        return flag;
+        return inWrongZone;
     }
 
     private bool CheckIfNearPeople()
@@ -219,15 +217,15 @@ public class BaseTrapWupi : BaseWupi
         // these tags count as people.
         Collider[] collection = Physics.OverlapSphere(transform.position, 6f, LayerMask.GetMask("Monster", "Player"));
         List<Collider> list = new List<Collider>(collection);
-        List<Collider> list2 = new List<Collider>();
+        List<Collider> people = new List<Collider>();
         foreach (Collider item in list)
         {
             if (item.CompareTag("Player") || item.CompareTag("Female") || item.CompareTag("NPC") || item.CompareTag("MonsterHead"))
             {
-                list2.Add(item);
+                people.Add(item);
             }
         }
-        if (list2.Count > 0)
+        if (people.Count > 0)
         {
             result = true;
         }
@@ -268,9 +266,7 @@ public class BaseTrapWupi : BaseWupi
         shadowSprite.enabled = true;
 		if (trapBroken != null)
 		{
-			SpriteRenderer[] array = trapBroken.GetComponentsInChildren<SpriteRenderer>();
-			SpriteRenderer[] array2 = array;
-			foreach (SpriteRenderer spriteRenderer in array2)
+			foreach (SpriteRenderer spriteRenderer in trapBroken.GetComponentsInChildren<SpriteRenderer>())
 			{
 				spriteRenderer.ResetTweenSequence();
 			}
@@ -320,12 +316,12 @@ public class BaseTrapWupi : BaseWupi
 
     private int CatchNum()
     {
-		int num = 0;
+		int total = 0;
 		foreach (int n in catchThings.Values)
 		{
-			num += n;
+			total += n;
 		}
-		return num;
+		return total;
     }
 
     public override void ReadyToPut()
@@ -373,8 +369,7 @@ public class BaseTrapWupi : BaseWupi
 		{
 			return;
 		}
-		SpriteRenderer[] array = allSprites;
-		foreach (SpriteRenderer spriteRenderer in array)
+		foreach (SpriteRenderer spriteRenderer in allSprites)
 		{
 			if (spriteRenderer == shadowSprite)
 			{
@@ -397,8 +392,7 @@ public class BaseTrapWupi : BaseWupi
     {
 		if (!boxInput.isInEditor)
 		{
-			SpriteRenderer[] array = allSprites;
-			foreach (SpriteRenderer spriteRenderer in array)
+			foreach (SpriteRenderer spriteRenderer in allSprites)
 			{
 				if (spriteRenderer == shadowSprite)
 				{
@@ -580,8 +574,7 @@ public class BaseTrapWupi : BaseWupi
 		{
 			shadowSprite.enabled = false;
 			trapBroken.SetActive(true);
-			SpriteRenderer[] array = allSprites;
-			foreach (SpriteRenderer spriteRenderer in array)
+			foreach (SpriteRenderer spriteRenderer in allSprites)
 			{
 				spriteRenderer.ResetTweenSequence();
 			}
