@@ -56,8 +56,8 @@ public class BaseWaterMoveCaijiWupi : BaseCaijiWupi
             Vector3 position = collider.transform.position;
             // The push direction is flattened to the XY plane before normalizing. An exact hit on
             // the centre gives a zero vector and so no push.
-            Vector3 vector = new Vector3(base.transform.position.x - position.x, base.transform.position.y - position.y, 0f);
-            Vector3 normalized = vector.normalized;
+            Vector3 offset = new Vector3(base.transform.position.x - position.x, base.transform.position.y - position.y, 0f);
+            Vector3 normalized = offset.normalized;
             toY = normalized.y * maxSpeed * 1f;
             toX = normalized.x * maxSpeed * 1f;
             shakeTime = 0.5f;
@@ -68,14 +68,13 @@ public class BaseWaterMoveCaijiWupi : BaseCaijiWupi
             return;
         }
         Collider[] componentsInChildren = GetComponentsInChildren<Collider>();
-        Collider[] array = componentsInChildren;
-        foreach (Collider collider2 in array)
+        foreach (Collider childCollider in componentsInChildren)
         {
             // Trigger colliders stay on so that the DeathFog exit event still arrives to switch
             // the solid colliders back on.
-            if (!collider2.isTrigger)
+            if (!childCollider.isTrigger)
             {
-                collider2.enabled = false;
+                childCollider.enabled = false;
             }
         }
         shakeTime = 0f;
@@ -87,12 +86,11 @@ public class BaseWaterMoveCaijiWupi : BaseCaijiWupi
         if (collider.CompareTag("DeathFog"))
         {
             Collider[] componentsInChildren = GetComponentsInChildren<Collider>();
-            Collider[] array = componentsInChildren;
-            foreach (Collider collider2 in array)
+            foreach (Collider childCollider in componentsInChildren)
             {
-                if (!collider2.isTrigger)
+                if (!childCollider.isTrigger)
                 {
-                    collider2.enabled = true;
+                    childCollider.enabled = true;
                 }
             }
         }

@@ -50,8 +50,8 @@ public class BaseWaterMoveWupi : BaseWupi
 		if ((collider.CompareTag("WuziBullet") && collider.GetComponent<BaseWuzi>() != null && collider.GetComponent<BaseWuzi>().wuziModelType == WuziModelType.Boomerang) || (collider.CompareTag("BigWuzi") && collider.GetComponent<BaseWuzi>() != null && collider.GetComponent<BaseWuzi>().wuziModelType == WuziModelType.Boomerang))
 		{
 			Vector3 position = collider.transform.position;
-			Vector3 vector = new Vector3(base.transform.position.x - position.x, base.transform.position.y - position.y, 0f);
-			Vector3 normalized = vector.normalized;
+			Vector3 offset = new Vector3(base.transform.position.x - position.x, base.transform.position.y - position.y, 0f);
+			Vector3 normalized = offset.normalized;
 			toY = normalized.y * maxSpeed * 1f;
 			toX = normalized.x * maxSpeed * 1f;
 			shakeTime = 0.5f;
@@ -60,13 +60,12 @@ public class BaseWaterMoveWupi : BaseWupi
 		if (collider.CompareTag("DeathFog"))
 		{
 			Collider[] componentsInChildren = GetComponentsInChildren<Collider>();
-			Collider[] array = componentsInChildren;
-			foreach (Collider collider2 in array)
+			foreach (Collider childCollider in componentsInChildren)
 			{
 				// Trigger colliders are kept so that fog and weapon contacts still register.
-				if (!collider2.isTrigger)
+				if (!childCollider.isTrigger)
 				{
-					collider2.enabled = false;
+					childCollider.enabled = false;
 				}
 			}
 			shakeTime = 0f;
