@@ -906,10 +906,9 @@ public class HandWupingManager : MonoBehaviour
     public void DropLastCookThing(Wuping wp, int num)//丢弃烤制
     {
         RemoveHandThing(wp, num);
-        Wuping name = wp;
-        if (name != null)
+        if (wp != null)
         {
-            GameObject preObj = name.goj;
+            GameObject preObj = wp.goj;
             CreateXiangziManager.instance.DroppingItems(preObj);
         }
         lastSelectItem = null;
@@ -923,8 +922,8 @@ public class HandWupingManager : MonoBehaviour
             //插入
             DayChest.instance.proflip.Add(lastSelectItem.itemWp);
             DayChest.instance.RefreshChestList();
-            Wuping name = lastSelectItem.itemWp;
-            TipCanvas.instance.newAddWuping(name.icon);
+            Wuping wp = lastSelectItem.itemWp;
+            TipCanvas.instance.newAddWuping(wp.icon);
         }
     }
 
@@ -1907,21 +1906,21 @@ public class HandWupingManager : MonoBehaviour
     {
         if (lastSelectItem != null)
         {
-            Wuping name = lastSelectItem.itemWp;
-            if (name.name == "RawMuliao_1_1" || name.name == "RawMuliao_1_2" || name.name == "RawMuliao_1_3"
-                || name.name == "RawMuliao_1_4" || name.name == "RawMuliao_2_1" || name.name == "RawMuliao_2_2"
-                || name.name == "RawMuliao_2_3" || name.name == "RawMuliao_2_4" || name.name == "RawMuliao_3_1"
-                || name.name == "RawMuliao_3_2" || name.name == "RawMuliao_3_3" || name.name == "RawMuliao_3_4"
-                || name.name == "RawMuliao_4_2" || name.name == "RawMuliao_4_3" || name.name == "RawMuliao_4_4")
+            Wuping wp = lastSelectItem.itemWp;
+            if (wp.name == "RawMuliao_1_1" || wp.name == "RawMuliao_1_2" || wp.name == "RawMuliao_1_3"
+                || wp.name == "RawMuliao_1_4" || wp.name == "RawMuliao_2_1" || wp.name == "RawMuliao_2_2"
+                || wp.name == "RawMuliao_2_3" || wp.name == "RawMuliao_2_4" || wp.name == "RawMuliao_3_1"
+                || wp.name == "RawMuliao_3_2" || wp.name == "RawMuliao_3_3" || wp.name == "RawMuliao_3_4"
+                || wp.name == "RawMuliao_4_2" || wp.name == "RawMuliao_4_3" || wp.name == "RawMuliao_4_4")
             {
                 // Counter 10 must be exactly 1 for a piece to be given; giving raises it, so only
                 // one piece is accepted.
                 if (CounterManager.instance.GetCounter(10) == 1)
                 {
                     // The item is given and the list hidden only when at least one is held.
-                    if (HandWupingManager.instance.GetHandThingNum(name) >= 1)
+                    if (HandWupingManager.instance.GetHandThingNum(wp) >= 1)
                     {
-                        RemoveHandThing(name, 1);
+                        RemoveHandThing(wp, 1);
                         QicaiCount.instance.ChangeHander();
                         QicaiCount.instance.ChangeSprite();
                         HandWupingManager.instance.HideHandThingList();
