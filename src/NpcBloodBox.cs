@@ -22,12 +22,12 @@ public partial class NpcBloodBox : MonoBehaviour
 	public void ShowBlood(float shiwuBili, float waterBili, Transform bloodTarget)
 	{
 		base.gameObject.SetActive(true);
-		Vector2 sizeDelta = this.shiwuRect.sizeDelta;
-		sizeDelta.x = this.widthMax * shiwuBili;
-		this.shiwuRect.sizeDelta = sizeDelta;
-		Vector2 sizeDelta2 = this.waterRect.sizeDelta;
-		sizeDelta2.x = this.widthMax * waterBili;
-		this.waterRect.sizeDelta = sizeDelta2;
+		Vector2 shiwuSize = this.shiwuRect.sizeDelta;
+		shiwuSize.x = this.widthMax * shiwuBili;
+		this.shiwuRect.sizeDelta = shiwuSize;
+		Vector2 waterSize = this.waterRect.sizeDelta;
+		waterSize.x = this.widthMax * waterBili;
+		this.waterRect.sizeDelta = waterSize;
 		this.showTime = 5f;
 		this.target = bloodTarget;
 		this.rect.anchoredPosition = RectTransformUtility.WorldToScreenPoint(GameUIController.instance.uiCamera, this.target.position);
