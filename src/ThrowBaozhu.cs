@@ -38,23 +38,23 @@ public class ThrowBaozhu : MonoBehaviour
         // disables itself so this runs once.
         if(transform.position.y >= 2.33f)
         {
-            FlowPackage flow = new FlowPackage();
+            FlowPackage ggFlow = new FlowPackage();
 
-            flow.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
-            flow.abID = 1001;
-            flow.evenType = event_type.atk_animal;
-            flow.even_val = Animation.StringToHash("Gg");
+            ggFlow.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
+            ggFlow.abID = 1001;
+            ggFlow.evenType = event_type.atk_animal;
+            ggFlow.even_val = Animation.StringToHash("Gg");
 
-            PeoplePlayer.instance.playerFlow.AddFlow(flow);
+            PeoplePlayer.instance.playerFlow.AddFlow(ggFlow);
 
-            FlowPackage flow2 = new FlowPackage();
+            FlowPackage deadFlow = new FlowPackage();
 
-            flow2.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
-            flow2.abID = 1001;
-            flow2.evenType = event_type.atk_animal;
-            flow2.even_val = Animation.StringToHash("dead");
+            deadFlow.pepUpdateCellId = PeoplePlayer.instance.PlayerHide;
+            deadFlow.abID = 1001;
+            deadFlow.evenType = event_type.atk_animal;
+            deadFlow.even_val = Animation.StringToHash("dead");
 
-            PeoplePlayer.instance.playerFlow.AddFlow(flow2);
+            PeoplePlayer.instance.playerFlow.AddFlow(deadFlow);
             this.transform.position = new Vector3(transform.position.x, 2.32f, transform.position.z);
             GetComponent<Rigidbody>().velocity = Vector3.zero;
             this.enabled = false;
