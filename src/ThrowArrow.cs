@@ -134,10 +134,10 @@ public class ThrowArrow : MonoBehaviour
     {
         Vector2 npcVec2 = new Vector2(to.x, to.y);
         Vector2 bulletVec2 = new Vector2(transform.position.x, transform.position.y);
-        float c = Vector2.Angle(Vector2.right, npcVec2 - bulletVec2);
+        float degrees = Vector2.Angle(Vector2.right, npcVec2 - bulletVec2);
         // Vector2.Angle is 0 to 180, so the sign gives -180 to 180; halving before the byte cast
         // maps it to -90 to 90, wrapping negatives.
-        return npcVec2.y > bulletVec2.y ? c : -c;
+        return npcVec2.y > bulletVec2.y ? degrees : -degrees;
     }
 
     public void SetArrowEnable(float x, float y)

@@ -32,8 +32,8 @@ public class TiliNumShow : MonoBehaviour
         showNum.text = ((int)(myTineng)).ToString() + "/" + ((int)(total)).ToString();
         // The height ratio is capped at 1, so 150 of 100 gives full height, while fillAmount gets
         // the raw ratio; a total of zero gives a division result that is not finite.
-        float hh = myTineng / total < 1 ? myTineng / total : 1;
-        rect.sizeDelta = new Vector2(initWidth, initHeight * hh);
+        float heightRatio = myTineng / total < 1 ? myTineng / total : 1;
+        rect.sizeDelta = new Vector2(initWidth, initHeight * heightRatio);
         rectImage.fillAmount = myTineng / total;
     }
 }
