@@ -81,17 +81,17 @@ public class BaoxiangManager : MonoBehaviour
             } else if (lastBaoxiang.extraItemsCount != null && i < count + extraCount) {
                 // Indexes extra items by distance past the forced ones; with 1 forced item, slot 1
                 // uses key 0 and slot 2 key 1.
-                var tmp = count - i;
-                if (tmp < 0)
+                var extraKey = count - i;
+                if (extraKey < 0)
                 {
-                    tmp *= -1;
+                    extraKey *= -1;
                 }
 
-                debugStr.Add(lastBaoxiang.extraItemsCount[tmp].Count.ToString());
-                items[i].Init(true, lastBaoxiang.extraItemsCount[tmp].Count, 1);
+                debugStr.Add(lastBaoxiang.extraItemsCount[extraKey].Count.ToString());
+                items[i].Init(true, lastBaoxiang.extraItemsCount[extraKey].Count, 1);
                 // Removing used entries keeps the chest from granting them again if it is
                 // reopened.
-                lastBaoxiang.extraItemsCount.Remove(tmp);
+                lastBaoxiang.extraItemsCount.Remove(extraKey);
             } else
             {
                 items[i].gameObject.SetActive(false);
