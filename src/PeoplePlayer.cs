@@ -127,12 +127,12 @@ public class PeoplePlayer : MonoBehaviour
 	/// </summary>
 	public int GetMapNum(Stack<KeyValuePair<Wuping, int>> map)
 	{
-		int num = 0;
+		int total = 0;
 		foreach (KeyValuePair<Wuping, int> pair in map)
 		{
-			num += pair.Value;
+			total += pair.Value;
 		}
-		return num;
+		return total;
 	}
 
 	/// <summary>
