@@ -1676,7 +1676,7 @@ public class HandWupingManager : MonoBehaviour
         // Both copies are made up front; cailiao itself is never changed, and the first loop only
         // edits leftCailiao.
         Dictionary<Wuping, int> leftCailiao = new Dictionary<Wuping, int>(cailiao);
-        Dictionary<Wuping, int> cailiao2 = new Dictionary<Wuping, int>(cailiao);
+        Dictionary<Wuping, int> cailiaoCopy = new Dictionary<Wuping, int>(cailiao);
         Dictionary<Wuping, int>.KeyCollection keyCol = cailiao.Keys;
         foreach (Wuping wp in keyCol)
         {
@@ -1701,8 +1701,8 @@ public class HandWupingManager : MonoBehaviour
             }
         }
 
-        Dictionary<Wuping, int>.KeyCollection keyCol2 = cailiao2.Keys;
-        foreach (Wuping wp in keyCol2)
+        Dictionary<Wuping, int>.KeyCollection copyKeys = cailiaoCopy.Keys;
+        foreach (Wuping wp in copyKeys)
         {
             int handNum = leftCailiao[wp];
             // The floor count is looked up with 999 as the second value, and only the shortfall is
