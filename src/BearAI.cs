@@ -70,16 +70,16 @@ public class BearAI : BaseAI
     private void FixedUpdate()
 	{
 		int homeState = GameManager.Instance.MapCtrl.GetHomeState(this.homeTag);
-		float num = this.rigidBody.velocity.y;
+		float fallSpeed = this.rigidBody.velocity.y;
 		// Fall speed is capped at -10 on land. The capped value is used only by the frozen branch;
 		// ThinkWhatToDo applies its own cap.
 		if (!this.inWater && this.rigidBody.velocity.y < -10f)
 		{
-			num = -10f;
+			fallSpeed = -10f;
 		}
 		if (homeState == 2)
 		{
-			this.rigidBody.velocity = new Vector3(0f, num, 0f);
+			this.rigidBody.velocity = new Vector3(0f, fallSpeed, 0f);
 			return;
 		}
 		this.ThinkWhatToDo();
@@ -93,7 +93,7 @@ public class BearAI : BaseAI
     /// </summary>
     protected void ThinkWhatToDo()
 	{
-		float num = Mathf.Max(this.rigidBody.velocity.y, -10f);
+		float fallSpeed = Mathf.Max(this.rigidBody.velocity.y, -10f);
 		if (this.inWater)
 		{
 			if (this.ifDanger)
@@ -175,25 +175,25 @@ public class BearAI : BaseAI
 				this.preMoveX = 0f;
 				this.anim.SetBool("Walk", false);
 				this.anim.SetBool("Run", false);
-				this.rigidBody.velocity = new Vector3(this.preMoveX, num, 0f);
+				this.rigidBody.velocity = new Vector3(this.preMoveX, fallSpeed, 0f);
 				this.frogShadow.enabled = false;
 				this.capsuleColl.material = null;
 				return;
 			}
 			this.frogShadow.enabled = false;
-			float num2;
+			float fleeDirection;
 			// When fleeing from spikes or fire, RunAboutCiAndFire sets preMoveX and its sign picks
 			// the facing. Otherwise the animal faces away from the player.
 			if (this.hateZhuciFire)
 			{
 				this.RunAboutCiAndFire();
-				num2 = this.preMoveX;
+				fleeDirection = this.preMoveX;
 			}
 			else
 			{
-				num2 = base.transform.position.x - PeoplePlayer.instance.transform.position.x;
+				fleeDirection = base.transform.position.x - PeoplePlayer.instance.transform.position.x;
 			}
-			if (num2 > 0f)
+			if (fleeDirection > 0f)
 			{
 				if (!this.faceRight)
 				{
@@ -204,12 +204,12 @@ public class BearAI : BaseAI
 			{
 				this.SetFaceRight(false);
 			}
-			float num3 = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
+			float playerDistance = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
 			if (!this.inDangerTrap && !this.hateZhuciFire)
 			{
 				// A chasing animal that is not trapped stops within 5 units of the player instead
 				// of walking into them.
-				if (num3 < 5f)
+				if (playerDistance < 5f)
 				{
 					this.preMoveX = 0f;
 				}
@@ -305,7 +305,7 @@ public class BearAI : BaseAI
 				this.frogShadow.enabled = active;
 			}
 		}
-		this.rigidBody.velocity = new Vector3(this.preMoveX, num, 0f);
+		this.rigidBody.velocity = new Vector3(this.preMoveX, fallSpeed, 0f);
 		if (this.preMoveX != 0f || this.ifDanger)
 		{
 			// Every 2.5 s the animal re-rolls its action from 0..50, or 0..25 for monkeys. Only
@@ -315,69 +315,69 @@ public class BearAI : BaseAI
 			{
 				this.betTime = 2.5f;
 				this.followPeople = false;
-				int num4;
+				int rollDivisor;
 				if (base.gameObject.tag == "Monkey")
 				{
-					num4 = 2;
+					rollDivisor = 2;
 				}
 				else
 				{
-					num4 = 1;
+					rollDivisor = 1;
 				}
-				int num5 = Mathf.RoundToInt(Random.Range(0f, (float)(50 / num4)));
+				int roll = Mathf.RoundToInt(Random.Range(0f, (float)(50 / rollDivisor)));
 				this.lastSeaEnterHashCode.Clear();
-				if (num5 == 0)
+				if (roll == 0)
 				{
 					this.moveX = 0f;
 					this.ToIdle();
 					return;
 				}
-				if (num5 == 1)
+				if (roll == 1)
 				{
 					Vector3 position = base.transform.position;
-					float num6 = 3.95f;
+					float stepDistance = 3.95f;
 					if (this.hateZhuciFire)
 					{
-						num6 = 7f;
+						stepDistance = 7f;
 					}
 					// Step distance is scaled by a player stat given as a percent. For example,
 					// 3.95 at 80 % becomes 3.16.
-					num6 *= (float)GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
-					float num7;
+					stepDistance *= (float)GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
+					float targetMoveX;
 					if (this.faceRight)
 					{
-						num7 = position.x + num6;
+						targetMoveX = position.x + stepDistance;
 					}
 					else
 					{
-						num7 = position.x - num6;
+						targetMoveX = position.x - stepDistance;
 					}
 					// These clamps push the target x out of fixed no-go bands so the step never
 					// ends inside them.
-					if (num7 < 129.6f && base.transform.position.y > 45.5f && base.transform.position.y < 49f)
+					if (targetMoveX < 129.6f && base.transform.position.y > 45.5f && base.transform.position.y < 49f)
 					{
-						num7 = 133.6f;
+						targetMoveX = 133.6f;
 					}
 					int flagState = GameManager.Instance.MapCtrl.GetFlagState(155);
-					if ((flagState == 1 || flagState == 3) && (num7 < -17.39f || num7 > 234.42f))
+					if ((flagState == 1 || flagState == 3) && (targetMoveX < -17.39f || targetMoveX > 234.42f))
 					{
-						num7 = 12.3f;
+						targetMoveX = 12.3f;
 					}
-					if (num7 > 1f && num7 < 33f)
+					if (targetMoveX > 1f && targetMoveX < 33f)
 					{
-						num7 = 33.1f;
+						targetMoveX = 33.1f;
 					}
-					if (num7 > 215.57f && num7 < 233.6f)
+					if (targetMoveX > 215.57f && targetMoveX < 233.6f)
 					{
-						num7 = 215.11f;
+						targetMoveX = 215.11f;
 					}
-					if (num7 > 242.5f && num7 < 279.7f)
+					if (targetMoveX > 242.5f && targetMoveX < 279.7f)
 					{
-						num7 = 278.74f;
+						targetMoveX = 278.74f;
 					}
-					if (num7 > 300f && num7 < 338.11f)
+					if (targetMoveX > 300f && targetMoveX < 338.11f)
 					{
-						num7 = 336.89f;
+						targetMoveX = 336.89f;
 					}
 					NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 					// During a siege the animal runs instead of walking. If rounding shows it
@@ -388,17 +388,17 @@ public class BearAI : BaseAI
 						// This value is overwritten by speedFast a few lines below before it is
 						// used.
 						speed = 5f;
-						int num8 = Mathf.RoundToInt(position.x);
-						int num9 = Mathf.RoundToInt(num7);
-						int num10 = (int)natureObjCtrl.forceDir;
-						if (num8 == num9 + num10 && natureObjCtrl.forceNum > 0 && moveY < 47f)
+						int originalPos = Mathf.RoundToInt(position.x);
+						int targetPos = Mathf.RoundToInt(targetMoveX);
+						int forceDir = (int)natureObjCtrl.forceDir;
+						if (originalPos == targetPos + forceDir && natureObjCtrl.forceNum > 0 && moveY < 47f)
 						{
 							Debug.Log("direction same!");
-							num7 = position.x + (float)num10 * base.GetComponent<PosObjType>().selfRadius * 2.5f;
+							targetMoveX = position.x + (float)forceDir * base.GetComponent<PosObjType>().selfRadius * 2.5f;
 						}
 						base.StopAllCoroutines();
 						audioSource.Stop();
-						if (position.x < num7)
+						if (position.x < targetMoveX)
 						{
 							this.SetFaceRight(true);
 						}
@@ -416,7 +416,7 @@ public class BearAI : BaseAI
 				}
 				else
 				{
-					if (num5 == 2)
+					if (roll == 2)
 					{
 						this.anim.SetBool("Walk", false);
 						this.anim.SetBool("Run", false);
@@ -425,7 +425,7 @@ public class BearAI : BaseAI
 						this.spriteRenders[0].enabled = true;
 						return;
 					}
-					if (num5 == 3)
+					if (roll == 3)
 					{
 						this.anim.SetBool("Walk", false);
 						this.anim.SetBool("Run", false);
@@ -556,29 +556,29 @@ public class BearAI : BaseAI
 			this.ToIdle();
 			return;
 		}
-		int num;
+		int rollDivisor;
 		if (base.gameObject.tag == "Monkey")
 		{
-			num = 2;
+			rollDivisor = 2;
 		}
 		else
 		{
-			num = 1;
+			rollDivisor = 1;
 		}
-		int num2 = Mathf.RoundToInt(UnityEngine.Random.Range(0f, (float)(50 / num)));
+		int roll = Mathf.RoundToInt(UnityEngine.Random.Range(0f, (float)(50 / rollDivisor)));
 		this.lastSeaEnterHashCode.Clear();
-		if (num2 == 0)
+		if (roll == 0)
 		{
 			this.ToIdle();
 			return;
 		}
-		if (num2 == 1)
+		if (roll == 1)
 		{
 			this.capsuleColl.material = null;
 			this.ToWalk();
 			return;
 		}
-		if (num2 == 2)
+		if (roll == 2)
 		{
 			this.anim.SetBool("Walk", false);
 			this.anim.SetBool("Run", false);
@@ -587,7 +587,7 @@ public class BearAI : BaseAI
 			this.spriteRenders[0].enabled = true;
 			return;
 		}
-		if (num2 == 3)
+		if (roll == 3)
 		{
 			this.anim.SetBool("Walk", false);
 			this.anim.SetBool("Run", false);
@@ -705,17 +705,17 @@ public class BearAI : BaseAI
 	{
 		if (collider.gameObject.tag == "PlayerHand" && !this.isDie && !base.GetComponentInChildren<UltDeadFlash>())
 		{
-			int num = UnityEngine.Random.Range(0, this.damageMax);
+			int hitDamage = UnityEngine.Random.Range(0, this.damageMax);
 			NatureObjCtrl natureObjCtrl = GameManager.Instance.NatureObjCtrl;
 			if (natureObjCtrl != null && natureObjCtrl.isSieging && this.dieDangerAnimal == Wuping.WolfNormal)
 			{
-				num *= 2;
+				hitDamage *= 2;
 				this.SetDangerTimeMax(5f, this.homeTag);
 			}
-			bool flag = GameManager.Instance.CameraEffectCtrl.ShowHitBloodAndJugg(ItemType.Tool, 100, num, base.transform.position, 15f);
+			bool hitLanded = GameManager.Instance.CameraEffectCtrl.ShowHitBloodAndJugg(ItemType.Tool, 100, hitDamage, base.transform.position, 15f);
 			UltraManager.Instance.CreateUltPrefab(52, collider.transform.position, "");
 			AudioManager.instance.PlayAuido(62);
-			if (!this.inWater && flag)
+			if (!this.inWater && hitLanded)
 			{
 				if (this.followPeople)
 				{
@@ -728,7 +728,7 @@ public class BearAI : BaseAI
 				this.audioSource.PlayOneShot(this.audioSource.clip);
 			}
 			this.hateZhuciFire = false;
-			if (flag)
+			if (hitLanded)
 			{
 				// Stopping all coroutines first prevents a previous hit sequence from overlapping
 				// with the new one.
@@ -840,12 +840,12 @@ public class BearAI : BaseAI
 					{
 						return;
 					}
-					int num = UnityEngine.Random.Range(0, 10);
+					int roll = UnityEngine.Random.Range(0, 10);
 					int flagState = GameManager.Instance.MapCtrl.GetFlagState(CampfireFlag.CampFireGlobalFlag);
 					// With the campfire flag set left of x 295, the non-chase reaction is always
 					// used. At or beyond 295 with the flag set, a roll of 5 or less gives no
 					// reaction at all.
-					if (num > 5 || (flagState == 1 && base.transform.position.x < 295f))
+					if (roll > 5 || (flagState == 1 && base.transform.position.x < 295f))
 					{
 						GameManager.Instance.MapCtrl.PlayerHitDanger(position, base.gameObject.name, false);
 					}
@@ -877,9 +877,9 @@ public class BearAI : BaseAI
 		{
 			if (this.damage > 0)
 			{
-				Vector3 position2 = base.transform.position;
-				position2.x += ((!this.faceRight) ? 1 : -1);
-				GameManager.Instance.MapCtrl.PlayerHitDangerForBearAngry(position2);
+				Vector3 position = base.transform.position;
+				position.x += ((!this.faceRight) ? 1 : -1);
+				GameManager.Instance.MapCtrl.PlayerHitDangerForBearAngry(position);
 			}
 			else
 			{
@@ -890,9 +890,9 @@ public class BearAI : BaseAI
 		{
 			if (this.damage > 0)
 			{
-				Vector3 position3 = base.transform.position;
-				position3.x += ((!this.faceRight) ? 1 : -1);
-				GameManager.Instance.MapCtrl.PlayerHitDangerForWolfMid(position3);
+				Vector3 position = base.transform.position;
+				position.x += ((!this.faceRight) ? 1 : -1);
+				GameManager.Instance.MapCtrl.PlayerHitDangerForWolfMid(position);
 			}
 			else
 			{
@@ -903,21 +903,21 @@ public class BearAI : BaseAI
 		{
 			if (this.damage > 0)
 			{
-				Vector3 position4 = base.transform.position;
-				position4.x += ((!this.faceRight) ? 1 : -1);
+				Vector3 position = base.transform.position;
+				position.x += ((!this.faceRight) ? 1 : -1);
 				this.ToRun();
 				if (this.inWater)
 				{
 					return;
 				}
-				int num2 = UnityEngine.Random.Range(0, 10);
-				if (num2 > 3)
+				int roll = UnityEngine.Random.Range(0, 10);
+				if (roll > 3)
 				{
-					GameManager.Instance.MapCtrl.PlayerHitDangerForWolfMid(position4);
+					GameManager.Instance.MapCtrl.PlayerHitDangerForWolfMid(position);
 				}
 				else
 				{
-					GameManager.Instance.MapCtrl.PlayerGetAppleCaught(position4);
+					GameManager.Instance.MapCtrl.PlayerGetAppleCaught(position);
 				}
 			}
 			else
@@ -1199,28 +1199,28 @@ public class BearAI : BaseAI
     /// </summary>
     public override float GetDangerAnimalHead()
 	{
-		float num = 0f;
+		float headX = 0f;
 		if (this.dieDangerAnimal == Wuping.BearNormal || this.dieDangerAnimal == Wuping.BearAngry)
 		{
-			num = base.transform.position.x - 1.8f;
+			headX = base.transform.position.x - 1.8f;
 		}
 		else if (this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss)
 		{
-			num = base.transform.position.x - 0.9f;
+			headX = base.transform.position.x - 0.9f;
 		}
 		else if (this.dieDangerAnimal == Wuping.MonkeyNormal || this.dieDangerAnimal == Wuping.MonkeyAngry)
 		{
-			num = base.transform.position.x - 0.9f;
+			headX = base.transform.position.x - 0.9f;
 		}
 		else if (this.dieDangerAnimal == Wuping.Squirrel)
 		{
-			num = base.transform.position.x - 0.9f;
+			headX = base.transform.position.x - 0.9f;
 		}
 		if (this.faceRight)
 		{
 			return base.transform.position.x + 1.8f;
 		}
-		return num;
+		return headX;
 	}
 
 
