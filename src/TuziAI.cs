@@ -35,8 +35,7 @@ public class TuziAI : BaseAI
 		// the tween path ToMove uses.
 		if (this._IsDangered)
 		{
-			bool flag = this.faceRight;
-			if (flag)
+			if (this.faceRight)
 			{
 				base.transform.rotation = Quaternion.Euler(0f, 45f, 0f);
 			}
@@ -145,28 +144,24 @@ public class TuziAI : BaseAI
 	private void ToMove()
 	{
 		this.anim.SetInteger("Move", 1);
-		Vector3 vector = Vector3.zero;
-		bool flag = GameStorage.inst.animalsDict != null;
-		if (flag)
+		Vector3 target = Vector3.zero;
+		if (GameStorage.inst.animalsDict != null)
 		{
-			bool flag2 = this.arrivalDetection > 0;
-			if (flag2)
+			if (this.arrivalDetection > 0)
 			{
 				this.arrivalDetection--;
 				// The key is Vector3.ToString(), which rounds components, so homes whose positions
 				// round to the same text share one entry.
-				bool flag3 = GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString());
-				if (flag3)
+				if (GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString()))
 				{
-					vector = GameStorage.inst.animalsDict[this.homePosition.ToString()];
+					target = GameStorage.inst.animalsDict[this.homePosition.ToString()];
 					// The entry is removed as soon as it is read, so each queued target is
 					// consumed by only one creature.
 					this.SimpleMethods.RemoveSingleAnimalData(this.homePosition.ToString());
 				}
 			}
 		}
-		bool flag4 = vector == Vector3.zero;
-		if (flag4)
+		if (target == Vector3.zero)
 		{
 			this.ToRun();
 		}
@@ -177,9 +172,9 @@ public class TuziAI : BaseAI
 			this.speed = baseSpeed * ((!this._IsDangered) ? 1f : this.speedDangerPercent);
 			// Duration is distance over speed, so a speed of zero yields an infinite or NaN
 			// duration.
-			base.transform.DOMove(vector, Mathf.Abs(Vector3.Distance(base.transform.position, vector) / this.speed), false).OnStart(delegate
+			base.transform.DOMove(target, Mathf.Abs(Vector3.Distance(base.transform.position, target) / this.speed), false).OnStart(delegate
 			{
-				this.SetFaceRight(vector.x - this.homePosition.x > 0f);
+				this.SetFaceRight(target.x - this.homePosition.x > 0f);
 			}).OnComplete(delegate
 			{
 				this.ToIdle();
@@ -190,8 +185,7 @@ public class TuziAI : BaseAI
 	public void SetFaceRight(bool right)
 	{
 		this.faceRight = right;
-		bool flag = right;
-		if (flag)
+		if (right)
 		{
 			base.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
 		}
@@ -210,8 +204,7 @@ public class TuziAI : BaseAI
 	{
 		// Only this rabbit's own warning circle counts; it is matched by name and by exact
 		// position equality.
-		bool flag = this._IsDangered && collider.name.Contains("yujing") && collider.transform.position == this.yujingCircle.gameObject.transform.position;
-		if (flag)
+		if (this._IsDangered && collider.name.Contains("yujing") && collider.transform.position == this.yujingCircle.gameObject.transform.position)
 		{
 			this.speed = this.speedNormal;
 			this.OutOfTheDanger();
@@ -220,8 +213,7 @@ public class TuziAI : BaseAI
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.name.Contains("yujing") && collider.transform.position == this.yujingCircle.gameObject.transform.position;
-		if (flag)
+		if (collider.name.Contains("yujing") && collider.transform.position == this.yujingCircle.gameObject.transform.position)
 		{
 			this.speed = this.speedNormal;
 			this.OutOfTheDanger();

@@ -30,8 +30,7 @@ public class TuziHome : BaseHome
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Stage 0 never triggers a takeover, and after one takeover isLed blocks any further ones.
-		bool flag = GameData.instance.StageId >= 1 && collider.name.Contains("Frog") && !this.isLed && this.frogGoneTime > 20f;
-		if (flag)
+		if (GameData.instance.StageId >= 1 && collider.name.Contains("Frog") && !this.isLed && this.frogGoneTime > 20f)
 		{
 			// Expected name, for example "Frog-2-5" on stage 2, area 5.
 			this.matchFrogName = string.Concat(new object[]
@@ -41,8 +40,7 @@ public class TuziHome : BaseHome
 				"-",
 				GameData.instance.GetAreaID(base.transform.position)
 			});
-			bool flag2 = collider.name == this.matchFrogName && this.frog.activeSelf;
-			if (flag2)
+			if (collider.name == this.matchFrogName && this.frog.activeSelf)
 			{
 				this.transform.position = this.frog.transform.position;
 				this.transform.rotation = Quaternion.Euler(0f, -90f, 0f);

@@ -44,8 +44,7 @@ public class WolfAI : BaseAI
 			// The alarm ends by itself after 10 s; KillTheDangerAnimal sets dangeTime to 10 to end
 			// it on the next step.
 			this.dangeTime += Time.fixedDeltaTime;
-			bool flag = this.faceRight;
-			if (flag)
+			if (this.faceRight)
 			{
 				base.transform.rotation = Quaternion.Euler(0f, 45f, 0f);
 			}
@@ -55,24 +54,23 @@ public class WolfAI : BaseAI
 			}
 			// Alarmed wolves move 1 unit per second faster than the current speed.
 			base.transform.Translate(Time.deltaTime * (this.speed + 1f), 0f, 0f);
-			bool flag2 = this.dangeTime >= 10f;
-			if (flag2)
+			if (this.dangeTime >= 10f)
 			{
 				this.OutOfDanger();
 			}
 		}
 		else
 		{
-			Vector3 vector = Vector3.zero;
+			Vector3 centre = Vector3.zero;
 			// The capsule is re-centred on the average position of the child colliders, flattened
 			// to y = 0. With no colliders, the division by zero gives NaN.
 			Collider[] colliders = this.rigidBody.GetComponentsInChildren<Collider>();
 			for (int i = 0; i < colliders.Length; i++)
 			{
-				vector += colliders[i].transform.position;
+				centre += colliders[i].transform.position;
 			}
-			vector /= colliders.Length;
-			this.capsuleColl.transform.position = new Vector3(vector.x, 0f, vector.z);
+			centre /= colliders.Length;
+			this.capsuleColl.transform.position = new Vector3(centre.x, 0f, centre.z);
 			this.moveX = Input.GetAxis("Horizontal");
 			this.moveY = Input.GetAxis("Vertical");
 		}
@@ -83,8 +81,7 @@ public class WolfAI : BaseAI
 		// Range(0, 5) returns 0 to 4, so there is a 4 in 5 chance to idle and a 1 in 5 chance to
 		// walk.
 		this.walkType = UnityEngine.Random.Range(0, 5);
-		bool flag = this.walkType < 4;
-		if (flag)
+		if (this.walkType < 4)
 		{
 			this.ToIdle();
 		}
@@ -168,28 +165,24 @@ public class WolfAI : BaseAI
 	private void ToMove()
 	{
 		this.anim.SetInteger("Move", 0);
-		Vector3 vector = Vector3.zero;
+		Vector3 target = Vector3.zero;
 		// Unlike the rabbit and scorpion, the wolf also skips the lookup when the dictionary is
 		// empty.
-		bool flag = GameStorage.inst.animalsDict != null && GameStorage.inst.animalsDict.Count > 0;
-		if (flag)
+		if (GameStorage.inst.animalsDict != null && GameStorage.inst.animalsDict.Count > 0)
 		{
-			bool flag2 = this.arrivalDetection > 0;
-			if (flag2)
+			if (this.arrivalDetection > 0)
 			{
 				this.arrivalDetection--;
-				bool flag3 = GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString());
-				if (flag3)
+				if (GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString()))
 				{
 					string key = this.homePosition.ToString();
-					vector = GameStorage.inst.animalsDict[key];
+					target = GameStorage.inst.animalsDict[key];
 					this.SimpleMethods.RemoveSingleAnimalData(this.homePosition.ToString());
 					this.walkType = -1;
 				}
 			}
 		}
-		bool flag4 = vector == Vector3.zero;
-		if (flag4)
+		if (target == Vector3.zero)
 		{
 			this.ToRun();
 		}
@@ -198,9 +191,9 @@ public class WolfAI : BaseAI
 			// The wolf travels to targets at speedFast, where the other creatures use speedNormal.
 			float baseSpeed = this.speedFast * (1f + 0.1f * GameData.instance.SpeedMask);
 			this.speed = baseSpeed * ((!this._IsDangered) ? 1f : this.speedDangerPercent);
-			base.transform.DOMove(vector, Mathf.Abs(Vector3.Distance(base.transform.position, vector) / this.speed), false).OnStart(delegate
+			base.transform.DOMove(target, Mathf.Abs(Vector3.Distance(base.transform.position, target) / this.speed), false).OnStart(delegate
 			{
-				this.SetFaceRight(vector.x - this.homePosition.x > 0f);
+				this.SetFaceRight(target.x - this.homePosition.x > 0f);
 			}).OnComplete(delegate
 			{
 				this.ToIdle();
@@ -211,8 +204,7 @@ public class WolfAI : BaseAI
 	public void SetFaceRight(bool right)
 	{
 		this.faceRight = right;
-		bool flag = right;
-		if (flag)
+		if (right)
 		{
 			base.transform.rotation = Quaternion.Euler(0f, 90f, 0f);
 		}
@@ -224,8 +216,7 @@ public class WolfAI : BaseAI
 
 	private void OnCollisionEnter(Collision collision)
 	{
-		bool flag = this._IsDangered && collision.gameObject.name == "Player";
-		if (flag)
+		if (this._IsDangered && collision.gameObject.name == "Player")
 		{
 			GameStorage.inst.FeedBack("wolf_attack");
 			// Stopping all coroutines cancels pending idle or move timers so they do not override
@@ -237,11 +228,10 @@ public class WolfAI : BaseAI
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		bool flag = this._IsDangered && collider.name != "Player";
+		bool alarmedByOther = this._IsDangered && collider.name != "Player";
 		// The trigger's name must encode its own truncated x, for example "Yujing-3-12" for stage
 		// 3 with x 12.7.
-		bool flag2 = flag && string.Format("Yujing-{0}-{1}", GameData.instance.StageId, (int)collider.transform.position.x) == collider.name;
-		if (flag2)
+		if (alarmedByOther && string.Format("Yujing-{0}-{1}", GameData.instance.StageId, (int)collider.transform.position.x) == collider.name)
 		{
 			this.OutOfDanger();
 		}
@@ -333,15 +323,13 @@ public class WolfAI : BaseAI
 		this.capsuleColl.enabled = false;
 		// The x thresholds 3.4 and -1.52 pick a side: right-side traps place the wolf to the left,
 		// middle traps place it in front and turned, and left-side traps place it to the right.
-		bool flag = targetPos.x > 3.4f;
-		if (flag)
+		if (targetPos.x > 3.4f)
 		{
 			base.transform.position = new Vector3(targetPos.x - 1.36f, targetPos.y - 0.75f, targetPos.z);
 		}
 		else
 		{
-			bool flag2 = targetPos.x > -1.52f;
-			if (flag2)
+			if (targetPos.x > -1.52f)
 			{
 				base.transform.position = new Vector3(targetPos.x, targetPos.y - 0.75f, targetPos.z + 1.36f);
 				base.transform.rotation = Quaternion.Euler(0f, -90f, 0f);

@@ -28,8 +28,7 @@ public class XieziAI : BaseAI
 	{
 		if (this._IsDangered)
 		{
-			bool flag = this.faceRight;
-			if (flag)
+			if (this.faceRight)
 			{
 				// The scorpion turns about z, unlike the y-axis turns of the other creatures.
 				base.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
@@ -130,23 +129,19 @@ public class XieziAI : BaseAI
 	{
 		this.anim.SetInteger("Move", 1);
 		Vector3 target = Vector3.zero;
-		bool flag = GameStorage.inst.animalsDict != null;
-		if (flag)
+		if (GameStorage.inst.animalsDict != null)
 		{
-			bool flag2 = this.arrivalDetection > 0;
-			if (flag2)
+			if (this.arrivalDetection > 0)
 			{
 				this.arrivalDetection--;
-				bool flag3 = GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString());
-				if (flag3)
+				if (GameStorage.inst.animalsDict.ContainsKey(this.homePosition.ToString()))
 				{
 					target = GameStorage.inst.animalsDict[this.homePosition.ToString()];
 					this.SimpleMethods.RemoveSingleAnimalData(this.homePosition.ToString());
 				}
 			}
 		}
-		bool flag4 = target == Vector3.zero;
-		if (flag4)
+		if (target == Vector3.zero)
 		{
 			this.ToRun();
 		}
@@ -167,8 +162,7 @@ public class XieziAI : BaseAI
 	public void SetFaceRight(bool right)
 	{
 		this.faceRight = right;
-		bool flag = right;
-		if (flag)
+		if (right)
 		{
 			base.transform.rotation = Quaternion.Euler(0f, 0f, -90f);
 		}
@@ -187,8 +181,7 @@ public class XieziAI : BaseAI
 	{
 		// A hit on "case" spawns an effect with a chance that falls as impact speed rises. With 50
 		// * dt * v at or above 99, it never fires.
-		bool flag = collision.gameObject.name == "case" && 50f * Mathf.Abs(UnityEngine.Time.fixedDeltaTime * base.GetComponent<Rigidbody>().velocity.magnitude) < UnityEngine.Random.Range(0, 100);
-		if (flag)
+		if (collision.gameObject.name == "case" && 50f * Mathf.Abs(UnityEngine.Time.fixedDeltaTime * base.GetComponent<Rigidbody>().velocity.magnitude) < UnityEngine.Random.Range(0, 100))
 		{
 			UnityEngine.Object.Instantiate(Resources.Load("Prefabs/EffectPell"), collision.contacts[0].point + new Vector3(UnityEngine.Random.Range(-0.3f, 0.3f), UnityEngine.Random.Range(-0.3f, 0.3f), 0f), Quaternion.Euler(0f, 0f, 0f), GameObject.Find("EffectList").transform);
 			// Gives the object named "Player" a backward push of 1 unit per second along z.
@@ -199,15 +192,13 @@ public class XieziAI : BaseAI
 	private void OnTriggerEnter(Collider collider)
 	{
 		// Alarm ends only at a warning trigger level in z and ahead of the current facing.
-		bool flag = collider.name.Contains("Yujing") && collider.transform.position.z == this.transform.position.z && (this.faceRight && collider.transform.position.x - this.transform.position.x > 0f || !this.faceRight && collider.transform.position.x - this.transform.position.x < 0f);
-		if (flag)
+		if (collider.name.Contains("Yujing") && collider.transform.position.z == this.transform.position.z && (this.faceRight && collider.transform.position.x - this.transform.position.x > 0f || !this.faceRight && collider.transform.position.x - this.transform.position.x < 0f))
 		{
 			this.OutOfTheDanger();
 		}
 		// Only a left-facing scorpion is turned round by this marker, so it can only be flipped to
 		// face right.
-		bool flag2 = !this.faceRight && collider.name.Contains("Tubiao-Xieizi");
-		if (flag2)
+		if (!this.faceRight && collider.name.Contains("Tubiao-Xieizi"))
 		{
 			this.SetFaceRight(!this.faceRight);
 		}
@@ -215,8 +206,7 @@ public class XieziAI : BaseAI
 
 	private void OnTriggerExit(Collider collider)
 	{
-		bool flag = collider.name.Contains("yujing");
-		if (flag)
+		if (collider.name.Contains("yujing"))
 		{
 			this.speed = this.speedNormal;
 		}
