@@ -289,8 +289,8 @@ public partial class LaolaPlayer : MonoBehaviour
 	{
 		// Random angle in whole degrees from 0 to 359. It is used both for the camp search and for
 		// the fallback point.
-		int num = UnityEngine.Random.Range(0, 360);
-		// num2 stays 10000 while nothing is chosen, so the first candidate in range is always
+		int angle = UnityEngine.Random.Range(0, 360);
+		// nearestDistance stays 10000 while nothing is chosen, so the first candidate in range is always
 		// taken, a Shadow camp too.
 		growTips point = growTips.Shadow;
 		List<growTips> list = new List<growTips>();
@@ -319,7 +319,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		{
 			list.Add(growTips.DiaoDileixiao_Dose);
 		}
-		float num2 = 10000f;
+		float nearestDistance = 10000f;
 		if (list.Count > 0)
 		{
 			// 30 random type picks with 10 lookups each, so at most 300 queries in one call.
@@ -328,37 +328,37 @@ public partial class LaolaPlayer : MonoBehaviour
 				growTips tips = list[UnityEngine.Random.Range(0, list.Count)];
 				for (int j = 0; j < 10; j++)
 				{
-					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, (float)num, distance - 0.2f);
+					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, (float)angle, distance - 0.2f);
 					if (baseYingdiWupi2 != null)
 					{
 						Vector3 position = baseYingdiWupi2.GetComponent<YingdiTrigger>().GetRandomUseableTransform().position;
-						float num3 = Vector3.Distance(position, LaolaPlayer.instance.transform.position);
+						float candidateDistance = Vector3.Distance(position, LaolaPlayer.instance.transform.position);
 						// Keeps only candidates inside a window around distance. For distance 5
 						// that is between 4.6 and 5.2.
-						if (num3 > distance - 0.4f && num3 < distance + 0.2f)
+						if (candidateDistance > distance - 0.4f && candidateDistance < distance + 0.2f)
 						{
-							float num4 = Vector3.Distance(LaolaPlayer.instance.transform.position, position);
-							if (num2 > num4)
+							float distanceToCandidate = Vector3.Distance(LaolaPlayer.instance.transform.position, position);
+							if (nearestDistance > distanceToCandidate)
 							{
 								point = tips;
-								num2 = num4;
+								nearestDistance = distanceToCandidate;
 							}
 						}
 					}
 				}
 			}
 		}
-		if (num2 < 10000f)
+		if (nearestDistance < 10000f)
 		{
 			YingdiPoint yingdiPoint = new YingdiPoint(point);
 			base.StartCoroutine(this.GoToObject(yingdiPoint, null, false));
 			return;
 		}
-		// Turns degrees into radians and rounds each offset to whole units. For num 90 and
+		// Turns degrees into radians and rounds each offset to whole units. For angle 90 and
 		// distance 3: sin gives 3 and cos gives 0, so the offset is (3, 0).
-		Vector2 vector = new Vector2((float)Mathf.RoundToInt(Mathf.Sin((float)num / 360f * 3.1415927f * 2f) * distance), (float)Mathf.RoundToInt(Mathf.Cos((float)num / 360f * 3.1415927f * 2f) * distance));
-		Vector2 vector2 = new Vector2(LaolaPlayer.instance.transform.position.x + vector.x, LaolaPlayer.instance.transform.position.y + vector.y);
-		base.StartCoroutine(this.GoToObject(vector2, null, false));
+		Vector2 offset = new Vector2((float)Mathf.RoundToInt(Mathf.Sin((float)angle / 360f * 3.1415927f * 2f) * distance), (float)Mathf.RoundToInt(Mathf.Cos((float)angle / 360f * 3.1415927f * 2f) * distance));
+		Vector2 destination = new Vector2(LaolaPlayer.instance.transform.position.x + offset.x, LaolaPlayer.instance.transform.position.y + offset.y);
+		base.StartCoroutine(this.GoToObject(destination, null, false));
 	}
 
 	/// <summary>
@@ -388,11 +388,11 @@ public partial class LaolaPlayer : MonoBehaviour
 				{
 					position = PeoplePlayer.instance.transform.position;
 				}
-				Vector3 vector = position - LaolaPlayer.instance.transform.position;
+				Vector3 toTarget = position - LaolaPlayer.instance.transform.position;
 				// Dividing by the absolute value leaves only the sign, -1 or 1 (0 when level). Each axis then
 				// moves at full walkSpeed, so travel is diagonal until the target is reached.
-				this.moveX = vector.x == 0f ? 0f : vector.x / Mathf.Abs(vector.x);
-				this.moveY = vector.y == 0f ? 0f : vector.y / Mathf.Abs(vector.y);
+				this.moveX = toTarget.x == 0f ? 0f : toTarget.x / Mathf.Abs(toTarget.x);
+				this.moveY = toTarget.y == 0f ? 0f : toTarget.y / Mathf.Abs(toTarget.y);
 				// The stop radius is half of followRange. When following the player character it
 				// is followNearRange instead, and the speed is reset to 2 plus baseSpeed.
 				float distance = PeopleUI.instance.followRange * 0.5f;
@@ -401,19 +401,19 @@ public partial class LaolaPlayer : MonoBehaviour
 					distance = PeopleUI.instance.followNearRange;
 					this.walkSpeed = 2f + PeoplePlayer.instance.baseSpeed;
 				}
-				Vector3 vector2 = position - base.transform.position;
-				if (vector2.x < 0f)
+				Vector3 gap = position - base.transform.position;
+				if (gap.x < 0f)
 				{
-					vector2.x = -vector2.x;
+					gap.x = -gap.x;
 				}
-				if (vector2.y < 0f)
+				if (gap.y < 0f)
 				{
-					vector2.y = -vector2.y;
+					gap.y = -gap.y;
 				}
 				// Inside the radius on both axes, the companion either goes idle or just stands
 				// still. It goes idle only when the bird-eye flag is set or it is within 1.2 of
 				// MonsterPlayer, and it is also within followRange or HuDunPunish is on.
-				if (vector2.x < distance && vector2.y < distance)
+				if (gap.x < distance && gap.y < distance)
 				{
 					if ((this.willShowBirdEyes || Vector3.Distance(base.transform.position, PeoplePlayer.instance.transform.position) < 1.2f) && (Vector3.Distance(base.transform.position, PeoplePlayer.instance.transform.position) < PeopleUI.instance.followRange || MonsterProps.HuDunPunish))
 					{
@@ -484,9 +484,9 @@ public partial class LaolaPlayer : MonoBehaviour
 		if (this.actionType == 3)
 		{
 			this.walkSpeed = PeoplePlayer.instance.walkSpeed;
-			Vector3 vector3 = this.walkTargetPosition - LaolaPlayer.instance.transform.position;
-			this.moveX = vector3.x == 0f ? 0f : vector3.x / Mathf.Abs(vector3.x);
-			this.moveY = vector3.y == 0f ? 0f : vector3.y / Mathf.Abs(vector3.y);
+			Vector3 toTarget = this.walkTargetPosition - LaolaPlayer.instance.transform.position;
+			this.moveX = toTarget.x == 0f ? 0f : toTarget.x / Mathf.Abs(toTarget.x);
+			this.moveY = toTarget.y == 0f ? 0f : toTarget.y / Mathf.Abs(toTarget.y);
 			if (!this.walkFollowTarget && Vector3.Distance(this.walkTargetPosition, LaolaPlayer.instance.transform.position) < 0.03f)
 			{
 				this.ToIdle();
@@ -540,8 +540,8 @@ public partial class LaolaPlayer : MonoBehaviour
 				localPosition.y = 0f;
 				spriteRenderer.transform.localPosition = localPosition;
 			}
-			FollowPosition component = this.enterWaterFollower.GetComponent<FollowPosition>();
-			component.withRotation = true;
+			FollowPosition follower = this.enterWaterFollower.GetComponent<FollowPosition>();
+			follower.withRotation = true;
 			this.enterWaterFollower.transform.rotation = Quaternion.identity;
 			Vector3 position = this.enterWaterFollower.transform.position;
 			position.y += 0.25f;
@@ -562,18 +562,18 @@ public partial class LaolaPlayer : MonoBehaviour
 				this.buttomLegs[1].gameObject.SetActive(false);
 			}
 			int i = 0;
-			int num = this.buttomLegs.Length;
-			while (i < num)
+			int legCount = this.buttomLegs.Length;
+			while (i < legCount)
 			{
 				Vector3 localPosition = this.buttomLegs[i].transform.localPosition;
 				localPosition.y = -1f;
 				this.buttomLegs[i].transform.localPosition = localPosition;
 				i++;
 			}
-			FollowPosition component = this.enterWaterFollower.GetComponent<FollowPosition>();
-			component.withRotation = false;
+			FollowPosition follower = this.enterWaterFollower.GetComponent<FollowPosition>();
+			follower.withRotation = false;
 			this.edPlayer.GetComponent<FollowPosition>().enabled = false;
-			if (!component.isSelf)
+			if (!follower.isSelf)
 			{
 				// When the follower does not follow itself, it is placed 0.25 below edPlayer;
 				// otherwise it goes to its target plus offset.
@@ -581,7 +581,7 @@ public partial class LaolaPlayer : MonoBehaviour
 			}
 			else
 			{
-				this.enterWaterFollower.transform.position = component.target.position + component.offset;
+				this.enterWaterFollower.transform.position = follower.target.position + follower.offset;
 			}
 		}
 	}
@@ -746,10 +746,10 @@ public partial class LaolaPlayer : MonoBehaviour
 			this.walkFollowTarget = true;
 			this.walkTargetPosition = PeoplePlayer.instance.transform.position;
 			UnityEngine.Object.FindObjectOfType<FadeOverlay>().FadeToTransparent(0.5f);
-			Animator[] array = this.buttons.GetComponentsInChildren<Animator>();
-			for (int i = 0; i < array.Length; i++)
+			Animator[] buttonAnimators = this.buttons.GetComponentsInChildren<Animator>();
+			for (int i = 0; i < buttonAnimators.Length; i++)
 			{
-				array[i].Play("Out");
+				buttonAnimators[i].Play("Out");
 			}
 			return true;
 		}
