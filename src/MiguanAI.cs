@@ -625,10 +625,10 @@ public class MiguanAI : BaseAI
 			CancelInvoke();
 			return;
 		}
-		// num starts at 35 each call, so the below-zero branch is never taken and the check
+		// dangerLimit starts at 35 each call, so the below-zero branch is never taken and the check
 		// reduces to dangeTime > 34.75, true only for the 35 flee value in state 4.
-		float num = 35f;
-		if (num < 0f)
+		float dangerLimit = 35f;
+		if (dangerLimit < 0f)
 		{
 			CancelInvoke();
 			if (moveState != 4)
@@ -638,8 +638,8 @@ public class MiguanAI : BaseAI
 		}
 		else
 		{
-			num -= 0.25f;
-			if (moveState == 4 && dangeTime > num)
+			dangerLimit -= 0.25f;
+			if (moveState == 4 && dangeTime > dangerLimit)
 			{
 				CancelInvoke();
 			}
@@ -668,24 +668,24 @@ public class MiguanAI : BaseAI
 		// Adds the last hit back onto hit points, so the label bands reflect health before that
 		// hit, e.g. 30 left after a 20 hit with maxPoint 100 gives 50, which is not above 50 and
 		// shows "Scary".
-		int num = damage + wolfHitPoint;
+		int healthBeforeHit = damage + wolfHitPoint;
 		if (wolfHurt.Length != 0)
 		{
-			if (num > maxPoint * 0.8f)
+			if (healthBeforeHit > maxPoint * 0.8f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Safe");
 				wolfHurt[2].SetActive(value: true);
 				wolfHurt[1].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
-			else if (num > maxPoint * 0.5f)
+			else if (healthBeforeHit > maxPoint * 0.5f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Slightly Scary");
 				wolfHurt[1].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
-			else if (num > maxPoint * 0.2f)
+			else if (healthBeforeHit > maxPoint * 0.2f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Scary");
 				wolfHurt[0].SetActive(value: true);
@@ -766,7 +766,7 @@ public class MiguanAI : BaseAI
 
 	public override void BeHidden()
 	{
-		float num = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
+		float playerDistance = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
 		// Compares against the character '0'.
 		if (bHarmful == '0')
 		{
@@ -774,7 +774,7 @@ public class MiguanAI : BaseAI
 		}
 		// Only when the player is over 75 units away and no OutOfDanger is running does the animal
 		// turn toward the player.
-		if (num > 75f && !IsInvoking("OutOfDanger"))
+		if (playerDistance > 75f && !IsInvoking("OutOfDanger"))
 		{
 			if (PeoplePlayer.instance.transform.position.x > transform.position.x)
 			{

@@ -511,9 +511,9 @@ public class ShakeAI : BaseAI
 			CancelInvoke();
 			return;
 		}
-		// num is 35 on every call, so only the dangeTime > 34.75 check in state 4 can cancel.
-		float num = 35f;
-		if (num < 0f)
+		// dangerLimit is 35 on every call, so only the dangeTime > 34.75 check in state 4 can cancel.
+		float dangerLimit = 35f;
+		if (dangerLimit < 0f)
 		{
 			CancelInvoke();
 			if (moveState != 4)
@@ -523,8 +523,8 @@ public class ShakeAI : BaseAI
 		}
 		else
 		{
-			num -= 0.25f;
-			if (moveState == 4 && dangeTime > num)
+			dangerLimit -= 0.25f;
+			if (moveState == 4 && dangeTime > dangerLimit)
 			{
 				CancelInvoke();
 			}
@@ -549,24 +549,24 @@ public class ShakeAI : BaseAI
 	private void HitTheAnimal()
 	{
 		// Health plus the last hit, so the bands show health before that hit.
-		int num = damage + wolfHitPoint;
+		int healthBeforeHit = damage + wolfHitPoint;
 		if (wolfHurt.Length != 0)
 		{
-			if (num > maxPoint * 0.8f)
+			if (healthBeforeHit > maxPoint * 0.8f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Safe");
 				wolfHurt[2].SetActive(value: true);
 				wolfHurt[1].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
-			else if (num > maxPoint * 0.5f)
+			else if (healthBeforeHit > maxPoint * 0.5f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Slightly Scary");
 				wolfHurt[1].SetActive(value: true);
 				wolfHurt[2].SetActive(value: false);
 				wolfHurt[0].SetActive(value: false);
 			}
-			else if (num > maxPoint * 0.2f)
+			else if (healthBeforeHit > maxPoint * 0.2f)
 			{
 				showTotal.text = LangManager.instance.GetContent("Scary");
 				wolfHurt[0].SetActive(value: true);
@@ -639,13 +639,13 @@ public class ShakeAI : BaseAI
 
 	public override void BeHidden()
 	{
-		float num = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
+		float playerDistance = Vector3.Distance(PeoplePlayer.instance.transform.position, transform.position);
 		// Compared with the character '0'.
 		if (bHarmful == '0')
 		{
 			gameController.EnterTheDangerTrap();
 		}
-		if (num > 75f && !IsInvoking("OutOfDanger"))
+		if (playerDistance > 75f && !IsInvoking("OutOfDanger"))
 		{
 			if (PeoplePlayer.instance.transform.position.x > transform.position.x)
 			{
