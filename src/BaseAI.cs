@@ -358,13 +358,13 @@ public partial class BaseAI : MonoBehaviour
 			// Y is rounded to two decimals before saving, so the stored position matches the one
 			// the map keeps. For example, 47.236 gives 4723.6, which rounds to 4724 and becomes
 			// 47.24.
-			float num = position.y * 100f;
-			num = Mathf.Round(num);
-			num /= 100f;
+			float roundedY = position.y * 100f;
+			roundedY = Mathf.Round(roundedY);
+			roundedY /= 100f;
 			string empty = string.Empty;
 			// The save key is built by string concatenation, so it reads "1400029", not the sum
 			// 14029. The marker is saved at z = -6.
-			SaveData<Vector3>.SetVector3POS(empty + 14000 + 29, new Vector3(position.x, num, -6f));
+			SaveData<Vector3>.SetVector3POS(empty + 14000 + 29, new Vector3(position.x, roundedY, -6f));
 			UltraManager.Instance.CreateUltPrefab(71, position, empty + 14000 + 29);
 			GameManager.Instance.NatureObjCtrl.DropInnerWuping(4, 1, position, 0.5f, 0.1f, 3f, 5f, -1);
 			// Only these seven kinds grant an item. Any other Wuping, including the bird kind
@@ -426,32 +426,32 @@ public partial class BaseAI : MonoBehaviour
     protected void ProduceAnimalShit()
 	{
 		Vector3 position = base.transform.position;
-		float num = position.y * 100f;
-		num = Mathf.Round(num);
-		num /= 100f;
-		string text = string.Empty;
+		float roundedY = position.y * 100f;
+		roundedY = Mathf.Round(roundedY);
+		roundedY /= 100f;
+		string saveKey = string.Empty;
 		Vector3 pos;
 		// This is an exact float compare against the angle SetFaceRight writes. An angle reached
 		// any other way counts as facing left.
 		if (base.transform.localEulerAngles.y == 90f)
 		{
-			text = text + 14000 + 28;
-			pos = new Vector3(position.x, num, -10f);
+			saveKey = saveKey + 14000 + 28;
+			pos = new Vector3(position.x, roundedY, -10f);
 		}
 		else
 		{
-			text = text + 14000 + 29;
-			pos = new Vector3(position.x, num, -9f);
+			saveKey = saveKey + 14000 + 29;
+			pos = new Vector3(position.x, roundedY, -9f);
 		}
-		SaveData<Vector3>.SetVector3POS(text, pos);
+		SaveData<Vector3>.SetVector3POS(saveKey, pos);
 		// The prefab chosen depends on which side of x = 278.74 the animal stands on.
 		if (position.x < 278.74f)
 		{
-			UltraManager.Instance.CreateUltPrefab(85, position, text, false);
+			UltraManager.Instance.CreateUltPrefab(85, position, saveKey, false);
 		}
 		else
 		{
-			UltraManager.Instance.CreateUltPrefab(71, position, text, false);
+			UltraManager.Instance.CreateUltPrefab(71, position, saveKey, false);
 		}
 		GameManager.Instance.NatureObjCtrl.DropInnerWuping(109, 1, position, 0f, 0f, 0f, 0f, -1);
 	}
@@ -464,9 +464,9 @@ public partial class BaseAI : MonoBehaviour
     protected void DangerAnimalChoseTheWay()
 	{
 		// The float is read from the same key that SetDangerAnimalTrapRunValue writes as an int.
-		float @float = SaveData<float>.GetFloat("DangerAnimalEnterTheTrapRun" + this.homeTag);
+		float savedRunValue = SaveData<float>.GetFloat("DangerAnimalEnterTheTrapRun" + this.homeTag);
 		this.dangerBrokenRunValue = 0;
-		if (@float >= this.dangerTimeMax)
+		if (savedRunValue >= this.dangerTimeMax)
 		{
 			this.dangerBrokenRunValue += base.GetComponent<PosObjType>().dangerValue;
 		}
@@ -515,10 +515,10 @@ public partial class BaseAI : MonoBehaviour
     /// </summary>
     protected int GetExtraDangerDieCount()
 	{
-		int num = 0;
+		int extraCount = 0;
 		if (SaveData<float>.GetFloat("DangerSecondDie" + this.homeTag) > 0f)
 		{
-			num = 1;
+			extraCount = 1;
 		}
 		if (GameManager.Instance.PlayerStats.HasPerk(PerkType.FastHands))
 		{
@@ -527,47 +527,47 @@ public partial class BaseAI : MonoBehaviour
 			case 1:
 				if (this.dieDangerAnimal == Wuping.WolfBoss)
 				{
-					num++;
+					extraCount++;
 				}
 				break;
 			case 2:
 				if (this.dieDangerAnimal == Wuping.WolfBoss)
 				{
-					num += 2;
+					extraCount += 2;
 				}
 				break;
 			case 3:
 				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss)
 				{
-					num++;
+					extraCount++;
 				}
 				break;
 			case 4:
 				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss)
 				{
-					num += 2;
+					extraCount += 2;
 				}
 				break;
 			case 5:
 				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.MonkeyNormal || this.dieDangerAnimal == Wuping.MonkeyAngry || this.dieDangerAnimal == Wuping.BearNormal || this.dieDangerAnimal == Wuping.BearAngry)
 				{
-					num++;
+					extraCount++;
 				}
 				break;
 			case 6:
 				if (this.dieDangerAnimal == Wuping.Squirrel || this.dieDangerAnimal == Wuping.WolfNormal || this.dieDangerAnimal == Wuping.WolfBoss || this.dieDangerAnimal == Wuping.MonkeyNormal || this.dieDangerAnimal == Wuping.MonkeyAngry || this.dieDangerAnimal == Wuping.BearNormal || this.dieDangerAnimal == Wuping.BearAngry)
 				{
-					num += 2;
+					extraCount += 2;
 				}
 				break;
 			// A perk level outside 1–6 wipes the whole count to 0, including the second-death
 			// point.
 			default:
-				num = 0;
+				extraCount = 0;
 				break;
 			}
 		}
-		return num;
+		return extraCount;
 	}
 
 
@@ -578,10 +578,10 @@ public partial class BaseAI : MonoBehaviour
     protected void SetDangerAnimalTrapRunValue(int max)
 	{
 		Vector3 position = base.transform.position;
-		float num = position.y * 100f;
-		num = Mathf.Round(num);
-		num /= 100f;
-		Vector3 pos = new Vector3(position.x, num, 0f);
+		float roundedY = position.y * 100f;
+		roundedY = Mathf.Round(roundedY);
+		roundedY /= 100f;
+		Vector3 pos = new Vector3(position.x, roundedY, 0f);
 		GameManager.Instance.MapCtrl.dangerAnimalInTrap.Add(this.homeTag, pos);
 		SaveData<int>.SetInt("DangerAnimalEnterTheTrapRun" + this.homeTag, max);
 	}
