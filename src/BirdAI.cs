@@ -79,9 +79,9 @@ public partial class BirdAI : BaseAI
 						return;
 					}
 					this.shadowBody.position = Vector3.zero;
-					int @int = SaveData<int>.GetInt(MapControllerBirdFlyRun.flyIndexFlag);
-					int num = MapControllerBirdFlyRun.pointCollection.Length;
-					int nextValue = MapControllerBirdFlyRun.GetNextValue(@int, 1, 0, num - 1);
+					int flyIndex = SaveData<int>.GetInt(MapControllerBirdFlyRun.flyIndexFlag);
+					int pointCount = MapControllerBirdFlyRun.pointCollection.Length;
+					int nextValue = MapControllerBirdFlyRun.GetNextValue(flyIndex, 1, 0, pointCount - 1);
 					this.currentPosId = nextValue;
 					SaveData<int>.SetInt(MapControllerBirdFlyRun.flyIndexFlag, nextValue);
 					// flyPoints is indexed with nextValue before the path is replaced, so
@@ -89,7 +89,7 @@ public partial class BirdAI : BaseAI
 					this.SetFaceRight(base.transform.position.x <= this.flyPoints[nextValue].x);
 					this.ResetHomeString(new Vector3[]
 					{
-						MapControllerBirdFlyRun.pointCollection[@int],
+						MapControllerBirdFlyRun.pointCollection[flyIndex],
 						MapControllerBirdFlyRun.pointCollection[0]
 					});
 					StoryPlaneFinal.instance.BirdFlyRun_Step2(nextValue);
@@ -135,16 +135,16 @@ public partial class BirdAI : BaseAI
 					this.audioSource.volume = 0.5f;
 					this.audioSource.PlayOneShot(this.audioSource.clip);
 				}
-				int num2;
+				int odds;
 				if (this.homeTag == "InnerFlightBird")
 				{
-					num2 = 9;
+					odds = 9;
 				}
 				else
 				{
-					num2 = 17;
+					odds = 17;
 				}
-				if (Random.Range(0, num2) == 0)
+				if (Random.Range(0, odds) == 0)
 				{
 					this.BeActiveFlyPoint(this.flyPoints);
 				}
@@ -400,9 +400,9 @@ public partial class BirdAI : BaseAI
 	{
 		this.ResetHomeString(this.flyPoints);
 		base.gameObject.SetActive(true);
-		int @int = SaveData<int>.GetInt(MapControllerBirdFlyRun.flyIndexFlag);
-		int num = MapControllerBirdFlyRun.pointCollection.Length;
-		int nextValue = MapControllerBirdFlyRun.GetNextValue(@int, 1, 0, num - 1);
+		int flyIndex = SaveData<int>.GetInt(MapControllerBirdFlyRun.flyIndexFlag);
+		int pointCount = MapControllerBirdFlyRun.pointCollection.Length;
+		int nextValue = MapControllerBirdFlyRun.GetNextValue(flyIndex, 1, 0, pointCount - 1);
 		this.trainFlyRun = true;
 		this.shadowBody.position = Vector3.zero;
 		this.currentPosId = nextValue;
@@ -411,7 +411,7 @@ public partial class BirdAI : BaseAI
 		this.SetFaceRight(base.transform.position.x <= this.flyPoints[nextValue].x);
 		this.ResetHomeString(new Vector3[]
 		{
-			MapControllerBirdFlyRun.pointCollection[@int],
+			MapControllerBirdFlyRun.pointCollection[flyIndex],
 			MapControllerBirdFlyRun.pointCollection[0]
 		});
 		this.birdSpeed = 2f;

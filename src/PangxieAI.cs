@@ -95,21 +95,21 @@ public class PangxieAI : BaseAI
 
 	private void DangerWalk()
 	{
-		float num = Random.Range(-4f, 4f);
-		float num2 = Random.Range(-4f, 4f);
-		float num3 = Random.Range(-2f, 2f);
+		float stepX = Random.Range(-4f, 4f);
+		float stepY = Random.Range(-4f, 4f);
+		float divisor = Random.Range(-2f, 2f);
 		// Only one reroll; a second zero stays zero and makes the divisions below infinite.
-		if (num3 == 0f)
+		if (divisor == 0f)
 		{
-			num3 = Random.Range(-2f, 2f);
+			divisor = Random.Range(-2f, 2f);
 		}
 		anim.SetBool("idle", false);
 		anim.SetBool("walk", true);
 		anim.SetBool("run", false);
-		// Each axis keeps the sign of its random value with magnitude |num/num3|, e.g. num=3,
-		// num3=-1.5 gives x=2. num of 0 gives NaN.
-		float x = num / Mathf.Abs(num) * Mathf.Abs(num / num3);
-		float y = num2 / Mathf.Abs(num2) * Mathf.Abs(num2 / num3);
+		// Each axis keeps the sign of its random value with magnitude |stepX/divisor|, e.g. stepX=3,
+		// divisor=-1.5 gives x=2. stepX of 0 gives NaN.
+		float x = stepX / Mathf.Abs(stepX) * Mathf.Abs(stepX / divisor);
+		float y = stepY / Mathf.Abs(stepY) * Mathf.Abs(stepY / divisor);
 		GetComponent<Rigidbody>().velocity = new Vector3(x, y);
 		base.moveState = 5;
 		speed = speedNormal;

@@ -43,17 +43,17 @@ public class ShitouyuAI : BaseAI
 			// becomes (1, -0.5). A zero offset gives NaN.
 			this.moveX = this.homePosition.x - base.transform.position.x;
 			this.moveY = this.homePosition.y - base.transform.position.y;
-			float num = Mathf.Abs(this.moveX);
-			float num2 = Mathf.Abs(this.moveY);
-			if (num > num2)
+			float absX = Mathf.Abs(this.moveX);
+			float absY = Mathf.Abs(this.moveY);
+			if (absX > absY)
 			{
-				this.moveY /= num;
-				this.moveX /= num;
+				this.moveY /= absX;
+				this.moveX /= absX;
 			}
 			else
 			{
-				this.moveX /= num2;
-				this.moveY /= num2;
+				this.moveX /= absY;
+				this.moveY /= absY;
 			}
 		}
 		if (this.moveX > 0f)

@@ -32,8 +32,8 @@ public class SijiaosheHome : BaseHome
 
 	private void OnTriggerEnter(Collider collider)
 	{
-		string text = collider.gameObject.name;
-		if (text.Contains("frog"))
+		string enteringName = collider.gameObject.name;
+		if (enteringName.Contains("frog"))
 		{
 			// Any "frog" entering resets the timer, even one whose name does not match.
 			this.frogGoneTime = 0f;

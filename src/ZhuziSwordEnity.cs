@@ -31,8 +31,8 @@ public class ZhuziSwordEnity : MonoBehaviour
 		}
 		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("DargonSwordSkillSymbol", true, true);
 		obj.transform.position = pos;
-		int m = UnityEngine.Random.Range (0, 100);
-		if (m < 30) {
+		int roll = UnityEngine.Random.Range (0, 100);
+		if (roll < 30) {
 			AudioManager.instance.PlayMusicSound ("Attack_swordSoulSuccess");
 		}
 		
@@ -44,16 +44,16 @@ public class ZhuziSwordEnity : MonoBehaviour
 		// Attributes components must be present.
 		if (collider.gameObject.tag == "Monster" || collider.gameObject.tag == "Animal" || collider.gameObject.tag == "Player") {
 			BaseAI living = collider.gameObject.GetComponent<BaseAI> ();
-			int num = UnityEngine.Random.Range (0, 10);
+			int baseDamage = UnityEngine.Random.Range (0, 10);
 			Attributes attr = gameObject.GetComponent<Attributes> ();
-			living.SetWolfDamage (num + attr.getAp (), collider.gameObject.transform.position);
+			living.SetWolfDamage (baseDamage + attr.getAp (), collider.gameObject.transform.position);
 		} else if (collider.gameObject.tag == "Wupi") {
 			BaseWupi wupi = collider.gameObject.GetComponent<BaseWupi> ();
 			if (wupi.canHurt) {
 				// Objects take a larger 10 to 49 plus AP, and only while canHurt is set.
-				int num = UnityEngine.Random.Range (10, 50);
+				int baseDamage = UnityEngine.Random.Range (10, 50);
 				Attributes attr = gameObject.GetComponent<Attributes> ();
-				wupi.Hurt (collider.gameObject.transform.position, num + attr.getAp (), false);
+				wupi.Hurt (collider.gameObject.transform.position, baseDamage + attr.getAp (), false);
 			}
 		}
 	}
