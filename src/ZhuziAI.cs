@@ -179,7 +179,7 @@ public class ZhuziAI : BaseAI
 	
 	public void ProduceTheAttack ()
 	{
-		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("SwordSkill", true, true);
+		Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("SwordSkill", true, true);
 	}
 	
 	private void ToMove ()
