@@ -287,7 +287,7 @@ public class BearAI : BaseAI
 			{
 				// The shadow shows only when the player's light is above the hide threshold. It
 				// stays hidden in caves, and for walkType 3 until flag 71 is set.
-				bool active = GameManager.Instance.DarkCtrl.PlayerLightCurrent > (float)GameManager.Instance.DarkCtrl.PlayerLightProduceHide;
+				bool active = GameManager.Instance.DarkCtrl.PlayerLightCurrent > GameManager.Instance.DarkCtrl.PlayerLightProduceHide;
 				this.moveX = Mathf.Round(Random.Range(0f, 40f)) / 10f;
 				if (this.moveX <= 0f)
 				{
@@ -342,7 +342,7 @@ public class BearAI : BaseAI
 					}
 					// Step distance is scaled by a player stat given as a percent. For example,
 					// 3.95 at 80 % becomes 3.16.
-					stepDistance *= (float)GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
+					stepDistance *= GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
 					float targetMoveX;
 					if (this.faceRight)
 					{
@@ -394,7 +394,7 @@ public class BearAI : BaseAI
 						if (originalPos == targetPos + forceDir && natureObjCtrl.forceNum > 0 && moveY < 47f)
 						{
 							Debug.Log("direction same!");
-							targetMoveX = position.x + (float)forceDir * base.GetComponent<PosObjType>().selfRadius * 2.5f;
+							targetMoveX = position.x + forceDir * base.GetComponent<PosObjType>().selfRadius * 2.5f;
 						}
 						base.StopAllCoroutines();
 						audioSource.Stop();
@@ -981,7 +981,7 @@ public class BearAI : BaseAI
 				{
 					defaultDistance = 7f;
 				}
-				defaultDistance *= (float)GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
+				defaultDistance *= GameManager.Instance.PlayerStats.GetNormalWolfSpeedPercent() * 0.01f;
 				float targetMoveX;
 				if (this.faceRight)
 				{
@@ -1022,7 +1022,7 @@ public class BearAI : BaseAI
 					if (originalPos == targetPos + forceDir && natureObjCtrl.forceNum > 0 && this.moveY < 47f)
 					{
 						Debug.Log("direction same!");
-						targetMoveX = base.transform.position.x + (float)forceDir * base.GetComponent<PosObjType>().selfRadius * 2.5f;
+						targetMoveX = base.transform.position.x + forceDir * base.GetComponent<PosObjType>().selfRadius * 2.5f;
 					}
 					base.StopAllCoroutines();
 					this.audioSource.Stop();

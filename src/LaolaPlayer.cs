@@ -328,7 +328,7 @@ public partial class LaolaPlayer : MonoBehaviour
 				growTips tips = list[UnityEngine.Random.Range(0, list.Count)];
 				for (int j = 0; j < 10; j++)
 				{
-					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, (float)angle, distance - 0.2f);
+					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, angle, distance - 0.2f);
 					if (baseYingdiWupi2 != null)
 					{
 						Vector3 position = baseYingdiWupi2.GetComponent<YingdiTrigger>().GetRandomUseableTransform().position;
@@ -356,7 +356,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		}
 		// Turns degrees into radians and rounds each offset to whole units. For angle 90 and
 		// distance 3: sin gives 3 and cos gives 0, so the offset is (3, 0).
-		Vector2 offset = new Vector2((float)Mathf.RoundToInt(Mathf.Sin((float)angle / 360f * 3.1415927f * 2f) * distance), (float)Mathf.RoundToInt(Mathf.Cos((float)angle / 360f * 3.1415927f * 2f) * distance));
+		Vector2 offset = new Vector2(Mathf.RoundToInt(Mathf.Sin(angle / 360f * Mathf.PI * 2f) * distance), Mathf.RoundToInt(Mathf.Cos(angle / 360f * Mathf.PI * 2f) * distance));
 		Vector2 destination = new Vector2(LaolaPlayer.instance.transform.position.x + offset.x, LaolaPlayer.instance.transform.position.y + offset.y);
 		base.StartCoroutine(this.GoToObject(destination, null, false));
 	}
@@ -514,7 +514,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		{
 			this.faceRight = face;
 			Vector3 localScale = base.transform.localScale;
-			localScale.x = (float)((!this.faceRight) ? -1 : 1);
+			localScale.x = (!this.faceRight) ? -1 : 1;
 			base.transform.localScale = localScale;
 		}
 	}

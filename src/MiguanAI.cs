@@ -122,7 +122,7 @@ public class MiguanAI : BaseAI
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
+			faceRight = (base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			// Repeats every 0.1 s starting now; OutOfDanger cancels all invokes on this component
 			// once it sees "run" set or danger resolved.
@@ -144,7 +144,7 @@ public class MiguanAI : BaseAI
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
+			faceRight = (base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -752,7 +752,7 @@ public class MiguanAI : BaseAI
 		anim.SetBool("idle", true);
 		anim.SetBool("walk", false);
 		anim.SetBool("run", false);
-		if ((bool)showTotal)
+		if (showTotal)
 		{
 			showTotal.text = LangManager.instance.GetContent("Unknown");
 		}

@@ -106,7 +106,7 @@ public class ShakeAI : BaseAI
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
+			faceRight = (base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -126,7 +126,7 @@ public class ShakeAI : BaseAI
 		{
 			speed = 0.005f;
 			DOTween.Kill(transform);
-			faceRight = ((bool)base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
+			faceRight = (base.target ? (base.target.transform.position.x > transform.position.x) : (PeoplePlayer.instance.transform.position.x > transform.position.x));
 			isGiveUp = true;
 			InvokeRepeating("OutOfDanger", 0f, 0.1f);
 		}
@@ -625,7 +625,7 @@ public class ShakeAI : BaseAI
 		GetComponent<Animator>().SetBool("idle", true);
 		GetComponent<Animator>().SetBool("walk", false);
 		GetComponent<Animator>().SetBool("run", false);
-		if ((bool)showTotal)
+		if (showTotal)
 		{
 			showTotal.text = LangManager.instance.GetContent("Unknown");
 		}
