@@ -328,10 +328,10 @@ public partial class LaolaPlayer : MonoBehaviour
 				growTips tips = list[UnityEngine.Random.Range(0, list.Count)];
 				for (int j = 0; j < 10; j++)
 				{
-					BaseYingdiWupi baseYingdiWupi2 = YingdiContorl.instance.GetYingdiWupi(tips, null, angle, distance - 0.2f);
-					if (baseYingdiWupi2 != null)
+					BaseYingdiWupi candidateCamp = YingdiContorl.instance.GetYingdiWupi(tips, null, angle, distance - 0.2f);
+					if (candidateCamp != null)
 					{
-						Vector3 position = baseYingdiWupi2.GetComponent<YingdiTrigger>().GetRandomUseableTransform().position;
+						Vector3 position = candidateCamp.GetComponent<YingdiTrigger>().GetRandomUseableTransform().position;
 						float candidateDistance = Vector3.Distance(position, LaolaPlayer.instance.transform.position);
 						// Keeps only candidates inside a window around distance. For distance 5
 						// that is between 4.6 and 5.2.

@@ -775,21 +775,21 @@ public class LaolaTalkEnity : MonoBehaviour
 		{
 			return;
 		}
-		string[] array = this.laolaTalks[talkType][UnityEngine.Random.Range(0, this.laolaTalks[talkType].Length)];
-		string text;
+		string[] lineGroup = this.laolaTalks[talkType][UnityEngine.Random.Range(0, this.laolaTalks[talkType].Length)];
+		string line;
 		// For English, the Lang table's line of the talk type, except for the follow and collect
 		// types. Only otherwise is the line picked from this table used.
 		if (LangManager.instance.GetCurrentLang() == Language.English && talkType != DeyeTalkType.Follow && talkType != DeyeTalkType.GetSuixing && talkType != DeyeTalkType.ZiYuanCollect && talkType != DeyeTalkType.ZiYuanEnough && talkType != DeyeTalkType.ZiYuanEnough2)
 		{
-			text = LangManager.instance.GetContent(talkType.ToString());
+			line = LangManager.instance.GetContent(talkType.ToString());
 		}
 		else
 		{
-			text = array[UnityEngine.Random.Range(0, array.Length)];
+			line = lineGroup[UnityEngine.Random.Range(0, lineGroup.Length)];
 		}
 		// The line is shown 1.5 seconds after the call, so a talk type can be swapped or dropped
 		// here before anything appears.
-		base.StartCoroutine(this.StartLaolaTask(text, 1.5f));
+		base.StartCoroutine(this.StartLaolaTask(line, 1.5f));
 	}
 
 	private IEnumerator StartLaolaTask(string text, float waitTime)
