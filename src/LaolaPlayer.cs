@@ -293,39 +293,39 @@ public partial class LaolaPlayer : MonoBehaviour
 		// nearestDistance stays 10000 while nothing is chosen, so the first candidate in range is always
 		// taken, a Shadow camp too.
 		growTips point = growTips.Shadow;
-		List<growTips> list = new List<growTips>();
+		List<growTips> usableCamps = new List<growTips>();
 		BaseYingdiWupi baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow);
 		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
 		{
-			list.Add(growTips.Shadow);
+			usableCamps.Add(growTips.Shadow);
 		}
 		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow_Small);
 		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
 		{
-			list.Add(growTips.Shadow_Small);
+			usableCamps.Add(growTips.Shadow_Small);
 		}
 		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.Shadow_B);
 		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
 		{
-			list.Add(growTips.Shadow_B);
+			usableCamps.Add(growTips.Shadow_B);
 		}
 		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.ZuoWeiDi);
 		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
 		{
-			list.Add(growTips.ZuoWeiDi);
+			usableCamps.Add(growTips.ZuoWeiDi);
 		}
 		baseYingdiWupi = YingdiContorl.instance.GetYingdiWupi(growTips.DiaoDileixiao_Dose);
 		if (baseYingdiWupi != null && baseYingdiWupi.CanUse())
 		{
-			list.Add(growTips.DiaoDileixiao_Dose);
+			usableCamps.Add(growTips.DiaoDileixiao_Dose);
 		}
 		float nearestDistance = 10000f;
-		if (list.Count > 0)
+		if (usableCamps.Count > 0)
 		{
 			// 30 random type picks with 10 lookups each, so at most 300 queries in one call.
 			for (int i = 0; i < 30; i++)
 			{
-				growTips tips = list[UnityEngine.Random.Range(0, list.Count)];
+				growTips tips = usableCamps[UnityEngine.Random.Range(0, usableCamps.Count)];
 				for (int j = 0; j < 10; j++)
 				{
 					BaseYingdiWupi candidateCamp = YingdiContorl.instance.GetYingdiWupi(tips, null, angle, distance - 0.2f);
@@ -773,22 +773,22 @@ public partial class LaolaPlayer : MonoBehaviour
 	/// </summary>
 	public void CheckFollowBtnShow()
 	{
-		Animator componentInChildren = this.buttons.transform.Find("FollowBtn").GetComponentInChildren<Animator>();
+		Animator followButton = this.buttons.transform.Find("FollowBtn").GetComponentInChildren<Animator>();
 		if (PeoplePlayer.instance.followVisible != 1)
 		{
-			if (AnimationPlay.GetBool(componentInChildren, "In", false))
+			if (AnimationPlay.GetBool(followButton, "In", false))
 			{
-				AnimationPlay.SetBool(componentInChildren, "In", false);
-				componentInChildren.Play("Out");
+				AnimationPlay.SetBool(followButton, "In", false);
+				followButton.Play("Out");
 			}
 		}
 		else if (PeoplePlayer.instance.followCount < PeoplePlayer.instance.maxFollowCount || (SteamAchievementWrapperMgr.GetAchievement(SteamAchievementStrings.APIKey_Achievement_F) && SteamAchievementWrapperMgr.GetAchievement(SteamAchievementStrings.APIKey_Achievement_F)))
 		{
-			if (!AnimationPlay.GetBool(componentInChildren, "In", false))
+			if (!AnimationPlay.GetBool(followButton, "In", false))
 			{
 				this.CheckFollowTip();
-				AnimationPlay.SetBool(componentInChildren, "In", true);
-				componentInChildren.Play("In");
+				AnimationPlay.SetBool(followButton, "In", true);
+				followButton.Play("In");
 			}
 		}
 		else
@@ -941,7 +941,7 @@ public partial class LaolaPlayer : MonoBehaviour
 		{
 			return;
 		}
-		List<int> list = new List<int>(new int[]
+		List<int> voiceIds = new List<int>(new int[]
 		{
 			10001,
 			10002,
@@ -952,32 +952,32 @@ public partial class LaolaPlayer : MonoBehaviour
 		// A maximum of exactly 1 leaves that group of voice ids out.
 		if (this.ranWaterMax != 1f)
 		{
-			list.Add(20001);
-			list.Add(20002);
-			list.Add(20004);
+			voiceIds.Add(20001);
+			voiceIds.Add(20002);
+			voiceIds.Add(20004);
 		}
 		if (this.ranShiwuMax != 1f)
 		{
-			list.Add(11001);
-			list.Add(11002);
-			list.Add(11004);
-			list.Add(21001);
-			list.Add(21002);
-			list.Add(21004);
+			voiceIds.Add(11001);
+			voiceIds.Add(11002);
+			voiceIds.Add(11004);
+			voiceIds.Add(21001);
+			voiceIds.Add(21002);
+			voiceIds.Add(21004);
 		}
 		if (CheckPoint.instance.checkPoints[0].played)
 		{
-			list.Add(40001);
+			voiceIds.Add(40001);
 		}
 		if (CheckPoint.instance.checkPoints[1].played)
 		{
-			list.Add(40002);
+			voiceIds.Add(40002);
 		}
 		if (CheckPoint.instance.checkPoints[2].played)
 		{
-			list.Add(40003);
+			voiceIds.Add(40003);
 		}
-		int newVoice = list[UnityEngine.Random.Range(0, list.Count)];
+		int newVoice = voiceIds[UnityEngine.Random.Range(0, voiceIds.Count)];
 		this.peopleSound.SwitchAudio(newVoice);
 		this.peopleSound.PlayAudio();
 	}
