@@ -377,39 +377,39 @@ public partial class BaseAI : MonoBehaviour
 			}
 			else if (wp == Wuping.BearAngry)
 			{
-				Firearms firearmsInst2 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1302);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst2);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst2, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1302);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 			else if (wp == Wuping.WolfNormal)
 			{
-				Firearms firearmsInst3 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1305);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst3);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst3, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1305);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 			else if (wp == Wuping.WolfBoss)
 			{
-				Firearms firearmsInst4 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1306);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst4);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst4, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1306);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 			else if (wp == Wuping.MonkeyNormal)
 			{
-				Firearms firearmsInst5 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1303);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst5);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst5, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1303);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 			else if (wp == Wuping.MonkeyAngry)
 			{
-				Firearms firearmsInst6 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1304);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst6);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst6, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1304);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 			else if (wp == Wuping.Squirrel)
 			{
-				Firearms firearmsInst7 = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1308);
-				UltraManager.Instance.ShowUltInfoText(this, firearmsInst7);
-				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst7, null), "");
+				Firearms firearmsInst = (Firearms)ItemManager.Instance.GetInstance(ItemType.Firearms, 1308);
+				UltraManager.Instance.ShowUltInfoText(this, firearmsInst);
+				GameManager.Instance.MapCtrl.PickUpPerHandler(UIItemBase.CreateUIByTableItem(firearmsInst, null), "");
 			}
 		}
 		if (dieType == 0)
