@@ -98,10 +98,10 @@ public class BearAI : BaseAI
 		{
 			if (this.ifDanger)
 			{
-				float value = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
+				float playerDistance = Vector3.Distance(base.gameObject.transform.position, PeoplePlayer.instance.transform.position);
 				// Min(4, d) < 4 is simply d < 4. A swimming animal leaves danger when the player
 				// comes within 4 units.
-				if (Mathf.Min(4f, value) < 4f)
+				if (Mathf.Min(4f, playerDistance) < 4f)
 				{
 					this.OutOfDanger();
 				}
