@@ -121,21 +121,20 @@ public class ZhuziAI : BaseAI
 					ToIdle ();
 				}
 			} else {
-				int m = UnityEngine.Random.Range (0, 100);
+				int roll = UnityEngine.Random.Range (0, 100);
 				// 90% of the time stay still; otherwise pick a diagonal of ±1 on both axes.
-				if (m < 90) {
+				if (roll < 90) {
 					moveX = 0;
 					moveY = 0;
 				} else {
-					int r = UnityEngine.Random.Range (0, 2);
-					moveX = (r * 2 - 1);
-					moveY = (m % 2 - 0.5f) * 2;
+					int side = UnityEngine.Random.Range (0, 2);
+					moveX = (side * 2 - 1);
+					moveY = (roll % 2 - 0.5f) * 2;
 				}
 			}
 		} else if (moveState == 5) {
 			// Range with int bounds excludes the max, so this yields 1 or 2 only.
-			int i = UnityEngine.Random.Range (1, 3);
-			walkType = i;
+			walkType = UnityEngine.Random.Range (1, 3);
 			if (walkType == 1) {
 				ToIdle ();
 			} else if (walkType == 2) {
@@ -165,16 +164,16 @@ public class ZhuziAI : BaseAI
 		betTime = 0f;
 		speed = speedNormal;
 		//判断移动方向
-		int i = UnityEngine.Random.Range (0, 100);
-		int r = UnityEngine.Random.Range (0, 2);
+		int stepRoll = UnityEngine.Random.Range (0, 100);
+		int upRoll = UnityEngine.Random.Range (0, 2);
 		if (faceRight) {
 			// Heads away from the current facing with step 1 or 2; moveY is 0 or 1, so random
 			// moves only ever go up or level.
-			moveX = -(i % 2 + 1);
+			moveX = -(stepRoll % 2 + 1);
 		} else {
-			moveX = (i % 2 + 1);
+			moveX = (stepRoll % 2 + 1);
 		}
-		moveY = r;
+		moveY = upRoll;
 	}
 	
 	public void ProduceTheAttack ()
@@ -189,14 +188,14 @@ public class ZhuziAI : BaseAI
 		speed = speedNormal;
 		// Keeps an existing direction; only picks a new one when both axes are zero.
 		if (moveX == 0 && moveY == 0) {
-			int i = UnityEngine.Random.Range (0, 100);
-			int r = UnityEngine.Random.Range (0, 2);
+			int stepRoll = UnityEngine.Random.Range (0, 100);
+			int upRoll = UnityEngine.Random.Range (0, 2);
 			if (faceRight) {
-				moveX = -(i % 2 + 1);
+				moveX = -(stepRoll % 2 + 1);
 			} else {
-				moveX = (i % 2 + 1);
+				moveX = (stepRoll % 2 + 1);
 			}
-			moveY = r;
+			moveY = upRoll;
 		}
 	}
 	
@@ -237,15 +236,15 @@ public class ZhuziAI : BaseAI
 		audioSource.Play ();
 		damageMax += Math.Abs (num);
 		if (ifDanger) {
-			float m = UnityEngine.Random.Range (0f, 100f);
+			float roll = UnityEngine.Random.Range (0f, 100f);
 			// While in danger, a hit may restart the 20 second timer: 80% chance past 8 total
 			// damage, 40% below.
 			if (damageMax > 8) {
-				if (m < 80) {
+				if (roll < 80) {
 					dangeTime = 0;
 				}
 			} else {
-				if (m < 40) {
+				if (roll < 40) {
 					dangeTime = 0;
 				}
 			}
@@ -269,16 +268,16 @@ public class ZhuziAI : BaseAI
 		HitTheAnimal ();
 		DesMst ();
 		Vector3 pos = UnityEngine.Random.insideUnitSphere * 0.5f + hitPoint;
-		int j = UnityEngine.Random.Range (0, 10);
+		int hurtRoll = UnityEngine.Random.Range (0, 10);
 		// Only values 0 to 7 show the hurt number, so 80% of hits do; of those, 30% (0 to 2) also
 		// spawn a fragment.
-		if (j > 7) {
+		if (hurtRoll > 7) {
 			return;
 		}
 		Hurt (pos, damage, false);
 		//掉碎片
-		int t = UnityEngine.Random.Range (0, 10);
-		if (t > 2) {
+		int fragmentRoll = UnityEngine.Random.Range (0, 10);
+		if (fragmentRoll > 2) {
 			return;
 		}
 		GameObject obj = Singleton<GameWork.ResourceManager>.Instance.GetGameObject ("Beast_WolfSuipian", true, true);
@@ -313,8 +312,8 @@ public class ZhuziAI : BaseAI
 		homePosition = homePos;
 		canHurt = true;
 		
-		int rr = UnityEngine.Random.Range (0, 100);
-		if (rr < 50) {
+		int faceRoll = UnityEngine.Random.Range (0, 100);
+		if (faceRoll < 50) {
 			SetFaceRight (true);
 		}
 	}
