@@ -325,7 +325,7 @@ public partial class BaseAI : MonoBehaviour
 	}
 
 
-    public virtual void SetWolfDamage(int num, Vector3 hitPoint)
+    public virtual void SetWolfDamage(int damageAmount, Vector3 hitPoint)
 	{
 	}
 

@@ -779,7 +779,7 @@ public class BearAI : BaseAI
     /// Monkeys already in danger and dead animals ignore damage. During the post-kill cooldown,
     /// about 69 % of hits are also ignored.
     /// </summary>
-    public override void SetWolfDamage(int num, Vector3 hitPoint)
+    public override void SetWolfDamage(int damageAmount, Vector3 hitPoint)
 	{
 		if (this.ifDanger && base.gameObject.tag == "Monkey")
 		{
@@ -801,11 +801,11 @@ public class BearAI : BaseAI
 			// Damage is doubled while the animal is in danger and tripled for walkType 4, so both
 			// together give ×6. The hit comes off the HP left; damageMax, the melee range and the
 			// HP that BeActive restores, is kept.
-			hit = num * 2;
+			hit = damageAmount * 2;
 		}
 		else
 		{
-			hit = num;
+			hit = damageAmount;
 		}
 		if (this.walkType == 4)
 		{

@@ -67,9 +67,9 @@ public class DaeyuAI : BaseAI
 	}
 
 	/// <summary>
-	/// num is the damage amount and hitPoint the world position of the hit.
+	/// damageAmount is the damage dealt and hitPoint the world position of the hit.
 	/// </summary>
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int damageAmount, Vector3 hitPoint)
 	{
 	}
 

@@ -646,7 +646,7 @@ public class MiguanAI : BaseAI
 		}
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int damageAmount, Vector3 hitPoint)
 	{
 		// Hits on an animal already at 0 or fewer hit points are ignored.
 		if (wolfHitPoint < 1)
@@ -657,9 +657,9 @@ public class MiguanAI : BaseAI
 		// Any hit stops tweens and all invokes, including the repeating HitTheAnimal from BeCatch.
 		DOTween.Kill(transform);
 		CancelInvoke();
-		wolfHitPoint -= num;
-		damage = num;
-		damageMax = Mathf.Max(damageMax, num);
+		wolfHitPoint -= damageAmount;
+		damage = damageAmount;
+		damageMax = Mathf.Max(damageMax, damageAmount);
 		MonoBehaviour.print("Have Done");
 	}
 

@@ -531,7 +531,7 @@ public class ShakeAI : BaseAI
 		}
 	}
 
-	public override void SetWolfDamage(int num, Vector3 hitPoint)
+	public override void SetWolfDamage(int damageAmount, Vector3 hitPoint)
 	{
 		if (wolfHitPoint < 1)
 		{
@@ -540,9 +540,9 @@ public class ShakeAI : BaseAI
 		}
 		DOTween.Kill(transform);
 		CancelInvoke();
-		wolfHitPoint -= num;
-		damage = num;
-		damageMax = Mathf.Max(damageMax, num);
+		wolfHitPoint -= damageAmount;
+		damage = damageAmount;
+		damageMax = Mathf.Max(damageMax, damageAmount);
 		MonoBehaviour.print("Have Done");
 	}
 

@@ -231,10 +231,10 @@ public class ZhuziAI : BaseAI
 		ToIdle ();
 	}
 	
-	public override void SetWolfDamage (int num, Vector3 hitPoint)
+	public override void SetWolfDamage (int damageAmount, Vector3 hitPoint)
 	{
 		audioSource.Play ();
-		damageMax += Math.Abs (num);
+		damageMax += Math.Abs (damageAmount);
 		if (ifDanger) {
 			float roll = UnityEngine.Random.Range (0f, 100f);
 			// While in danger, a hit may restart the 20 second timer: 80% chance past 8 total
@@ -264,7 +264,7 @@ public class ZhuziAI : BaseAI
 				}
 			}
 		}
-		damage = Math.Abs (num);
+		damage = Math.Abs (damageAmount);
 		HitTheAnimal ();
 		DesMst ();
 		Vector3 pos = UnityEngine.Random.insideUnitSphere * 0.5f + hitPoint;
