@@ -52,8 +52,7 @@ public class GMManager : MonoBehaviour
 	{
 		this.jinduObj.SetActive(true);
 		this.jinduText.text = val + "%";
-		bool flag = val >= 100;
-		if (flag)
+		if (val >= 100)
 		{
 			this.jinduObj.SetActive(false);
 		}
@@ -79,8 +78,7 @@ public class GMManager : MonoBehaviour
 	{
 		// Text alpha follows the banner x position: invisible below 300, fading in across 300 to
 		// 650, and invisible from 700; at x 475 alpha is 0.5.
-		bool flag = this.backImage.rectTransform.localPosition.x < 300f;
-		if (flag)
+		if (this.backImage.rectTransform.localPosition.x < 300f)
 		{
 			// Color takes components in 0..1, so 255 is clamped to white.
 			this.text.color = new Color(255f, 255f, 255f, 0f);
@@ -89,8 +87,7 @@ public class GMManager : MonoBehaviour
 		}
 		else
 		{
-			bool flag2 = this.backImage.rectTransform.localPosition.x <= 650f;
-			if (flag2)
+			if (this.backImage.rectTransform.localPosition.x <= 650f)
 			{
 				this.text.color = new Color(255f, 255f, 255f, (this.backImage.rectTransform.localPosition.x - 300f) / 350f);
 				this.text.GetComponent<Outline>().enabled = true;
@@ -99,8 +96,7 @@ public class GMManager : MonoBehaviour
 			else
 			{
 				// Between 650 and 700 none of the branches runs, so the last color set stays.
-				bool flag3 = this.backImage.rectTransform.localPosition.x >= 700f;
-				if (flag3)
+				if (this.backImage.rectTransform.localPosition.x >= 700f)
 				{
 					this.text.color = new Color(255f, 255f, 255f, 0f);
 					this.text.GetComponent<Outline>().enabled = false;
