@@ -18,14 +18,14 @@ public class LookTextManager : MonoBehaviour
 		// padding with a floor of 35. For example, a preferred height of 18 gives a panel height
 		// of 35, and 40 gives 50.
 		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		float num = this.text.preferredHeight + 10f;
-		if (num < 35f)
+		float panelHeight = this.text.preferredHeight + 10f;
+		if (panelHeight < 35f)
 		{
-			num = 35f;
+			panelHeight = 35f;
 		}
 		this.text.rectTransform.sizeDelta = v;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
-		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, num);
+		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 	}
 
 	private void Start()
@@ -56,14 +56,14 @@ public class LookTextManager : MonoBehaviour
 	{
 		this.text.text = msg;
 		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		float num = this.text.preferredHeight + 10f;
-		if (num < 35f)
+		float panelHeight = this.text.preferredHeight + 10f;
+		if (panelHeight < 35f)
 		{
-			num = 35f;
+			panelHeight = 35f;
 		}
 		this.text.rectTransform.sizeDelta = v;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
-		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, num);
+		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 		// The giveMouseOther path also turns on backHeightImage when it reactivates the bubble.
 		if (!base.gameObject.activeSelf)
 		{
@@ -86,8 +86,7 @@ public class LookTextManager : MonoBehaviour
 		}
 		if (this.mouseTran)
 		{
-			BaseAI componentInParent = this.mouseTran.GetComponentInParent<BaseAI>();
-			if (componentInParent)
+			if (this.mouseTran.GetComponentInParent<BaseAI>())
 			{
 				this.backImages[0].gameObject.SetActive(true);
 			}
@@ -225,17 +224,17 @@ public class LookTextManager : MonoBehaviour
 			lookOtherTextEnity.lookText.ShowOtherText(text, time);
 			return;
 		}
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(SysManager.Instance.GetPingJiaObj(), SysManager.Instance.GetMousePos());
+		GameObject bubble = UnityEngine.Object.Instantiate<GameObject>(SysManager.Instance.GetPingJiaObj(), SysManager.Instance.GetMousePos());
 		if (target != null)
 		{
 			// Parents the bubble to the target 2 units above it, turned 180 degrees, so it follows
 			// the target as it moves.
-			gameObject.transform.position = target.transform.position;
-			gameObject.transform.SetParent(target);
-			gameObject.transform.localPosition = new Vector3(0f, 2f, 0f);
-			gameObject.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
+			bubble.transform.position = target.transform.position;
+			bubble.transform.SetParent(target);
+			bubble.transform.localPosition = new Vector3(0f, 2f, 0f);
+			bubble.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
 		}
-		lookOtherTextEnity.lookText = gameObject.GetComponent<LookTextManager>();
+		lookOtherTextEnity.lookText = bubble.GetComponent<LookTextManager>();
 		lookOtherTextEnity.lookText.SetOtherMouse(target);
 		this.backHeightImage.gameObject.SetActive(false);
 		lookOtherTextEnity.lookText.backHeightImage.gameObject.SetActive(false);
