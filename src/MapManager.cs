@@ -82,11 +82,11 @@ public class MapManager : MonoBehaviour
 			// An animal shows only while it is active and attacking the player's own home.
 			if (animalMap.animal && animalMap.animal.gameObject.activeSelf && animalMap.attackHome == GameData.playerHome)
 			{
-				Vector2 v2 = new Vector2(animalMap.animal.transform.position.x / 2048f, animalMap.animal.transform.position.z / 2048f);
-				Vector2 a2 = new Vector2(0f, 0f);
-				Vector2 anchorMin2 = this.rect.anchorMin;
-				Rect rect2 = this.rect.rect;
-				animalMap.animalIcon.anchoredPosition = (a2 + (anchorMin2 + rect2.size / 2f + v2 * (this.rect.sizeDelta.x - animalMap.animalIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
+				Vector2 v = new Vector2(animalMap.animal.transform.position.x / 2048f, animalMap.animal.transform.position.z / 2048f);
+				Vector2 a = new Vector2(0f, 0f);
+				Vector2 anchorMin = this.rect.anchorMin;
+				Rect rect = this.rect.rect;
+				animalMap.animalIcon.anchoredPosition = (a + (anchorMin + rect.size / 2f + v * (this.rect.sizeDelta.x - animalMap.animalIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
 			}
 			else
 			{
@@ -94,14 +94,14 @@ public class MapManager : MonoBehaviour
 			}
 		}
 		this.playerPosition = GameData.instance.playerObj.transform.localPosition;
-		Vector2 v3 = new Vector2(this.playerPosition.x / 2048f, this.playerPosition.z / 2048f);
-		Vector2 a3 = new Vector2(0f, 0f);
-		Vector2 anchorMin3 = this.rect.anchorMin;
-		Rect rect3 = this.rect.rect;
-		this.myPosIcon.anchoredPosition = (a3 + (anchorMin3 + rect3.size / 2f + v3 * (this.rect.sizeDelta.x - this.myPosIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
+		Vector2 playerMapPos = new Vector2(this.playerPosition.x / 2048f, this.playerPosition.z / 2048f);
+		Vector2 playerOffset = new Vector2(0f, 0f);
+		Vector2 playerAnchorMin = this.rect.anchorMin;
+		Rect playerRect = this.rect.rect;
+		this.myPosIcon.anchoredPosition = (playerOffset + (playerAnchorMin + playerRect.size / 2f + playerMapPos * (this.rect.sizeDelta.x - this.myPosIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
 		// The arrow's z rotation is the sum of the home's and the player's y rotations.
 		this.myPosIcon.rotation = Quaternion.Euler(0f, 0f, GameData.homeDirection.localEulerAngles.y + GameData.playerDirection.localEulerAngles.y);
-		RectTransform rectTransform2 = this.animalAttackIcon.transform as RectTransform;
+		RectTransform iconRect = this.animalAttackIcon.transform as RectTransform;
 		// The attack icon shows danger only for a home other than the player's own, and only when
 		// its attack floor matches the current floor. An animalAttackStart of 100 maps to hard, 20
 		// to simple, and any other value to middle. It must parse as an int.
@@ -135,32 +135,32 @@ public class MapManager : MonoBehaviour
 		// Keys with destroyed objects are collected and removed after the loop, because removing
 		// while enumerating the dictionary would throw.
 		List<string> removeKeys = new List<string>();
-		foreach (string key2 in GameData.instance.mapManager.animalAttackItem.Keys)
+		foreach (string key in GameData.instance.mapManager.animalAttackItem.Keys)
 		{
-			GameObject gameObject = GameData.instance.mapManager.animalAttackItem[key2];
+			GameObject gameObject = GameData.instance.mapManager.animalAttackItem[key];
 			if (gameObject)
 			{
-				if (this.icons.ContainsKey(key2))
+				if (this.icons.ContainsKey(key))
 				{
-					rectTransform2 = (this.icons[key2].transform as RectTransform);
+					iconRect = (this.icons[key].transform as RectTransform);
 					// An icon parked at the off-map position is hidden. Any other position shows
 					// it.
-					if (rectTransform2.anchoredPosition != new Vector2(-1481f, -896f))
+					if (iconRect.anchoredPosition != new Vector2(-1481f, -896f))
 					{
-						if (!rectTransform2.gameObject.active)
+						if (!iconRect.gameObject.active)
 						{
-							rectTransform2.gameObject.active = true;
+							iconRect.gameObject.active = true;
 						}
 					}
 					else
 					{
-						rectTransform2.gameObject.active = false;
+						iconRect.gameObject.active = false;
 					}
 				}
 			}
 			else
 			{
-				removeKeys.Add(key2);
+				removeKeys.Add(key);
 			}
 		}
 		foreach (string removeKey in removeKeys)
@@ -343,10 +343,10 @@ public class MapManager : MonoBehaviour
 		RectTransform rectTransform = this.animalAttackIcon.transform as RectTransform;
 		for (int i = 0; i < rectTransform.childCount; i++)
 		{
-			RectTransform rectTransform2 = rectTransform.GetChild(i) as RectTransform;
-			if (rectTransform2)
+			RectTransform child = rectTransform.GetChild(i) as RectTransform;
+			if (child)
 			{
-				rectTransform2.rotation = Quaternion.Euler(0f, 0f, x + y);
+				child.rotation = Quaternion.Euler(0f, 0f, x + y);
 			}
 		}
 	}
@@ -427,16 +427,16 @@ public class MapManager : MonoBehaviour
 		RectTransform rectTransform = this.animalAttackIcon.transform as RectTransform;
 		for (int i = 0; i < rectTransform.childCount; i++)
 		{
-			RectTransform rectTransform2 = rectTransform.GetChild(i) as RectTransform;
-			if (rectTransform2)
+			RectTransform child = rectTransform.GetChild(i) as RectTransform;
+			if (child)
 			{
-				if (rectTransform2.gameObject.activeSelf)
+				if (child.gameObject.activeSelf)
 				{
-					rectTransform2.gameObject.SetActive(false);
+					child.gameObject.SetActive(false);
 				}
 				else
 				{
-					rectTransform2.gameObject.SetActive(true);
+					child.gameObject.SetActive(true);
 				}
 			}
 		}
