@@ -280,47 +280,47 @@ public class MapManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The tag must be two names separated by a comma, or array[1] throws. If both camp icons exist
+	/// The tag must be two names separated by a comma, or names[1] throws. If both camp icons exist
 	/// within 0.1 of each other, the two "_goodtherebyname" icons are hidden. Otherwise the two
 	/// "_yingdi" icons are hidden.
 	/// </summary>
 	public void ShowYingdiDistance(string tag)
 	{
-		string[] array = tag.Split(new char[]
+		string[] names = tag.Split(new char[]
 		{
 			','
 		});
-		string name = "yingdi_" + array[0];
-		string name2 = "yingdi_" + array[1];
-		string key;
-		string key2;
-		if (!this.icons.ContainsKey(name) || !this.icons.ContainsKey(name2))
+		string firstName = "yingdi_" + names[0];
+		string secondName = "yingdi_" + names[1];
+		string firstKey;
+		string secondKey;
+		if (!this.icons.ContainsKey(firstName) || !this.icons.ContainsKey(secondName))
 		{
-			key = array[0] + "_yingdi";
-			key2 = array[1] + "_yingdi";
+			firstKey = names[0] + "_yingdi";
+			secondKey = names[1] + "_yingdi";
 		}
 		else
 		{
-			ItemShowIcon itemShowIcon = this.icons[name];
-			ItemShowIcon itemShowIcon2 = this.icons[name2];
-			if (Vector2.Distance(itemShowIcon.transform.position, itemShowIcon2.transform.position) > 0.1f)
+			ItemShowIcon firstIcon = this.icons[firstName];
+			ItemShowIcon secondIcon = this.icons[secondName];
+			if (Vector2.Distance(firstIcon.transform.position, secondIcon.transform.position) > 0.1f)
 			{
-				key = array[0] + "_yingdi";
-				key2 = array[1] + "_yingdi";
+				firstKey = names[0] + "_yingdi";
+				secondKey = names[1] + "_yingdi";
 			}
 			else
 			{
-				key = array[0] + "_goodtherebyname";
-				key2 = array[1] + "_goodtherebyname";
+				firstKey = names[0] + "_goodtherebyname";
+				secondKey = names[1] + "_goodtherebyname";
 			}
 		}
-		if (this.icons.ContainsKey(key))
+		if (this.icons.ContainsKey(firstKey))
 		{
-			this.icons[key].gameObject.SetActive(false);
+			this.icons[firstKey].gameObject.SetActive(false);
 		}
-		if (this.icons.ContainsKey(key2))
+		if (this.icons.ContainsKey(secondKey))
 		{
-			this.icons[key2].gameObject.SetActive(false);
+			this.icons[secondKey].gameObject.SetActive(false);
 		}
 	}
 
@@ -374,12 +374,12 @@ public class MapManager : MonoBehaviour
 	{
 		if (!this.animalList.ContainsKey(homeTag))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject;
-			gameObject2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject;
+			icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
 			AnimalMap animalMap = default(AnimalMap);
 			animalMap.attackHome = homeTag;
-			animalMap.animalIcon = (gameObject2.transform as RectTransform);
+			animalMap.animalIcon = (icon.transform as RectTransform);
 			animalMap.animal = animal;
 			this.animalList.Add(homeTag, animalMap);
 		}
@@ -395,14 +395,14 @@ public class MapManager : MonoBehaviour
 			else if (animalMap.animal != animal)
 			{
 				UnityEngine.Object.Destroy(animalMap.animalIcon.gameObject);
-				GameObject gameObject3 = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-				GameObject gameObject4 = UnityEngine.Object.Instantiate(gameObject3, this.findItemParent) as GameObject;
-				gameObject4.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
-				AnimalMap animalMap2 = default(AnimalMap);
-				animalMap2.attackHome = homeTag;
-				animalMap2.animalIcon = (gameObject4.transform as RectTransform);
-				animalMap2.animal = animal;
-				this.animalList[homeTag] = animalMap2;
+				GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+				GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject;
+				icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
+				AnimalMap newMap = default(AnimalMap);
+				newMap.attackHome = homeTag;
+				newMap.animalIcon = (icon.transform as RectTransform);
+				newMap.animal = animal;
+				this.animalList[homeTag] = newMap;
 			}
 		}
 	}
