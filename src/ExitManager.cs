@@ -478,13 +478,13 @@ public partial class ExitManager : MonoBehaviour
 
     private bool CheckPjSaveStatus()
     {
-        bool flag = false;
+        bool canSave = false;
 
         // Normal play can always be saved; in the "looking" begin state, saving needs the current
         // stair head to be in the looking state.
         if (GuideManager.instance.processType == (int)GuideManager.ProcessType.normal)
         {
-            flag = true;
+            canSave = true;
         }
 
         if (GuideManager.instance.processTypeBegin == (int)GuideManager.ProcessTypeBegin.looking)
@@ -500,7 +500,7 @@ public partial class ExitManager : MonoBehaviour
             return false;
         }
 
-        return flag;
+        return canSave;
     }
 
     public void SaveGame()
