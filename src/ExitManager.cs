@@ -240,80 +240,80 @@ public partial class ExitManager : MonoBehaviour
         MyLog(GuideManager.instance.processTypeHelper);
         MyLog(GuideManager.instance.processTypeBegin);
 
-        bool check1 = false;
+        bool leftBackForType = false;
 
         if (GuideManager.instance.processType == (int)GuideManager.ProcessType.adLook)
         {
-            check1 = true;
+            leftBackForType = true;
         }
         else
         {
             if (GuideManager.instance.processType == (int)GuideManager.ProcessType.purchase)
             {
-                check1 = true;
+                leftBackForType = true;
             }
             else
             {
                 if (GuideManager.instance.processType == (int)GuideManager.ProcessType.mainLine)
                 {
-                    check1 = true;
+                    leftBackForType = true;
                 }
                 else
                 {
                     if (GuideManager.instance.processType == (int)GuideManager.ProcessType.notDone)
                     {
-                        check1 = true;
+                        leftBackForType = true;
                     }
                     else
                     {
-                        check1 = false;
+                        leftBackForType = false;
                     }
                 }
             }
         }
 
-        bool check2 = false;
+        bool leftBackForHelper = false;
 
         if (GuideManager.instance.processTypeHelper == (int)GuideManager.ProcessTypeHelper.notDone)
         {
-            check2 = true;
+            leftBackForHelper = true;
         }
         else
         {
             if (GuideManager.instance.processTypeHelper == (int)GuideManager.ProcessTypeHelper.plate)
             {
-                check2 = true;
+                leftBackForHelper = true;
             }
             else
             {
                 if (GuideManager.instance.processTypeHelper == (int)GuideManager.ProcessTypeHelper.achieve)
                 {
-                    check2 = true;
+                    leftBackForHelper = true;
                 }
                 else
                 {
-                    check2 = false;
+                    leftBackForHelper = false;
                 }
             }
         }
 
-        bool check3 = false;
+        bool rightBackForBegin = false;
 
         // The "looking" begin state wins over the other two checks, so only the right-hand layout
         // can be picked.
         if (GuideManager.instance.processTypeBegin == (int)GuideManager.ProcessTypeBegin.looking)
         {
-            check3 = true;
-            check2 = false;
-            check1 = false;
+            rightBackForBegin = true;
+            leftBackForHelper = false;
+            leftBackForType = false;
         }
         else
         {
-            check3 = false;
+            rightBackForBegin = false;
         }
 
         // 左边返回按钮
-        if ((check1 || check2) && saving == false && ifQuit == false)
+        if ((leftBackForType || leftBackForHelper) && saving == false && ifQuit == false)
         {
             childModeTimeBet = 0;
 
@@ -330,7 +330,7 @@ public partial class ExitManager : MonoBehaviour
             FingerGuideManager.instance.SwitchExitBtn(1);
         }
         // 右边返回按钮
-        else if (check3 && saving == false && ifQuit == false)
+        else if (rightBackForBegin && saving == false && ifQuit == false)
         {
             resumeBtnObj.SetActive(true);
             saveBtnObj.SetActive(false);
