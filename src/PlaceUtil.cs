@@ -53,25 +53,25 @@ public class PlaceUtil : MonoBehaviour
 		}
 		ResourceLoader.RecordTime("[Jnnn] 2 To add things in " + SceneManager.GetActiveScene().name + ".unity");
 		ResourceLoader.RecordTime("[Jnnn] 3 To add things in " + SceneManager.GetActiveScene().name + ".unity");
-		Storage instance = Storage.GetInstance();
+		Storage storage = Storage.GetInstance();
 		ResourceLoader.RecordTime("[Jnnn] 4 To add things in " + SceneManager.GetActiveScene().name + ".unity");
 		// Saved scenes listed in the flush map are emptied so they can be rebuilt, except 1002
 		// before tutorial step 14. This whole step is skipped in scene 16.
 		if (Scene_16_Manager.instance == null)
 		{
 			int[] flushMap = BasePlace.GetFlushMap();
-			foreach (int num in flushMap)
+			foreach (int scene in flushMap)
 			{
-				if (instance.ExitsScene(num) && datas != null && datas.ContainsKey(num))
+				if (storage.ExitsScene(scene) && datas != null && datas.ContainsKey(scene))
 				{
-					if (num != 1002 || GameUtil.GetTutorialProgress(TutorialDefines.PREGUIDE_P2_GET_SHOCK_TRAP_MATERIAL) >= 14)
+					if (scene != 1002 || GameUtil.GetTutorialProgress(TutorialDefines.PREGUIDE_P2_GET_SHOCK_TRAP_MATERIAL) >= 14)
 					{
-						datas[num].Clear();
+						datas[scene].Clear();
 					}
 				}
 			}
 		}
-		instance.FlushScene();
+		storage.FlushScene();
 		ResourceLoader.RecordTime("[Jnnn] 5 To add things in " + SceneManager.GetActiveScene().name + ".unity");
 		// The tutorial check is repeated after FlushScene, and this time it applies in scene 1 as
 		// well as scene 2.
@@ -86,13 +86,13 @@ public class PlaceUtil : MonoBehaviour
 		{
 			datas[1002].Clear();
 		}
-		foreach (KeyValuePair<int, Dictionary<int, List<PlaceParam>>> keyValuePair in datas)
+		foreach (KeyValuePair<int, Dictionary<int, List<PlaceParam>>> column in datas)
 		{
-			foreach (KeyValuePair<int, List<PlaceParam>> keyValuePair2 in keyValuePair.Value)
+			foreach (KeyValuePair<int, List<PlaceParam>> cell in column.Value)
 			{
-				ResourceLoader.RecordTime("[Jnnn] 建造地图" + keyValuePair.Key + "的" + keyValuePair2.Key);
-				ResourceLoader.RecordTimeDelta("[Jnnn] 建造地图" + keyValuePair.Key + "的" + keyValuePair2.Key);
-				BasePlace.BuildDatas(keyValuePair.Key, keyValuePair2.Key, keyValuePair2.Value, false);
+				ResourceLoader.RecordTime("[Jnnn] 建造地图" + column.Key + "的" + cell.Key);
+				ResourceLoader.RecordTimeDelta("[Jnnn] 建造地图" + column.Key + "的" + cell.Key);
+				BasePlace.BuildDatas(column.Key, cell.Key, cell.Value, false);
 			}
 		}
 		ResourceLoader.RecordTime("[Jnnn] 6 To add things in " + SceneManager.GetActiveScene().name + ".unity");
@@ -102,7 +102,7 @@ public class PlaceUtil : MonoBehaviour
 		});
 		// Chests are placed only after at least 30 units of game time, and only for entries equal
 		// to baozhu.
-		if (instance.GetInt(SaveKey.NEW_GAME_TIME, 0) >= 30L)
+		if (storage.GetInt(SaveKey.NEW_GAME_TIME, 0) >= 30L)
 		{
 			for (int j = 0; j < basePlace.baoxiangList.Count; j++)
 			{
