@@ -330,7 +330,7 @@ public class Place9 : BasePlace
 	public override Dictionary<float, Vector3[]> ListBirdPoints()
 	{
 		Dictionary<float, Vector3[]> dictionary = new Dictionary<float, Vector3[]>();
-		Vector3[] array = new Vector3[]
+		Vector3[] path = new Vector3[]
 		{
 			new Vector3(-1.118f, -2.616f, -2.451f),
 			new Vector3(0f, -2.616f, -3f),
@@ -351,7 +351,7 @@ public class Place9 : BasePlace
 			new Vector3(-0.001f, -2.884f, -0.452f),
 			new Vector3(0.23f, -2.744f, -0.517f)
 		};
-		dictionary[0f] = array;
+		dictionary[0f] = path;
 		return dictionary;
 	}
 
