@@ -86,7 +86,7 @@ public abstract class BaseWupi : MonoBehaviour
 		// A held type of 0 means nothing is being placed from the bag. The id is then empty and
 		// the scale comes from WupingScaleCtrl. Rotation is the negated local z angle, flipped
 		// again when the player is flipped.
-		return new PlaceParam(Place.WuPingBag, place3: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingId : string.Empty, wupingPos: transform.position, rotation: (0f - transform.localEulerAngles.z) * (PeoplePlayer.instance.isFlipped ? (-1f) : 1f), theName: null, theDesc: null, theOffset: null, rotX: transform.localRotation.x, rotY: transform.localRotation.y, theNameTag: nameTag, scale: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingScale : WupingScaleCtrl.GetScaleAndPlayCircle());
+		return new PlaceParam(Place.WuPingBag, prefab: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingId : string.Empty, wupingPos: transform.position, rotation: (0f - transform.localEulerAngles.z) * (PeoplePlayer.instance.isFlipped ? (-1f) : 1f), theName: null, theDesc: null, theOffset: null, rotX: transform.localRotation.x, rotY: transform.localRotation.y, theNameTag: nameTag, scale: (GameUIController.instance.controllingWupingType != 0) ? GameUIController.instance.controllingWupingScale : WupingScaleCtrl.GetScaleAndPlayCircle());
     }
 
     public virtual void LookDetail()

@@ -24,12 +24,12 @@ public class PlaceParam
 	}
 
 	/// <summary>
-	/// A thing placed from the bag: prefab place3 at wupingPos, named theNameTag.
+	/// A thing placed from the bag: the prefab at wupingPos, named theNameTag.
 	/// </summary>
-	public PlaceParam(Place place, string place3, Vector3 wupingPos, float rotation, string theName, string theDesc, string theOffset, float rotX, float rotY, string theNameTag, float scale)
+	public PlaceParam(Place place, string prefab, Vector3 wupingPos, float rotation, string theName, string theDesc, string theOffset, float rotX, float rotY, string theNameTag, float scale)
 	{
 		wpTag = theNameTag;
-		prefabName = place3;
+		prefabName = prefab;
 		pos = wupingPos;
 		this.scale = scale;
 	}
