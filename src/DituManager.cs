@@ -88,10 +88,10 @@ public class DituManager : MonoBehaviour
     public void ShowFreeMapLeftTime()
     {
         // freeMapTime is in minutes: 125 shows as 2 hours 5 minutes.
-        int m = freeMapTime % 60;
-        int h = freeMapTime / 60;
+        int minutes = freeMapTime % 60;
+        int hours = freeMapTime / 60;
 
-        PopManager.instance.ShowSimplePop("位置信息暂时可用", string.Format("限时地图已解锁重要信息\n剩余时长：{0} 时 {1} 分", h, m));
+        PopManager.instance.ShowSimplePop("位置信息暂时可用", string.Format("限时地图已解锁重要信息\n剩余时长：{0} 时 {1} 分", hours, minutes));
     }
 
     void Update()
@@ -268,10 +268,10 @@ public class DituManager : MonoBehaviour
                 float topBottomLength = Vector2.Distance(V3ToV2(item.GetComponent<BuildIcon>().topY.position), V3ToV2(item.GetComponent<BuildIcon>().downY.position));
                 float topBottomBetween = Vector2.Distance(V3ToV2(item.GetComponent<BuildIcon>().topY.position), V3ToV2(pos));
 
-                float a = (rightLeftBetween / rightLeftLength) * w + left;
-                float b = (topBottomBetween / topBottomLength) * h + bottom;
+                float x = (rightLeftBetween / rightLeftLength) * w + left;
+                float y = (topBottomBetween / topBottomLength) * h + bottom;
 
-                iconRect.anchoredPosition = new Vector2(a, b);
+                iconRect.anchoredPosition = new Vector2(x, y);
 
                 iconRect.GetComponent<Image>().enabled = true;
             }
