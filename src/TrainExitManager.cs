@@ -26,20 +26,17 @@ public class TrainExitManager : MonoBehaviour
 	{
 		TrainExitManager.instance = this;
 		// placeId -1 is mapped to 0 before indexing canChallenge.
-		bool flag = SaveData.placeId == -1;
-		if (flag)
+		if (SaveData.placeId == -1)
 		{
 			SaveData.placeId = 0;
 		}
-		bool flag2 = SaveData.canChallenge[SaveData.placeId];
-		if (flag2)
+		if (SaveData.canChallenge[SaveData.placeId])
 		{
 			this.finishTrainObj.SetActive(true);
 			this.unfinishTrainObj.SetActive(false);
 			// zuziToolNum 2 is the value the ToolZuzi reset writes; here it blocks the challenge
 			// button.
-			bool enabled = SaveData.zuziToolNum == 2;
-			if (enabled)
+			if (SaveData.zuziToolNum == 2)
 			{
 				this.challBtn.SetActive(false);
 				this.unChallBtn.SetActive(true);
@@ -52,12 +49,10 @@ public class TrainExitManager : MonoBehaviour
 			this.challBtn.SetActive(false);
 			this.unChallBtn.SetActive(true);
 		}
-		bool flag3 = SaveData.packageBasicData.sex == 1;
-		if (flag3)
+		if (SaveData.packageBasicData.sex == 1)
 		{
 			// In child mode, playback resumes only in Update once the forced tutorial has ended.
-			bool flag4 = SaveData.isChildMode && !this.childModeStopPlay;
-			if (flag4)
+			if (SaveData.isChildMode && !this.childModeStopPlay)
 			{
 				this.childModeTimeBet = 0f;
 				this.childModeStopPlay = true;
@@ -65,8 +60,7 @@ public class TrainExitManager : MonoBehaviour
 			}
 			else
 			{
-				bool flag5 = !SaveData.isChildMode;
-				if (flag5)
+				if (!SaveData.isChildMode)
 				{
 					CameraMove.instance.resumePlay();
 				}
@@ -77,19 +71,16 @@ public class TrainExitManager : MonoBehaviour
 
 	private void ChildModeLoadWait()
 	{
-		bool flag = SaveData.canChallenge[SaveData.placeId];
-		if (flag)
+		if (SaveData.canChallenge[SaveData.placeId])
 		{
-			bool enabled = SaveData.zuziToolNum == 2;
-			if (enabled)
+			if (SaveData.zuziToolNum == 2)
 			{
 				CameraMove.instance.PlayForceTutorial(38, true, 99);
 			}
 		}
 		else
 		{
-			bool flag2 = !SaveData.hasGongTool;
-			if (flag2)
+			if (!SaveData.hasGongTool)
 			{
 				CameraMove.instance.PlayForceTutorial(39, true, 97);
 			}
@@ -102,8 +93,7 @@ public class TrainExitManager : MonoBehaviour
 
 	private void Update()
 	{
-		bool flag = SaveData.packageBasicData.sex == 1 && this.childModeStopPlay && !InteractionManager.instance.isForceTutorial;
-		if (flag)
+		if (SaveData.packageBasicData.sex == 1 && this.childModeStopPlay && !InteractionManager.instance.isForceTutorial)
 		{
 			CameraMove.instance.resumePlay();
 			this.childModeStopPlay = false;
@@ -117,8 +107,7 @@ public class TrainExitManager : MonoBehaviour
 		GameController.enterStageAllCount++;
 		CameraMove.instance.allCardNum = 0;
 		// With isMeatPin set, stage index 2 is unlocked whatever placeId is.
-		bool isMeatPin = SaveData.isMeatPin;
-		if (isMeatPin)
+		if (SaveData.isMeatPin)
 		{
 			SaveData.canChallenge[2] = true;
 		}
@@ -127,8 +116,7 @@ public class TrainExitManager : MonoBehaviour
 			SaveData.canChallenge[SaveData.placeId] = true;
 		}
 		SaveData.acceptTask = false;
-		bool isFoodTask = SaveData.isFoodTask;
-		if (isFoodTask)
+		if (SaveData.isFoodTask)
 		{
 			CameraMove.instance.huaBanAnim.SetBool("DOWNDOWN", true);
 		}
