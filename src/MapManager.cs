@@ -208,7 +208,7 @@ public class MapManager : MonoBehaviour
 
 	public void ShowMyFindThing(BaseWupi wp)
 	{
-		Goodtip component = wp.GetComponent<Goodtip>();
+		Goodtip goodtip = wp.GetComponent<Goodtip>();
 		// Chapters 2 and 3 get no map icons, and the same check appears in each builder.
 		if (GameData.currentChapter == 2 || GameData.currentChapter == 3)
 		{
@@ -216,16 +216,16 @@ public class MapManager : MonoBehaviour
 		}
 		ItemShowIcon itemShowIcon;
 		// One icon per goodName, reused on later calls.
-		if (!this.icons.ContainsKey(component.goodName))
+		if (!this.icons.ContainsKey(goodtip.goodName))
 		{
 			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
 			itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
-			itemShowIcon.setTag(component.goodName);
-			this.icons.Add(component.goodName, itemShowIcon);
+			itemShowIcon.setTag(goodtip.goodName);
+			this.icons.Add(goodtip.goodName, itemShowIcon);
 		}
 		else
 		{
-			itemShowIcon = this.icons[component.goodName];
+			itemShowIcon = this.icons[goodtip.goodName];
 		}
 		// While the icon is positioned, typeFind is "ph" for phones with the hint on; it is then
 		// set to "phone".
@@ -239,10 +239,10 @@ public class MapManager : MonoBehaviour
 			wp.typeFind = "phone";
 		}
 		// Only the first registration adds to thingList. Later calls just move the existing icon.
-		if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == component.goodName) == null)
+		if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == goodtip.goodName) == null)
 		{
 			MapThing item = new MapThing();
-			item.goodTag = component.goodName;
+			item.goodTag = goodtip.goodName;
 			item.mapPos = itemShowIcon.transform;
 			item.scriptGameObj = wp.gameObject;
 			GameData.instance.mapManager.thingList.Add(item);
@@ -456,15 +456,15 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(key))
 		{
 			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon component = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
-			component.transform.position = pos;
-			component.setTag(key);
-			this.icons.Add(key, component);
+			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			itemShowIcon.transform.position = pos;
+			itemShowIcon.setTag(key);
+			this.icons.Add(key, itemShowIcon);
 			if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == key) == null)
 			{
 				MapThing item = new MapThing();
 				item.goodTag = key;
-				item.mapPos = component.transform;
+				item.mapPos = itemShowIcon.transform;
 				item.scriptGameObj = null;
 				GameData.instance.mapManager.thingList.Add(item);
 			}
@@ -481,15 +481,15 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(key))
 		{
 			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon component = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
-			component.transform.position = pos;
-			component.setTag(key);
-			this.icons.Add(key, component);
+			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			itemShowIcon.transform.position = pos;
+			itemShowIcon.setTag(key);
+			this.icons.Add(key, itemShowIcon);
 			if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == key) == null)
 			{
 				MapThing item = new MapThing();
 				item.goodTag = key;
-				item.mapPos = component.transform;
+				item.mapPos = itemShowIcon.transform;
 				item.scriptGameObj = null;
 				GameData.instance.mapManager.thingList.Add(item);
 			}
