@@ -93,12 +93,12 @@ public partial class ExitManager : MonoBehaviour
             StopCoroutine("ChildModeLoadWait");
 
             // If the file name has no underscore, index 1 throws.
-            var parse = fileList[0].Split('_')[1];
+            var saveId = fileList[0].Split('_')[1];
 
-            if (parse != null)
+            if (saveId != null)
             {
                 DataCenter.instance.byChildLoadGame = true;
-                JsonManager.instance.LoadGame(parse);
+                JsonManager.instance.LoadGame(saveId);
             }
         }
     }
