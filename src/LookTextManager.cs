@@ -17,13 +17,13 @@ public class LookTextManager : MonoBehaviour
 		// Text keeps the panel width and takes its preferred height; the panel gets 10 units of
 		// padding with a floor of 35. For example, a preferred height of 18 gives a panel height
 		// of 35, and 40 gives 50.
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
 		float panelHeight = this.text.preferredHeight + 10f;
 		if (panelHeight < 35f)
 		{
 			panelHeight = 35f;
 		}
-		this.text.rectTransform.sizeDelta = v;
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
 		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 	}
@@ -55,13 +55,13 @@ public class LookTextManager : MonoBehaviour
 	public void ShowOtherText(string msg, float time)
 	{
 		this.text.text = msg;
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
 		float panelHeight = this.text.preferredHeight + 10f;
 		if (panelHeight < 35f)
 		{
 			panelHeight = 35f;
 		}
-		this.text.rectTransform.sizeDelta = v;
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
 		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 		// The giveMouseOther path also turns on backHeightImage when it reactivates the bubble.
@@ -159,8 +159,8 @@ public class LookTextManager : MonoBehaviour
 	private void LookText(string msg, float time)
 	{
 		this.text.text = msg;
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		this.text.rectTransform.sizeDelta = v;
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
 		if (time != 0f)
 		{
