@@ -2,12 +2,12 @@ using UnityEngine;
 
 public class TextMeshRender : MonoBehaviour
 {
-    MeshRenderer pr;
+    MeshRenderer meshRenderer;
     void Awake()
     {
-        pr = GetComponent<MeshRenderer>();
+        meshRenderer = GetComponent<MeshRenderer>();
         // Order 1 draws this mesh above order-0 renderers on the same layer.
-        pr.sortingLayerName = "indcator";
-        pr.sortingOrder = 1;
+        meshRenderer.sortingLayerName = "indcator";
+        meshRenderer.sortingOrder = 1;
     }
 }
