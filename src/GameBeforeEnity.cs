@@ -21,13 +21,13 @@ public class GameBeforeEnity : MonoBehaviour
 			return;
 		}
 		float alpha = Mathf.Clamp01(2f - totalTime);
-		for (m = 0; m < childImages.Length; m++)
+		for (imageIndex = 0; imageIndex < childImages.Length; imageIndex++)
 		{
-			childImages[m].color = new Color(childImages[m].color.r, childImages[m].color.g, childImages[m].color.b, alpha);
+			childImages[imageIndex].color = new Color(childImages[imageIndex].color.r, childImages[imageIndex].color.g, childImages[imageIndex].color.b, alpha);
 		}
-		for (n = 0; n < childTexts.Length; n++)
+		for (textIndex = 0; textIndex < childTexts.Length; textIndex++)
 		{
-			childTexts[n].color = new Color(childTexts[n].color.r, childTexts[n].color.g, childTexts[n].color.b, alpha);
+			childTexts[textIndex].color = new Color(childTexts[textIndex].color.r, childTexts[textIndex].color.g, childTexts[textIndex].color.b, alpha);
 		}
 		if (alpha <= 0f)
 		{
@@ -51,8 +51,8 @@ public class GameBeforeEnity : MonoBehaviour
 	private Text[] childTexts;
 
 	// Token: 0x04000D82 RID: 3458
-	private int m;
+	private int imageIndex;
 
 	// Token: 0x04000D83 RID: 3459
-	private int n;
+	private int textIndex;
 }
