@@ -41,7 +41,7 @@ public class ChildBoxInput : MonoBehaviour
 	}
 
 	// Token: 0x06000CE0 RID: 3296 RVA: 0x006545F8 File Offset: 0x006545F8
-	public void SetInWater(bool wat, bool outSea)
+	public void SetInWater(bool inWater, bool outSea)
 	{
 	}
 
