@@ -23,14 +23,14 @@ public class LookWhereManager : MonoBehaviour
 			this.tipBox.SetActive(false);
 			base.gameObject.SetActive(false);
 		}
-		List<Wuping> list = new List<Wuping>();
+		List<Wuping> candidates = new List<Wuping>();
 		for (int i = 0; i < this.itemParent.childCount; i++)
 		{
-			list.Add(this.itemParent.GetChild(i).GetComponent<Wuping>());
+			candidates.Add(this.itemParent.GetChild(i).GetComponent<Wuping>());
 		}
 		// itemParent must have at least one child with Wuping and Goodtip components. An empty
 		// parent makes Random.Range(0, 0) return 0 and the list lookup throw.
-		Wuping wuping = list[UnityEngine.Random.Range(0, list.Count)];
+		Wuping wuping = candidates[UnityEngine.Random.Range(0, candidates.Count)];
 		GlobalSet.randWuping = wuping.GetComponent<Goodtip>().goodName;
 		// The map positions are recalculated once the random item is chosen.
 		MapManager.instance.ReCountMapThingPos();
