@@ -137,8 +137,8 @@ public class MapManager : MonoBehaviour
 		List<string> removeKeys = new List<string>();
 		foreach (string key in GameData.instance.mapManager.animalAttackItem.Keys)
 		{
-			GameObject gameObject = GameData.instance.mapManager.animalAttackItem[key];
-			if (gameObject)
+			GameObject attackItem = GameData.instance.mapManager.animalAttackItem[key];
+			if (attackItem)
 			{
 				if (this.icons.ContainsKey(key))
 				{
@@ -218,8 +218,8 @@ public class MapManager : MonoBehaviour
 		// One icon per goodName, reused on later calls.
 		if (!this.icons.ContainsKey(goodtip.goodName))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
 			itemShowIcon.setTag(goodtip.goodName);
 			this.icons.Add(goodtip.goodName, itemShowIcon);
 		}
@@ -258,8 +258,8 @@ public class MapManager : MonoBehaviour
 		ItemShowIcon itemShowIcon;
 		if (!this.icons.ContainsKey(tag))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
 			itemShowIcon.setTag(tag);
 			this.icons.Add(tag, itemShowIcon);
 		}
@@ -455,8 +455,8 @@ public class MapManager : MonoBehaviour
 		// Existing keys are not moved to the new pos.
 		if (!this.icons.ContainsKey(key))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
 			itemShowIcon.transform.position = pos;
 			itemShowIcon.setTag(key);
 			this.icons.Add(key, itemShowIcon);
@@ -480,8 +480,8 @@ public class MapManager : MonoBehaviour
 		string key = "lubiao_" + tag;
 		if (!this.icons.ContainsKey(key))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
 			itemShowIcon.transform.position = pos;
 			itemShowIcon.setTag(key);
 			this.icons.Add(key, itemShowIcon);
