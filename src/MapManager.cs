@@ -219,7 +219,7 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(goodtip.goodName))
 		{
 			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
+			itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.findItemParent).GetComponent<ItemShowIcon>();
 			itemShowIcon.setTag(goodtip.goodName);
 			this.icons.Add(goodtip.goodName, itemShowIcon);
 		}
@@ -259,7 +259,7 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(tag))
 		{
 			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
+			itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.findItemParent).GetComponent<ItemShowIcon>();
 			itemShowIcon.setTag(tag);
 			this.icons.Add(tag, itemShowIcon);
 		}
@@ -375,7 +375,7 @@ public class MapManager : MonoBehaviour
 		if (!this.animalList.ContainsKey(homeTag))
 		{
 			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject;
+			GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent);
 			icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
 			AnimalMap animalMap = default(AnimalMap);
 			animalMap.attackHome = homeTag;
@@ -396,7 +396,7 @@ public class MapManager : MonoBehaviour
 			{
 				UnityEngine.Object.Destroy(animalMap.animalIcon.gameObject);
 				GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-				GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent) as GameObject;
+				GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent);
 				icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
 				AnimalMap newMap = default(AnimalMap);
 				newMap.attackHome = homeTag;
@@ -456,7 +456,7 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(key))
 		{
 			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			ItemShowIcon itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.itemParent).GetComponent<ItemShowIcon>();
 			itemShowIcon.transform.position = pos;
 			itemShowIcon.setTag(key);
 			this.icons.Add(key, itemShowIcon);
@@ -481,7 +481,7 @@ public class MapManager : MonoBehaviour
 		if (!this.icons.ContainsKey(key))
 		{
 			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon itemShowIcon = (UnityEngine.Object.Instantiate(prefab, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
+			ItemShowIcon itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.itemParent).GetComponent<ItemShowIcon>();
 			itemShowIcon.transform.position = pos;
 			itemShowIcon.setTag(key);
 			this.icons.Add(key, itemShowIcon);
