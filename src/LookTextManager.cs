@@ -17,15 +17,15 @@ public class LookTextManager : MonoBehaviour
 		// Text keeps the panel width and takes its preferred height; the panel gets 10 units of
 		// padding with a floor of 35. For example, a preferred height of 18 gives a panel height
 		// of 35, and 40 gives 50.
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		float num = this.text.preferredHeight + 10f;
-		if (num < 35f)
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		float panelHeight = this.text.preferredHeight + 10f;
+		if (panelHeight < 35f)
 		{
-			num = 35f;
+			panelHeight = 35f;
 		}
-		this.text.rectTransform.sizeDelta = v;
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
-		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, num);
+		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 	}
 
 	private void Start()
@@ -55,15 +55,15 @@ public class LookTextManager : MonoBehaviour
 	public void ShowOtherText(string msg, float time)
 	{
 		this.text.text = msg;
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		float num = this.text.preferredHeight + 10f;
-		if (num < 35f)
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		float panelHeight = this.text.preferredHeight + 10f;
+		if (panelHeight < 35f)
 		{
-			num = 35f;
+			panelHeight = 35f;
 		}
-		this.text.rectTransform.sizeDelta = v;
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
-		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, num);
+		base.GetComponent<RectTransform>().sizeDelta = new Vector2(this.rect.sizeDelta.x, panelHeight);
 		// The giveMouseOther path also turns on backHeightImage when it reactivates the bubble.
 		if (!base.gameObject.activeSelf)
 		{
@@ -86,8 +86,7 @@ public class LookTextManager : MonoBehaviour
 		}
 		if (this.mouseTran)
 		{
-			BaseAI componentInParent = this.mouseTran.GetComponentInParent<BaseAI>();
-			if (componentInParent)
+			if (this.mouseTran.GetComponentInParent<BaseAI>())
 			{
 				this.backImages[0].gameObject.SetActive(true);
 			}
@@ -160,8 +159,8 @@ public class LookTextManager : MonoBehaviour
 	private void LookText(string msg, float time)
 	{
 		this.text.text = msg;
-		Vector2 v = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
-		this.text.rectTransform.sizeDelta = v;
+		Vector2 textSize = new Vector2(this.rect.sizeDelta.x, this.text.preferredHeight);
+		this.text.rectTransform.sizeDelta = textSize;
 		this.text.transform.localPosition = new Vector3(0f, -5f, 0f);
 		if (time != 0f)
 		{
@@ -225,17 +224,17 @@ public class LookTextManager : MonoBehaviour
 			lookOtherTextEnity.lookText.ShowOtherText(text, time);
 			return;
 		}
-		GameObject gameObject = UnityEngine.Object.Instantiate<GameObject>(SysManager.Instance.GetPingJiaObj(), SysManager.Instance.GetMousePos());
+		GameObject bubble = UnityEngine.Object.Instantiate<GameObject>(SysManager.Instance.GetPingJiaObj(), SysManager.Instance.GetMousePos());
 		if (target != null)
 		{
 			// Parents the bubble to the target 2 units above it, turned 180 degrees, so it follows
 			// the target as it moves.
-			gameObject.transform.position = target.transform.position;
-			gameObject.transform.SetParent(target);
-			gameObject.transform.localPosition = new Vector3(0f, 2f, 0f);
-			gameObject.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
+			bubble.transform.position = target.transform.position;
+			bubble.transform.SetParent(target);
+			bubble.transform.localPosition = new Vector3(0f, 2f, 0f);
+			bubble.transform.localEulerAngles = new Vector3(0f, 180f, 0f);
 		}
-		lookOtherTextEnity.lookText = gameObject.GetComponent<LookTextManager>();
+		lookOtherTextEnity.lookText = bubble.GetComponent<LookTextManager>();
 		lookOtherTextEnity.lookText.SetOtherMouse(target);
 		this.backHeightImage.gameObject.SetActive(false);
 		lookOtherTextEnity.lookText.backHeightImage.gameObject.SetActive(false);

@@ -82,11 +82,11 @@ public class MapManager : MonoBehaviour
 			// An animal shows only while it is active and attacking the player's own home.
 			if (animalMap.animal && animalMap.animal.gameObject.activeSelf && animalMap.attackHome == GameData.playerHome)
 			{
-				Vector2 v2 = new Vector2(animalMap.animal.transform.position.x / 2048f, animalMap.animal.transform.position.z / 2048f);
-				Vector2 a2 = new Vector2(0f, 0f);
-				Vector2 anchorMin2 = this.rect.anchorMin;
-				Rect rect2 = this.rect.rect;
-				animalMap.animalIcon.anchoredPosition = (a2 + (anchorMin2 + rect2.size / 2f + v2 * (this.rect.sizeDelta.x - animalMap.animalIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
+				Vector2 v = new Vector2(animalMap.animal.transform.position.x / 2048f, animalMap.animal.transform.position.z / 2048f);
+				Vector2 a = new Vector2(0f, 0f);
+				Vector2 anchorMin = this.rect.anchorMin;
+				Rect rect = this.rect.rect;
+				animalMap.animalIcon.anchoredPosition = (a + (anchorMin + rect.size / 2f + v * (this.rect.sizeDelta.x - animalMap.animalIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
 			}
 			else
 			{
@@ -94,14 +94,14 @@ public class MapManager : MonoBehaviour
 			}
 		}
 		this.playerPosition = GameData.instance.playerObj.transform.localPosition;
-		Vector2 v3 = new Vector2(this.playerPosition.x / 2048f, this.playerPosition.z / 2048f);
-		Vector2 a3 = new Vector2(0f, 0f);
-		Vector2 anchorMin3 = this.rect.anchorMin;
-		Rect rect3 = this.rect.rect;
-		this.myPosIcon.anchoredPosition = (a3 + (anchorMin3 + rect3.size / 2f + v3 * (this.rect.sizeDelta.x - this.myPosIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
+		Vector2 playerMapPos = new Vector2(this.playerPosition.x / 2048f, this.playerPosition.z / 2048f);
+		Vector2 playerOffset = new Vector2(0f, 0f);
+		Vector2 playerAnchorMin = this.rect.anchorMin;
+		Rect playerRect = this.rect.rect;
+		this.myPosIcon.anchoredPosition = (playerOffset + (playerAnchorMin + playerRect.size / 2f + playerMapPos * (this.rect.sizeDelta.x - this.myPosIcon.sizeDelta.x) / 2f)) * this.rect.sizeDelta.x;
 		// The arrow's z rotation is the sum of the home's and the player's y rotations.
 		this.myPosIcon.rotation = Quaternion.Euler(0f, 0f, GameData.homeDirection.localEulerAngles.y + GameData.playerDirection.localEulerAngles.y);
-		RectTransform rectTransform2 = this.animalAttackIcon.transform as RectTransform;
+		RectTransform iconRect = this.animalAttackIcon.transform as RectTransform;
 		// The attack icon shows danger only for a home other than the player's own, and only when
 		// its attack floor matches the current floor. An animalAttackStart of 100 maps to hard, 20
 		// to simple, and any other value to middle. It must parse as an int.
@@ -135,32 +135,32 @@ public class MapManager : MonoBehaviour
 		// Keys with destroyed objects are collected and removed after the loop, because removing
 		// while enumerating the dictionary would throw.
 		List<string> removeKeys = new List<string>();
-		foreach (string key2 in GameData.instance.mapManager.animalAttackItem.Keys)
+		foreach (string key in GameData.instance.mapManager.animalAttackItem.Keys)
 		{
-			GameObject gameObject = GameData.instance.mapManager.animalAttackItem[key2];
-			if (gameObject)
+			GameObject attackItem = GameData.instance.mapManager.animalAttackItem[key];
+			if (attackItem)
 			{
-				if (this.icons.ContainsKey(key2))
+				if (this.icons.ContainsKey(key))
 				{
-					rectTransform2 = (this.icons[key2].transform as RectTransform);
+					iconRect = (this.icons[key].transform as RectTransform);
 					// An icon parked at the off-map position is hidden. Any other position shows
 					// it.
-					if (rectTransform2.anchoredPosition != new Vector2(-1481f, -896f))
+					if (iconRect.anchoredPosition != new Vector2(-1481f, -896f))
 					{
-						if (!rectTransform2.gameObject.active)
+						if (!iconRect.gameObject.active)
 						{
-							rectTransform2.gameObject.active = true;
+							iconRect.gameObject.active = true;
 						}
 					}
 					else
 					{
-						rectTransform2.gameObject.active = false;
+						iconRect.gameObject.active = false;
 					}
 				}
 			}
 			else
 			{
-				removeKeys.Add(key2);
+				removeKeys.Add(key);
 			}
 		}
 		foreach (string removeKey in removeKeys)
@@ -208,7 +208,7 @@ public class MapManager : MonoBehaviour
 
 	public void ShowMyFindThing(BaseWupi wp)
 	{
-		Goodtip component = wp.GetComponent<Goodtip>();
+		Goodtip goodtip = wp.GetComponent<Goodtip>();
 		// Chapters 2 and 3 get no map icons, and the same check appears in each builder.
 		if (GameData.currentChapter == 2 || GameData.currentChapter == 3)
 		{
@@ -216,16 +216,16 @@ public class MapManager : MonoBehaviour
 		}
 		ItemShowIcon itemShowIcon;
 		// One icon per goodName, reused on later calls.
-		if (!this.icons.ContainsKey(component.goodName))
+		if (!this.icons.ContainsKey(goodtip.goodName))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
-			itemShowIcon.setTag(component.goodName);
-			this.icons.Add(component.goodName, itemShowIcon);
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.findItemParent).GetComponent<ItemShowIcon>();
+			itemShowIcon.setTag(goodtip.goodName);
+			this.icons.Add(goodtip.goodName, itemShowIcon);
 		}
 		else
 		{
-			itemShowIcon = this.icons[component.goodName];
+			itemShowIcon = this.icons[goodtip.goodName];
 		}
 		// While the icon is positioned, typeFind is "ph" for phones with the hint on; it is then
 		// set to "phone".
@@ -239,10 +239,10 @@ public class MapManager : MonoBehaviour
 			wp.typeFind = "phone";
 		}
 		// Only the first registration adds to thingList. Later calls just move the existing icon.
-		if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == component.goodName) == null)
+		if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == goodtip.goodName) == null)
 		{
 			MapThing item = new MapThing();
-			item.goodTag = component.goodName;
+			item.goodTag = goodtip.goodName;
 			item.mapPos = itemShowIcon.transform;
 			item.scriptGameObj = wp.gameObject;
 			GameData.instance.mapManager.thingList.Add(item);
@@ -258,8 +258,8 @@ public class MapManager : MonoBehaviour
 		ItemShowIcon itemShowIcon;
 		if (!this.icons.ContainsKey(tag))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			itemShowIcon = (UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject).GetComponent<ItemShowIcon>();
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.findItemParent).GetComponent<ItemShowIcon>();
 			itemShowIcon.setTag(tag);
 			this.icons.Add(tag, itemShowIcon);
 		}
@@ -280,47 +280,47 @@ public class MapManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The tag must be two names separated by a comma, or array[1] throws. If both camp icons exist
+	/// The tag must be two names separated by a comma, or names[1] throws. If both camp icons exist
 	/// within 0.1 of each other, the two "_goodtherebyname" icons are hidden. Otherwise the two
 	/// "_yingdi" icons are hidden.
 	/// </summary>
 	public void ShowYingdiDistance(string tag)
 	{
-		string[] array = tag.Split(new char[]
+		string[] names = tag.Split(new char[]
 		{
 			','
 		});
-		string name = "yingdi_" + array[0];
-		string name2 = "yingdi_" + array[1];
-		string key;
-		string key2;
-		if (!this.icons.ContainsKey(name) || !this.icons.ContainsKey(name2))
+		string firstName = "yingdi_" + names[0];
+		string secondName = "yingdi_" + names[1];
+		string firstKey;
+		string secondKey;
+		if (!this.icons.ContainsKey(firstName) || !this.icons.ContainsKey(secondName))
 		{
-			key = array[0] + "_yingdi";
-			key2 = array[1] + "_yingdi";
+			firstKey = names[0] + "_yingdi";
+			secondKey = names[1] + "_yingdi";
 		}
 		else
 		{
-			ItemShowIcon itemShowIcon = this.icons[name];
-			ItemShowIcon itemShowIcon2 = this.icons[name2];
-			if (Vector2.Distance(itemShowIcon.transform.position, itemShowIcon2.transform.position) > 0.1f)
+			ItemShowIcon firstIcon = this.icons[firstName];
+			ItemShowIcon secondIcon = this.icons[secondName];
+			if (Vector2.Distance(firstIcon.transform.position, secondIcon.transform.position) > 0.1f)
 			{
-				key = array[0] + "_yingdi";
-				key2 = array[1] + "_yingdi";
+				firstKey = names[0] + "_yingdi";
+				secondKey = names[1] + "_yingdi";
 			}
 			else
 			{
-				key = array[0] + "_goodtherebyname";
-				key2 = array[1] + "_goodtherebyname";
+				firstKey = names[0] + "_goodtherebyname";
+				secondKey = names[1] + "_goodtherebyname";
 			}
 		}
-		if (this.icons.ContainsKey(key))
+		if (this.icons.ContainsKey(firstKey))
 		{
-			this.icons[key].gameObject.SetActive(false);
+			this.icons[firstKey].gameObject.SetActive(false);
 		}
-		if (this.icons.ContainsKey(key2))
+		if (this.icons.ContainsKey(secondKey))
 		{
-			this.icons[key2].gameObject.SetActive(false);
+			this.icons[secondKey].gameObject.SetActive(false);
 		}
 	}
 
@@ -343,10 +343,10 @@ public class MapManager : MonoBehaviour
 		RectTransform rectTransform = this.animalAttackIcon.transform as RectTransform;
 		for (int i = 0; i < rectTransform.childCount; i++)
 		{
-			RectTransform rectTransform2 = rectTransform.GetChild(i) as RectTransform;
-			if (rectTransform2)
+			RectTransform child = rectTransform.GetChild(i) as RectTransform;
+			if (child)
 			{
-				rectTransform2.rotation = Quaternion.Euler(0f, 0f, x + y);
+				child.rotation = Quaternion.Euler(0f, 0f, x + y);
 			}
 		}
 	}
@@ -374,12 +374,12 @@ public class MapManager : MonoBehaviour
 	{
 		if (!this.animalList.ContainsKey(homeTag))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			GameObject gameObject2 = UnityEngine.Object.Instantiate(gameObject, this.findItemParent) as GameObject;
-			gameObject2.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent);
+			icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
 			AnimalMap animalMap = default(AnimalMap);
 			animalMap.attackHome = homeTag;
-			animalMap.animalIcon = (gameObject2.transform as RectTransform);
+			animalMap.animalIcon = (icon.transform as RectTransform);
 			animalMap.animal = animal;
 			this.animalList.Add(homeTag, animalMap);
 		}
@@ -395,14 +395,14 @@ public class MapManager : MonoBehaviour
 			else if (animalMap.animal != animal)
 			{
 				UnityEngine.Object.Destroy(animalMap.animalIcon.gameObject);
-				GameObject gameObject3 = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-				GameObject gameObject4 = UnityEngine.Object.Instantiate(gameObject3, this.findItemParent) as GameObject;
-				gameObject4.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
-				AnimalMap animalMap2 = default(AnimalMap);
-				animalMap2.attackHome = homeTag;
-				animalMap2.animalIcon = (gameObject4.transform as RectTransform);
-				animalMap2.animal = animal;
-				this.animalList[homeTag] = animalMap2;
+				GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+				GameObject icon = UnityEngine.Object.Instantiate(prefab, this.findItemParent);
+				icon.GetComponent<Image>().sprite = Resources.Load<Sprite>("Textures/wp/AnimalShowSprites/" + animal.GetComponent<Goodtip>().goodName);
+				AnimalMap newMap = default(AnimalMap);
+				newMap.attackHome = homeTag;
+				newMap.animalIcon = (icon.transform as RectTransform);
+				newMap.animal = animal;
+				this.animalList[homeTag] = newMap;
 			}
 		}
 	}
@@ -427,16 +427,16 @@ public class MapManager : MonoBehaviour
 		RectTransform rectTransform = this.animalAttackIcon.transform as RectTransform;
 		for (int i = 0; i < rectTransform.childCount; i++)
 		{
-			RectTransform rectTransform2 = rectTransform.GetChild(i) as RectTransform;
-			if (rectTransform2)
+			RectTransform child = rectTransform.GetChild(i) as RectTransform;
+			if (child)
 			{
-				if (rectTransform2.gameObject.activeSelf)
+				if (child.gameObject.activeSelf)
 				{
-					rectTransform2.gameObject.SetActive(false);
+					child.gameObject.SetActive(false);
 				}
 				else
 				{
-					rectTransform2.gameObject.SetActive(true);
+					child.gameObject.SetActive(true);
 				}
 			}
 		}
@@ -455,16 +455,16 @@ public class MapManager : MonoBehaviour
 		// Existing keys are not moved to the new pos.
 		if (!this.icons.ContainsKey(key))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon component = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
-			component.transform.position = pos;
-			component.setTag(key);
-			this.icons.Add(key, component);
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			ItemShowIcon itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.itemParent).GetComponent<ItemShowIcon>();
+			itemShowIcon.transform.position = pos;
+			itemShowIcon.setTag(key);
+			this.icons.Add(key, itemShowIcon);
 			if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == key) == null)
 			{
 				MapThing item = new MapThing();
 				item.goodTag = key;
-				item.mapPos = component.transform;
+				item.mapPos = itemShowIcon.transform;
 				item.scriptGameObj = null;
 				GameData.instance.mapManager.thingList.Add(item);
 			}
@@ -480,16 +480,16 @@ public class MapManager : MonoBehaviour
 		string key = "lubiao_" + tag;
 		if (!this.icons.ContainsKey(key))
 		{
-			GameObject gameObject = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
-			ItemShowIcon component = (UnityEngine.Object.Instantiate(gameObject, this.itemParent) as GameObject).GetComponent<ItemShowIcon>();
-			component.transform.position = pos;
-			component.setTag(key);
-			this.icons.Add(key, component);
+			GameObject prefab = Resources.Load("Prefab/GameUiElement/LittleMapItemShowIcon") as GameObject;
+			ItemShowIcon itemShowIcon = UnityEngine.Object.Instantiate(prefab, this.itemParent).GetComponent<ItemShowIcon>();
+			itemShowIcon.transform.position = pos;
+			itemShowIcon.setTag(key);
+			this.icons.Add(key, itemShowIcon);
 			if (GameData.instance.mapManager.thingList.Find((MapThing p) => p.goodTag == key) == null)
 			{
 				MapThing item = new MapThing();
 				item.goodTag = key;
-				item.mapPos = component.transform;
+				item.mapPos = itemShowIcon.transform;
 				item.scriptGameObj = null;
 				GameData.instance.mapManager.thingList.Add(item);
 			}
